@@ -3935,7 +3935,7 @@ namespace GalvoZa.iCare
 
             string strRPCText = "BQI GET TIU DOC TEXT^" + iCareUtilities.UGCToStr(ultraGridRow, "TIUDA");
             DataTable dtTIU = iCareDocumentManager.Current.RPMSDataTable(strRPCText, "GetNote");
-            GalvoZa.iCare.Controls.DTextView dtv = new GalvoZa.iCare.Controls.DTextView("Letter Preview",
+            DTextView dtv = new DTextView("Letter Preview",
                 iCareUtilities.RowToValStr(dtTIU.Rows[0], "REPORT_TEXT"), false, true);
             dtv.ShowDialog();
         }
@@ -3954,7 +3954,7 @@ namespace GalvoZa.iCare
 
             string strRPCText = "BQI GET TIU DOC TEXT^" + iCareUtilities.RowToValStr(dataRow, "TIUDA");
             DataTable dtTIU = iCareDocumentManager.Current.RPMSDataTable(strRPCText, "GetNote");
-            GalvoZa.iCare.Controls.DTextView dtv = new GalvoZa.iCare.Controls.DTextView("Letter Preview",
+            DTextView dtv = new DTextView("Letter Preview",
                 iCareUtilities.RowToValStr(dtTIU.Rows[0], "REPORT_TEXT"), false, true);
             dtv.ShowDialog();
         }

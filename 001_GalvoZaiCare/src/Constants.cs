@@ -18,6 +18,10 @@ namespace GalvoZa.iCare
         public const string C28 = "\x1c";
         /// <summary>C29 : Data Character</summary>
         public const string C29 = "\x1d";
+        /// <summary>FS : field separator between NAME=value pairs (C28)</summary>
+        public const string FS = C28;
+        /// <summary>LF : line feed (C10)</summary>
+        public const string LF = C10;
         #endregion Data Characters	
         #region Global Tables
         /// <summary>Global Tables</summary>

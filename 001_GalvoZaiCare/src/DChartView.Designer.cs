@@ -2,11 +2,6 @@ namespace GalvoZa.iCare
 {
     partial class DChartView
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

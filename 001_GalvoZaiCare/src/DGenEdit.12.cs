@@ -35,7 +35,12 @@ namespace GalvoZa.iCare
             /// <summary>
             /// Add/edit report parameters
             /// </summary>
-            ReportParameterEntry
+            ReportParameterEntry,
+
+            /// <summary>
+            /// Records shown without editing
+            /// </summary>
+            View
             }
         }
     }

@@ -12,6 +12,7 @@ using Infragistics.Win;
 using Infragistics.Win.FormattedLinkLabel;
 
 using RichTextBoxPrintCtrl;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace GalvoZa.iCare {
 	public partial class DGenEdit : UserControl {

@@ -13,6 +13,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
 using GalvoZa.iCare.Controls;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace GalvoZa.iCare
 {

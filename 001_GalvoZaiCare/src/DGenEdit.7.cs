@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinTabCtrl;
 using GalvoZa.iCare.Controls;
 using RichTextBoxPrintCtrl;
 using Infragistics.Win.UltraWinTabbedMdi;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace GalvoZa.iCare
 {

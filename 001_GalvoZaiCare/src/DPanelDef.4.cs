@@ -10,7 +10,7 @@ using GalvoZa.iCare.Data.TableCache;
 using GalvoZa.iCare.PanelDef;
 using GalvoZa.iCare.Panels;
 using GalvoZa.iCare.Util;
-using GalvoZa.iCare.Util.WinformsHelper;
+using static GalvoZa.iCare.Util.WinformsHelper;
 
 namespace GalvoZa.iCare
 {

@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 using GalvoZa.iCare.Util;
-using GalvoZa.iCare.Util.WinformsHelper;
+using static GalvoZa.iCare.Util.WinformsHelper;
 using System.Data;
 using System.Drawing;
 using System.Linq;

@@ -10,7 +10,7 @@ using GalvoZa.iCare.Util;
 using GalvoZa.iCare.PanelDef;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using iCareUtilities = GalvoZa.iCare.Util.iCareUtilities;
+using iCareUtilities = GalvoZa.iCare.iCareUtilities;
 
 #endregion // Using directives
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GalvoZa.BMXNet;
-using iCareDocumentManager;
 
 namespace GalvoZa.iCare
 {
@@ -108,7 +107,7 @@ namespace GalvoZa.iCare
 			// The row the search starts from is never tested itself, so repeated calls move past
 			// the current match. m_searchInfo must already exist through SearchInfo, and
 			// m_gridSearch must be set.
-			if(m_searchInfo.searchDirection == PanelSearchDirectionEnum.Down)
+			if(m_searchInfo.searchDirection == SearchDirectionEnum.Down)
 			{
 				while(ugrRow != null)
 				{
@@ -127,7 +126,7 @@ namespace GalvoZa.iCare
 					}
 				}
 			}
-			else if(m_searchInfo.searchDirection == PanelSearchDirectionEnum.Up)
+			else if(m_searchInfo.searchDirection == SearchDirectionEnum.Up)
 			{
 				while(ugrRow != null)
 				{
@@ -146,7 +145,7 @@ namespace GalvoZa.iCare
 					}
 				}
 			}
-			else if(m_searchInfo.searchDirection == PanelSearchDirectionEnum.All)
+			else if(m_searchInfo.searchDirection == SearchDirectionEnum.All)
 			{
 				while(ugrRow != null)
 				{
@@ -193,7 +192,7 @@ namespace GalvoZa.iCare
 			{
 				ugrRow = m_gridSearch.GetRow(Infragistics.Win.UltraWinGrid.ChildRow.First);
 			}
-			if(m_searchInfo.searchDirection == PanelSearchDirectionEnum.Down)
+			if(m_searchInfo.searchDirection == SearchDirectionEnum.Down)
 			{
 				while(ugrRow != null)
 				{
@@ -212,7 +211,7 @@ namespace GalvoZa.iCare
 					}
 				}
 			}
-			else if(m_searchInfo.searchDirection == PanelSearchDirectionEnum.Up)
+			else if(m_searchInfo.searchDirection == SearchDirectionEnum.Up)
 			{
 				while(ugrRow != null)
 				{
@@ -231,7 +230,7 @@ namespace GalvoZa.iCare
 					}
 				}
 			}
-			else if(m_searchInfo.searchDirection == PanelSearchDirectionEnum.All)
+			else if(m_searchInfo.searchDirection == SearchDirectionEnum.All)
 			{
 				while(ugrRow != null)
 				{
@@ -294,7 +293,7 @@ namespace GalvoZa.iCare
 				strUserString = strUserString.ToUpper();
 				strCellValue = strCellValue.ToUpper();
 			}
-			if(m_searchInfo.searchContent == PanelSearchContentEnum.Contains)
+			if(m_searchInfo.searchContent == SearchContentEnum.AnyPartOfField)
 			{
 				if(strUserString.Length > strCellValue.Length)
 				{
@@ -326,7 +325,7 @@ namespace GalvoZa.iCare
 					return false;
 				}
 			}
-			else if(m_searchInfo.searchContent == PanelSearchContentEnum.WholeField)
+			else if(m_searchInfo.searchContent == SearchContentEnum.WholeField)
 			{
 				if(strUserString == strCellValue)
 				{
@@ -337,7 +336,7 @@ namespace GalvoZa.iCare
 					return false;
 				}
 			}
-			else if(m_searchInfo.searchContent == PanelSearchContentEnum.StartOfField)
+			else if(m_searchInfo.searchContent == SearchContentEnum.StartOfField)
 			{
 				// A cell can hold several lines. Without a comma, a match on the start of any one
 				// line is enough.
@@ -527,10 +526,10 @@ namespace GalvoZa.iCare
 			cboMatch.Items.Clear();
 
 			//Get enum values
-			Array arValues = Enum.GetValues(typeof(PanelSearchContentEnum));
+			Array arValues = Enum.GetValues(typeof(SearchContentEnum));
 			// Enum.GetNames and Enum.GetValues share one order, which keeps each item index equal
 			// to its value index in Tag.
-			string[] arNames = Enum.GetNames(typeof(PanelSearchContentEnum));
+			string[] arNames = Enum.GetNames(typeof(SearchContentEnum));
 			for(int i = 0; i < arNames.Length; i++)
 			{
 				cboMatch.Items.Add(arNames[i]);	
@@ -544,15 +543,15 @@ namespace GalvoZa.iCare
 			cboSearchDirection.Items.Clear();
 
 			//Get enum values
-			Array arValues = Enum.GetValues(typeof(PanelSearchDirectionEnum));
-			string[] arNames = Enum.GetNames(typeof(PanelSearchDirectionEnum));
+			Array arValues = Enum.GetValues(typeof(SearchDirectionEnum));
+			string[] arNames = Enum.GetNames(typeof(SearchDirectionEnum));
 			for(int i = 0; i < arNames.Length; i++)
 			{
 				cboSearchDirection.Items.Add(arNames[i]);	
 			}
 			cboSearchDirection.Tag = arValues;
 
-			// Index 2 is the third name in enum value order. Reordering PanelSearchDirectionEnum
+			// Index 2 is the third name in enum value order. Reordering SearchDirectionEnum
 			// changes this default.
 			cboSearchDirection.SelectedIndex = 2;
 		}
@@ -563,10 +562,10 @@ namespace GalvoZa.iCare
 			Array arSearchDirection = (Array)cboSearchDirection.Tag;
 			// The Tag array and the combo items are both in enum value order, so SelectedIndex
 			// maps straight back to the enum value.
-			SearchInfo.searchDirection = (PanelSearchDirectionEnum)arSearchDirection.GetValue(cboSearchDirection.SelectedIndex);
+			SearchInfo.searchDirection = (SearchDirectionEnum)arSearchDirection.GetValue(cboSearchDirection.SelectedIndex);
 			// Get the Selected search
 			Array arMatch = (Array)cboMatch.Tag;
-			SearchInfo.searchContent = (PanelSearchContentEnum)arMatch.GetValue(cboMatch.SelectedIndex);
+			SearchInfo.searchContent = (SearchContentEnum)arMatch.GetValue(cboMatch.SelectedIndex);
 			SearchInfo.bMatchCase = chkMatchCase.Checked;
 			// cboLookIn must have a selection here, or SelectedValue is null.
 			SearchInfo.strLookIn = (string)cboLookIn.SelectedValue.ToString();
@@ -805,17 +804,17 @@ namespace GalvoZa.iCare
 		public class ClsPanelSearchInfo
 		{
 			public bool bMatchCase;
-			public PanelSearchContentEnum searchContent;
-			public PanelSearchDirectionEnum searchDirection;
+			public SearchContentEnum searchContent;
+			public SearchDirectionEnum searchDirection;
 			public string strLookIn;
 			public string strSearchString;
 			
 			public ClsPanelSearchInfo()
 			{
-				searchContent = PanelSearchContentEnum.StartOfField;
+				searchContent = SearchContentEnum.StartOfField;
 				strLookIn = "";
 				bMatchCase = false;
-				searchDirection = PanelSearchDirectionEnum.All;
+				searchDirection = SearchDirectionEnum.All;
 				strSearchString = "";
 			}
 		}

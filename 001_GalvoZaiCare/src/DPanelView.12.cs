@@ -369,7 +369,7 @@ Please wait...");
                     var objView = (PnlLayout)objLayout;
 
                     // set col order and sorting based on the patient layout
-                    if (objView.LayoutType == ViewLayoutType.Patient)
+                    if (objView.LayoutType == ViewLayoutType.PatientList)
                     {
                         // Column order, sort columns and sort directions are each one string split
                         // on the character with code 29. Entries in the sort and direction lists
@@ -516,7 +516,7 @@ Please wait...");
                 {
                     var objView = (PnlLayout)objLayout;
 
-                    if (objView.LayoutType == ViewLayoutType.Patient)
+                    if (objView.LayoutType == ViewLayoutType.PatientList)
                     {
                         objView.IsLayoutDirty = blnDirty;
 

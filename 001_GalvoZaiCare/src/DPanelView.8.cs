@@ -1,4 +1,5 @@
 using System;
+using GalvoZa.iCare.Layout;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -418,7 +419,7 @@ namespace GalvoZa.iCare
 
                             foreach (PnlLayout l in this.Panel.Layouts)
                             {
-                                if (l.LayoutType == Layout.ViewLayoutType.CMETQueuedEvents)
+                                if (l.LayoutType == ViewLayoutType.CMETQueuedEvents)
                                 {
                                     // Records whether the layout was dirty before the load. If no
                                     // CMETQueuedEvents layout exists, the flag keeps its default.
@@ -514,7 +515,7 @@ namespace GalvoZa.iCare
 
                         foreach (PnlLayout l in this.Panel.Layouts)
                         {
-                            if (l.LayoutType == Layout.ViewLayoutType.Referrals)
+                            if (l.LayoutType == ViewLayoutType.Referrals)
                             {
                                 // Captures the Referrals layout's dirty flag before the load.
                                 ProgArgs.OrigDirtyFlagValue = l.IsLayoutDirty;
@@ -748,7 +749,7 @@ namespace GalvoZa.iCare
 
                         foreach (PnlLayout l in this.Panel.Layouts)
                         {
-                            if (l.LayoutType == Layout.ViewLayoutType.Reminders)
+                            if (l.LayoutType == ViewLayoutType.Reminders)
                             {
                                 // Captures the Reminders layout's dirty flag before the load.
                                 ProgArgs.OrigDirtyFlagValue = l.IsLayoutDirty;

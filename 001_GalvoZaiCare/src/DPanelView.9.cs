@@ -208,7 +208,7 @@ namespace GalvoZa.iCare
 
             foreach (PnlLayout current in Panel.Layouts)
             {
-                if (current.LayoutType == GalvoZa.iCare.Layout.ViewLayoutType.GPRA)
+                if (current.LayoutType == GalvoZa.iCare.ViewLayoutType.GPRA)
                 {
                     // Apply the correct ordering of columns
                     columns = current.ColumnOrder.Split('\u001D');
@@ -343,7 +343,7 @@ namespace GalvoZa.iCare
             }
             foreach (PnlLayout current in Panel.Layouts)
             {
-                if (current.LayoutType == GalvoZa.iCare.Layout.ViewLayoutType.GPRA)
+                if (current.LayoutType == GalvoZa.iCare.ViewLayoutType.GPRA)
                 {
                     // Restore the original dirty flag setting
                     current.IsLayoutDirty = bOrigDirtyFlagValue;

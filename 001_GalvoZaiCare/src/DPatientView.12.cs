@@ -16,8 +16,6 @@ namespace GalvoZa.iCare
 {
     public partial class DPatientView : Form
     {
-        public UltraTabControl utcPatientView;
-
         /// <summary>
         /// Rebuilds each snapshot grid whose DataSource is still null or whose Tag is non-null. A
         /// non-null Tag on a grid forces a refetch from the server. A non-null Tag on the "Patient

@@ -12,6 +12,7 @@ using GalvoZa.iCare.Authorization;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.Misc;
 

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinChart;
 using GalvoZa.ClinicalReporting.Objects;
-using ICare;
 using Microsoft.Win32;
 using GalvoZa.Util;
 

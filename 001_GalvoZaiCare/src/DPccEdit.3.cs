@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;
-using GalvoZa.iCare.Constants;
+using static GalvoZa.iCare.Constants;
 using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.Model;
 
@@ -73,7 +73,7 @@ namespace GalvoZa.iCare
                             }
                         }
                         mieColUpdate.UltraGrid.Rows.Band.Columns[sName].ValueList = vlValueList;
-                        mieColUpdate.UltraGrid.Rows.Band.Columns[sName].Style = ColumnStyle.DropDownList;
+                        mieColUpdate.UltraGrid.Rows.Band.Columns[sName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                         break;
                     case "D":
                         // The code name decides between date-time and date-only display. Only
@@ -116,7 +116,7 @@ namespace GalvoZa.iCare
                                 }
                             }
                             mieColUpdate.UltraGrid.Rows.Band.Columns[sName].ValueList = vlValueList;
-                            mieColUpdate.UltraGrid.Rows.Band.Columns[sName].Style = ColumnStyle.DropDownList;
+                            mieColUpdate.UltraGrid.Rows.Band.Columns[sName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                             DataTable dtSource;
                             if (mieColUpdate.DataSource.GetType() == typeof(DataView))
                                 dtSource = ((DataView)mieColUpdate.DataSource).Table;

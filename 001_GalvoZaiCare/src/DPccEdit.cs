@@ -467,7 +467,7 @@ namespace GalvoZa.iCare
 
             //add the valuelist to the grid
             ugdPCC.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)cboTemp.Tag, "INTERNAL_COLUMN")].ValueList = udd;
-            ugdPCC.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)cboTemp.Tag, "INTERNAL_COLUMN")].Style = ColumnStyle.DropDownList;
+            ugdPCC.Rows.Band.Columns[iCareUtilities.RowToValStr((DataRow)cboTemp.Tag, "INTERNAL_COLUMN")].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
 
             cboTemp.Value_Edited += new LabelLookupValueEditedEventHandler(OnLabelLookup_Value_Edited);
             cboTemp.Validating += new System.ComponentModel.CancelEventHandler(OnLabelLookup_Validating);
@@ -630,7 +630,7 @@ namespace GalvoZa.iCare
                             // create the source and valuelist for the valid displays
                             Infragistics.Win.ValueList vlSource = new Infragistics.Win.ValueList();
                             ugColumn.ValueList = vlSource;
-                            ugColumn.Style = ColumnStyle.DropDownList;
+                            ugColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
 
                             uteControl.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(uteControl_EditorButtonClick);
                         }

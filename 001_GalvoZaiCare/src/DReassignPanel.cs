@@ -177,7 +177,7 @@ namespace GalvoZa.iCare
                 {
                     // A lock that is not Success records the panel as locked and skips it without
                     // unlocking.
-                    if (iCareDocumentManager.Current.AttemptPanelLock(strReassignFromID, sPanelIEN, sPanelName, false) != PanelLockResult.Success)
+                    if (iCareDocumentManager.Current.AttemptPanelLock(strReassignFromID, sPanelIEN, sPanelName, false) != iCareDocumentManager.LockResultEnum.Success)
                     {
                         // panel locked by another user.
                         sPanelsLocked += ("\n" + sPanelName);

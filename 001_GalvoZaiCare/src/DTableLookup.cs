@@ -8,7 +8,6 @@ namespace GalvoZa.iCare
 
     using Infragistics.Win.UltraWinGrid;
 
-    using GalvoZa.iCareCore;
 
     public partial class DTableLookup : Form
     {

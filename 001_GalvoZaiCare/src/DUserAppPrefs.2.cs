@@ -15,7 +15,7 @@ namespace GalvoZa.iCare
     /// controls, and writes each care-view's settings back to the server. Settings travel as
     /// name=value pairs joined by '\x1C'; a list inside one value is joined by '\x1D'.
     /// </summary>
-    public class DUserAppPrefs : System.Windows.Forms.Form
+    public partial class DUserAppPrefs : System.Windows.Forms.Form
     {
         private Infragistics.Win.Misc.UltraButton ubtnQueuedCommTax;
         private ComboBox cboQueuedCommunityType;

@@ -9,7 +9,7 @@ using GalvoZa.iCare.Data.TableCache;
 using GalvoZa.iCare.Documentation;
 using GalvoZa.iCare.Documentation.Help;
 using GalvoZa.iCare.Extensions;
-using CheckState = Infragistics.Win.UltraWinTree.CheckState;
+using CheckState = System.Windows.Forms.CheckState;
 
 namespace GalvoZa.iCare
 {

@@ -1,4 +1,5 @@
 using System;
+using GalvoZa.iCare.Layout;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -15,7 +16,7 @@ namespace GalvoZa.iCare
         /// Layout type this dialog was opened for. Passed to Panel.Save so the panel saves this
         /// layout type.
         /// </summary>
-        private Layout.ViewLayoutType CurrentLayout;
+        private ViewLayoutType CurrentLayout;
 
         /// <summary>
         /// While true, the key handlers on txtTemplate swallow every keystroke, so the template
@@ -42,7 +43,7 @@ namespace GalvoZa.iCare
         /// direction come straight from plLayout. Panel stays null here, so this opens the template
         /// view.
         /// </summary>
-        public DViewLayout(Layout.ViewLayoutType vltValue, PnlLayout plLayout)
+        public DViewLayout(ViewLayoutType vltValue, PnlLayout plLayout)
         {
             InitializeComponent();
             LayoutType = vltValue;
@@ -55,7 +56,7 @@ namespace GalvoZa.iCare
         /// Like the plain template constructor. When blnNewPanel is set, the layout starts dirty,
         /// so closing the form offers to save even if nothing was changed.
         /// </summary>
-        public DViewLayout(Layout.ViewLayoutType vltValue, PnlLayout plLayout, bool blnNewPanel)
+        public DViewLayout(ViewLayoutType vltValue, PnlLayout plLayout, bool blnNewPanel)
         {
             InitializeComponent();
             LayoutType = vltValue;
@@ -73,7 +74,7 @@ namespace GalvoZa.iCare
         /// state. The lock applied afterwards therefore wins, and Reset is hidden so the view
         /// cannot be rebuilt.
         /// </summary>
-        public DViewLayout(bool blnViewOnly, Layout.ViewLayoutType vltValue, PnlLayout plLayout)
+        public DViewLayout(bool blnViewOnly, ViewLayoutType vltValue, PnlLayout plLayout)
         {
             InitializeComponent();
             LayoutType = vltValue;
@@ -91,7 +92,7 @@ namespace GalvoZa.iCare
         /// <summary>
         /// Edit-template variant. It unlocks the template name box so a new name can be typed.
         /// </summary>
-        public DViewLayout(Layout.ViewLayoutType vltValue, bool blnEditTemplate, PnlLayout plLayout)
+        public DViewLayout(ViewLayoutType vltValue, bool blnEditTemplate, PnlLayout plLayout)
         {
             InitializeComponent();
             LayoutType = vltValue;
@@ -109,7 +110,7 @@ namespace GalvoZa.iCare
         /// one exists. Otherwise it builds one from the user's default template, or falls back to
         /// "System Default".
         /// </summary>
-        public DViewLayout(Layout.ViewLayoutType vltValue, PnlDocument pnl)
+        public DViewLayout(ViewLayoutType vltValue, PnlDocument pnl)
         {
             InitializeComponent();
             Panel = pnl;
@@ -197,7 +198,7 @@ namespace GalvoZa.iCare
 
         public PnlLayout LayoutTemplate { get; set; }
 
-        public Layout.ViewLayoutType LayoutType { get; set; }
+        public ViewLayoutType LayoutType { get; set; }
 
         /// <summary>
         /// Set by UpdateLayout when the display order contains a code that was not in the original
@@ -2041,7 +2042,7 @@ namespace GalvoZa.iCare
             string strSysDefRpc = LayoutType.SysDefRpc("");
             string strPresentationName = LayoutType.PresentationName("");
 
-            if (LayoutType == Layout.ViewLayoutType.RegisterMain)
+            if (LayoutType == ViewLayoutType.RegisterMain)
             {
                 if (Panel != null)
                 {

@@ -8,24 +8,6 @@ namespace GalvoZa.iCare
 {
     partial class mdiMeaningfulUse
     {
-        public Infragistics.Win.UltraWinGrid.UltraGrid ugdCQMByDivision;
-        public Infragistics.Win.UltraWinGrid.UltraGrid ugdHospital;
-        public Infragistics.Win.UltraWinGrid.UltraGrid ugdHospitalCQ;
-        public Infragistics.Win.UltraWinGrid.UltraGrid ugdPerformanceByDivision;
-        public Infragistics.Win.UltraWinGrid.UltraGrid ugdProviders;
-        public Infragistics.Win.UltraWinGrid.UltraGrid ugdProvidersCQ;
-        public Infragistics.Win.UltraWinGrid.UltraGrid ugdProvidersCQReports;
-        public Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsCQMByDivision;
-        public Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsHospital;
-        public Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsHospitalCQ;
-        public Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsPerformanceByDivision;
-        public Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsProviders;
-        public Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsProvidersCQ;
-        public Infragistics.Win.UltraWinTabControl.UltraTabControl utcClinicalQualityMeasures;
-        public Infragistics.Win.UltraWinTabControl.UltraTabControl utcMeaningfulUseMain;
-        public Infragistics.Win.UltraWinTabControl.UltraTabControl utcPerformance;
-        private Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsProvidersCQReports;
-
         private void ugd_AfterRowFilterChanged(object sender, AfterRowFilterChangedEventArgs e)
         {
             if (sender != null)

@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
 
 using GalvoZa.iCare;
+using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.Extensions;
 
 namespace GalvoZa.iCare

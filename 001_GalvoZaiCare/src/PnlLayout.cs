@@ -27,7 +27,7 @@ namespace GalvoZa.iCare
         }
         
         public PnlLayout(string strOwner, string strTemplateIEN, string strTemplateName, 
-            Layout.ViewLayoutType vltType, string strColOrder, string strSortOrder, 
+            ViewLayoutType vltType, string strColOrder, string strSortOrder, 
             string strSortDir)
         {
             Owner = strOwner;
@@ -43,7 +43,7 @@ namespace GalvoZa.iCare
         /// A new template starts dirty on both flags so that a later Save writes it.
         /// </summary>
         public PnlLayout(string strOwner, string strTemplateIEN, string strTemplateName, 
-            Layout.ViewLayoutType vltType, string strColOrder, string strSortOrder, 
+            ViewLayoutType vltType, string strColOrder, string strSortOrder, 
             string strSortDir, bool bNewTemplate)
         {
             Owner = strOwner;
@@ -67,7 +67,7 @@ namespace GalvoZa.iCare
         public bool IsDefault { get; set; }
         public bool IsLayoutDirty { get; set; }
         public bool IsTemplateDirty { get; set; }
-        public Layout.ViewLayoutType LayoutType { get; set; }
+        public ViewLayoutType LayoutType { get; set; }
         public string Owner { get; set; }
         public string SortDir { get; set; }
         public string SortOrder { get; set; }
@@ -81,7 +81,7 @@ namespace GalvoZa.iCare
         }
 
         #region Internal Methods
-        public bool DeleteTemplate(Layout.ViewLayoutType PassedinLayoutType)
+        public bool DeleteTemplate(ViewLayoutType PassedinLayoutType)
         {
             // Fields are caret-separated in a fixed order: owner, template id, name, layout kind,
             // action, sort order, sort direction, column order; the empty slots keep the action
@@ -153,7 +153,7 @@ namespace GalvoZa.iCare
             return true;
         }
 
-        public bool SaveTemplate(Layout.ViewLayoutType PassedinLayoutType)
+        public bool SaveTemplate(ViewLayoutType PassedinLayoutType)
         {
             string strCall = "BQI SAVE LAYOUTS";
             strCall += "^" + Owner;

@@ -9,7 +9,7 @@ namespace GalvoZa.iCare
     /// <summary>
     /// Startup options read once from the command line and cached for the life of the process.
     /// </summary>
-    internal static class ProgramContext
+    internal static partial class ProgramContext
     {
         private static string[] _args;
         private static string _debugAccess;

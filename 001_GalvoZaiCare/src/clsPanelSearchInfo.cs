@@ -17,11 +17,11 @@ namespace GalvoZa.iCare
         /// <summary>
         /// Options:  Up, Down, All
         /// </summary>
-        public PanelSearchDirectionEnum searchDirection;
+        public SearchDirectionEnum searchDirection;
         /// <summary>
         /// Options: Start of Field, Complete Field, Containing
         /// </summary>
-        public PanelSearchContentEnum searchContent;
+        public SearchContentEnum searchContent;
         /// <summary>
         /// Indicates whether the search takes into consideration the case of the string being searched.
         /// </summary>
@@ -34,10 +34,10 @@ namespace GalvoZa.iCare
         {
             // Defaults: match at the start of a field, search the whole list, ignore case, and
             // leave the search text and look-in area empty.
-            searchContent = PanelSearchContentEnum.StartOfField;
+            searchContent = SearchContentEnum.StartOfField;
             strLookIn = "";
             bMatchCase = false;
-            searchDirection = PanelSearchDirectionEnum.All;
+            searchDirection = SearchDirectionEnum.All;
             strSearchString = "";
         }
     }

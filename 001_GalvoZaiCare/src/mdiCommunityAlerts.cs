@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using iCareDocumentManager.Properties;
 using BMXEventLogManager;
 using BMXControlLib;
 using Infragistics.Win.UltraWinGrid;

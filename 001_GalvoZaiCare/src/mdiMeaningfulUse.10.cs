@@ -19,15 +19,6 @@ namespace GalvoZa.iCare
     public partial class mdiMeaningfulUse : Form
     {
 
-        #region "Delegates"
-
-        #region "Async Delegates"
-        private delegate void UpdateAsyncCQMByDivisionDelegate(DataTable resultDT);
-        private delegate void UpdateAsyncPerformanceByDivisionDelegate(DataTable resultDT);
-        #endregion
-
-        #endregion
-
         #region "Public Methods"
 
         /// <summary>

@@ -7,39 +7,6 @@ namespace GalvoZa.iCare
 {
     partial class mdiMeaningfulUse
     {
-	private GalvoZa.BMXNet.Ado.DataTableFuture ProvidersCQDataTableFuture;
-	public System.Windows.Forms.PictureBox pictureUpdateAnimProvCQ;
-	public System.Windows.Forms.PictureBox pictureUpdateAnimProvidersCQReports;
-	public Infragistics.Win.UltraWinGrid.UltraGrid ugdProvidersCQ;
-	public Infragistics.Win.UltraWinGrid.UltraGrid ugdProvidersCQReports;
-	public Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsProvidersCQ;
-	private System.ComponentModel.BackgroundWorker bwProvidersCQReports;
-	private System.Windows.Forms.ComboBox cboProvidersCQMDivisions;
-	private System.Windows.Forms.ComboBox cboProvidersCQMReportsDivision;
-	private System.Windows.Forms.ComboBox cboProvidersCQReportsTimeFrame;
-	private System.Windows.Forms.ComboBox cboProvidersCQStartingDate;
-	private System.Windows.Forms.ComboBox cboProvidersCQTimeframe;
-	private System.Windows.Forms.CheckBox cbProvidersCQReportsAlternate;
-	private System.Windows.Forms.CheckBox cbProvidersCQReportsCore;
-	private System.Windows.Forms.CheckBox cbProvidersCQReportsMenuSet;
-	private System.Windows.Forms.ListBox lstProvidersCQReportsProviders;
-	private System.Windows.Forms.RadioButton radProvidersCQReportsMeasure;
-	private System.Windows.Forms.RadioButton radProvidersCQReportsMeasureSet;
-	private iCareControlLibrary1.TabFormattedTextBox tftbProvidersCQReports;
-	private Infragistics.Win.Misc.UltraButton ubtnEditProvidersCQReportsMeasures;
-	private Infragistics.Win.Misc.UltraButton ubtnEditProvidersCQReportsProviders;
-	private Infragistics.Win.Misc.UltraButton ubtnParameterProvidersCQReports;
-	private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor udtProvidersCQReportsStartingDate;
-	private Infragistics.Win.Misc.UltraExpandableGroupBox uegbProvidersCQFilters;
-	private Infragistics.Win.Misc.UltraLabel ulblProvidersCQ;
-	private Infragistics.Win.UltraWinStatusBar.UltraStatusBar ustsProvidersCQReports;
-	private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager utbmProvidersCQ;
-	private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager utbmProvidersCQReports;
-	private Infragistics.Win.UltraWinTree.UltraTree utrProvidersCQReportsMeasures;
-	private System.Data.DataSet dsMeaningfulUse;
-
-	public bool ProvidersCQLoading { get; set; }
-
 	public void GetProvidersCQAsync()
 	{
 		if (ProvidersCQLoading) return;

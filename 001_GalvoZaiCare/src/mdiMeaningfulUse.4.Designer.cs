@@ -1,3 +1,4 @@
+using GalvoZa.iCare.Controls;
 namespace GalvoZa.iCare
 {
     public partial class mdiMeaningfulUse : System.Windows.Forms.Form

@@ -4,6 +4,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
+using GalvoZa.iCare.Controls;
 namespace GalvoZa.iCare
 {
     partial class mdiMeaningfulUse : Form

@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinToolbars;
 
 using GalvoZa.BMXNet;
 using GalvoZa.BMXNet.Ado;
+using GalvoZa.iCare.Controls;
 
 namespace GalvoZa.iCare
 {

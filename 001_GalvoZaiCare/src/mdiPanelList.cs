@@ -156,7 +156,7 @@ namespace GalvoZa.iCare
 							}
 							// The copy runs only while the source panel is locked; the lock is
 							// released after the copy RPC whether it succeeded or not.
-							if (iCareDocumentManager.Current.AttemptPanelLock(strOwner, strPanelIEN,strPanelName,false) == iCareDocumentManager.LockResultEnum.OK)
+							if (iCareDocumentManager.Current.AttemptPanelLock(strOwner, strPanelIEN,strPanelName,false) == iCareDocumentManager.LockResultEnum.Success)
 							{
 								// The dialog is shown again after a blank or duplicate name, until
 								// a copy succeeds or the user cancels.
@@ -297,7 +297,7 @@ namespace GalvoZa.iCare
 							}
 							else
 							{
-								if (iCareDocumentManager.Current.AttemptPanelLock(iCareUtilities.UGCToStr(ugrow,"OWNER"),iCareUtilities.UGCToStr(ugrow,"PANEL_IEN"), iCareUtilities.UGCToStr(ugrow,"PANEL_NAME"), false) != iCareDocumentManager.LockResultEnum.OK)
+								if (iCareDocumentManager.Current.AttemptPanelLock(iCareUtilities.UGCToStr(ugrow,"OWNER"),iCareUtilities.UGCToStr(ugrow,"PANEL_IEN"), iCareUtilities.UGCToStr(ugrow,"PANEL_NAME"), false) != iCareDocumentManager.LockResultEnum.Success)
 								{
 									boolReset = false;
 								}
@@ -655,7 +655,7 @@ namespace GalvoZa.iCare
                             int intPanelIEN = iCareUtilities.UGCToInt(ugrow, "PANEL_IEN");
 
                             if (iCareDocumentManager.Current.AttemptPanelLock(intOwner.ToString(), intPanelIEN.ToString(),
-                                strPanelName, false) == iCareDocumentManager.LockResultEnum.OK)
+                                strPanelName, false) == iCareDocumentManager.LockResultEnum.Success)
                             {
                                 dmb = new DMsgBox("Preparing to modify: \"" + strPanelName + "\"\n\nPlease wait...");
                                 dmb.Show();
@@ -723,7 +723,7 @@ namespace GalvoZa.iCare
                     // opens the panel, but as read-only ("R"); any other result leaves without
                     // opening.
                     iCareDocumentManager.LockResultEnum sl = iCareDocumentManager.Current.AttemptPanelLock(intPanelOwnerDUZ.ToString(), intPanelIEN.ToString(), strPanelName, true);
-                    if (sl != iCareDocumentManager.LockResultEnum.OK)
+                    if (sl != iCareDocumentManager.LockResultEnum.Success)
                     {
                         if (sl == iCareDocumentManager.LockResultEnum.AllowReadOnly)
                         {
@@ -1051,7 +1051,7 @@ namespace GalvoZa.iCare
                         // status update and the asynchronous job, so the server job is not blocked
                         // by this client's lock.
                         if (iCareDocumentManager.Current.AttemptPanelLock(intPanelOwnerDUZ.ToString(),
-                            intPanelIEN.ToString(), strPanelName, false) == iCareDocumentManager.LockResultEnum.OK)
+                            intPanelIEN.ToString(), strPanelName, false) == iCareDocumentManager.LockResultEnum.Success)
                         {
                             PnlDocument plDoc = new PnlDocument(intPanelOwnerDUZ, intPanelIEN, false);
                             plDoc.NeedsPopulate = true;

@@ -5,13 +5,13 @@ using Infragistics.Win.UltraWinGrid;
 namespace GalvoZa.iCare
 
 {
-	public sealed class ultraGridUtilities
+	public static partial class iCareUtilities
 	{ 
 
 		#region UGCToStr
 
 		//Supporting Sub-Routine: UG Cell Value to String
-		public static string UGCToStr(UltraGridRow row, string strColumnName)
+		public static string UGCToStr(this UltraGridRow row, string strColumnName)
 		{
 			String returnval;
 			object ogridVal;

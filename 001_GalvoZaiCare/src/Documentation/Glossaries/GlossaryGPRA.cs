@@ -56,7 +56,7 @@ namespace GalvoZa.iCare.Documentation.Glossaries
 
             if (ProgramContext.AppConfig.Logging.ShouldLogDebug)
             {
-                LogService.LogDebug($"Retrieving document '{Title}'", "Docuemnt Retrieval", Util.Caller.MyCaller());
+                LogService.LogDebug($"Retrieving document '{Title}'", "Docuemnt Retrieval", Caller.MyCaller());
             }
 
             var preTableGet = DateTime.Now;

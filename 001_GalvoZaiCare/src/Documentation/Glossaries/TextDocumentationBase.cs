@@ -57,7 +57,7 @@ namespace GalvoZa.iCare.Documentation.Glossaries
         {
             if (ProgramContext.AppConfig.Logging.ShouldLogDebug)
             {
-                LogService.LogDebug($"Retrieving document '{Title}'", "Document Retrieval", Util.Caller.MyCaller());
+                LogService.LogDebug($"Retrieving document '{Title}'", "Document Retrieval", Caller.MyCaller());
             }
 
             DataTable table;

@@ -1,6 +1,6 @@
 namespace GalvoZa.iCare.PanelDef.GroupProfiles
 {
-   using GalvoZa.iCare.Controls.FilterTreeGroup;
+   using static GalvoZa.iCare.Controls.FilterTreeGroup;
    using GalvoZa.iCare.Util;
 
    public static class CRSProfiles

@@ -1,6 +1,6 @@
 namespace GalvoZa.iCare.PanelDef.GroupProfiles
 {
-   using GalvoZa.iCare.Controls.FilterDateGroup;
+   using static GalvoZa.iCare.Controls.FilterDateGroup;
 
    internal static class OrdersProfiles
    {

@@ -1,6 +1,6 @@
 namespace GalvoZa.iCare.PanelDef.GroupProfiles
 {
-   using GalvoZa.iCare.Controls.FilterListGroup;
+   using static GalvoZa.iCare.Controls.FilterListGroup;
 
    public static class TribesProfiles
    {

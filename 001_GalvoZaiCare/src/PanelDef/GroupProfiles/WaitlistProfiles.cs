@@ -1,8 +1,8 @@
 namespace GalvoZa.iCare.PanelDef.GroupProfiles
 {
-   using GalvoZa.iCare.Controls.FilterDateGroup;
-   using GalvoZa.iCare.Controls.FilterListGroup;
-   using GalvoZa.iCare.Controls.FilterTreeGroup;
+   using static GalvoZa.iCare.Controls.FilterDateGroup;
+   using static GalvoZa.iCare.Controls.FilterListGroup;
+   using static GalvoZa.iCare.Controls.FilterTreeGroup;
    using GalvoZa.iCare.Util;
 
    public static class WaitlistProfiles

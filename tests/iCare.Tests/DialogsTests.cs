@@ -1,0 +1,98 @@
+using System.Data;
+using System.Linq;
+using GalvoZa.iCare;
+using GalvoZa.iCare.PanelDef;
+using Xunit;
+
+namespace iCare.Tests
+{
+    /// <summary>
+    /// The rules of the dialogs and small classes that need no server.
+    /// </summary>
+    public class DialogsTests
+    {
+        [Fact]
+        public void AgeSortComparer_SortsByAgeNotText()
+        {
+            var ages = new[] { "10 YRS", "9 MOS", "2 YRS", "3 DYS", "", "6 WKS" };
+            var sorted = ages.OrderBy(a => a, Comparer(new AgeSortComparer())).ToArray();
+            Assert.Equal(new[] { "", "3 DYS", "6 WKS", "9 MOS", "2 YRS", "10 YRS" }, sorted);
+        }
+
+        [Fact]
+        public void FilterWithAssociates_ReadsAssociatedValues()
+        {
+            var fwa = new FilterWithAssociates("MEAS12\u0019SETGPRA=YES\u0018NO");
+            Assert.Equal("MEAS12", fwa.Value);
+            Assert.Equal("SETGPRA", fwa.Associated[0].Name);
+            Assert.Equal(new[] { "YES", "NO" }, fwa.Associated[0].Values);
+            Assert.Empty(new AssociatedProperty("SETGPRA").Values);
+        }
+
+        [Fact]
+        public void DExamFilter_ReturnsCheckedCodesInStoredForm()
+        {
+            using (var dlg = new DExamFilter("33", "Hearing", "SET", "1:Normal;2:Abnormal;3:Refused", "2\u00183"))
+            {
+                Assert.Equal("2\u00183", dlg.SelectedValues);
+                Assert.Equal("33", dlg.ExamIEN);
+                Assert.Equal("SET", dlg.ResultType);
+            }
+        }
+
+        [Fact]
+        public void DUnLock_RefusesCaretWithoutAskingTheServer()
+        {
+            Assert.False(DUnLock.VerifyCodeIsValid("abc^def"));
+            Assert.False(DUnLock.VerifyCodeIsValid(""));
+        }
+
+        [Fact]
+        public void ChartByProvider_DrawsChosenMeasureOfChosenProvider()
+        {
+            var data = new DataTable();
+            foreach (var c in new[] { "Category", "Goal", "Median", "Measure Name", "Provider", "Jan 2026", "Feb 2026" })
+            {
+                data.Columns.Add(c);
+            }
+            data.Rows.Add("C", "80", "70", "Flu Shot", "ADAMS,A", "45%", "50%");
+            data.Rows.Add("C", "80", "70", "Flu Shot", "BAKER,B", "60%", "65%");
+            data.Rows.Add("C", "90", "70", "A1C", "ADAMS,A", "10%", "");
+
+            using (var chart = new DChartViewIPCProvAggByProv
+            {
+                HeaderText = "IPC - Provider Aggregated",
+                FormDataTable = data,
+                MeasureTable = Lookup("A1C", "Flu Shot"),
+                FormDataInformationTable = Lookup("BAKER,B", "ADAMS,A")
+            })
+            {
+                chart.InitializeForm();
+                // First provider (ADAMS,A) and first measure (A1C), both in display order.
+                var row = Assert.Single(chart.ChartTable.Rows.Cast<DataRow>());
+                Assert.Equal("A1C", row["Measure Name"]);
+                Assert.Equal(new[] { "Measure Name", "Jan 2026", "Feb 2026" },
+                    chart.ChartTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
+                Assert.Equal(10m, row["Jan 2026"]);
+                Assert.Equal(System.DBNull.Value, row["Feb 2026"]);
+            }
+        }
+
+        private static DataTable Lookup(params string[] names)
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("Field");
+            dt.Columns.Add("Display");
+            foreach (var n in names)
+            {
+                dt.Rows.Add(n, n);
+            }
+            return dt;
+        }
+
+        private static System.Collections.Generic.IComparer<string> Comparer(System.Collections.IComparer c)
+        {
+            return System.Collections.Generic.Comparer<string>.Create((a, b) => c.Compare(a, b));
+        }
+    }
+}
