@@ -34,8 +34,6 @@ namespace Infragistics.Win.UltraWinDataSource
             set { readOnly = value; if (Band != null) Band.Owner.ColumnChanged(this); }
         }
 
-        public object DefaultValue { get; set; }
-        public bool AllowDBNull { get; set; } = true;
     }
 
     public class UltraDataColumnsCollection : IEnumerable<UltraDataColumn>
@@ -116,21 +114,10 @@ namespace Infragistics.Win.UltraWinDataSource
 
         internal DataRow Row { get; set; }
 
-        public object this[string key]
+        internal object ValueOf(string key)
         {
-            get
-            {
-                if (Row != null && Row.Table.Columns.Contains(key))
-                    return Row[key];
-                object v;
-                return values.TryGetValue(key, out v) ? v : null;
-            }
-            set
-            {
-                values[key] = value;
-                if (Row != null && Row.Table.Columns.Contains(key))
-                    Row[key] = value ?? DBNull.Value;
-            }
+            object v;
+            return values.TryGetValue(key, out v) ? v : null;
         }
 
         internal IEnumerable<KeyValuePair<string, object>> Values { get { return values; } }
@@ -225,7 +212,7 @@ namespace Infragistics.Win.UltraWinDataSource
             foreach (UltraDataRow row in Rows)
             {
                 if (row.Row != null)
-                    row.Row[column.Key] = ToColumnValue(column.DataType, row[column.Key]);
+                    row.Row[column.Key] = ToColumnValue(column.DataType, row.ValueOf(column.Key));
             }
         }
 

@@ -45,7 +45,6 @@ namespace Infragistics.Documents.Excel
         public VerticalCellAlignment VerticalAlignment { get; set; }
         public ExcelDefaultableBoolean WrapText { get; set; }
         public string FormatString { get; set; }
-        public WorkbookColorInfo FillPatternForegroundColor { get; set; }
 
         internal void ApplyTo(IXLStyle style)
         {
@@ -86,8 +85,6 @@ namespace Infragistics.Documents.Excel
                 else
                     style.NumberFormat.Format = FormatString;
             }
-            if (FillPatternForegroundColor != null && FillPatternForegroundColor.Color.HasValue)
-                style.Fill.BackgroundColor = XLColor.FromColor(FillPatternForegroundColor.Color.Value);
         }
     }
 
@@ -104,11 +101,11 @@ namespace Infragistics.Documents.Excel
             LastColumn = lastColumn;
         }
 
-        public Worksheet Worksheet { get; private set; }
-        public int FirstRow { get; private set; }
-        public int FirstColumn { get; private set; }
-        public int LastRow { get; private set; }
-        public int LastColumn { get; private set; }
+        internal Worksheet Worksheet { get; private set; }
+        internal int FirstRow { get; private set; }
+        internal int FirstColumn { get; private set; }
+        internal int LastRow { get; private set; }
+        internal int LastColumn { get; private set; }
         public WorksheetCellFormat CellFormat { get { return cellFormat; } }
 
         /// <summary>The value of the region (kept in its top left cell).</summary>
@@ -170,10 +167,10 @@ namespace Infragistics.Documents.Excel
             ColumnIndex = columnIndex;
         }
 
-        public WorksheetRow Row { get; private set; }
-        public Worksheet Worksheet { get { return Row.Worksheet; } }
-        public int RowIndex { get { return Row.Index; } }
-        public int ColumnIndex { get; private set; }
+        internal WorksheetRow Row { get; private set; }
+        internal Worksheet Worksheet { get { return Row.Worksheet; } }
+        internal int RowIndex { get { return Row.Index; } }
+        internal int ColumnIndex { get; private set; }
         public object Value { get; set; }
 
         public WorksheetCellFormat CellFormat
@@ -228,8 +225,8 @@ namespace Infragistics.Documents.Excel
             cells = new WorksheetCellCollection(this);
         }
 
-        public Worksheet Worksheet { get; private set; }
-        public int Index { get; private set; }
+        internal Worksheet Worksheet { get; private set; }
+        internal int Index { get; private set; }
         public WorksheetCellCollection Cells { get { return cells; } }
         /// <summary>Height in twentieths of a point (0 = default).</summary>
         public int Height { get; set; }
@@ -270,7 +267,7 @@ namespace Infragistics.Documents.Excel
             Index = index;
         }
 
-        public int Index { get; private set; }
+        internal int Index { get; private set; }
         /// <summary>Width in 256ths of a character (0 = default).</summary>
         public int Width { get; set; }
         public bool Hidden { get; set; }
@@ -312,7 +309,7 @@ namespace Infragistics.Documents.Excel
             mergedCellsRegions = new WorksheetMergedCellsRegionCollection(this);
         }
 
-        public Workbook Workbook { get; private set; }
+        internal Workbook Workbook { get; private set; }
         public string Name { get; set; }
         public WorksheetRowCollection Rows { get { return rows; } }
         public WorksheetColumnCollection Columns { get { return columns; } }

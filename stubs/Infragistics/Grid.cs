@@ -20,7 +20,6 @@ namespace Infragistics.Win.UltraWinGrid
     public class GridEventManager
     {
         private readonly HashSet<GridEventIds> disabled = new HashSet<GridEventIds>();
-        private bool allEnabled = true;
 
         public void SetEnabled(GridEventIds eventId, bool enabled)
         {
@@ -30,20 +29,9 @@ namespace Infragistics.Win.UltraWinGrid
                 disabled.Add(eventId);
         }
 
-        public void SetEnabled(bool enabled)
+        internal bool IsEnabled(GridEventIds eventId)
         {
-            allEnabled = enabled;
-        }
-
-        public bool IsEnabled(GridEventIds eventId)
-        {
-            return allEnabled && !disabled.Contains(eventId);
-        }
-
-        public bool AllEventsEnabled
-        {
-            get { return allEnabled; }
-            set { allEnabled = value; }
+            return !disabled.Contains(eventId);
         }
     }
 
@@ -171,9 +159,6 @@ namespace Infragistics.Win.UltraWinGrid
     public class CellUIElement : UIElement
     {
         public CellUIElement(UIElement parent) : base(parent) { }
-        public UltraGridCell Cell { get { return GetContext(typeof(UltraGridCell), false) as UltraGridCell; } }
-        public UltraGridColumn Column { get { return GetContext(typeof(UltraGridColumn), true) as UltraGridColumn; } }
-        public UltraGridRow Row { get { return GetContext(typeof(UltraGridRow), true) as UltraGridRow; } }
     }
 
     public class MergedCellUIElement : UIElement
@@ -184,7 +169,6 @@ namespace Infragistics.Win.UltraWinGrid
     public class HeaderUIElement : UIElement
     {
         public HeaderUIElement(UIElement parent) : base(parent) { }
-        public ColumnHeader Header { get { return GetContext(typeof(ColumnHeader), false) as ColumnHeader; } }
     }
 
     public class BandHeadersUIElement : UIElement
@@ -286,10 +270,8 @@ namespace Infragistics.Win.UltraWinGrid
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             view.ColumnDisplayIndexChanged += View_ColumnDisplayIndexChanged;
             view.ColumnWidthChanged += View_ColumnWidthChanged;
-            view.CellMouseEnter += View_CellMouseEnter;
-            view.CellMouseLeave += View_CellMouseLeave;
+            view.MouseMove += View_MouseMoveOverElements;
             view.CellBeginEdit += View_CellBeginEdit;
-            view.CellEndEdit += View_CellEndEdit;
             view.CurrentCellDirtyStateChanged += View_CurrentCellDirtyStateChanged;
             view.EditingControlShowing += View_EditingControlShowing;
             view.UserDeletingRow += View_UserDeletingRow;
@@ -348,9 +330,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UpdateMode UpdateMode { get; set; }
         public ImageList ImageList { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
-        public bool UseAppStyling { get; set; }
-        public bool SyncWithCurrencyManager { get; set; } = true;
-        public string StyleSetName { get; set; }
 
         /// <summary>The rows shown: not hidden and not filtered out, in sorted order.</summary>
         internal List<UltraGridRow> DisplayedRows
@@ -383,22 +362,17 @@ namespace Infragistics.Win.UltraWinGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { SetDataBinding(value, dataMember); }
+            set { SetDataBinding(value, dataMember, false); }
         }
 
         public string DataMember
         {
             get { return dataMember; }
-            set { SetDataBinding(dataSource, value); }
-        }
-
-        public void SetDataBinding(object dataSource, string dataMember)
-        {
-            SetDataBinding(dataSource, dataMember, false);
+            set { SetDataBinding(dataSource, value, false); }
         }
 
         /// <summary>Binds the list: columns by field name, InitializeLayout, then InitializeRow for each row.</summary>
-        public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
+        private void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
         {
             if (initDepth > 0)
             {
@@ -480,7 +454,8 @@ namespace Infragistics.Win.UltraWinGrid
                 initializing--;
             }
             RebuildRows();
-            if (SyncWithCurrencyManager && activeRow == null)
+            // As with a currency manager at position 0, the first row of the list becomes the active row.
+            if (activeRow == null)
                 activeRow = rows.List.FirstOrDefault(r => r.ListIndex == 0);
         }
 
@@ -572,7 +547,7 @@ namespace Infragistics.Win.UltraWinGrid
                 case ListChangedType.PropertyDescriptorAdded:
                 case ListChangedType.PropertyDescriptorChanged:
                 case ListChangedType.PropertyDescriptorDeleted:
-                    SetDataBinding(dataSource, dataMember);
+                    SetDataBinding(dataSource, dataMember, false);
                     break;
                 default:
                     RebuildRows();
@@ -1045,13 +1020,18 @@ namespace Infragistics.Win.UltraWinGrid
             if (image == null)
                 return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
-            Rectangle b = e.CellBounds;
-            int w = Math.Min(image.Width, b.Width - 2);
-            int h = Math.Min(image.Height, b.Height - 2);
+            e.Graphics.DrawImage(image, CellImageRect(cell, image, e.CellBounds));
+            e.Handled = true;
+        }
+
+        /// <summary>Where a cell's image is drawn within the cell's bounds.</summary>
+        private static Rectangle CellImageRect(UltraGridCell cell, Image image, Rectangle b)
+        {
+            int w = Math.Max(0, Math.Min(image.Width, b.Width - 2));
+            int h = Math.Max(0, Math.Min(image.Height, b.Height - 2));
             HAlign align = CellImageAlign(cell);
             int x = align == HAlign.Center ? b.Left + (b.Width - w) / 2 : align == HAlign.Right ? b.Right - w - 2 : b.Left + 2;
-            e.Graphics.DrawImage(image, new Rectangle(x, b.Top + (b.Height - h) / 2, w, h));
-            e.Handled = true;
+            return new Rectangle(x, b.Top + (b.Height - h) / 2, w, h);
         }
 
         private void View_SelectionChanged(object sender, EventArgs e)
@@ -1154,7 +1134,6 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
-            OnClickCell(new ClickCellEventArgs(cell));
             CellClickAction action = ClickActionOf(cell.Column);
             if ((action == CellClickAction.Edit || action == CellClickAction.EditAndSelectText) && !view.ReadOnly && !view.IsCurrentCellInEditMode
                 && view.CurrentCell != null && view.CurrentCell.RowIndex == e.RowIndex && view.CurrentCell.ColumnIndex == e.ColumnIndex)
@@ -1222,8 +1201,7 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridColumn col = e.Column.Tag as UltraGridColumn;
             if (col == null)
                 return;
-            ColumnHeader[] headers = { col.Header };
-            BeforeColPosChangedEventArgs before = new BeforeColPosChangedEventArgs(PosChanged.Moved, headers);
+            BeforeColPosChangedEventArgs before = new BeforeColPosChangedEventArgs();
             OnBeforeColPosChanged(before);
             if (before.Cancel)
             {
@@ -1238,7 +1216,7 @@ namespace Infragistics.Win.UltraWinGrid
                 c.Header.VisiblePositionInternal = pos++;
             BeginInvoke((MethodInvoker)delegate
             {
-                OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Moved, headers));
+                OnAfterColPosChanged(new AfterColPosChangedEventArgs());
             });
         }
 
@@ -1258,27 +1236,28 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 syncing--;
             }
-            OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Sized, new[] { col.Header }));
+            OnAfterColPosChanged(new AfterColPosChangedEventArgs());
         }
 
-        private void View_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
+        /// <summary>Raises MouseLeaveElement and MouseEnterElement when the pointer passes onto another cell, header or cell image.</summary>
+        private void View_MouseMoveOverElements(object sender, MouseEventArgs e)
         {
-            UIElement element = ElementFor(rootElement, e.RowIndex, e.ColumnIndex);
-            if (element == null)
+            DataGridView.HitTestInfo hit = view.HitTest(e.X, e.Y);
+            UIElement element = ElementFor(rootElement, hit.RowIndex, hit.ColumnIndex, e.Location);
+            if (SameElement(element, lastEntered))
                 return;
             if (lastEntered != null)
                 OnMouseLeaveElement(new UIElementEventArgs(lastEntered));
             lastEntered = element;
-            OnMouseEnterElement(new UIElementEventArgs(element));
+            if (element != null)
+                OnMouseEnterElement(new UIElementEventArgs(element));
         }
 
-        private void View_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
+        private static bool SameElement(UIElement a, UIElement b)
         {
-            if (lastEntered == null)
-                return;
-            UIElement left = lastEntered;
-            lastEntered = null;
-            OnMouseLeaveElement(new UIElementEventArgs(left));
+            if (a == null || b == null)
+                return a == b;
+            return a.GetType() == b.GetType() && object.Equals(a.GetContext(), b.GetContext());
         }
 
         private void View_MouseLeave(object sender, EventArgs e)
@@ -1321,11 +1300,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             BeginInvoke((MethodInvoker)delegate { OnAfterEnterEditMode(EventArgs.Empty); });
-        }
-
-        private void View_CellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            OnAfterExitEditMode(EventArgs.Empty);
         }
 
         private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -1374,7 +1348,7 @@ namespace Infragistics.Win.UltraWinGrid
             SyncNow();
             Point p = view.PointToClient(PointToScreen(point));
             DataGridView.HitTestInfo hit = view.HitTest(p.X, p.Y);
-            UIElement element = ElementFor(root, hit.RowIndex, hit.ColumnIndex);
+            UIElement element = ElementFor(root, hit.RowIndex, hit.ColumnIndex, p);
             if (element != null)
                 return element;
             Rectangle client = view.ClientRectangle;
@@ -1386,7 +1360,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>The element for a view cell: a data cell, a column header or a row selector.</summary>
-        private UIElement ElementFor(UIElement root, int rowIndex, int columnIndex)
+        private UIElement ElementFor(UIElement root, int rowIndex, int columnIndex, Point viewPoint)
         {
             Rectangle rect;
             if (rowIndex >= 0 && columnIndex >= 0)
@@ -1401,6 +1375,13 @@ namespace Infragistics.Win.UltraWinGrid
                 CellUIElement cellEl = new CellUIElement(rowEl) { Rect = rect };
                 cellEl.AddContext(cell);
                 cellEl.AddContext(cell.Column);
+                Image image = CellImage(cell);
+                if (image != null)
+                {
+                    Rectangle imageRect = CellImageRect(cell, image, view.GetCellDisplayRectangle(columnIndex, rowIndex, false));
+                    if (imageRect.Contains(viewPoint))
+                        return new ImageUIElement(cellEl, image) { Rect = imageRect };
+                }
                 return cellEl;
             }
             if (rowIndex == -1 && columnIndex >= 0)
@@ -1499,8 +1480,6 @@ namespace Infragistics.Win.UltraWinGrid
             activeCell = cell;
             if (fromCode)
                 ScheduleSync();
-            if (cell != null)
-                OnAfterCellActivate(EventArgs.Empty);
         }
 
         internal bool IsEditingCell(UltraGridCell cell)
@@ -1702,7 +1681,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridRow AddNewRow(UltraGridBand band)
         {
-            BeforeRowInsertEventArgs before = new BeforeRowInsertEventArgs(band, null);
+            BeforeRowInsertEventArgs before = new BeforeRowInsertEventArgs(band);
             OnBeforeRowInsert(before);
             if (before.Cancel)
                 return null;
@@ -1751,7 +1730,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void ResetDisplayLayout()
         {
             displayLayout = new UltraGridLayout(this);
-            SetDataBinding(dataSource, dataMember);
+            SetDataBinding(dataSource, dataMember, false);
         }
 
         public override void Refresh()
@@ -1775,7 +1754,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (initDepth == 0 && bindingDeferred)
             {
                 bindingDeferred = false;
-                SetDataBinding(dataSource, dataMember);
+                SetDataBinding(dataSource, dataMember, false);
             }
         }
 
@@ -1808,9 +1787,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event InitializeLayoutEventHandler InitializeLayout;
         public event InitializeRowEventHandler InitializeRow;
         public event CancelableCellEventHandler BeforeCellActivate;
-        public event EventHandler AfterCellActivate;
         public event DoubleClickRowEventHandler DoubleClickRow;
-        public event ClickCellEventHandler ClickCell;
         public event CellEventHandler ClickCellButton;
         public event UIElementEventHandler MouseEnterElement;
         public event UIElementEventHandler MouseLeaveElement;
@@ -1832,7 +1809,6 @@ namespace Infragistics.Win.UltraWinGrid
         public event EventHandler AfterRowActivate;
         public event CancelEventHandler BeforeEnterEditMode;
         public event EventHandler AfterEnterEditMode;
-        public event EventHandler AfterExitEditMode;
         public event RowEventHandler AfterRowUpdate;
         public event CancelableCellEventHandler BeforeCellListDropDown;
         public event BeforeUltraGridPerformActionEventHandler BeforePerformAction;
@@ -1842,9 +1818,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { if (InitializeLayout != null) InitializeLayout(this, e); }
         protected virtual void OnInitializeRow(InitializeRowEventArgs e) { if (InitializeRow != null) InitializeRow(this, e); }
         protected virtual void OnBeforeCellActivate(CancelableCellEventArgs e) { if (BeforeCellActivate != null && eventManager.IsEnabled(GridEventIds.BeforeCellActivate)) BeforeCellActivate(this, e); }
-        protected virtual void OnAfterCellActivate(EventArgs e) { if (AfterCellActivate != null) AfterCellActivate(this, e); }
         protected virtual void OnDoubleClickRow(DoubleClickRowEventArgs e) { if (DoubleClickRow != null) DoubleClickRow(this, e); }
-        protected virtual void OnClickCell(ClickCellEventArgs e) { if (ClickCell != null) ClickCell(this, e); }
         protected virtual void OnClickCellButton(CellEventArgs e) { if (ClickCellButton != null) ClickCellButton(this, e); }
         protected virtual void OnMouseEnterElement(UIElementEventArgs e) { if (MouseEnterElement != null) MouseEnterElement(this, e); }
         protected virtual void OnMouseLeaveElement(UIElementEventArgs e) { if (MouseLeaveElement != null) MouseLeaveElement(this, e); }
@@ -1866,7 +1840,6 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void OnAfterRowActivate(EventArgs e) { if (AfterRowActivate != null) AfterRowActivate(this, e); }
         protected virtual void OnBeforeEnterEditMode(CancelEventArgs e) { if (BeforeEnterEditMode != null) BeforeEnterEditMode(this, e); }
         protected virtual void OnAfterEnterEditMode(EventArgs e) { if (AfterEnterEditMode != null && eventManager.IsEnabled(GridEventIds.AfterEnterEditMode)) AfterEnterEditMode(this, e); }
-        protected virtual void OnAfterExitEditMode(EventArgs e) { if (AfterExitEditMode != null) AfterExitEditMode(this, e); }
         protected virtual void OnAfterRowUpdate(RowEventArgs e) { if (AfterRowUpdate != null) AfterRowUpdate(this, e); }
         protected virtual void OnBeforeCellListDropDown(CancelableCellEventArgs e) { if (BeforeCellListDropDown != null) BeforeCellListDropDown(this, e); }
         protected virtual void OnBeforePerformAction(BeforeUltraGridPerformActionEventArgs e) { if (BeforePerformAction != null) BeforePerformAction(this, e); }
@@ -1921,7 +1894,7 @@ namespace Infragistics.Win.UltraWinGrid
                         if (value != "(All)")
                             filter.FilterConditions.Add(FilterComparisionOperator.Equals, picked.DisplayText);
                     }
-                    OnAfterRowFilterChanged(new AfterRowFilterChangedEventArgs(column, filter, rows));
+                    OnAfterRowFilterChanged(new AfterRowFilterChangedEventArgs(column, rows));
                 });
             }
             menu.Show(screenPoint);
@@ -1958,12 +1931,12 @@ namespace Infragistics.Win.UltraWinGrid
             CancelButton = cancel;
         }
 
-        public FilterComparisionOperator Operator
+        internal FilterComparisionOperator Operator
         {
             get { return (FilterComparisionOperator)operators.SelectedItem; }
         }
 
-        public string Value
+        internal string Value
         {
             get { return value.Text; }
         }
@@ -1972,8 +1945,6 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>The grid control.</summary>
     public class UltraGrid : UltraGridBase, ISelectionManager
     {
-        private UltraGridPrintDocument printDocument;
-
         public UltraGrid()
         {
             view.ColumnHeaderMouseClick += View_HeaderRightClick;
@@ -1997,40 +1968,7 @@ namespace Infragistics.Win.UltraWinGrid
             PivotItem = item;
         }
 
-        public ISelectableItem GetPivotItem(ISelectableItem item)
-        {
-            return PivotItem;
-        }
-
         internal ISelectableItem PivotItem { get; private set; }
-
-        /// <summary>A print document for the grid's rows.</summary>
-        public UltraGridPrintDocument PrintDocument
-        {
-            get
-            {
-                if (printDocument == null)
-                {
-                    printDocument = new UltraGridPrintDocument();
-                    printDocument.Grid = this;
-                }
-                return printDocument;
-            }
-        }
-
-        public void Print()
-        {
-            PrintDocument.Print();
-        }
-
-        public void PrintPreview()
-        {
-            using (PrintPreviewDialog dialog = new PrintPreviewDialog())
-            {
-                dialog.Document = PrintDocument;
-                dialog.ShowDialog(FindForm());
-            }
-        }
     }
 
     /// <summary>A drop down list of rows that a column can use as its value list.</summary>
@@ -2104,10 +2042,18 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>A combo box whose list is a grid of rows.</summary>
     public class UltraCombo : UltraDropDown
     {
+        private readonly ComboBox box = new ComboBox();
         private UltraGridRow selectedRow;
 
+        /// <summary>Shows the rows' display texts in a drop down list; picking one selects that row.</summary>
         public UltraCombo()
         {
+            view.Visible = false;
+            box.Dock = DockStyle.Fill;
+            box.DropDownStyle = ComboBoxStyle.DropDownList;
+            box.DropDown += Box_DropDown;
+            box.SelectionChangeCommitted += (s, e) => SelectedRow = box.SelectedIndex >= 0 && box.SelectedIndex < Rows.Count ? Rows[box.SelectedIndex] : null;
+            Controls.Add(box);
             Visible = true;
         }
 
@@ -2118,14 +2064,29 @@ namespace Infragistics.Win.UltraWinGrid
 
         public event CancelEventHandler BeforeDropDown;
 
-        protected override void OnEnter(EventArgs e)
+        private void Box_DropDown(object sender, EventArgs e)
         {
-            base.OnEnter(e);
             CancelEventArgs before = new CancelEventArgs();
             BeforeDropDown?.Invoke(this, before);
+            if (before.Cancel)
+            {
+                BeginInvoke((MethodInvoker)delegate { box.DroppedDown = false; });
+                return;
+            }
+            FillBox();
         }
 
-        public UltraGridRow SelectedRow
+        private void FillBox()
+        {
+            box.BeginUpdate();
+            box.Items.Clear();
+            for (int i = 0; i < Rows.Count; i++)
+                box.Items.Add(GetText(i));
+            box.SelectedIndex = selectedRow == null ? -1 : Rows.IndexOf(selectedRow);
+            box.EndUpdate();
+        }
+
+        internal UltraGridRow SelectedRow
         {
             get { return selectedRow; }
             set
@@ -2134,10 +2095,12 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 selectedRow = value;
                 ActiveRow = value;
+                FillBox();
                 RaiseRowSelected(value);
             }
         }
 
+        /// <summary>The value member of the selected row.</summary>
         public object Value
         {
             get { return selectedRow == null ? null : GetValue(Rows.IndexOf(selectedRow)); }
@@ -2151,15 +2114,19 @@ namespace Infragistics.Win.UltraWinGrid
 
         public override string Text
         {
-            get { return selectedRow == null ? base.Text : GetText(Rows.IndexOf(selectedRow)); }
-            set { base.Text = value; }
-        }
-
-        protected override void OnAfterSelectChange(AfterSelectChangeEventArgs e)
-        {
-            base.OnAfterSelectChange(e);
-            if (Selected.Rows.Count > 0)
-                SelectedRow = Selected.Rows[0];
+            get { return selectedRow == null ? string.Empty : GetText(Rows.IndexOf(selectedRow)); }
+            set
+            {
+                for (int i = 0; i < Rows.Count; i++)
+                {
+                    if (GetText(i) == value)
+                    {
+                        SelectedRow = Rows[i];
+                        return;
+                    }
+                }
+                SelectedRow = null;
+            }
         }
     }
 }

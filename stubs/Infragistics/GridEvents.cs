@@ -4,8 +4,6 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum PosChanged { Moved, Swapped, Sized, HiddenStateChanged }
-
     public class CellEventArgs : EventArgs
     {
         public CellEventArgs(UltraGridCell cell) { Cell = cell; }
@@ -39,20 +37,17 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class AfterSelectChangeEventArgs : EventArgs
     {
-        public AfterSelectChangeEventArgs(Type type) { Type = type; }
-        public Type Type { get; private set; }
+        public AfterSelectChangeEventArgs(Type type) { }
     }
 
     public class AfterRowFilterChangedEventArgs : EventArgs
     {
-        public AfterRowFilterChangedEventArgs(UltraGridColumn column, ColumnFilter newColumnFilter, RowsCollection rows)
+        public AfterRowFilterChangedEventArgs(UltraGridColumn column, RowsCollection rows)
         {
             Column = column;
-            NewColumnFilter = newColumnFilter;
             Rows = rows;
         }
         public UltraGridColumn Column { get; private set; }
-        public ColumnFilter NewColumnFilter { get; private set; }
         public RowsCollection Rows { get; private set; }
     }
 
@@ -94,33 +89,14 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow Row { get; private set; }
     }
 
-    public class CancelableRowEventArgs : CancelEventArgs
-    {
-        public CancelableRowEventArgs(UltraGridRow row) { Row = row; }
-        public UltraGridRow Row { get; private set; }
-    }
-
+    /// <summary>A column was moved or sized by the user.</summary>
     public class AfterColPosChangedEventArgs : EventArgs
     {
-        public AfterColPosChangedEventArgs(PosChanged posChanged, ColumnHeader[] columnHeaders)
-        {
-            PosChanged = posChanged;
-            ColumnHeaders = columnHeaders;
-        }
-        public PosChanged PosChanged { get; private set; }
-        public ColumnHeader[] ColumnHeaders { get; private set; }
-        public GroupHeader[] GroupHeaders { get { return new GroupHeader[0]; } }
     }
 
+    /// <summary>The user is moving a column; Cancel puts it back.</summary>
     public class BeforeColPosChangedEventArgs : CancelEventArgs
     {
-        public BeforeColPosChangedEventArgs(PosChanged posChanged, ColumnHeader[] columnHeaders)
-        {
-            PosChanged = posChanged;
-            ColumnHeaders = columnHeaders;
-        }
-        public PosChanged PosChanged { get; private set; }
-        public ColumnHeader[] ColumnHeaders { get; private set; }
     }
 
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
@@ -132,20 +108,17 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeRowInsertEventArgs : CancelEventArgs
     {
-        public BeforeRowInsertEventArgs(UltraGridBand band, UltraGridRow parentRow) { Band = band; ParentRow = parentRow; }
+        public BeforeRowInsertEventArgs(UltraGridBand band) { Band = band; }
         public UltraGridBand Band { get; private set; }
-        public UltraGridRow ParentRow { get; private set; }
     }
 
     public class CancelablePrintEventArgs : CancelEventArgs
     {
-        public CancelablePrintEventArgs(UltraGridLayout printLayout, UltraGridPrintDocument printDocument)
+        public CancelablePrintEventArgs(UltraGridLayout printLayout)
         {
             PrintLayout = printLayout;
-            PrintDocument = printDocument;
         }
         public UltraGridLayout PrintLayout { get; private set; }
-        public UltraGridPrintDocument PrintDocument { get; private set; }
     }
 
     public class BeforeUltraGridPerformActionEventArgs : CancelEventArgs
@@ -161,12 +134,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; private set; }
     }
 
-    public class ClickCellEventArgs : EventArgs
-    {
-        public ClickCellEventArgs(UltraGridCell cell) { Cell = cell; }
-        public UltraGridCell Cell { get; private set; }
-    }
-
     public delegate void CellEventHandler(object sender, CellEventArgs e);
     public delegate void CancelableCellEventHandler(object sender, CancelableCellEventArgs e);
     public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
@@ -178,7 +145,6 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void BeforeRowFilterDropDownEventHandler(object sender, BeforeRowFilterDropDownEventArgs e);
     public delegate void BandEventHandler(object sender, BandEventArgs e);
     public delegate void RowEventHandler(object sender, RowEventArgs e);
-    public delegate void CancelableRowEventHandler(object sender, CancelableRowEventArgs e);
     public delegate void AfterColPosChangedEventHandler(object sender, AfterColPosChangedEventArgs e);
     public delegate void BeforeColPosChangedEventHandler(object sender, BeforeColPosChangedEventArgs e);
     public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
@@ -186,5 +152,4 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void InitializePrintEventHandler(object sender, CancelablePrintEventArgs e);
     public delegate void BeforeUltraGridPerformActionEventHandler(object sender, BeforeUltraGridPerformActionEventArgs e);
     public delegate void RowSelectedEventHandler(object sender, RowSelectedEventArgs e);
-    public delegate void ClickCellEventHandler(object sender, ClickCellEventArgs e);
 }

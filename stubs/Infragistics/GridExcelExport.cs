@@ -10,31 +10,23 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 {
     public class InitializeColumnEventArgs : EventArgs
     {
-        public InitializeColumnEventArgs(UltraGridColumn column, string frameworkFormatStr)
+        public InitializeColumnEventArgs(UltraGridColumn column)
         {
             Column = column;
-            FrameworkFormatStr = frameworkFormatStr;
         }
 
         public UltraGridColumn Column { get; private set; }
-        public string FrameworkFormatStr { get; set; }
         public string ExcelFormatStr { get; set; }
     }
 
     public class HeaderCellExportingEventArgs : CancelEventArgs
     {
-        public HeaderCellExportingEventArgs(HeaderBase gridHeader, Worksheet worksheet, int rowIndex, int columnIndex)
+        public HeaderCellExportingEventArgs(HeaderBase gridHeader)
         {
             GridHeader = gridHeader;
-            CurrentWorksheet = worksheet;
-            CurrentRowIndex = rowIndex;
-            CurrentColumnIndex = columnIndex;
         }
 
         public HeaderBase GridHeader { get; private set; }
-        public Worksheet CurrentWorksheet { get; private set; }
-        public int CurrentRowIndex { get; private set; }
-        public int CurrentColumnIndex { get; private set; }
     }
 
     public class CellExportedEventArgs : EventArgs
@@ -113,16 +105,16 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
             string[] formats = new string[columns.Length];
             for (int i = 0; i < columns.Length; i++)
             {
-                InitializeColumnEventArgs init = new InitializeColumnEventArgs(columns[i], columns[i].Format);
+                InitializeColumnEventArgs init = new InitializeColumnEventArgs(columns[i]);
                 InitializeColumn?.Invoke(this, init);
-                formats[i] = init.ExcelFormatStr ?? ExcelFormatFor(init.FrameworkFormatStr);
+                formats[i] = init.ExcelFormatStr ?? ExcelFormatFor(columns[i].Format);
                 worksheet.Columns[startColumn + i].Width = Math.Max(8, (columns[i].Width > 0 ? columns[i].Width : 80) / 7) * 256;
             }
 
             int rowIndex = startRow;
             for (int i = 0; i < columns.Length; i++)
             {
-                HeaderCellExportingEventArgs header = new HeaderCellExportingEventArgs(columns[i].Header, worksheet, rowIndex, startColumn + i);
+                HeaderCellExportingEventArgs header = new HeaderCellExportingEventArgs(columns[i].Header);
                 HeaderCellExporting?.Invoke(this, header);
                 if (header.Cancel)
                     continue;

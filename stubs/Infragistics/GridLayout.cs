@@ -75,7 +75,6 @@ namespace Infragistics.Win.UltraWinGrid
         public ViewStyleBand ViewStyleBand { get; set; }
         public ViewStyle ViewStyle { get; set; }
         public Scrollbars Scrollbars { get; set; }
-        public int InterBandSpacing { get; set; }
         public bool IsPrintLayout { get; internal set; }
         public bool IsExportLayout { get; internal set; }
 
@@ -166,7 +165,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private AppearanceBase activeCellAppearance, activeRowAppearance, cardAreaAppearance, cellAppearance, dataErrorCellAppearance,
             groupByRowAppearance, headerAppearance, rowAlternateAppearance, rowAppearance, selectedRowAppearance,
-            templateAddRowAppearance, rowSelectorAppearance, selectedCellAppearance, filterRowAppearance;
+            templateAddRowAppearance;
 
         public AppearanceBase ActiveCellAppearance { get { return Get(ref activeCellAppearance); } set { activeCellAppearance = value; } }
         public AppearanceBase ActiveRowAppearance { get { return Get(ref activeRowAppearance); } set { activeRowAppearance = value; } }
@@ -178,10 +177,7 @@ namespace Infragistics.Win.UltraWinGrid
         public AppearanceBase RowAlternateAppearance { get { return Get(ref rowAlternateAppearance); } set { rowAlternateAppearance = value; } }
         public AppearanceBase RowAppearance { get { return Get(ref rowAppearance); } set { rowAppearance = value; } }
         public AppearanceBase SelectedRowAppearance { get { return Get(ref selectedRowAppearance); } set { selectedRowAppearance = value; } }
-        public AppearanceBase SelectedCellAppearance { get { return Get(ref selectedCellAppearance); } set { selectedCellAppearance = value; } }
         public AppearanceBase TemplateAddRowAppearance { get { return Get(ref templateAddRowAppearance); } set { templateAddRowAppearance = value; } }
-        public AppearanceBase RowSelectorAppearance { get { return Get(ref rowSelectorAppearance); } set { rowSelectorAppearance = value; } }
-        public AppearanceBase FilterRowAppearance { get { return Get(ref filterRowAppearance); } set { filterRowAppearance = value; } }
 
         internal bool HasRowAppearance { get { return rowAppearance != null; } }
         internal bool HasRowAlternateAppearance { get { return rowAlternateAppearance != null; } }
@@ -199,7 +195,6 @@ namespace Infragistics.Win.UltraWinGrid
         public AllowAddNew AllowAddNew { get; set; }
         public UIElementBorderStyle BorderStyleCell { get; set; }
         public UIElementBorderStyle BorderStyleRow { get; set; }
-        public UIElementBorderStyle BorderStyleHeader { get; set; }
         public HeaderClickAction HeaderClickAction { get; set; }
         public HeaderStyle HeaderStyle { get; set; }
         public DefaultableBoolean RowSelectors { get; set; }
@@ -225,17 +220,13 @@ namespace Infragistics.Win.UltraWinGrid
         public GroupBySummaryDisplayStyle GroupBySummaryDisplayStyle { get; set; }
         public SupportDataErrorInfo SupportDataErrorInfo { get; set; }
         public TipStyle TipStyleHeader { get; set; }
-        public TipStyle TipStyleCell { get; set; }
         public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
         public RowSizingArea RowSizingArea { get; set; }
         public int RowSizingAutoMaxLines { get; set; }
         public AllowRowSummaries AllowRowSummaries { get; set; }
-        public int DefaultRowHeight { get; set; }
-        public int MinRowHeight { get; set; }
         public AllowGroupMoving AllowGroupMoving { get; set; }
         public AllowGroupSwapping AllowGroupSwapping { get; set; }
         public FixedRowSortOrder FixedRowSortOrder { get; set; }
-        public ButtonDisplayStyle ButtonStyle { get; set; }
         public AllowHeaderEditing AllowEditingBandHeaders { get; set; }
         public AllowHeaderEditing AllowEditingColumnHeaders { get; set; }
         public AllowHeaderEditing AllowEditingGroupHeaders { get; set; }
@@ -258,7 +249,6 @@ namespace Infragistics.Win.UltraWinGrid
         public AppearanceBase PromptAppearance { get { return promptAppearance ?? (promptAppearance = new Appearance()); } set { promptAppearance = value; } }
         public UIElementBorderStyle BorderStyle { get; set; }
         public bool Hidden { get; set; } = true;
-        public string Prompt { get; set; }
     }
 
     public class ColScrollRegion
@@ -269,7 +259,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public int Width { get; set; }
-        public int Position { get; set; }
     }
 
     public class ColScrollRegionsCollection : IEnumerable<ColScrollRegion>
@@ -482,7 +471,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand(string key, int parentIndex)
         {
             Key = key;
-            ParentIndex = parentIndex;
             columns = new ColumnsCollection(this);
             sortedColumns = new SortedColumnsCollection(this);
             groups = new GroupsCollection(this);
@@ -493,7 +481,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public int Index { get; internal set; }
-        public int ParentIndex { get; private set; }
         public UltraGridLayout Layout { get; internal set; }
         public ColumnsCollection Columns { get { return columns; } }
         public SortedColumnsCollection SortedColumns { get { return sortedColumns; } }
@@ -504,7 +491,6 @@ namespace Infragistics.Win.UltraWinGrid
         public int GroupHeaderLines { get; set; }
         public bool ColHeadersVisible { get; set; }
         public bool Hidden { get; set; }
-        public bool CardView { get; set; }
         internal bool IsBound { get; set; }
 
         public UltraGridOverride Override
@@ -767,13 +753,6 @@ namespace Infragistics.Win.UltraWinGrid
             Band.SortedColumns.RemoveSilently(column);
         }
 
-        public void ClearUnbound()
-        {
-            foreach (UltraGridColumn c in columns.Where(c => c.IsUnbound).ToList())
-                RemoveInternal(c);
-            Band.Changed();
-        }
-
         /// <summary>The columns left to right (by visible position, then by index).</summary>
         internal List<UltraGridColumn> Ordered()
         {
@@ -907,17 +886,14 @@ namespace Infragistics.Win.UltraWinGrid
         public int SpanX { get; set; }
         public int SpanY { get; set; }
         public RowLayoutSizing AllowCellSizing { get; set; }
-        public RowLayoutSizing AllowLabelSizing { get; set; }
         public Size PreferredCellSize { get; set; }
-        public Size PreferredLabelSize { get; set; }
-        public UltraGridGroup ParentGroup { get; set; }
     }
 
     /// <summary>A column of a band: a field of the bound list, or an unbound column.</summary>
     public class UltraGridColumn : KeyedSubObjectBase, ISelectableItem
     {
         private readonly ColumnHeader header;
-        private AppearanceBase cellAppearance, mergedCellAppearance, cellButtonAppearance;
+        private AppearanceBase cellAppearance, mergedCellAppearance;
         private bool hidden;
         private int width;
         private IValueList valueList;
@@ -1014,12 +990,6 @@ namespace Infragistics.Win.UltraWinGrid
             set { mergedCellAppearance = value; }
         }
 
-        public AppearanceBase CellButtonAppearance
-        {
-            get { return cellButtonAppearance ?? (cellButtonAppearance = new Appearance()); }
-            set { cellButtonAppearance = value; }
-        }
-
         public Type DataType
         {
             get
@@ -1059,8 +1029,6 @@ namespace Infragistics.Win.UltraWinGrid
         public CellDisplayStyle CellDisplayStyle { get; set; }
         public bool VertScrollBar { get; set; }
         public bool Selected { get; set; }
-        public bool TabStop { get; set; } = true;
-        public Infragistics.Win.EmbeddableEditorBase Editor { get; set; }
 
         /// <summary>The sort direction of the column in its band (None when it is not sorted).</summary>
         public SortIndicator SortIndicator
@@ -1206,7 +1174,7 @@ namespace Infragistics.Win.UltraWinGrid
             RowLayoutGroupInfo = new RowLayoutGroupInfo();
         }
 
-        public int Id { get; private set; }
+        internal int Id { get; private set; }
         public UltraGridBand Band { get; internal set; }
         public GroupColumnsCollection Columns { get { return columns; } }
         public GroupHeader Header { get { return header; } }

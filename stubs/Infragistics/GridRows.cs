@@ -30,18 +30,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand Band { get; private set; }
         public object ListObject { get; internal set; }
-        public int ListIndex { get; internal set; }
+        internal int ListIndex { get; set; }
         public CellsCollection Cells { get { return cells; } }
         public object Tag { get; set; }
-        public bool IsDataRow { get { return true; } }
-        public bool IsGroupByRow { get { return false; } }
-        public bool IsAddRow { get { return false; } }
-        public bool IsTemplateAddRow { get { return false; } }
-        public bool Expanded { get; set; }
-        public UltraGridRow ParentRow { get { return null; } }
         public int Height { get; set; }
-        public string Description { get; set; }
-        public bool DataChanged { get; internal set; }
+        internal bool DataChanged { get; set; }
 
         internal UltraGridBase Grid { get { return Band.Grid; } }
 
@@ -108,11 +101,6 @@ namespace Infragistics.Win.UltraWinGrid
                 else if (Activated)
                     Grid.ActiveRow = null;
             }
-        }
-
-        public bool IsActiveRow
-        {
-            get { return Activated; }
         }
 
         /// <summary>Makes this the grid's active row; false when an event cancelled it.</summary>
@@ -184,11 +172,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public bool HasChild()
-        {
-            return false;
-        }
-
         /// <summary>Deletes the row from the bound list (asks the user first).</summary>
         public bool Delete()
         {
@@ -220,15 +203,6 @@ namespace Infragistics.Win.UltraWinGrid
             return true;
         }
 
-        public void CancelUpdate()
-        {
-            IEditableObject editable = ListObject as IEditableObject;
-            if (editable != null)
-                editable.CancelEdit();
-            DataChanged = false;
-            Invalidate();
-        }
-
         public void RefreshSortPosition()
         {
             if (Grid != null)
@@ -237,13 +211,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void Refresh()
         {
-            Invalidate();
-        }
-
-        public void Refresh(RefreshRow action)
-        {
-            if (action == RefreshRow.FireInitializeRow && Grid != null)
-                Grid.FireInitializeRow(this, true);
             Invalidate();
         }
 
@@ -266,8 +233,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public enum RefreshRow { RefreshDisplay, FireInitializeRow, ReloadData }
-
     /// <summary>The value of one column in one row.</summary>
     public class UltraGridCell : ISelectableItem, IUIElementContextProvider
     {
@@ -286,7 +251,7 @@ namespace Infragistics.Win.UltraWinGrid
         public object Tag { get; set; }
         public ColumnStyle Style { get; set; }
         public bool Selected { get; set; }
-        public Infragistics.Win.IValueList ValueList { get; set; }
+        internal Infragistics.Win.IValueList ValueList { get; set; }
 
         public AppearanceBase Appearance
         {
@@ -306,17 +271,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { return Row.GetCellValue(Column); }
             set { SetValue(value, false); }
-        }
-
-        public object OriginalValue
-        {
-            get
-            {
-                DataRowView view = Row.ListObject as DataRowView;
-                if (view != null && Column.IsBound && view.Row.HasVersion(DataRowVersion.Original) && view.Row.Table.Columns.Contains(Column.Key))
-                    return view.Row[Column.Key, DataRowVersion.Original];
-                return Value;
-            }
         }
 
         /// <summary>Sets the value in the bound list, raising CellChange and AfterCellUpdate.</summary>
@@ -344,8 +298,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                if (Column.Editor != null)
-                    return Column.Editor;
                 Type t = Column.DataType;
                 if (t == typeof(bool) || t == typeof(bool?) || Style == ColumnStyle.CheckBox || Column.Style == ColumnStyle.CheckBox)
                     return new CheckEditor();
@@ -390,21 +342,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             return Convert.ToString(value, CultureInfo.CurrentCulture);
-        }
-
-        public bool IsActiveCell
-        {
-            get { return Row.Grid != null && Row.Grid.ActiveCell == this; }
-        }
-
-        public bool IsInEditMode
-        {
-            get { return Row.Grid != null && Row.Grid.IsEditingCell(this); }
-        }
-
-        public bool DataChanged
-        {
-            get { return Row.DataChanged; }
         }
 
         /// <summary>Makes this the grid's active cell; false when an event cancelled it.</summary>
@@ -520,21 +457,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int FilteredInRowCount { get { return List.Count(r => columnFilters.RowPasses(r)); } }
 
-        public int FilteredInNonGroupByRowCount { get { return FilteredInRowCount; } }
-
         public UltraGridRow[] GetFilteredInNonGroupByRows()
         {
             return List.Where(r => columnFilters.RowPasses(r)).ToArray();
-        }
-
-        public UltraGridRow[] GetFilteredOutNonGroupByRows()
-        {
-            return List.Where(r => !columnFilters.RowPasses(r)).ToArray();
-        }
-
-        public UltraGridRow[] GetAllNonGroupByRows()
-        {
-            return List.ToArray();
         }
 
         public UltraGridRow GetRowWithListIndex(int listIndex)
@@ -550,12 +475,6 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Contains(UltraGridRow row)
         {
             return List.Contains(row);
-        }
-
-        public void Refresh(RefreshRow action)
-        {
-            foreach (UltraGridRow r in List)
-                r.Refresh(action);
         }
 
         public IEnumerator<UltraGridRow> GetEnumerator() { return List.GetEnumerator(); }
@@ -579,28 +498,18 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>One condition of a column filter.</summary>
     public class FilterCondition
     {
-        public FilterCondition()
-        {
-        }
-
-        public FilterCondition(FilterComparisionOperator comparisionOperator, object compareValue)
+        internal FilterCondition(FilterComparisionOperator comparisionOperator, object compareValue)
         {
             ComparisionOperator = comparisionOperator;
             CompareValue = compareValue;
         }
 
-        public FilterCondition(UltraGridColumn column, FilterComparisionOperator comparisionOperator, object compareValue)
-            : this(comparisionOperator, compareValue)
-        {
-            Column = column;
-        }
-
-        public UltraGridColumn Column { get; internal set; }
+        internal UltraGridColumn Column { get; set; }
         public FilterComparisionOperator ComparisionOperator { get; set; }
-        public object CompareValue { get; set; }
+        internal object CompareValue { get; set; }
 
         /// <summary>Whether the row's value in the column meets the condition.</summary>
-        public virtual bool MeetsCriteria(UltraGridRow row)
+        internal bool MeetsCriteria(UltraGridRow row)
         {
             object value = row.GetCellValue(Column);
             string text = row.Cells[Column].Text ?? string.Empty;
@@ -679,7 +588,7 @@ namespace Infragistics.Win.UltraWinGrid
             return Add(new FilterCondition(comparisionOperator, compareValue));
         }
 
-        public FilterCondition Add(FilterCondition condition)
+        private FilterCondition Add(FilterCondition condition)
         {
             condition.Column = filter.Column;
             conditions.Add(condition);
@@ -724,11 +633,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { return logicalOperator; }
             set { logicalOperator = value; Changed(); }
-        }
-
-        public void ClearFilterConditions()
-        {
-            conditions.Clear();
         }
 
         internal bool RowPasses(UltraGridRow row)
@@ -907,43 +811,14 @@ namespace Infragistics.Win.UltraWinGrid
         void ICollection.CopyTo(Array array, int index) { ((ICollection)rows).CopyTo(array, index); }
     }
 
-    public class SelectedCellsCollection : IEnumerable<UltraGridCell>
-    {
-        private readonly List<UltraGridCell> cells = new List<UltraGridCell>();
-
-        public int Count { get { return cells.Count; } }
-        public UltraGridCell this[int index] { get { return cells[index]; } }
-        public void Add(UltraGridCell cell) { if (!cells.Contains(cell)) cells.Add(cell); }
-        public void Remove(UltraGridCell cell) { cells.Remove(cell); }
-        public void Clear() { cells.Clear(); }
-        public IEnumerator<UltraGridCell> GetEnumerator() { return cells.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return cells.GetEnumerator(); }
-    }
-
-    public class SelectedColsCollection : IEnumerable<ColumnHeader>
-    {
-        private readonly List<ColumnHeader> columns = new List<ColumnHeader>();
-
-        public int Count { get { return columns.Count; } }
-        public ColumnHeader this[int index] { get { return columns[index]; } }
-        public void Add(ColumnHeader header) { if (!columns.Contains(header)) columns.Add(header); }
-        public void Clear() { columns.Clear(); }
-        public IEnumerator<ColumnHeader> GetEnumerator() { return columns.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return columns.GetEnumerator(); }
-    }
-
     /// <summary>What is selected in the grid.</summary>
     public class Selected
     {
         internal Selected(UltraGridBase grid)
         {
             Rows = new SelectedRowsCollection(grid);
-            Cells = new SelectedCellsCollection();
-            Columns = new SelectedColsCollection();
         }
 
         public SelectedRowsCollection Rows { get; private set; }
-        public SelectedCellsCollection Cells { get; private set; }
-        public SelectedColsCollection Columns { get; private set; }
     }
 }

@@ -24,7 +24,6 @@ namespace Infragistics.Win.Printing
         public string TextRight { get; set; }
         public int Height { get; set; }
         public object Tag { get; set; }
-        public UIElementBorderStyle BorderStyle { get; set; }
         public AppearanceBase Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
 
         internal bool HasText
@@ -80,23 +79,21 @@ namespace Infragistics.Win.Printing
 
     public class PageSectionPrintEventArgs : PrintPageEventArgs
     {
-        public PageSectionPrintEventArgs(Graphics graphics, Rectangle rectInsideMargins, Rectangle rectInsideBorders, PageSettings pageSettings, PageSection section)
+        public PageSectionPrintEventArgs(Graphics graphics, Rectangle rectInsideMargins, Rectangle rectInsideBorders, PageSettings pageSettings)
             : base(graphics, rectInsideMargins, rectInsideBorders, pageSettings)
         {
             RectInsideMargins = rectInsideMargins;
             RectInsideBorders = rectInsideBorders;
-            Section = section;
         }
 
         public Rectangle RectInsideMargins { get; private set; }
         public Rectangle RectInsideBorders { get; private set; }
-        public PageSection Section { get; private set; }
     }
 
     public class PagePrintingEventArgs : PageSectionPrintEventArgs
     {
         public PagePrintingEventArgs(Graphics graphics, Rectangle rectInsideMargins, Rectangle rectInsideBorders, PageSettings pageSettings, UltraPrintDocument document)
-            : base(graphics, rectInsideMargins, rectInsideBorders, pageSettings, document.PageBody)
+            : base(graphics, rectInsideMargins, rectInsideBorders, pageSettings)
         {
             Document = document;
         }
@@ -106,22 +103,18 @@ namespace Infragistics.Win.Printing
 
     public class HeaderFooterPrintingEventArgs : PageSectionPrintEventArgs
     {
-        public HeaderFooterPrintingEventArgs(Graphics graphics, Rectangle rectInsideMargins, Rectangle rectInsideBorders, PageSettings pageSettings, PageSection section)
-            : base(graphics, rectInsideMargins, rectInsideBorders, pageSettings, section)
+        public HeaderFooterPrintingEventArgs(Graphics graphics, Rectangle rectInsideMargins, Rectangle rectInsideBorders, PageSettings pageSettings)
+            : base(graphics, rectInsideMargins, rectInsideBorders, pageSettings)
         {
         }
     }
 
     public class PrintingEventArgs : CancelEventArgs
     {
-        public PrintingEventArgs(PrintDocument document) { Document = document; }
-        public PrintDocument Document { get; private set; }
     }
 
     public class PageSetupDialogDisplayingEventArgs : CancelEventArgs
     {
-        public PageSetupDialogDisplayingEventArgs(PageSetupDialog dialog) { Dialog = dialog; }
-        public PageSetupDialog Dialog { get; private set; }
     }
 
     public delegate void PagePrintingEventHandler(object sender, PagePrintingEventArgs e);
@@ -158,7 +151,6 @@ namespace Infragistics.Win.Printing
         public int PageNumber { get; private set; }
 
         public event PagePrintingEventHandler PagePrinting;
-        public event HeaderFooterPrintingEventHandler PageHeaderPrinting;
         public event HeaderFooterPrintingEventHandler PageFooterPrinting;
 
         protected override void OnBeginPrint(PrintEventArgs e)
@@ -181,9 +173,7 @@ namespace Infragistics.Win.Printing
                 return;
             }
 
-            HeaderFooterPrintingEventArgs headerArgs = new HeaderFooterPrintingEventArgs(g, margins, margins, e.PageSettings, header);
-            PageHeaderPrinting?.Invoke(this, headerArgs);
-            HeaderFooterPrintingEventArgs footerArgs = new HeaderFooterPrintingEventArgs(g, margins, margins, e.PageSettings, footer);
+            HeaderFooterPrintingEventArgs footerArgs = new HeaderFooterPrintingEventArgs(g, margins, margins, e.PageSettings);
             PageFooterPrinting?.Invoke(this, footerArgs);
 
             int headerHeight = header.Measure(g, margins.Width);
@@ -285,7 +275,7 @@ namespace Infragistics.Win.Printing
             using (PageSetupDialog dialog = new PageSetupDialog())
             {
                 dialog.Document = document;
-                PageSetupDialogDisplayingEventArgs args = new PageSetupDialogDisplayingEventArgs(dialog);
+                PageSetupDialogDisplayingEventArgs args = new PageSetupDialogDisplayingEventArgs();
                 PageSetupDialogDisplaying?.Invoke(this, args);
                 if (args.Cancel)
                     return;
@@ -298,7 +288,7 @@ namespace Infragistics.Win.Printing
         {
             if (document == null)
                 return;
-            PrintingEventArgs args = new PrintingEventArgs(document);
+            PrintingEventArgs args = new PrintingEventArgs();
             Printing?.Invoke(this, args);
             if (args.Cancel)
                 return;
@@ -317,7 +307,6 @@ namespace Infragistics.Win.Printing
     public class PreviewSettings
     {
         public ZoomMode ZoomMode { get; set; } = ZoomMode.WholePage;
-        public double Zoom { get; set; } = 1.0;
     }
 }
 
@@ -356,7 +345,7 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridLayout printLayout = new UltraGridLayout();
             printLayout.Load(Grid.DisplayLayout, PropertyCategories.All);
             printLayout.IsPrintLayout = true;
-            CancelablePrintEventArgs init = new CancelablePrintEventArgs(printLayout, this);
+            CancelablePrintEventArgs init = new CancelablePrintEventArgs(printLayout);
             Grid.RaiseInitializePrint(init);
             if (init.Cancel)
             {

@@ -30,8 +30,6 @@ namespace Infragistics.Documents.Reports.Report
     public static class PageSizes
     {
         public static readonly PageSize Letter = new PageSize(612, 792);
-        public static readonly PageSize Legal = new PageSize(612, 1008);
-        public static readonly PageSize A4 = new PageSize(595, 842);
     }
 
     /// <summary>Page margins in points.</summary>

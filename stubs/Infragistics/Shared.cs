@@ -23,38 +23,8 @@ namespace Infragistics.Shared
         }
     }
 
-    public abstract class SubObjectBase
-    {
-        public object Tag { get; set; }
-    }
-
-    /// <summary>Replaces resource strings by name; a lookup of a name with no replacement returns null.</summary>
+    /// <summary>The object through which a host replaces resource strings (the 004 locator only creates it).</summary>
     public class ResourceCustomizer
     {
-        private readonly Dictionary<string, string> strings = new Dictionary<string, string>();
-
-        public void SetCustomizedString(string name, string value)
-        {
-            if (value == null)
-                strings.Remove(name);
-            else
-                strings[name] = value;
-        }
-
-        public string GetCustomizedString(string name)
-        {
-            string value;
-            return strings.TryGetValue(name, out value) ? value : null;
-        }
-
-        public void ResetCustomizedString(string name)
-        {
-            strings.Remove(name);
-        }
-
-        public void ResetAllCustomizedStrings()
-        {
-            strings.Clear();
-        }
     }
 }

@@ -31,12 +31,6 @@ namespace Infragistics.Win
             set { Underline = ParseBool(value); }
         }
 
-        public string ItalicAsString
-        {
-            get { return Italic.ToString(); }
-            set { Italic = ParseBool(value); }
-        }
-
         internal static DefaultableBoolean ParseBool(string value)
         {
             DefaultableBoolean b;
@@ -44,7 +38,7 @@ namespace Infragistics.Win
         }
 
         /// <summary>The font these settings make from a base font (the base font when nothing is set).</summary>
-        public Font ToFont(Font baseFont)
+        internal Font ToFont(Font baseFont)
         {
             if (baseFont == null)
                 baseFont = Control.DefaultFont;
@@ -89,7 +83,6 @@ namespace Infragistics.Win
         public Color BackColor2 { get; set; }
         public Color BackColorDisabled { get; set; }
         public Color ForeColor { get; set; }
-        public Color ForeColorDisabled { get; set; }
         public Color BorderColor { get; set; }
         public GradientStyle BackGradientStyle { get; set; }
         public GradientAlignment BackGradientAlignment { get; set; }
@@ -123,33 +116,9 @@ namespace Infragistics.Win
         }
 
         /// <summary>Whether the font settings differ from the defaults.</summary>
-        public bool HasFontData
+        internal bool HasFontData
         {
             get { return fontData != null && fontData.IsSet; }
-        }
-
-        /// <summary>Copies every setting of this appearance that is set onto the target.</summary>
-        public void MergeInto(AppearanceBase target)
-        {
-            if (target == null)
-                return;
-            if (!BackColor.IsEmpty) target.BackColor = BackColor;
-            if (!BackColor2.IsEmpty) target.BackColor2 = BackColor2;
-            if (!ForeColor.IsEmpty) target.ForeColor = ForeColor;
-            if (!BorderColor.IsEmpty) target.BorderColor = BorderColor;
-            if (Image != null) target.Image = Image;
-            if (TextHAlign != HAlign.Default) target.TextHAlign = TextHAlign;
-            if (TextVAlign != VAlign.Default) target.TextVAlign = TextVAlign;
-            if (Cursor != null) target.Cursor = Cursor;
-            if (HasFontData)
-            {
-                if (FontData.Bold != DefaultableBoolean.Default) target.FontData.Bold = FontData.Bold;
-                if (FontData.Italic != DefaultableBoolean.Default) target.FontData.Italic = FontData.Italic;
-                if (FontData.Underline != DefaultableBoolean.Default) target.FontData.Underline = FontData.Underline;
-                if (FontData.Strikeout != DefaultableBoolean.Default) target.FontData.Strikeout = FontData.Strikeout;
-                if (FontData.SizeInPoints > 0) target.FontData.SizeInPoints = FontData.SizeInPoints;
-                if (!string.IsNullOrEmpty(FontData.Name)) target.FontData.Name = FontData.Name;
-            }
         }
 
         /// <summary>Puts the colours, font and alignment on a WinForms cell style.</summary>
@@ -280,10 +249,9 @@ namespace Infragistics.Win
             owner.OnItemsChanged();
         }
 
-        public void Insert(int index, ValueListItem item)
+        private void Insert(int index, ValueListItem item)
         {
             items.Insert(index, item);
-            owner.OnItemsChanged();
         }
 
         public void Remove(ValueListItem item)
@@ -366,12 +334,10 @@ namespace Infragistics.Win
             Id = id;
         }
 
-        public int Id { get; private set; }
+        internal int Id { get; private set; }
         public string Key { get; set; }
         public object Tag { get; set; }
         public ValueListDisplayStyle DisplayStyle { get; set; }
-        public ValueListSortStyle SortStyle { get; set; }
-        public int MaxDropDownItems { get; set; }
 
         public AppearanceBase Appearance
         {
@@ -384,13 +350,8 @@ namespace Infragistics.Win
             get { return valueListItems; }
         }
 
-        public event EventHandler ItemsChanged;
-
         internal void OnItemsChanged()
         {
-            EventHandler h = ItemsChanged;
-            if (h != null)
-                h(this, EventArgs.Empty);
         }
 
         public int ItemCount
@@ -439,17 +400,6 @@ namespace Infragistics.Win
             return null;
         }
 
-        /// <summary>The first item whose display text equals the text.</summary>
-        public ValueListItem FindByDisplayText(string displayText)
-        {
-            foreach (ValueListItem item in valueListItems)
-            {
-                if (item.DisplayText == displayText)
-                    return item;
-            }
-            return null;
-        }
-
         public void ResetValueListItems()
         {
             valueListItems.Clear();
@@ -460,8 +410,6 @@ namespace Infragistics.Win
             return Key ?? base.ToString();
         }
     }
-
-    public enum ValueListSortStyle { None, Ascending, Descending }
 
     /// <summary>The named value lists of a layout.</summary>
     public class ValueListsCollection : IEnumerable<ValueList>
@@ -577,7 +525,6 @@ namespace Infragistics.Win
 
         public UIElement Parent { get; private set; }
         public Rectangle Rect { get; set; }
-        public Rectangle RectInsideBorders { get { return Rect; } }
 
         public Control Control
         {
@@ -585,7 +532,7 @@ namespace Infragistics.Win
             set { control = value; }
         }
 
-        public List<UIElement> ChildElements
+        internal List<UIElement> ChildElements
         {
             get { return childElements; }
         }
@@ -607,7 +554,7 @@ namespace Infragistics.Win
             }
         }
 
-        public void AddContext(object context)
+        internal void AddContext(object context)
         {
             if (context != null)
                 contexts.Add(context);
@@ -659,7 +606,7 @@ namespace Infragistics.Win
         }
 
         /// <summary>Lets an element hand out objects that follow from its context (a cell's row, for example).</summary>
-        protected virtual object ContextOf(object context, Type type)
+        private object ContextOf(object context, Type type)
         {
             IUIElementContextProvider p = context as IUIElementContextProvider;
             return p == null ? null : p.GetRelatedContext(type);
@@ -686,7 +633,7 @@ namespace Infragistics.Win
     }
 
     /// <summary>Lets a context object name related objects (a cell names its row and column).</summary>
-    public interface IUIElementContextProvider
+    internal interface IUIElementContextProvider
     {
         object GetRelatedContext(Type type);
     }
@@ -761,7 +708,6 @@ namespace Infragistics.Win
         public ConversionDirection Direction { get; private set; }
         public object Value { get; private set; }
         public bool Handled { get; set; }
-        public bool IsValid { get; set; }
     }
 
     /// <summary>Converts values between a cell's data, its editor and its display.</summary>
@@ -774,7 +720,6 @@ namespace Infragistics.Win
     public interface ISelectionManager
     {
         void SetPivotItem(Infragistics.Shared.ISelectableItem item, bool isRangeSelect);
-        Infragistics.Shared.ISelectableItem GetPivotItem(Infragistics.Shared.ISelectableItem item);
     }
 
     public class UIElementEventArgs : EventArgs
@@ -792,7 +737,6 @@ namespace Infragistics.Win
     /// <summary>The editor that edits a value in a cell.</summary>
     public abstract class EmbeddableEditorBase
     {
-        public IEditorDataFilter DataFilter { get; set; }
     }
 
     public class EditorWithText : EmbeddableEditorBase
@@ -815,8 +759,8 @@ namespace Infragistics.Win
             FlowDirection = flowDirection;
         }
 
-        public int Degrees { get; private set; }
-        public TextFlowDirection FlowDirection { get; private set; }
+        internal int Degrees { get; private set; }
+        internal TextFlowDirection FlowDirection { get; private set; }
     }
 
     /// <summary>A colour picker with Custom, Web and System tabs.</summary>
@@ -834,10 +778,6 @@ namespace Infragistics.Win
             Size = new Size(220, 220);
         }
 
-        public Color Color { get; set; }
-
-        public event EventHandler ColorChanged;
-
         private TabPage MakePage(string text, IEnumerable<Color> colors)
         {
             TabPage page = new TabPage(text);
@@ -845,16 +785,6 @@ namespace Infragistics.Win
             list.Dock = DockStyle.Fill;
             foreach (Color c in colors)
                 list.Items.Add(c.IsNamedColor ? c.Name : ColorTranslator.ToHtml(c));
-            list.SelectedIndexChanged += delegate
-            {
-                if (list.SelectedItem == null)
-                    return;
-                string name = list.SelectedItem.ToString();
-                Color = name.StartsWith("#") ? ColorTranslator.FromHtml(name) : Color.FromName(name);
-                EventHandler h = ColorChanged;
-                if (h != null)
-                    h(this, EventArgs.Empty);
-            };
             page.Controls.Add(list);
             return page;
         }

@@ -1,6 +1,6 @@
 // Stand-in RPMS server: the panel list and what belongs to it (categories, recently used panels, status,
 // population). Panels are data/panels.txt (OWNER + PANEL_IEN is the key), their patients
-// data/panel_patients.txt, share lists data/panel_shares.txt, per-user open times data/panel_user.txt.
+// data/panel_patients.txt (see PanelPatientRpcs), share lists data/panel_shares.txt, per-user open times data/panel_user.txt.
 // PANEL_ID is the owner's DUZ followed by the panel IEN in 4 digits (so DUZ + "0000" means "all of
 // that user's panels" in the BQI REFRESH PANEL LIST event).
 using System;
@@ -67,7 +67,6 @@ namespace RpmsServer.Rpcs
                 "PAT_LIST_UPDATED_BY", "DATE_TIME_DEF_LAST_UPDATED:D", "SOURCE_TYPE", "AUTOPOPULATE_FLAG", "SHARE_LIST",
                 "FLAGS", "CATEGORY_COLOR", "IPC_PANEL");
             DataTable shares = call.Data.Table("panel_shares");
-            DataTable patients = call.Data.Table("panel_patients");
             foreach (DataRow panel in call.Data.Table("panels").Rows)
             {
                 string owner = Results.Str(panel, "OWNER");
@@ -101,7 +100,7 @@ namespace RpmsServer.Rpcs
                 row["AUTO_STATUS"] = Results.Str(panel, "AUTO_STATUS");
                 row["PANEL_CATEGORY"] = categoryRow == null ? "" : category;
                 row["CATEGORY_COLOR"] = categoryRow == null ? "" : Results.Str(categoryRow, "COLOR");
-                row["TOTAL_PATIENTS"] = patients.Rows.Cast<DataRow>().Count(r => Results.Str(r, "OWNER") == owner && Results.Str(r, "PANEL_IEN") == ien);
+                row["TOTAL_PATIENTS"] = Population.Count(call, owner, ien);
                 row["OWNER_NAME"] = People.Name(call, owner);
                 row["CREATED_BY"] = People.Name(call, Results.Str(panel, "CREATED_BY"));
                 row["DT_LAST_POPULATED"] = panel["DT_LAST_POPULATED"];
@@ -119,7 +118,7 @@ namespace RpmsServer.Rpcs
                 row["SOURCE_TYPE"] = Results.Str(panel, "SOURCE_TYPE");
                 row["AUTOPOPULATE_FLAG"] = Results.Str(panel, "AUTOPOPULATE_FLAG");
                 row["SHARE_LIST"] = string.Join("; ", panelShares.Select(r => People.Name(call, Results.Str(r, "SHARE_DUZ"))));
-                row["FLAGS"] = Results.Str(panel, "FLAGS");
+                row["FLAGS"] = FlagRpcs.PanelHasFlags(call, owner, ien) ? "YES" : "";
                 row["IPC_PANEL"] = Results.Str(panel, "IPC_PANEL");
                 result.Rows.Add(row);
             }
@@ -154,14 +153,15 @@ namespace RpmsServer.Rpcs
             return Results.Result(1);
         }
 
-        /// <summary>^owner^ien^Y|N: repopulates the panel (the panel's definition decides its patients, see the
-        /// panel definition RPCs); marks it populated now by the caller and tells the sessions to refresh.</summary>
+        /// <summary>^owner^ien^Y|N: repopulates the panel from its definition (Y keeps the patients added or
+        /// removed by hand, see Population) and tells the sessions to refresh.</summary>
         private static DataTable ManualPop(RpcCall call)
         {
             string owner = call.RequiredPiece(1, "the owner");
             string ien = call.RequiredPiece(2, "the panel");
-            Populated(call, FindPanel(call, owner, ien));
-            call.Data.Save("panels");
+            DataRow panel = FindPanel(call, owner, ien);
+            PanelDefRpcs.Access(call, panel);
+            Population.Populate(call, panel, call.Piece(3) != "N");
             call.Site.Trigger(RefreshEvent, PanelId(owner, ien), call.Session, true);
             return Results.Result(1);
         }
@@ -169,24 +169,16 @@ namespace RpmsServer.Rpcs
         /// <summary>Repopulates the user's own panels marked for population at login.</summary>
         private static DataTable AutopopLogin(RpcCall call)
         {
-            foreach (DataRow panel in call.Data.Table("panels").Rows)
+            foreach (DataRow panel in call.Data.Table("panels").Rows.Cast<DataRow>().ToList())
             {
-                if (Results.Str(panel, "OWNER") == call.Duz && Results.Str(panel, "AUTOPOPULATE_FLAG") == "YES")
+                string flag = Results.Str(panel, "AUTOPOPULATE_FLAG");
+                if (Results.Str(panel, "OWNER") == call.Duz && (flag == "YES" || flag == "Y"))
                 {
-                    Populated(call, panel);
+                    Population.Populate(call, panel, true);
                 }
             }
-            call.Data.Save("panels");
             call.Site.Trigger(RefreshEvent, call.Duz + "0000", call.Session, true);
             return Results.Result(1);
-        }
-
-        private static void Populated(RpcCall call, DataRow panel)
-        {
-            DateTime now = DateTime.Now;
-            panel["AUTO_STATUS"] = "";
-            panel["DT_LAST_POPULATED"] = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
-            panel["LAST_POPULATED_BY"] = call.Duz;
         }
     }
 
