@@ -57,7 +57,7 @@ namespace GalvoZa.iCare
 			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 			// Close this search form
 			this.Hide();
-			DiCareMain.QuickSearch(cboFindWhat.Text, this.ParentForm);
+			iCareDocumentManager.DiCareMain.QuickSearch(cboFindWhat.Text, this.ParentForm);
 		}
 
 		private void DPanelSearch_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -511,7 +511,7 @@ public partial class DPanelView : Form
             //Check to see if the Panel has been changed and ask to save changes...
             //   First, make up a message string (if necessary) showing the Layout(s)
             //   that were changed and, possibly cleared of template selection.
-            foreach (var pnlLayout in Panel.Layouts)
+            foreach (PnlLayout pnlLayout in Panel.Layouts)
                 if (pnlLayout.IsLayoutDirty)
                 {
                     blnRefreshPanel = true;
@@ -560,7 +560,7 @@ public partial class DPanelView : Form
 
                     //Set the Layout(s) that were cleared to "Customized"
                     if (blnConvertedToCustomized)
-                        foreach (var pnlLayout in Panel.Layouts)
+                        foreach (PnlLayout pnlLayout in Panel.Layouts)
                             if (pnlLayout.IsLayoutDirty && pnlLayout.TemplateName.Length > 0)
                                 pnlLayout.TemplateName = string.Empty;
 

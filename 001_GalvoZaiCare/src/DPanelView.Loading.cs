@@ -87,6 +87,14 @@ namespace GalvoZa.iCare
             if (e.Cancelled || e.Error != null)
             {
                 SetControlStatusDuringLoad(false, strTabKey);
+
+                // The tab is marked so that showing it again loads it again.
+                UltraGrid ugdLoading = GridForLoadKey(strTabKey);
+                if (ugdLoading != null)
+                {
+                    bool bEventGrid = ugdLoading == ugdQueuedEvents || ugdLoading == ugdTrackedEvents || ugdLoading == ugdPlannedEvents;
+                    ugdLoading.Tag = bEventGrid ? "Refresh" : null;
+                }
                 uprgPanelView.Value = 0;
                 ustsPanelView.Panels["Status"].Text = e.Cancelled ? "Loading cancelled." : "Loading failed.";
                 ustsPanelView.Panels["Cancel"].Text = "Restart";
@@ -111,6 +119,11 @@ namespace GalvoZa.iCare
             try
             {
                 bwCompleteArgs.ProcessingCompleteDelegate.DynamicInvoke(bwCompleteArgs.TargetDataTable, bwCompleteArgs.OrigDirtyFlagValue);
+            }
+            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException != null)
+            {
+                // The completion delegate's own exception is passed on, not the reflection wrapper.
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
             }
             finally
             {
@@ -907,7 +920,6 @@ namespace GalvoZa.iCare
             }
             tftDiagTags.Text = "Diagnostic Tags data current as of: " + DateTime.Now.ToString(iCareUtilities.DateTimeDispFormat());
             SelectFirstRow(ugdDiagnosticTags);
-            iCareUtilities.EnableTagActions(ugdDiagnosticTags, utbmDiagnosticTags);
             iCareUtilities.UpdateStatusBarRowCounts(ugdDiagnosticTags, ustsPanelView);
         }
 

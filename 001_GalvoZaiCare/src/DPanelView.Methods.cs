@@ -1074,8 +1074,13 @@ namespace GalvoZa.iCare
         }
 
         /// <summary>
-        /// Finds a patient in the grid shown. With bShowDialog the find window opens; otherwise
-        /// the text of the search box is looked for from the active row on.
+        /// The find window of the view; it hides when closed and keeps its settings.
+        /// </summary>
+        private DPanelSearch m_dpsPanelSearch;
+
+        /// <summary>
+        /// Finds a patient in the grid shown. With bShowDialog the find window opens on that grid;
+        /// otherwise the text of the search box is looked for from the active row on.
         /// </summary>
         private void PanelQuickSearch(bool bShowDialog)
         {
@@ -1085,9 +1090,16 @@ namespace GalvoZa.iCare
                 return;
             }
 
+            if (m_dpsPanelSearch == null || m_dpsPanelSearch.IsDisposed)
+            {
+                m_dpsPanelSearch = new DPanelSearch();
+                m_dpsPanelSearch.Owner = this;
+            }
+            m_dpsPanelSearch.SearchGrid = ugtb.ultraGridBinding;
+
             if (bShowDialog)
             {
-                ugtb.FindInUG();
+                m_dpsPanelSearch.ShowMe();
                 return;
             }
 
@@ -1098,20 +1110,19 @@ namespace GalvoZa.iCare
                 return;
             }
 
-            DPanelSearch dps = new DPanelSearch();
-            try
+            m_dpsPanelSearch.SearchInfo.strSearchString = strSearch;
+            m_dpsPanelSearch.SearchInfo.searchDirection = SearchDirectionEnum.All;
+            if (!m_dpsPanelSearch.QuietSearch())
             {
-                dps.SearchGrid = ugtb.ultraGridBinding;
-                dps.SearchInfo.strSearchString = strSearch;
-                dps.SearchInfo.searchDirection = SearchDirectionEnum.All;
-                if (!dps.QuietSearch())
-                {
-                    MessageBox.Show(this, "'" + strSearch + "' was not found in this list.", "Datagrid Search Results");
-                }
+                MessageBox.Show(this, "'" + strSearch + "' was not found in this list.", "Datagrid Search Results");
+                return;
             }
-            finally
+            UltraGrid ugd = ugtb.ultraGridBinding;
+            if (ugd.ActiveRow != null)
             {
-                dps.Dispose();
+                ugd.Selected.Rows.Clear();
+                ugd.ActiveRow.Selected = true;
+                ((ISelectionManager)ugd).SetPivotItem(ugd.ActiveRow, false);
             }
         }
 
@@ -1487,7 +1498,39 @@ namespace GalvoZa.iCare
             {
                 return;
             }
-            if (iCareUtilities.RowToValStr(drReport, "NO_PARAMETER") != "1")
+            string strDefinition = iCareUtilities.RowToValStr(drReport, "DEFINITION");
+            if (strDefinition.Length > 0)
+            {
+                // The report's parameters are asked for; each value follows in the dialog's column
+                // order, with "{DFN}" standing for the selected patients.
+                using (DGenEditForm frmEdit = new DGenEditForm())
+                {
+                    frmEdit.Text = strReportName;
+                    frmEdit.GenEditControl.FormEditMode = DGenEdit.FormEditModes.ReportParameterEntry;
+                    frmEdit.GenEditControl.ExternalRPCText.FormType = strReportName;
+                    frmEdit.GenEditControl.ExternalRPCText.FieldDefinitionCall = "BQI GET VFILE DISPLAY^" + strReportName + "^P";
+                    frmEdit.GenEditControl.InitializeForm();
+                    if (frmEdit.ShowDialog(this) == DialogResult.Cancel)
+                    {
+                        return;
+                    }
+                    DataTable dtParamResult = frmEdit.GenEditControl.FormDataTable;
+                    foreach (DataColumn dc in dtParamResult.Columns)
+                    {
+                        if (dc.ColumnName == "VALIDATED" || dc.ColumnName == "MODIFIED")
+                        {
+                            continue;
+                        }
+                        string strValue = iCareUtilities.RowToValStr(dtParamResult.Rows[0], dc.ColumnName);
+                        if (dc.ColumnName == "DFN" && strValue == "{DFN}")
+                        {
+                            strValue = strDFNs;
+                        }
+                        strRPC += "^" + strValue;
+                    }
+                }
+            }
+            else if (iCareUtilities.RowToValStr(drReport, "NO_PARAMETER") != "1")
             {
                 strRPC += "^" + strDFNs;
             }

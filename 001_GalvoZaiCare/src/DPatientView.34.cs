@@ -215,7 +215,7 @@ namespace GalvoZa.iCare
 			controlContainerTool2.ControlName = "lblFlagHeader";
 			controlContainerTool2.InstanceProps.IsFirstInGroup = true;
 			controlContainerTool2.InstanceProps.Width = 79;
-			labelTool2.InstanceProps.Width = this.m_conUltExpGrpBoxMinHgt_Collapsed;
+			labelTool2.InstanceProps.Width = m_conUltExpGrpBoxMinHgt_Collapsed;
 			labelTool3.InstanceProps.Width = 88;
 			controlContainerTool3.ControlName = "ugdtAlerts";
 			controlContainerTool3.InstanceProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.TextOnlyAlways;

@@ -807,9 +807,9 @@ namespace GalvoZa.iCare
 
 			// AutoPopulate
 			strEncodedBuffer += "^";
-			// Unlike the fields around it, an empty auto-populate flag sends an empty field, not
-			// "@".
-			if( this.AutoPopulateFlag != String.Empty )
+			// Unlike the fields around it, an empty (or, on a new panel, unset) auto-populate flag
+			// sends an empty field, not "@".
+			if( !String.IsNullOrEmpty( this.AutoPopulateFlag ) )
 			{
 				strEncodedBuffer += this.AutoPopulateFlag.ToString();
 			}

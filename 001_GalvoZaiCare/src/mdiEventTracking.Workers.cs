@@ -190,11 +190,8 @@ namespace GalvoZa.iCare
             }
             finally
             {
+                // A pooled session goes back to the pool for the next load.
                 AttainedRemoteSession.Close();
-                if (iCareDocumentManager.Current.CurrentConnectionCount > 0)
-                {
-                    iCareDocumentManager.Current.CurrentConnectionCount -= 1;
-                }
             }
         }
 

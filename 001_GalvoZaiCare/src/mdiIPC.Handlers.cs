@@ -91,7 +91,7 @@ namespace GalvoZa.iCare
                 utrProviderMeasureSet.AfterCheck += new AfterNodeChangedEventHandler(utrProviderMeasureSet_AfterCheck);
             }
 
-            if (ugdProviderDetail.DataSource != null)
+            if (ugdProviderDetail.DataSource != null && dsIPC.Tables.Contains("AsyncIPCProviderDetail"))
             {
                 ApplyPanelFilters();
             }
@@ -112,7 +112,7 @@ namespace GalvoZa.iCare
                 utrPatientMeasureSet.AfterCheck += new AfterNodeChangedEventHandler(utrPatientMeasureSet_AfterCheck);
             }
 
-            if (ugdPatientDetail.DataSource != null)
+            if (ugdPatientDetail.DataSource != null && cboPatIPCVersion.SelectedValue != null)
             {
                 ApplyPatientFilters();
             }

@@ -77,7 +77,8 @@ namespace Infragistics.UltraChart.Core
     /// <summary>Maps data values of an axis to pixel positions.</summary>
     public interface IAdvanceAxis
     {
-        double Map(double value);
+        /// <summary>The pixel position of a data value (any number).</summary>
+        double Map(object value);
         double MapMinimum { get; }
         double MapMaximum { get; }
         double Minimum { get; }
@@ -186,10 +187,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public PaintElement(Color fill) { Fill = fill; ElementType = PaintElementType.SolidFill; }
         public PaintElementType ElementType { get; set; } = PaintElementType.SolidFill;
         public Color Fill { get; set; }
-        public Color FillStopColor { get; set; }
         public Color Stroke { get; set; }
         public int StrokeWidth { get; set; } = 1;
-        public byte FillOpacity { get; set; } = 255;
     }
 
     public class GradientEffect
@@ -232,7 +231,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public LineChartAppearance() { }
         public int Thickness { get; set; } = 2;
         public bool TreatDateTimeAsString { get; set; } = true;
-        public bool NullHandling { get; set; }
         public List<ChartTextAppearance> ChartText { get; } = new List<ChartTextAppearance>();
         public List<LineAppearance> LineAppearances { get; } = new List<LineAppearance>();
     }

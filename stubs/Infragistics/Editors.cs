@@ -15,25 +15,12 @@ namespace Infragistics.Win.UltraWinEditors
 
     public abstract class EditorButtonBase
     {
-        protected EditorButtonBase() : this("") { }
-        protected EditorButtonBase(string key) { Key = key; }
-        public string Key { get; set; }
-        public object Tag { get; set; }
-        public AppearanceBase Appearance { get; set; }
-        public bool Visible { get; set; } = true;
+        public string Key { get; set; } = "";
     }
 
     public class DropDownEditorButton : EditorButtonBase
     {
         public DropDownEditorButton() { }
-        public DropDownEditorButton(string key) : base(key) { }
-    }
-
-    public class EditorButton : EditorButtonBase
-    {
-        public EditorButton() { }
-        public EditorButton(string key) : base(key) { }
-        public string Text { get; set; }
     }
 
     public class EditorButtonEventArgs : EventArgs
@@ -92,7 +79,6 @@ namespace Infragistics.Win.UltraWinEditors
         public AppearanceBase ButtonAppearance { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
         public bool AutoSize { get; set; }
-        public bool ReadOnly { get => !picker.Enabled; set => picker.Enabled = !value; }
 
         public string NullText
         {
@@ -110,12 +96,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get => picker.MinDate;
             set => picker.MinDate = value < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : value;
-        }
-
-        public DateTime MaxDate
-        {
-            get => picker.MaxDate;
-            set => picker.MaxDate = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value;
         }
 
         private bool HasTime => maskInput.IndexOf("hh", StringComparison.OrdinalIgnoreCase) >= 0 || maskInput.IndexOf("time", StringComparison.OrdinalIgnoreCase) >= 0;
@@ -199,17 +179,6 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraTextEditor : TextBox
     {
         public UltraTextEditor() { }
-
-        public AppearanceBase Appearance { get; set; }
-        public EditorButtonsCollection ButtonsLeft { get; } = new EditorButtonsCollection();
-        public EditorButtonsCollection ButtonsRight { get; } = new EditorButtonsCollection();
-        public object Value { get => Text; set => Text = value?.ToString() ?? ""; }
-
-        public event EditorButtonEventHandler EditorButtonClick;
-
-        /// <summary>Raises EditorButtonClick (called by the control that hosts the editor).</summary>
-        public void OnEditorButtonClick(EditorButtonBase button, object context)
-            => EditorButtonClick?.Invoke(this, new EditorButtonEventArgs(button, context));
     }
 
     /// <summary>A drop-down list editor; hosted in a grid column it raises EditorButtonClick with the cell as Context.</summary>
@@ -218,9 +187,7 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraComboEditor() { }
 
         public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
-        public EditorButtonsCollection ButtonsLeft { get; } = new EditorButtonsCollection();
         public EditorButtonsCollection ButtonsRight { get; } = new EditorButtonsCollection();
-        public AppearanceBase Appearance { get; set; }
 
         public event EditorButtonEventHandler EditorButtonClick;
 
@@ -247,32 +214,8 @@ namespace Infragistics.Win.UltraWinEditors
         public Color BorderShadowColor { get; set; }
     }
 
-    /// <summary>Asks the user for a file to open.</summary>
+    /// <summary>The open file dialog (named by the program in a using alias only; no member is called).</summary>
     public class UltraOpenFileDialog : Component
     {
-        public UltraOpenFileDialog() { }
-
-        public string FileName { get; set; } = "";
-        public string[] FileNames { get; private set; } = new string[0];
-        public string Filter { get; set; } = "";
-        public string Title { get; set; } = "";
-        public string InitialDirectory { get; set; } = "";
-        public bool Multiselect { get; set; }
-
-        public DialogResult ShowDialog() => ShowDialog(null);
-
-        public DialogResult ShowDialog(IWin32Window owner)
-        {
-            using (var dialog = new OpenFileDialog { FileName = FileName, Filter = Filter, Title = Title, InitialDirectory = InitialDirectory, Multiselect = Multiselect })
-            {
-                var result = owner == null ? dialog.ShowDialog() : dialog.ShowDialog(owner);
-                if (result == DialogResult.OK)
-                {
-                    FileName = dialog.FileName;
-                    FileNames = dialog.FileNames;
-                }
-                return result;
-            }
-        }
     }
 }

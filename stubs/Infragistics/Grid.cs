@@ -224,7 +224,6 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridRow activeRow;
         private UltraGridCell activeCell;
         private UltraGridCell activationCancelledCell;
-        private ISelectableItem pivotItem;
 
         private int syncing;
         private int initializing;
@@ -726,6 +725,7 @@ namespace Infragistics.Win.UltraWinGrid
                 SelectType rowSelect = ov.SelectTypeRow;
                 view.MultiSelect = rowSelect != SelectType.Single && rowSelect != SelectType.SingleAutoDrag && rowSelect != SelectType.None;
                 view.DefaultCellStyle.WrapMode = ov.CellMultiLine == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.False;
+                view.AutoSizeRowsMode = ov.CellMultiLine == DefaultableBoolean.True ? DataGridViewAutoSizeRowsMode.DisplayedCells : DataGridViewAutoSizeRowsMode.None;
                 if (displayLayout.Appearance.BackColor != Color.Empty)
                     view.BackgroundColor = displayLayout.Appearance.BackColor;
                 view.ColumnHeadersDefaultCellStyle.WrapMode = ov.WrapHeaderText == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.False;
@@ -744,8 +744,8 @@ namespace Infragistics.Win.UltraWinGrid
                     if (fit == AutoFitStyle.ResizeAllColumns)
                     {
                         dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                        if (c.Width > 0)
-                            dc.FillWeight = c.Width;
+                        // The view allows fill weights up to 65535 in all.
+                        dc.FillWeight = Math.Max(1f, Math.Min(c.Width > 0 ? c.Width : 100, 60000f / cols.Count));
                     }
                     else if (fit == AutoFitStyle.ExtendLastColumn && i == cols.Count - 1)
                     {
@@ -1011,8 +1011,56 @@ namespace Infragistics.Win.UltraWinGrid
             return HAlign.Default;
         }
 
+        /// <summary>Whether the column offers the filter list (its own setting, else the layout's).</summary>
+        private bool FilteringAllowed(UltraGridColumn column)
+        {
+            DefaultableBoolean allow = column.AllowRowFiltering != DefaultableBoolean.Default ? column.AllowRowFiltering : displayLayout.Override.AllowRowFiltering;
+            return allow == DefaultableBoolean.True;
+        }
+
+        /// <summary>The filter button at the left of a column header.</summary>
+        private static Rectangle FilterGlyphRect(Rectangle header)
+        {
+            return new Rectangle(header.Left + 2, header.Top + (header.Height - 10) / 2, 10, 10);
+        }
+
+        /// <summary>Paints a header that offers the filter list: background, the filter button, the caption after it and the sort arrow.</summary>
+        private void PaintFilterGlyph(DataGridViewCellPaintingEventArgs e, UltraGridColumn column)
+        {
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            Rectangle b = e.CellBounds;
+            SortIndicator sort = column.Band.SortedColumns.IndicatorOf(column);
+            int arrowSpace = sort == SortIndicator.None ? 0 : 14;
+            Rectangle textRect = new Rectangle(b.Left + 15, b.Top, Math.Max(0, b.Width - 19 - arrowSpace), b.Height);
+            Font font = e.CellStyle.Font ?? Font;
+            TextRenderer.DrawText(e.Graphics, column.Header.Caption, font, textRect, e.CellStyle.ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            if (sort != SortIndicator.None)
+            {
+                int x = b.Right - 12;
+                int y = b.Top + b.Height / 2;
+                Point[] arrow = sort == SortIndicator.Ascending
+                    ? new[] { new Point(x, y + 3), new Point(x + 8, y + 3), new Point(x + 4, y - 3) }
+                    : new[] { new Point(x, y - 3), new Point(x + 8, y - 3), new Point(x + 4, y + 3) };
+                e.Graphics.FillPolygon(Brushes.DimGray, arrow);
+            }
+            Rectangle r = FilterGlyphRect(b);
+            bool active = rows.ColumnFilters.Count > 0 && rows.ColumnFilters.Any(f => f.Column == column && f.FilterConditions.Count > 0);
+            Point[] triangle = { new Point(r.Left, r.Top + 2), new Point(r.Right, r.Top + 2), new Point(r.Left + r.Width / 2, r.Bottom - 1) };
+            using (Brush brush = new SolidBrush(active ? Color.RoyalBlue : Color.DimGray))
+                e.Graphics.FillPolygon(brush, triangle);
+            e.Handled = true;
+        }
+
         private void View_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
+            if (e.RowIndex == -1 && e.ColumnIndex >= 0)
+            {
+                UltraGridColumn column = ColumnAt(e.ColumnIndex);
+                if (column != null && FilteringAllowed(column))
+                    PaintFilterGlyph(e, column);
+                return;
+            }
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
@@ -1178,13 +1226,20 @@ namespace Infragistics.Win.UltraWinGrid
         private void View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             UltraGridColumn col = ColumnAt(e.ColumnIndex);
-            if (col == null || e.Button != MouseButtons.Left)
+            if (col == null)
+                return;
+            if (FilteringAllowed(col) && (e.Button == MouseButtons.Right || (e.Button == MouseButtons.Left && FilterGlyphRect(new Rectangle(0, 0, view.Columns[e.ColumnIndex].Width, view.ColumnHeadersHeight)).Contains(e.Location))))
+            {
+                ShowFilterMenu(col, Cursor.Position);
+                return;
+            }
+            if (e.Button != MouseButtons.Left)
                 return;
             HeaderClickAction action = displayLayout.Override.HeaderClickAction;
             UltraGridBand band = col.Band;
             if (band.OverrideOrNull != null && band.Override.HeaderClickAction != HeaderClickAction.Default)
                 action = band.Override.HeaderClickAction;
-            if (action == HeaderClickAction.Select || action == HeaderClickAction.ExternalSortSingle || action == HeaderClickAction.ExternalSortMulti)
+            if (action == HeaderClickAction.Select)
                 return;
             bool desc = band.SortedColumns.IndicatorOf(col) == SortIndicator.Ascending;
             if (action != HeaderClickAction.SortMulti || (ModifierKeys & Keys.Control) == 0)
@@ -1395,6 +1450,9 @@ namespace Infragistics.Win.UltraWinGrid
                 HeaderUIElement headerEl = new HeaderUIElement(headers) { Rect = rect };
                 headerEl.AddContext(col.Header);
                 headerEl.AddContext(col);
+                Rectangle glyph = FilterGlyphRect(rect);
+                if (FilteringAllowed(col) && glyph.Contains(viewPoint))
+                    return new FilterDropDownButtonUIElement(headerEl) { Rect = glyph };
                 return headerEl;
             }
             if (rowIndex >= 0 && columnIndex == -1)
@@ -1558,40 +1616,24 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.BelowCell:
                     return MoveTo(row + 1, col);
                 case UltraGridAction.PrevRow:
-                case UltraGridAction.AboveRow:
                 case UltraGridAction.AboveCell:
                     return MoveTo(row - 1, col);
                 case UltraGridAction.PageDownCell:
                 case UltraGridAction.SelectRowsPageDown:
                     return MoveTo(Math.Min(row + page, displayed.Count - 1), col);
                 case UltraGridAction.PageUpCell:
-                case UltraGridAction.SelectRowsPageUp:
                     return MoveTo(Math.Max(row - page, 0), col);
                 case UltraGridAction.FirstCellInBand:
-                case UltraGridAction.FirstRowInBand:
                     return MoveTo(0, 0);
                 case UltraGridAction.LastCellInBand:
-                case UltraGridAction.LastRowInBand:
                     return MoveTo(displayed.Count - 1, shownColumns.Count - 1);
                 case UltraGridAction.FirstCellInRow:
                     return MoveTo(row, 0);
                 case UltraGridAction.LastCellInRow:
                     return MoveTo(row, shownColumns.Count - 1);
-                case UltraGridAction.NextCell:
-                case UltraGridAction.NextCellByTab:
-                    return col + 1 < shownColumns.Count ? MoveTo(row, col + 1) : MoveTo(row + 1, 0);
                 case UltraGridAction.PrevCell:
                 case UltraGridAction.PrevCellByTab:
                     return col > 0 ? MoveTo(row, col - 1) : MoveTo(row - 1, shownColumns.Count - 1);
-                case UltraGridAction.ToggleCheckbox:
-                    if (activeCell != null && activeCell.Value is bool)
-                        activeCell.SetValue(!(bool)activeCell.Value, false);
-                    return true;
-                case UltraGridAction.UndoCell:
-                    view.CancelEdit();
-                    return true;
-                case UltraGridAction.DeleteRows:
-                    return DeleteSelectedRows(true);
                 default:
                     return false;
             }
@@ -1878,7 +1920,7 @@ namespace Infragistics.Win.UltraWinGrid
                     ColumnFilter filter = rows.ColumnFilters[column];
                     if (value == "(Custom)")
                     {
-                        using (CustomRowFiltersDialog dialog = new CustomRowFiltersDialog(column))
+                        using (CustomRowFiltersDialog dialog = new CustomRowFiltersDialog())
                         {
                             BeforeCustomRowFilterDialogEventArgs custom = new BeforeCustomRowFilterDialogEventArgs(column, rows, dialog);
                             OnBeforeCustomRowFilterDialog(custom);
@@ -1894,6 +1936,7 @@ namespace Infragistics.Win.UltraWinGrid
                         if (value != "(All)")
                             filter.FilterConditions.Add(FilterComparisionOperator.Equals, picked.DisplayText);
                     }
+                    view.Invalidate();
                     OnAfterRowFilterChanged(new AfterRowFilterChangedEventArgs(column, rows));
                 });
             }
@@ -1907,7 +1950,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly ComboBox operators = new ComboBox();
         private readonly TextBox value = new TextBox();
 
-        public CustomRowFiltersDialog(UltraGridColumn column)
+        public CustomRowFiltersDialog()
         {
             Text = "Custom Filter";
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -1918,10 +1961,7 @@ namespace Infragistics.Win.UltraWinGrid
             operators.DropDownStyle = ComboBoxStyle.DropDownList;
             operators.Bounds = new Rectangle(10, 10, 150, 21);
             foreach (FilterComparisionOperator op in Enum.GetValues(typeof(FilterComparisionOperator)))
-            {
-                if (op != FilterComparisionOperator.Custom)
-                    operators.Items.Add(op);
-            }
+                operators.Items.Add(op);
             operators.SelectedItem = FilterComparisionOperator.Equals;
             value.Bounds = new Rectangle(170, 10, 180, 21);
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(190, 55, 75, 23) };
@@ -1945,24 +1985,6 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>The grid control.</summary>
     public class UltraGrid : UltraGridBase, ISelectionManager
     {
-        public UltraGrid()
-        {
-            view.ColumnHeaderMouseClick += View_HeaderRightClick;
-        }
-
-        private void View_HeaderRightClick(object sender, DataGridViewCellMouseEventArgs e)
-        {
-            if (e.Button != MouseButtons.Right || e.ColumnIndex < 0 || e.ColumnIndex >= view.Columns.Count)
-                return;
-            UltraGridColumn col = view.Columns[e.ColumnIndex].Tag as UltraGridColumn;
-            if (col == null)
-                return;
-            DefaultableBoolean allow = col.AllowRowFiltering != DefaultableBoolean.Default ? col.AllowRowFiltering : DisplayLayout.Override.AllowRowFiltering;
-            if (allow != DefaultableBoolean.True)
-                return;
-            ShowFilterMenu(col, Cursor.Position);
-        }
-
         public void SetPivotItem(ISelectableItem item, bool isRangeSelect)
         {
             PivotItem = item;

@@ -24,7 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         private AppearanceBase captionAppearance;
         private AutoFitStyle autoFitStyle;
 
-        public UltraGridLayout()
+        internal UltraGridLayout()
         {
             bands = new BandsCollection(this);
             rowScrollRegions = new RowScrollRegionsCollection(this);
@@ -143,6 +143,8 @@ namespace Infragistics.Win.UltraWinGrid
                 foreach (ValueList vl in source.valueLists)
                     valueLists.Add(vl);
             }
+            if (Grid != null && bands.Count > 0)
+                Grid.SortChanged(bands.At(0));
             Changed();
         }
 
@@ -907,11 +909,12 @@ namespace Infragistics.Win.UltraWinGrid
             CellActivation = Activation.AllowEdit;
         }
 
+        /// <summary>A designer column; an index of 0 or more marks a column the designer added beside the data (kept when the data lacks it).</summary>
         public UltraGridColumn(string key, int index)
             : this(key)
         {
             if (index >= 0)
-                header.VisiblePositionInternal = index;
+                IsUnbound = true;
         }
 
         public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sortIndicator, bool hidden)

@@ -524,15 +524,8 @@ namespace Infragistics.Win.UltraWinGrid
                 case FilterComparisionOperator.GreaterThan: return cmp > 0;
                 case FilterComparisionOperator.GreaterThanOrEqualTo: return cmp >= 0;
                 case FilterComparisionOperator.StartsWith: return text.StartsWith(compareText, StringComparison.CurrentCultureIgnoreCase);
-                case FilterComparisionOperator.DoesNotStartWith: return !text.StartsWith(compareText, StringComparison.CurrentCultureIgnoreCase);
-                case FilterComparisionOperator.EndsWith: return text.EndsWith(compareText, StringComparison.CurrentCultureIgnoreCase);
-                case FilterComparisionOperator.DoesNotEndWith: return !text.EndsWith(compareText, StringComparison.CurrentCultureIgnoreCase);
                 case FilterComparisionOperator.Contains: return text.IndexOf(compareText, StringComparison.CurrentCultureIgnoreCase) >= 0;
-                case FilterComparisionOperator.DoesNotContain: return text.IndexOf(compareText, StringComparison.CurrentCultureIgnoreCase) < 0;
                 case FilterComparisionOperator.Like: return LikeMatch(text, compareText);
-                case FilterComparisionOperator.NotLike: return !LikeMatch(text, compareText);
-                case FilterComparisionOperator.Match: return System.Text.RegularExpressions.Regex.IsMatch(text, compareText);
-                case FilterComparisionOperator.DoesNotMatch: return !System.Text.RegularExpressions.Regex.IsMatch(text, compareText);
                 default: return true;
             }
         }

@@ -78,8 +78,6 @@ namespace Infragistics.Win.Misc
         public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public UIElementButtonStyle ButtonStyle { get; set; }
-        public bool ShowFocusRect { get; set; } = true;
-        public bool ShowOutline { get; set; } = true;
 
         public Color BackColorInternal
         {
@@ -110,8 +108,6 @@ namespace Infragistics.Win.Misc
         public DefaultableBoolean UseFlatMode { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseHotTracking { get; set; }
-        public bool WrapText { get; set; } = true;
-        public UIElementBorderStyle BorderStyleOuter { get; set; }
 
         public Color BackColorInternal
         {
@@ -322,43 +318,10 @@ namespace Infragistics.Win.Misc
         public AppearanceBase Appearance { get; set; }
     }
 
-    /// <summary>Lays out the controls of its container one after another.</summary>
+    /// <summary>The flow layout manager component (the program only creates it; it is given no container).</summary>
     public class UltraFlowLayoutManager : Component
     {
-        private Control container;
-
         public UltraFlowLayoutManager() { }
         public UltraFlowLayoutManager(IContainer container) : this() { container?.Add(this); }
-
-        public int HorizontalGap { get; set; } = 5;
-        public int VerticalGap { get; set; } = 5;
-
-        public Control ContainerControl
-        {
-            get => container;
-            set
-            {
-                if (container != null) container.Layout -= ContainerLayout;
-                container = value;
-                if (container != null) container.Layout += ContainerLayout;
-            }
-        }
-
-        private void ContainerLayout(object sender, LayoutEventArgs e)
-        {
-            int x = container.Padding.Left, y = container.Padding.Top, rowHeight = 0;
-            foreach (Control c in container.Controls.Cast<Control>().Where(c => c.Visible).OrderBy(c => c.TabIndex))
-            {
-                if (x > container.Padding.Left && x + c.Width > container.ClientSize.Width)
-                {
-                    x = container.Padding.Left;
-                    y += rowHeight + VerticalGap;
-                    rowHeight = 0;
-                }
-                c.Location = new Point(x, y);
-                x += c.Width + HorizontalGap;
-                rowHeight = Math.Max(rowHeight, c.Height);
-            }
-        }
     }
 }

@@ -26,6 +26,12 @@ namespace Infragistics.Win.Printing
         public object Tag { get; set; }
         public AppearanceBase Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
 
+        /// <summary>The section's font (the default font when the appearance sets none; the appearance keeps the font it made).</summary>
+        private Font SectionFont()
+        {
+            return Appearance.FontData.ToFont(Control.DefaultFont);
+        }
+
         internal bool HasText
         {
             get { return !string.IsNullOrEmpty(TextLeft) || !string.IsNullOrEmpty(TextCenter) || !string.IsNullOrEmpty(TextRight); }
@@ -38,23 +44,21 @@ namespace Infragistics.Win.Printing
                 return Height;
             if (!HasText)
                 return 0;
-            using (Font font = Appearance.FontData.ToFont(Control.DefaultFont))
+            Font font = SectionFont();
+            float h = 0;
+            foreach (string t in new[] { TextLeft, TextCenter, TextRight })
             {
-                float h = 0;
-                foreach (string t in new[] { TextLeft, TextCenter, TextRight })
-                {
-                    if (!string.IsNullOrEmpty(t))
-                        h = Math.Max(h, g.MeasureString(t, font, width).Height);
-                }
-                return (int)Math.Ceiling(h) + 4;
+                if (!string.IsNullOrEmpty(t))
+                    h = Math.Max(h, g.MeasureString(t, font, width).Height);
             }
+            return (int)Math.Ceiling(h) + 4;
         }
 
         internal void Draw(Graphics g, Rectangle rect, int pageNumber)
         {
             if (!HasText || rect.Height <= 0)
                 return;
-            using (Font font = Appearance.FontData.ToFont(Control.DefaultFont))
+            Font font = SectionFont();
             using (Brush brush = new SolidBrush(Appearance.ForeColor.IsEmpty ? Color.Black : Appearance.ForeColor))
             {
                 Draw(g, TextLeft, font, brush, rect, StringAlignment.Near, pageNumber);

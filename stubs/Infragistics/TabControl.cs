@@ -58,13 +58,11 @@ namespace Infragistics.Win.UltraWinTabControl
         private UltraTabPageControl page;
 
         public UltraTab() { Key = ""; }
-        public UltraTab(string key, string text) { Key = key; this.text = text; }
 
         internal UltraTabControlBase Control;
 
         public string ToolTipText { get; set; }
-        public AppearanceBase Appearance { get; set; }
-        public int Index => Control == null ? -1 : Control.Tabs.IndexOf(this);
+
 
         public string Text
         {
@@ -96,7 +94,6 @@ namespace Infragistics.Win.UltraWinTabControl
             set { if (value && Control != null) Control.SelectedTab = this; }
         }
 
-        public bool Active => Selected;
         public bool IsInView => Visible && Control != null;
         public void EnsureTabInView() { }
 
@@ -116,13 +113,6 @@ namespace Infragistics.Win.UltraWinTabControl
         public int IndexOf(UltraTab tab) => list.IndexOf(tab);
         public bool Exists(string key) => list.Any(t => t.Key == key);
 
-        public UltraTab Add(string key, string text)
-        {
-            var tab = new UltraTab(key, text);
-            AddRange(new[] { tab });
-            return tab;
-        }
-
         public void AddRange(UltraTab[] tabs)
         {
             foreach (var t in tabs)
@@ -133,7 +123,7 @@ namespace Infragistics.Win.UltraWinTabControl
             owner.TabsChanged();
         }
 
-        public void Remove(UltraTab tab)
+        internal void Remove(UltraTab tab)
         {
             list.Remove(tab);
             tab.Control = null;

@@ -88,8 +88,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 
         public MdiTabGroup MoveToNewGroup(MdiTabGroupPosition position) => Manager.MoveTab(this, Manager.GroupAt(TabGroup, position, true));
 
-        public MdiTabGroup MoveToNewGroup() => MoveToNewGroup(MdiTabGroupPosition.Last);
-
         public void Close() => Form.Close();
 
         public override string ToString() => Key;
@@ -179,8 +177,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 
         public event MdiTabEventHandler TabSelected;
         public event MdiTabEventHandler TabDisplayed;
-        public event MdiTabEventHandler TabActivated;
-        public event MdiTabEventHandler InitializeTab;
 
         public Form MdiParent
         {
@@ -211,7 +207,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 
         public MdiTab ActiveTab => mdiParent?.ActiveMdiChild == null ? null : TabFromForm(mdiParent.ActiveMdiChild);
 
-        public MdiTab TabFromForm(Form form) => TabGroups.SelectMany(g => g.Tabs).FirstOrDefault(t => t.Form == form);
+        private MdiTab TabFromForm(Form form) => TabGroups.SelectMany(g => g.Tabs).FirstOrDefault(t => t.Form == form);
 
         public MdiTab TabFromKey(string key) => TabGroups.SelectMany(g => g.Tabs).FirstOrDefault(t => t.Key == key);
 
@@ -232,7 +228,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             var tab = new MdiTab(this, form);
             form.FormBorderStyle = FormBorderStyle.None;
             form.WindowState = FormWindowState.Normal;
-            InitializeTab?.Invoke(this, new MdiTabEventArgs(tab));
             Place(tab, group);
             form.TextChanged += (s, e) => { if (tab.Page != null) tab.Page.Text = form.Text; };
             form.VisibleChanged += (s, e) => LayoutGroups();
@@ -338,7 +333,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 LayoutGroups();
                 TabSelected?.Invoke(this, new MdiTabEventArgs(tab));
             }
-            TabActivated?.Invoke(this, new MdiTabEventArgs(tab));
         }
 
         /// <summary>Gives each group an equal share of the client area and shows its selected child there.</summary>

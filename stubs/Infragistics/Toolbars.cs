@@ -77,6 +77,40 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolBase Tool { get; }
     }
 
+    /// <summary>The element of a separator between tool groups, handed to the manager's DrawFilter.</summary>
+    public class ToolSeparatorUIElement : UIElement
+    {
+        public ToolSeparatorUIElement(UIElement parent) : base(parent) { }
+    }
+
+    /// <summary>A separator that lets the manager's DrawFilter paint it.</summary>
+    internal sealed class FilteredSeparator : ToolStripSeparator
+    {
+        private readonly UltraToolbarsManager manager;
+
+        public FilteredSeparator(UltraToolbarsManager manager) { this.manager = manager; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var filter = manager.DrawFilter;
+            if (filter != null && Owner != null)
+            {
+                var element = new ToolSeparatorUIElement(null) { Rect = Bounds, Control = Owner };
+                var state = e.Graphics.Save();
+                e.Graphics.TranslateTransform(-Bounds.X, -Bounds.Y);
+                try
+                {
+                    var drawParams = new UIElementDrawParams(element, e.Graphics);
+                    if ((filter.GetPhasesToFilter(ref drawParams) & DrawPhase.BeforeDrawElement) != 0
+                        && filter.DrawElement(DrawPhase.BeforeDrawElement, ref drawParams))
+                        return;
+                }
+                finally { e.Graphics.Restore(state); }
+            }
+            base.OnPaint(e);
+        }
+    }
+
     /// <summary>Small and large appearance of a tool; the image of Appearance shows on the tool's item.</summary>
     public class AppearancesHolder
     {
@@ -237,11 +271,7 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private readonly List<OptionSet> sets = new List<OptionSet>();
 
-        public OptionSet this[string key] => sets.FirstOrDefault(s => s.Key == key);
-        public int Count => sets.Count;
         public OptionSet Add(OptionSet set) { sets.Add(set); return set; }
-        public OptionSet Add(string key) => Add(new OptionSet(key));
-        public bool Exists(string key) => sets.Any(s => s.Key == key);
         public IEnumerator<OptionSet> GetEnumerator() => sets.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -327,7 +357,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private ValueList valueList = new ValueList();
         public ValueList ValueList { get => Root == this ? valueList : RootCombo.ValueList; set { if (Root == this) valueList = value; else RootCombo.ValueList = value; } }
-        public AutoCompleteMode AutoComplete { get; set; }
+        public bool AutoComplete { get; set; }
 
         public int SelectedIndex
         {
@@ -444,23 +474,15 @@ namespace Infragistics.Win.UltraWinToolbars
     public class GalleryToolItem
     {
         public GalleryToolItem(string key) { Key = key; }
-        public GalleryToolItem(string key, string title, string description) { Key = key; Title = title; Description = description; }
         public string Key { get; }
         public string Title { get; set; }
-        public string Description { get; set; }
-        public object Tag { get; set; }
-        public AppearanceBase Appearance { get; set; }
     }
 
     public class GalleryToolItemCollection : IEnumerable<GalleryToolItem>
     {
         private readonly List<GalleryToolItem> items = new List<GalleryToolItem>();
-        public GalleryToolItem this[int index] => items[index];
-        public GalleryToolItem this[string key] => items.First(i => i.Key == key);
         public int Count => items.Count;
-        public void Add(GalleryToolItem item) => items.Add(item);
         public void AddRange(GalleryToolItem[] range) => items.AddRange(range);
-        public void Clear() => items.Clear();
         public IEnumerator<GalleryToolItem> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -472,7 +494,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public PopupGalleryTool(string key) : base(key) { }
 
         public GalleryToolItemCollection ItemsInternal => Root == this ? items : ((PopupGalleryTool)Root).ItemsInternal;
-        public GalleryToolItemCollection Items => ItemsInternal;
         public ItemStyle ItemStyle { get; set; }
 
         protected override void InitInstance(ToolBase root) { items = new GalleryToolItemCollection(); }
@@ -536,8 +557,6 @@ namespace Infragistics.Win.UltraWinToolbars
             get => Root == this ? selected : ((ListTool)Root).SelectedItem;
             set { if (Root == this) selected = value; else ((ListTool)Root).SelectedItem = value; }
         }
-
-        public int SelectedItemIndex => SelectedItem == null ? -1 : ListToolItems.IndexOf(SelectedItem);
 
         protected override void InitInstance(ToolBase root) { items = new ListToolItemsCollection { Owner = this }; }
     }
@@ -664,11 +683,6 @@ namespace Infragistics.Win.UltraWinToolbars
             return instance;
         }
 
-        public void AddToolRange(string[] keys)
-        {
-            foreach (var k in keys)
-                AddTool(k);
-        }
     }
 
     public abstract class SettingsBase
@@ -745,16 +759,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public int Count => list.Count;
         public bool Exists(string key) => list.Any(t => t.Key == key);
 
-        public UltraToolbar Add(UltraToolbar toolbar)
-        {
-            toolbar.Manager = manager;
-            list.Add(toolbar);
-            manager.ToolsChanged();
-            return toolbar;
-        }
-
-        public UltraToolbar Add(string key) => Add(new UltraToolbar(key));
-
         public void AddRange(UltraToolbar[] toolbars)
         {
             foreach (var t in toolbars)
@@ -765,7 +769,6 @@ namespace Infragistics.Win.UltraWinToolbars
             manager.ToolsChanged();
         }
 
-        public void Remove(UltraToolbar toolbar) { list.Remove(toolbar); manager.ToolsChanged(); }
         public IEnumerator<UltraToolbar> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -918,9 +921,9 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         /// <summary>Shows the popup menu tool with the given key as the control's context menu.</summary>
-        public void SetContextMenuUltra(Control control, string popupMenuKey)
+        public void SetContextMenuUltra(Component component, string popupMenuKey)
         {
-            if (control == null) return;
+            if (!(component is Control control)) return;
             if (string.IsNullOrEmpty(popupMenuKey)) { control.ContextMenuStrip = null; return; }
             var menu = new ContextMenuStrip();
             menu.Opening += (s, e) =>
@@ -1124,7 +1127,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (tool.ToolbarsManager == null) tool.ToolbarsManager = this;
             if (tool.InstanceProps.IsFirstInGroup && target.Count > 0)
             {
-                var sep = new ToolStripSeparator { Tag = tool };
+                var sep = new FilteredSeparator(this) { Tag = tool };
                 target.Add(sep);
                 Track(tool.Key, sep);
             }
@@ -1191,7 +1194,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     var dd = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
                     foreach (var gi in gallery.ItemsInternal)
                     {
-                        var mi = new ToolStripMenuItem(gi.Title ?? gi.Key) { Tag = gi, ToolTipText = gi.Description };
+                        var mi = new ToolStripMenuItem(gi.Title ?? gi.Key) { Tag = gi };
                         mi.Click += (s, e) => ToolClick?.Invoke(this, new ToolClickEventArgs(tool, null));
                         dd.DropDownItems.Add(mi);
                     }

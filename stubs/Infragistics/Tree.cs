@@ -432,7 +432,7 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public UltraTreeUIElement UIElement => new UltraTreeUIElement(this, view);
-        public string PathSeparator { get; set; } = "\\";
+        internal string PathSeparator => "\\";
         public HideExpansionIndicators HideExpansionIndicators { get; set; }
         public Color ImageTransparentColor { get; set; }
         public Color NodeConnectorColor { get; set; }
@@ -470,7 +470,7 @@ namespace Infragistics.Win.UltraWinTree
         public void BeginUpdate() => view.BeginUpdate();
         public void EndUpdate() => view.EndUpdate();
 
-        public IEnumerable<UltraTreeNode> AllNodes => Nodes.SelectMany(n => n.SelfAndDescendants());
+        internal IEnumerable<UltraTreeNode> AllNodes => Nodes.SelectMany(n => n.SelfAndDescendants());
 
         public UltraTreeNode GetNodeByKey(string key) => AllNodes.FirstOrDefault(n => n.Key == key);
 

@@ -38,10 +38,26 @@ namespace Infragistics.Win
         }
 
         /// <summary>The font these settings make from a base font (the base font when nothing is set).</summary>
+        private Font cachedBase;
+        private Font cachedFont;
+        private string cachedSignature;
+
+        /// <summary>The font made from a base font; the same font object while the base and the settings stay the same.</summary>
         internal Font ToFont(Font baseFont)
         {
             if (baseFont == null)
                 baseFont = Control.DefaultFont;
+            string signature = Bold + "|" + Italic + "|" + Underline + "|" + Strikeout + "|" + SizeInPoints + "|" + Name;
+            if (cachedFont != null && cachedBase == baseFont && cachedSignature == signature)
+                return cachedFont;
+            cachedBase = baseFont;
+            cachedSignature = signature;
+            cachedFont = MakeFont(baseFont);
+            return cachedFont;
+        }
+
+        private Font MakeFont(Font baseFont)
+        {
             FontStyle style = baseFont.Style;
             style = Apply(style, FontStyle.Bold, Bold);
             style = Apply(style, FontStyle.Italic, Italic);

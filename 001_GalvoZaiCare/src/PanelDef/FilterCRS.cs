@@ -20,7 +20,7 @@ using System.Windows.Forms;
 using iCareCore.Message;
 
 namespace GalvoZa.iCare.PanelDef {
-	public partial class FilterCRS : PanelDefFilterBase {
+	public partial class FilterCRS : PanelDefFilterBase, IPanelDefFilter {
 
 		#region classes
 

@@ -63,7 +63,7 @@ namespace GalvoZa.iCare.PanelDef
 					case "EMPL":
 						if (iCareUtilities.CurrentUserHasEmployerHealthKey())
 						{
-							string emplUse = filter.FilterValues.Values[0].ToString();
+							string emplUse = filter.FilterValues[0];
 							// Only "Y" turns the option on; any other saved value leaves the
 							// checkbox as it stands.
 							if (emplUse == "Y")
@@ -84,7 +84,7 @@ namespace GalvoZa.iCare.PanelDef
 				{
 					// EMPL is written only when checked, so a missing EMPL entry means the option
 					// is off.
-					PnlFilter newFilter = new PnlFilter("EMPL", typeof(string));
+					PnlFilter newFilter = new PnlFilter("EMPL");
 					filters.Add(newFilter);
 					filters["EMPL"].FilterValues.Add("Y");
 				}

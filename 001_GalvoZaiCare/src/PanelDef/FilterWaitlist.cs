@@ -7,7 +7,7 @@ using GalvoZa.iCare.Util.DateSelection;
 
 namespace GalvoZa.iCare.PanelDef
 {
-    public partial class FilterWaitlist : PanelDefFilterBase
+    public partial class FilterWaitlist : PanelDefFilterBase, IPanelDefFilter
     {
         private DateSelectionHelper _dshAdded;
         private DateSelectionHelper _dshRemoved;

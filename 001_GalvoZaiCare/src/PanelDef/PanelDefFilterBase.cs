@@ -450,7 +450,7 @@ namespace GalvoZa.iCare.PanelDef
 
         #region event handlers
 
-        protected virtual void panelIsDefDirty(object sender, EventArgs e, bool needsPopulate)
+        protected virtual void panelIsDefDirty(object sender, EventArgs e, bool needsPopulate = true)
         {
             NotifyPanelDirtied(needsPopulate);
         }

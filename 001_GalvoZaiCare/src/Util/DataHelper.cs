@@ -126,7 +126,7 @@ namespace GalvoZa.iCare.Util
             map.Map(st);
 
             using (DValAddRemove avr = (useSORTORDColumn && lt.Columns.Contains("SORTORD"))
-                ? new DValAddRemove(lt, selectedArray, sortByDisplay: true)
+                ? new DValAddRemove(lt, selectedArray, blnSortOrd: true)
                 : new DValAddRemove(lt, selectedArray)) {
                 if (avr.ShowDialog(parent) != DialogResult.OK)
                     return false;

@@ -63,8 +63,9 @@ namespace RpmsServer.Rpcs
                 .Where(r => Results.Str(r, "MANUAL") != "R").Select(r => Results.Str(r, "DFN")));
         }
 
-        /// <summary>The flags the user sees (dfn given: that patient's), with the user's status S or H.</summary>
-        private static List<KeyValuePair<DataRow, string>> Visible(RpcCall call, string dfn)
+        /// <summary>The flags the user sees (dfn given: that patient's; panel given: its patients'), with the
+        /// user's status S or H.</summary>
+        private static List<KeyValuePair<DataRow, string>> Visible(RpcCall call, string dfn, DataRow panel = null)
         {
             Dictionary<string, DateTime> starts = new Dictionary<string, DateTime>();
             foreach (DataRow source in call.Data.Table("flag_sources").Rows)
@@ -84,11 +85,15 @@ namespace RpmsServer.Rpcs
             {
                 patients.Add(dfn);
             }
+            else if (panel != null)
+            {
+                patients.UnionWith(PanelMembers(call, panel));
+            }
             else
             {
-                foreach (DataRow panel in VisiblePanels(call))
+                foreach (DataRow visible in VisiblePanels(call))
                 {
-                    patients.UnionWith(PanelMembers(call, panel));
+                    patients.UnionWith(PanelMembers(call, visible));
                 }
             }
             DataTable statuses = call.Data.Table("flag_status");
@@ -117,8 +122,8 @@ namespace RpmsServer.Rpcs
             return PanelDefRpcs.Rows(call, "panel_patients", owner, ien).Any(r => Results.Str(r, "MANUAL") != "R" && flagged.Contains(Results.Str(r, "DFN")));
         }
 
-        /// <summary>^A|S|H^^^dfn: the user's flags, all (A), active (S) or hidden (H); FLAG_ACTION is the action
-        /// the row offers (H hide, S show).</summary>
+        /// <summary>^A|S|H[^owner^ien][^dfn]: the user's flags, all (A), active (S) or hidden (H), of the panel's
+        /// patients or of one patient; FLAG_ACTION is the action the row offers (H hide, S show).</summary>
         private static DataTable GetFlags(RpcCall call)
         {
             string view = call.Piece(1).Length == 0 ? "A" : call.Piece(1);
@@ -131,9 +136,10 @@ namespace RpmsServer.Rpcs
             {
                 Population.Patient(call, dfn);
             }
+            DataRow panel = call.Piece(2).Length > 0 || call.Piece(3).Length > 0 ? PanelDefRpcs.Panel(call, false, 2) : null;
             DataTable result = Results.Table("DFN", "PATIENT_NAME", "HRN", "DOB:D", "DPCP", "FLAG_DATE:D", "FLAG_DESC", "FLAG_TYPE",
                 "FLAG_DEF_IEN", "FLAG_IEN", "FLAG_ACTION", "FLAG_STATUS", "SENS_FLAG", "GENDER", "AGE", "SEX");
-            foreach (KeyValuePair<DataRow, string> item in Visible(call, dfn))
+            foreach (KeyValuePair<DataRow, string> item in Visible(call, dfn, panel))
             {
                 if (view != "A" && item.Value != view)
                 {

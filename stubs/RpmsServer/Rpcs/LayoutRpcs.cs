@@ -20,7 +20,12 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET LAYOUTS", GetLayouts);
             registry.Add("BQI GET LAYOUT", GetLayout);
             registry.Add("BQI SAVE LAYOUTS", SaveLayouts);
+            registry.Add("BQI DELETE TEMPLATE", DeleteTemplateRpc);
             registry.Add("BQI GET PANEL VIEW", c => SystemDefault(c, "D"));
+            registry.Add("BQI GET GPRA VIEW", c => SystemDefault(c, "G"));
+            registry.Add("BQI GET REMINDERS VIEW", c => SystemDefault(c, "R"));
+            registry.Add("BQI GET GPRA MEASURE LIST", GetGpraColumns);
+            registry.Add("BQI GET REMINDERS LIST", GetReminderColumns);
         }
 
         private static DataRow Template(RpcCall call, string ien)
@@ -69,6 +74,32 @@ namespace RpmsServer.Rpcs
                     return division == null ? "" : Results.Str(division, "NAME");
                 default:
                     return Results.Str(patient, source);
+            }
+        }
+
+        /// <summary>Adds a column per patient column code of tables/VIEW that the table lacks.</summary>
+        public static void AddViewColumns(RpcCall call, DataTable table)
+        {
+            foreach (DataRow view in call.Data.Table("tables/VIEW").Rows)
+            {
+                string code = Results.Str(view, "CODE");
+                if (!table.Columns.Contains(code))
+                {
+                    table.Columns.Add(code, Results.Str(view, "SOURCE") == "DOB" ? typeof(DateTime) : typeof(string));
+                }
+            }
+        }
+
+        /// <summary>Fills the patient's values of the tables/VIEW columns of the row.</summary>
+        public static void FillViewColumns(RpcCall call, DataRow row, DataRow patient)
+        {
+            foreach (DataRow view in call.Data.Table("tables/VIEW").Rows)
+            {
+                string code = Results.Str(view, "CODE");
+                if (row.Table.Columns.Contains(code))
+                {
+                    row[code] = PatientValue(call, patient, code);
+                }
             }
         }
 
@@ -183,24 +214,7 @@ namespace RpmsServer.Rpcs
             }
             if (action == "DEL")
             {
-                string ien = Results.Str(template, "TEMPL_IEN");
-                foreach (DataRow layout in call.Data.Table("panel_layouts").Rows.Cast<DataRow>().Where(r => Results.Str(r, "TEMPL_IEN") == ien).ToList())
-                {
-                    // Panels that used the template keep its columns as their own.
-                    layout["TEMPL_IEN"] = "";
-                    layout["TEMPLATE_NAME"] = "";
-                    layout["DISPLAY_ORDER"] = template["DISPLAY_ORDER"];
-                    layout["SORT_ORDER"] = template["SORT_ORDER"];
-                    layout["SORT_DIRECTION"] = template["SORT_DIRECTION"];
-                }
-                foreach (DataRow pick in call.Data.Table("user_templates").Rows.Cast<DataRow>().Where(r => Results.Str(r, "TEMPL_IEN") == ien).ToList())
-                {
-                    call.Data.Table("user_templates").Rows.Remove(pick);
-                }
-                layouts.Rows.Remove(template);
-                call.Data.Save("panel_layouts");
-                call.Data.Save("user_templates");
-                call.Data.Save("layouts");
+                DeleteTemplate(call, template);
                 return Results.Result(1);
             }
             if (action != "NEW" && action != "")
@@ -229,6 +243,74 @@ namespace RpmsServer.Rpcs
             template["DISPLAY_ORDER"] = call.Piece(8);
             call.Data.Save("layouts");
             return Results.Result(1);
+        }
+
+        /// <summary>^DUZ^template ien: deletes one of the user's own templates; RESULT 1.</summary>
+        private static DataTable DeleteTemplateRpc(RpcCall call)
+        {
+            string duz = call.RequiredPiece(1, "the user");
+            DataRow template = Template(call, call.RequiredPiece(2, "the template"));
+            if (duz != call.Duz || template == null || Results.Str(template, "OWNER") != duz)
+            {
+                throw new RpcException("Invalid parameter: layout template " + call.Piece(2) + " is not one of your templates.");
+            }
+            DeleteTemplate(call, template);
+            return Results.Result(1);
+        }
+
+        /// <summary>Removes a template; panels that used it keep its columns as their own and it stops being a default.</summary>
+        private static void DeleteTemplate(RpcCall call, DataRow template)
+        {
+            string ien = Results.Str(template, "TEMPL_IEN");
+            foreach (DataRow layout in call.Data.Table("panel_layouts").Rows.Cast<DataRow>().Where(r => Results.Str(r, "TEMPL_IEN") == ien).ToList())
+            {
+                layout["TEMPL_IEN"] = "";
+                layout["TEMPLATE_NAME"] = "";
+                layout["DISPLAY_ORDER"] = template["DISPLAY_ORDER"];
+                layout["SORT_ORDER"] = template["SORT_ORDER"];
+                layout["SORT_DIRECTION"] = template["SORT_DIRECTION"];
+            }
+            foreach (DataRow pick in call.Data.Table("user_templates").Rows.Cast<DataRow>().Where(r => Results.Str(r, "TEMPL_IEN") == ien).ToList())
+            {
+                call.Data.Table("user_templates").Rows.Remove(pick);
+            }
+            call.Data.Table("layouts").Rows.Remove(template);
+            call.Data.Save("panel_layouts");
+            call.Data.Save("user_templates");
+            call.Data.Save("layouts");
+        }
+
+        /// <summary>The columns a GPRA layout can show: CODE, DISPLAY_NAME, COLUMN_SIZE, TYPE, CATEGORY, CLIN_GROUP,
+        /// MEAS_IEN (the patient columns of tables/VIEW, then one per national measure).</summary>
+        private static DataTable GetGpraColumns(RpcCall call)
+        {
+            DataTable result = PatientColumnList(call);
+            foreach (DataRow measure in call.Data.Table("gpra_measures").Rows)
+            {
+                result.Rows.Add(measure["CODE"], measure["INDICATOR"], "120", "Performance", measure["CATEGORY"], measure["CLIN_GROUP"], measure["MEAS_IEN"]);
+            }
+            return result;
+        }
+
+        /// <summary>The columns a reminders layout can show (patient columns, then one per reminder of tables/REMCOL).</summary>
+        private static DataTable GetReminderColumns(RpcCall call)
+        {
+            DataTable result = PatientColumnList(call);
+            foreach (DataRow reminder in call.Data.Table("tables/REMCOL").Rows)
+            {
+                result.Rows.Add(reminder["CODE"], reminder["DISPLAY_NAME"], "100", "Reminders", "", reminder["CLIN_GROUP"], reminder["MEAS_IEN"]);
+            }
+            return result;
+        }
+
+        private static DataTable PatientColumnList(RpcCall call)
+        {
+            DataTable result = Results.Table("CODE", "DISPLAY_NAME", "COLUMN_SIZE", "TYPE", "CATEGORY", "CLIN_GROUP", "MEAS_IEN");
+            foreach (DataRow column in call.Data.Table("tables/VIEW").Rows)
+            {
+                result.Rows.Add(column["CODE"], column["DISPLAY_NAME"], column["COLUMN_SIZE"], column["TYPE"], "", "", "");
+            }
+            return result;
         }
 
         /// <summary>One row DISPLAY_ORDER, SORT_ORDER, SORT_DIRECTION: the system default layout of a type.</summary>

@@ -99,12 +99,13 @@ namespace RpmsServer.Rpcs
             return Aggregate(call, PanelPatients(call));
         }
 
-        /// <summary>^owner^ien: one row per patient of the panel (DFN, PATIENT_NAME, HRN, SEX, AGE, DOB) with a
-        /// column per measure CODE: "YES" met, "NO" due, "" not in the measure's denominator.</summary>
+        /// <summary>^owner^ien: one row per patient of the panel (DFN and the patient columns of tables/VIEW) with
+        /// a column per measure CODE: "YES" met, "NO" due, "" not in the measure's denominator.</summary>
         private static DataTable GetResultsByPanel(RpcCall call)
         {
             List<DataRow> measures = call.Data.Table("gpra_measures").Rows.Cast<DataRow>().ToList();
-            DataTable result = Results.Table("DFN", "PATIENT_NAME", "HRN", "SEX", "AGE", "DOB:D");
+            DataTable result = Results.Table("DFN");
+            LayoutRpcs.AddViewColumns(call, result);
             foreach (DataRow measure in measures)
             {
                 result.Columns.Add(Results.Str(measure, "CODE"), typeof(string));
@@ -113,11 +114,7 @@ namespace RpmsServer.Rpcs
             {
                 DataRow row = result.NewRow();
                 row["DFN"] = patient["DFN"];
-                row["PATIENT_NAME"] = patient["NAME"];
-                row["HRN"] = patient["HRN"];
-                row["SEX"] = patient["SEX"];
-                row["AGE"] = Population.AgeText(patient);
-                row["DOB"] = patient["DOB"];
+                LayoutRpcs.FillViewColumns(call, row, patient);
                 foreach (DataRow measure in measures)
                 {
                     row[Results.Str(measure, "CODE")] = !InDenominator(measure, patient) ? "" : Met(call, measure, Results.Str(patient, "DFN")) ? "YES" : "NO";

@@ -16,6 +16,9 @@ namespace RpmsServer.Rpcs
         /// <summary>PANEL_ID -> the session holding the panel's lock.</summary>
         private readonly Dictionary<string, ClientSession> _locks = new Dictionary<string, ClientSession>();
 
+        /// <summary>PANEL_ID -> when the lock was taken.</summary>
+        private readonly Dictionary<string, DateTime> _lockTimes = new Dictionary<string, DateTime>();
+
         public void Register(RpcRegistry registry)
         {
             registry.Add("BQI GET PANEL DEF", GetPanelDef);
@@ -28,6 +31,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI UPDATE SHARE LIST BY PANEL", UpdateShareList);
             registry.Add("BQI LOCK PANEL", LockPanel);
             registry.Add("BQI UNLOCK PANEL", UnlockPanel);
+            registry.Add("BQI GET LOCKED PANELS", GetLockedPanels);
             registry.Add("BQI GET FILTER PANELS", GetFilterPanels);
             registry.Add("BQI DELETE PANEL", DeletePanel);
             registry.Add("BQI COPY PANEL", CopyPanel);
@@ -42,8 +46,8 @@ namespace RpmsServer.Rpcs
             return new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
         }
 
-        /// <summary>The caller's access to a panel: "OWNER", or the share access ("R", "RW") in force now;
-        /// refuses a panel that does not exist or that the caller may not see.</summary>
+        /// <summary>The caller's access to a panel: "OWNER", the share access ("R", "RW") in force now, or "R" for
+        /// an iCare manager (BQIZMGR); refuses a panel that the caller may not see.</summary>
         public static string Access(RpcCall call, DataRow panel)
         {
             string owner = Results.Str(panel, "OWNER");
@@ -59,15 +63,21 @@ namespace RpmsServer.Rpcs
                 (r["SHARE_END_DT"] == DBNull.Value || (DateTime)r["SHARE_END_DT"] >= now));
             if (share == null)
             {
+                // iCare managers may read every panel (to reassign or unlock it).
+                if (ClientSession.List(call.Site.User(call.Duz), "KEYS").Contains("BQIZMGR"))
+                {
+                    return "R";
+                }
                 throw new RpcException("The panel " + Results.Str(panel, "PANEL_NAME") + " is not shared with you.");
             }
             return Results.Str(share, "SHARE_ACCESS");
         }
 
-        /// <summary>The panel of pieces 1 and 2, which the caller may see (write: owner or read/write share).</summary>
-        public static DataRow Panel(RpcCall call, bool write)
+        /// <summary>The panel of pieces 1 and 2 (or first and first + 1), which the caller may see (write: owner or
+        /// read/write share).</summary>
+        public static DataRow Panel(RpcCall call, bool write, int first = 1)
         {
-            DataRow panel = PanelRpcs.FindPanel(call, call.RequiredPiece(1, "the owner"), call.RequiredPiece(2, "the panel"));
+            DataRow panel = PanelRpcs.FindPanel(call, call.RequiredPiece(first, "the owner"), call.RequiredPiece(first + 1, "the panel"));
             string access = Access(call, panel);
             if (write && access != "OWNER" && access != "RW")
             {
@@ -97,10 +107,10 @@ namespace RpmsServer.Rpcs
             return list;
         }
 
-        private static bool NameTaken(RpcCall call, string owner, string name, string exceptIen)
+        private static bool NameTaken(RpcCall call, string owner, string name, params string[] exceptIens)
         {
             return call.Data.Table("panels").Rows.Cast<DataRow>().Any(r => Results.Str(r, "OWNER") == owner &&
-                Results.Str(r, "PANEL_IEN") != exceptIen && Results.Str(r, "STATUS") != "T" &&
+                !exceptIens.Contains(Results.Str(r, "PANEL_IEN")) && Results.Str(r, "STATUS") != "T" &&
                 string.Equals(Results.Str(r, "PANEL_NAME"), name, StringComparison.OrdinalIgnoreCase));
         }
 
@@ -155,8 +165,8 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^owner^ien^name^desc^sourceName^sourceType^FILTER^autopop^status^origIEN^IPC Y^category.
-        /// No ien: a new panel ("T" with origIEN: a working copy of that panel). Status "@" with origIEN:
-        /// the working copy replaces the original panel.</summary>
+        /// No ien: a new panel of the caller ("T" with origIEN: a working copy of that panel, also for a
+        /// read/write sharer). Status "@" with origIEN: the working copy replaces the original panel.</summary>
         private static DataTable SetPanelDef(RpcCall call)
         {
             string owner = call.RequiredPiece(1, "the owner");
@@ -172,7 +182,15 @@ namespace RpmsServer.Rpcs
             DataRow panel;
             if (ien.Length == 0)
             {
-                if (owner != call.Duz)
+                if (status == "T" && orig != null)
+                {
+                    string access = Access(call, orig);
+                    if (access != "OWNER" && access != "RW")
+                    {
+                        throw new RpcException("You have read-only access to the panel " + Results.Str(orig, "PANEL_NAME") + ".");
+                    }
+                }
+                else if (owner != call.Duz)
                 {
                     throw new RpcException("A new panel can only be created for yourself.");
                 }
@@ -206,12 +224,10 @@ namespace RpmsServer.Rpcs
                         panel[column] = orig[column];
                     }
                     panel["ORIG_PANEL_IEN"] = origIen;
-                    DataTable patients = call.Data.Table("panel_patients");
-                    foreach (DataRow patient in Rows(call, "panel_patients", owner, origIen))
+                    foreach (string table in new[] { "panel_patients", "panel_shares", "panel_layouts" })
                     {
-                        patients.Rows.Add(owner, panel["PANEL_IEN"], patient["DFN"], patient["MANUAL"]);
+                        CopyRows(call, table, orig, owner, Results.Str(panel, "PANEL_IEN"));
                     }
-                    call.Data.Save("panel_patients");
                 }
                 panels.Rows.Add(panel);
             }
@@ -219,7 +235,7 @@ namespace RpmsServer.Rpcs
             {
                 panel = Panel(call, true);
                 string name = call.Piece(3);
-                if (name.Length > 0 && name != "@" && NameTaken(call, owner, name, ien))
+                if (name.Length > 0 && name != "@" && NameTaken(call, owner, name, ien, origIen))
                 {
                     throw new RpcException("A panel named " + name + " already exists.");
                 }
@@ -255,32 +271,30 @@ namespace RpmsServer.Rpcs
             panel["DT_LAST_UPDATED"] = Now();
             panel["LAST_UPDATED_BY"] = call.Duz;
 
-            // A saved working copy takes the original's place: the original gets the copy's definition and
-            // patients, and the copy goes.
+            // A saved working copy takes the original's place: the original gets the copy's definition,
+            // patients, shares and layouts, and the copy goes.
             if (status == "@" && orig != null && orig != panel)
             {
-                foreach (string column in new[] { "PANEL_DESCRIPTION", "PANEL_CATEGORY", "SOURCE_TYPE", "SOURCE_NAME", "PARMS", "FILTERS",
-                    "AUTOPOPULATE_FLAG", "IPC_PANEL", "DT_DEF_LAST_UPDATED", "DEF_LAST_UPDATED_BY", "DT_LAST_UPDATED", "LAST_UPDATED_BY" })
+                foreach (string column in new[] { "PANEL_NAME", "PANEL_DESCRIPTION", "PANEL_CATEGORY", "SOURCE_TYPE", "SOURCE_NAME", "PARMS", "FILTERS",
+                    "AUTOPOPULATE_FLAG", "IPC_PANEL", "DT_DEF_LAST_UPDATED", "DEF_LAST_UPDATED_BY", "DT_LAST_UPDATED", "LAST_UPDATED_BY",
+                    "DT_LAST_POPULATED", "LAST_POPULATED_BY", "DT_PATIENT_LIST_LAST_UPDATED", "PAT_LIST_UPDATED_BY" })
                 {
                     orig[column] = panel[column];
                 }
                 string copyIen = Results.Str(panel, "PANEL_IEN");
-                DataTable patients = call.Data.Table("panel_patients");
-                foreach (DataRow patient in Rows(call, "panel_patients", owner, origIen))
+                foreach (string table in new[] { "panel_patients", "panel_shares", "panel_layouts" })
                 {
-                    patients.Rows.Remove(patient);
-                }
-                foreach (DataRow patient in Rows(call, "panel_patients", owner, copyIen))
-                {
-                    patient["PANEL_IEN"] = origIen;
-                }
-                foreach (DataRow layout in Rows(call, "panel_layouts", owner, copyIen))
-                {
-                    call.Data.Table("panel_layouts").Rows.Remove(layout);
+                    foreach (DataRow row in Rows(call, table, owner, origIen))
+                    {
+                        call.Data.Table(table).Rows.Remove(row);
+                    }
+                    foreach (DataRow row in Rows(call, table, owner, copyIen))
+                    {
+                        row["PANEL_IEN"] = origIen;
+                    }
+                    call.Data.Save(table);
                 }
                 panels.Rows.Remove(panel);
-                call.Data.Save("panel_patients");
-                call.Data.Save("panel_layouts");
                 panel = orig;
             }
             call.Data.Save("panels");
@@ -459,6 +473,10 @@ namespace RpmsServer.Rpcs
                 result.Rows.Add(0, holder.Login.Name);
                 return result;
             }
+            if (!_locks.ContainsKey(id) || _locks[id] != call.Session)
+            {
+                _lockTimes[id] = Now();
+            }
             _locks[id] = call.Session;
             result.Rows.Add(1, "");
             return result;
@@ -481,6 +499,23 @@ namespace RpmsServer.Rpcs
             }
             _locks.Remove(id);
             return Results.Result(1);
+        }
+
+        /// <summary>OWNER, PANEL_IEN, PANEL_NAME, OWNER_NAME, LOCKED_BY, LOCK_DATE of every panel locked now.</summary>
+        private DataTable GetLockedPanels(RpcCall call)
+        {
+            DataTable result = Results.Table("OWNER", "PANEL_IEN", "PANEL_NAME", "OWNER_NAME", "LOCKED_BY", "LOCK_DATE:D");
+            foreach (DataRow panel in call.Data.Table("panels").Rows)
+            {
+                string owner = Results.Str(panel, "OWNER");
+                string id = PanelRpcs.PanelId(owner, Results.Str(panel, "PANEL_IEN"));
+                ClientSession holder;
+                if (_locks.TryGetValue(id, out holder) && call.Site.IsConnected(holder))
+                {
+                    result.Rows.Add(owner, panel["PANEL_IEN"], panel["PANEL_NAME"], People.Name(call, owner), holder.Login.Name, _lockTimes[id]);
+                }
+            }
+            return result;
         }
 
         private bool LockedByOther(RpcCall call, string owner, string ien)
@@ -647,7 +682,7 @@ namespace RpmsServer.Rpcs
             return Results.Result(1);
         }
 
-        /// <summary>^DUZ^A|E|D^category ien^NAME=name FS COLOR=argb: RESULT = the category's IEN (A, E) or 1 (D;
+        /// <summary>^DUZ^A|E|D^category ien^NAME=name FS COLOR=colour (ARGB number or colour name): RESULT = the category's IEN (A, E) or 1 (D;
         /// the user's panels of that category lose it).</summary>
         private static DataTable SetPanelCategories(RpcCall call)
         {
@@ -699,10 +734,9 @@ namespace RpmsServer.Rpcs
                     throw new RpcException("Invalid parameter: " + pair.Key + ".");
                 }
             }
-            int argb;
-            if (name.Length == 0 || !int.TryParse(color, NumberStyles.Integer, CultureInfo.InvariantCulture, out argb))
+            if (name.Length == 0 || color.Length == 0)
             {
-                throw new RpcException("Invalid parameter: a category needs a NAME and a numeric COLOR.");
+                throw new RpcException("Invalid parameter: a category needs a NAME and a COLOR.");
             }
             if (categories.Rows.Cast<DataRow>().Any(r => Results.Str(r, "DUZ") == duz && r != category &&
                 string.Equals(Results.Str(r, "NAME"), name, StringComparison.OrdinalIgnoreCase)))

@@ -25,6 +25,8 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI POPULATE PANEL", PopulatePanel);
             registry.Add("BQI GET PATIENT LIST BY DFN", GetPatientListByDfn);
             registry.Add("BQI GET MATCH CRITERIA DROP", GetMatchCriteria);
+            registry.Add("BQI GET MATCH CRITERIA", GetMatchDetails);
+            registry.Add("BQI GET PANELS BY PATIENT", GetPanelsByPatient);
         }
 
         /// <summary>^owner^ien: DFN, PATIENT_NAME, HRN, SEX, DOB, HIDE_MANUAL (A added, R removed by hand).</summary>
@@ -107,7 +109,8 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^owner^ien[^dfn FS dfn...]: the panel view's patient rows (with dfns: those patients, to add
-        /// to the panel): the fixed columns plus one per column code of the panel's patient list layout.</summary>
+        /// to the panel; without: the panel's, and the panel counts as opened): the fixed columns plus one per
+        /// column code of the panel's patient list layout.</summary>
         private static DataTable GetPatientListByDfn(RpcCall call)
         {
             DataRow panel = PanelDefRpcs.Panel(call, false);
@@ -126,6 +129,7 @@ namespace RpmsServer.Rpcs
             {
                 rows.AddRange(PanelDefRpcs.Rows(call, "panel_patients", owner, ien)
                     .Select(r => new KeyValuePair<string, string>(Results.Str(r, "DFN"), Results.Str(r, "MANUAL"))));
+                Opened(call, owner, ien);
             }
             DataTable result = Results.Table("DFN", "PATIENT_NAME", "HRN", "SEX", "AGE", "DOB:D", "DPCP", "SENS_FLAG",
                 "FLAG_INDICATOR", "TICKLER_INDICATOR", "HIDE_MANUAL", "MFLG", "PADD:D");
@@ -160,6 +164,48 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
+        /// <summary>^dfn^DUZ (the caller): OWNER, OWNER_NAME, PANEL_IEN, PANEL_ID, PANEL_NAME, PANEL_DESCRIPTION,
+        /// TOTAL_PATIENTS of the user's own and shared panels that hold the patient.</summary>
+        private static DataTable GetPanelsByPatient(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            if (call.Piece(2).Length > 0 && call.Piece(2) != call.Duz)
+            {
+                throw new RpcException("Invalid parameter: only your own panels can be listed.");
+            }
+            DataTable result = Results.Table("OWNER", "OWNER_NAME", "PANEL_IEN", "PANEL_ID", "PANEL_NAME", "PANEL_DESCRIPTION", "TOTAL_PATIENTS:I");
+            foreach (DataRow panel in FlagRpcs.VisiblePanels(call).Where(p => Results.Str(p, "STATUS") == ""))
+            {
+                string owner = Results.Str(panel, "OWNER");
+                string ien = Results.Str(panel, "PANEL_IEN");
+                if (PanelDefRpcs.Rows(call, "panel_patients", owner, ien).Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MANUAL") != "R"))
+                {
+                    result.Rows.Add(owner, People.Name(call, owner), ien, PanelRpcs.PanelId(owner, ien), panel["PANEL_NAME"], panel["PANEL_DESCRIPTION"],
+                        Population.Count(call, owner, ien));
+                }
+            }
+            return result;
+        }
+
+        /// <summary>Stamps when the user last opened the panel (DTM_LAST_OPEN of the panel list).</summary>
+        private static void Opened(RpcCall call, string owner, string ien)
+        {
+            DataTable opened = call.Data.Table("panel_user");
+            DataRow row = opened.Rows.Cast<DataRow>().FirstOrDefault(r =>
+                Results.Str(r, "DUZ") == call.Duz && Results.Str(r, "OWNER") == owner && Results.Str(r, "PANEL_IEN") == ien);
+            if (row == null)
+            {
+                row = opened.NewRow();
+                row["DUZ"] = call.Duz;
+                row["OWNER"] = owner;
+                row["PANEL_IEN"] = ien;
+                opened.Rows.Add(row);
+            }
+            row["DTM_LAST_OPEN"] = PanelDefRpcs.Now();
+            call.Data.Save("panel_user");
+        }
+
         /// <summary>^owner^ien: IEN, NAME of each criterion of the panel's definition (none: no definition
         /// details to show).</summary>
         private static DataTable GetMatchCriteria(RpcCall call)
@@ -169,6 +215,27 @@ namespace RpmsServer.Rpcs
             foreach (KeyValuePair<string, string> criterion in Population.Criteria(call, panel))
             {
                 result.Rows.Add(criterion.Key, criterion.Value);
+            }
+            return result;
+        }
+
+        /// <summary>^owner^ien^criterion (an IEN of BQI GET MATCH CRITERIA DROP): per patient of the panel DFN,
+        /// PATIENT_NAME, HRN, SEX, AGE, DOB and MATCHED_ON, the patient's value for that criterion.</summary>
+        private static DataTable GetMatchDetails(RpcCall call)
+        {
+            DataRow panel = PanelDefRpcs.Panel(call, false);
+            string criterion = call.RequiredPiece(3, "the criterion");
+            if (!Population.Criteria(call, panel).Any(c => c.Key == criterion))
+            {
+                throw new RpcException("Invalid parameter: the panel's definition has no criterion " + criterion + ".");
+            }
+            DataTable result = Results.Table("DFN", "PATIENT_NAME", "HRN", "SEX", "AGE", "DOB:D", "MATCHED_ON");
+            foreach (DataRow member in PanelDefRpcs.Rows(call, "panel_patients", Results.Str(panel, "OWNER"), Results.Str(panel, "PANEL_IEN"))
+                .Where(r => Results.Str(r, "MANUAL") != "R"))
+            {
+                DataRow patient = Population.Patient(call, Results.Str(member, "DFN"));
+                result.Rows.Add(member["DFN"], patient["NAME"], patient["HRN"], patient["SEX"], Population.AgeText(patient), patient["DOB"],
+                    Population.MatchedOn(call, panel, criterion, patient, Results.Str(member, "MANUAL")));
             }
             return result;
         }
@@ -480,6 +547,38 @@ namespace RpmsServer.Rpcs
             }
             string[] types = parms.Where(p => p.Key == "TYPE").SelectMany(p => p.Value).ToArray();
             return providers.Length == 0 ? "" : prefix + (types.Length > 0 ? string.Join("/", types) + " " : "") + string.Join(" or ", providers);
+        }
+
+        /// <summary>What of the patient a criterion of the definition looks at.</summary>
+        public static string MatchedOn(RpcCall call, DataRow panel, string criterion, DataRow patient, string manual)
+        {
+            if (manual == "A")
+            {
+                return "Added by hand";
+            }
+            switch (criterion)
+            {
+                case "SEX":
+                    return Results.Str(patient, "SEX");
+                case "AGE":
+                    return AgeText(patient);
+                case "DBFROM":
+                case "DBTHRU":
+                    return patient["DOB"] == DBNull.Value ? "" : ((DateTime)patient["DOB"]).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+                case "COMM":
+                    return Results.Str(patient, "COMMUNITY");
+                case "PLIDEN":
+                    return string.Join(", ", PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS")).Where(f => f.Key == "PLIDEN").SelectMany(f => f.Value)
+                        .Select(v => FilterPanel(call, v)).Where(p => p != null &&
+                            PanelDefRpcs.Rows(call, "panel_patients", Results.Str(p, "OWNER"), Results.Str(p, "PANEL_IEN")).Any(r => Results.Str(r, "DFN") == Results.Str(patient, "DFN")))
+                        .Select(p => Results.Str(p, "PANEL_NAME")));
+                case "MYPAT":
+                case "SOURCE":
+                    return "DPCP " + People.Name(call, Results.Str(patient, "DPCP")) + ", primary " + People.Name(call, Results.Str(patient, "PRIMARY_PROVIDER")) +
+                        (Results.Str(patient, "CASE_MANAGER").Length > 0 ? ", case manager " + People.Name(call, Results.Str(patient, "CASE_MANAGER")) : "");
+                default:
+                    return "";
+            }
         }
 
         /// <summary>The panel's definition in words (GENERATED_DESCRIPTION).</summary>

@@ -257,11 +257,12 @@ namespace GalvoZa.iCare
         #region RPC text
 
         /// <summary>
-        /// The pieces of an RPC text or result: "a^b^c" gives { "a", "b", "c" }.
+        /// The NAME=value pairs of one piece of an RPC text or result (a panel's PARMS or
+        /// FILTERS): "A=1\x1CB=2" gives { "A=1", "B=2" }.
         /// </summary>
         public static string[] ParseRPCstring(string text)
         {
-            return (text ?? string.Empty).Split('^');
+            return (text ?? string.Empty).Split(FS);
         }
 
         /// <summary>

@@ -64,6 +64,8 @@ namespace GalvoZa.iCare.Util.DateSelection
         /// <summary>
         /// Timeframe mode only counts once a combo value is actually chosen.
         /// </summary>
+        public bool ActiveByDate => _radByDate.Checked && _udtStart.Value.HasValue && _udtEnd.Value.HasValue;
+
         public bool ActiveByTimeframe => _radByTimeframe.Checked && _cmbTimeframe.ValueIsSelected;
 
         public virtual bool AllowFutureEndDates

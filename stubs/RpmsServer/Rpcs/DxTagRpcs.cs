@@ -1,0 +1,172 @@
+// Stand-in RPMS server: diagnostic tags of the panel view. A patient's tags are data/dx_tags.txt (TAG_IEN of
+// tables/DXCAT, STATUS a code of tables/TAGSTAT: P proposed, A accepted, N not accepted, ...). A tag is locked
+// per patient while one session changes it.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace RpmsServer.Rpcs
+{
+    internal sealed class DxTagRpcs : IRpcArea
+    {
+        /// <summary>"dfn^tag name" -> the session changing that tag of the patient.</summary>
+        private readonly Dictionary<string, ClientSession> _locks = new Dictionary<string, ClientSession>();
+
+        public void Register(RpcRegistry registry)
+        {
+            registry.Add("BQI GET DX CAT BY PANEL", GetByPanel);
+            registry.Add("BQI LOCK PATIENT BY DX TAG", LockTag);
+            registry.Add("BQI UNLOCK PATIENT BY DX TAG", UnlockTag);
+            registry.Add("BQI DX TAG VALIDATION", Validate);
+            registry.Add("BQI UPDATE DX CAT", UpdateTag);
+        }
+
+        private static DataRow Tag(RpcCall call, string ienOrName)
+        {
+            DataRow tag = call.Data.Table("tables/DXCAT").Rows.Cast<DataRow>().FirstOrDefault(r =>
+                Results.Str(r, "IEN") == ienOrName || string.Equals(Results.Str(r, "Column1"), ienOrName, StringComparison.OrdinalIgnoreCase));
+            if (tag == null)
+            {
+                throw new RpcException("Invalid parameter: diagnostic tag " + ienOrName + " does not exist.");
+            }
+            return tag;
+        }
+
+        private static DataRow PatientTag(RpcCall call, string dfn, string tagIen)
+        {
+            return call.Data.Table("dx_tags").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "TAG_IEN") == tagIen);
+        }
+
+        /// <summary>^owner^ien^TAG=ien GS ien (none: every tag): one row per tag of each patient of the panel:
+        /// DFN, PATIENT_NAME, HRN, DOB, SEX, DOD, AGE, TAG_NAME, TAG_IEN (= DIAG_CAT_IEN), STATUS (code),
+        /// DATE_LASTUPDATE, UPDATED_BY, COMMENT, OTHER_COMMENT, FLAG_INDICATOR, SENS_FLAG.</summary>
+        private static DataTable GetByPanel(RpcCall call)
+        {
+            DataRow panel = PanelDefRpcs.Panel(call, false);
+            string[] wanted = PanelDefRpcs.ParseList(call.Piece(3)).Where(f => f.Key == "TAG").SelectMany(f => f.Value).Where(v => v.Length > 0).ToArray();
+            foreach (string ien in wanted)
+            {
+                Tag(call, ien);
+            }
+            HashSet<string> members = new HashSet<string>(PanelDefRpcs.Rows(call, "panel_patients", Results.Str(panel, "OWNER"), Results.Str(panel, "PANEL_IEN"))
+                .Where(r => Results.Str(r, "MANUAL") != "R").Select(r => Results.Str(r, "DFN")));
+            HashSet<string> flagged = FlagRpcs.FlaggedPatients(call);
+            DataTable result = Results.Table("DFN", "PATIENT_NAME", "HRN", "DOB:D", "SEX", "DOD", "AGE", "TAG_NAME", "TAG_IEN", "DIAG_CAT_IEN", "STATUS",
+                "DATE_LASTUPDATE:D", "UPDATED_BY", "COMMENT", "OTHER_COMMENT", "FLAG_INDICATOR", "SENS_FLAG");
+            foreach (DataRow row in call.Data.Table("dx_tags").Rows)
+            {
+                string dfn = Results.Str(row, "DFN");
+                string ien = Results.Str(row, "TAG_IEN");
+                if (!members.Contains(dfn) || (wanted.Length > 0 && !wanted.Contains(ien)))
+                {
+                    continue;
+                }
+                DataRow patient = Population.Patient(call, dfn);
+                result.Rows.Add(dfn, patient["NAME"], patient["HRN"], patient["DOB"], patient["SEX"], "", Population.AgeText(patient),
+                    Tag(call, ien)["Column1"], ien, ien, row["STATUS"], row["DATE_LASTUPDATE"], People.Name(call, Results.Str(row, "UPDATED_BY")),
+                    row["COMMENT"], row["OTHER_COMMENT"], flagged.Contains(dfn) ? "Y" : "", "");
+            }
+            return result;
+        }
+
+        private static string LockKey(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            return dfn + "^" + Results.Str(Tag(call, call.RequiredPiece(2, "the tag")), "IEN");
+        }
+
+        /// <summary>^dfn^tag (IEN or name): RESULT 1, or 0 with MESSAGE naming the user who holds it.</summary>
+        private DataTable LockTag(RpcCall call)
+        {
+            string key = LockKey(call);
+            DataTable result = Results.Table("RESULT:I", "MESSAGE");
+            ClientSession holder;
+            if (_locks.TryGetValue(key, out holder) && holder != call.Session && call.Site.IsConnected(holder))
+            {
+                result.Rows.Add(0, holder.Login.Name + " is editing this diagnostic tag of the patient");
+                return result;
+            }
+            _locks[key] = call.Session;
+            result.Rows.Add(1, "");
+            return result;
+        }
+
+        private DataTable UnlockTag(RpcCall call)
+        {
+            string key = LockKey(call);
+            ClientSession holder;
+            if (_locks.TryGetValue(key, out holder) && holder != call.Session && call.Site.IsConnected(holder))
+            {
+                return Results.Result(0);
+            }
+            _locks.Remove(key);
+            return Results.Result(1);
+        }
+
+        private static string CheckStatus(RpcCall call, string status)
+        {
+            if (!call.Data.Table("tables/TAGSTAT").Rows.Cast<DataRow>().Any(r => Results.Str(r, "CODE") == status))
+            {
+                throw new RpcException("Invalid parameter: tag status " + status + ".");
+            }
+            return status;
+        }
+
+        /// <summary>^dfn^tag^new status: RESULT 1 when the change may be made; else RESULT 0 with HANDLER (W =
+        /// refused, O = the user may override) and MSG.</summary>
+        private static DataTable Validate(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            string ien = Results.Str(Tag(call, call.RequiredPiece(2, "the tag")), "IEN");
+            string status = CheckStatus(call, call.RequiredPiece(3, "the status"));
+            DataRow current = PatientTag(call, dfn, ien);
+            DataTable result = Results.Table("RESULT:I", "HANDLER", "MSG");
+            if (current != null && Results.Str(current, "STATUS") == status)
+            {
+                result.Rows.Add(0, "W", "The tag already has that status.");
+            }
+            else if (current != null && Results.Str(current, "STATUS") == "A" && status == "P")
+            {
+                result.Rows.Add(0, "O", "The tag was accepted; it will be proposed again.");
+            }
+            else
+            {
+                result.Rows.Add(1, "", "");
+            }
+            return result;
+        }
+
+        /// <summary>^dfn^tag^status^^^reason IEN^comment: sets the patient's tag (adding it when new); RESULT 1.</summary>
+        private static DataTable UpdateTag(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            string ien = Results.Str(Tag(call, call.RequiredPiece(2, "the tag")), "IEN");
+            string status = CheckStatus(call, call.RequiredPiece(3, "the status"));
+            string comment = call.Piece(7);
+            if (status == "N" && comment.Trim().Length == 0)
+            {
+                throw new RpcException("A comment is required to set a tag to NOT ACCEPTED.");
+            }
+            DataTable tags = call.Data.Table("dx_tags");
+            DataRow row = PatientTag(call, dfn, ien);
+            if (row == null)
+            {
+                row = tags.NewRow();
+                row["DFN"] = dfn;
+                row["TAG_IEN"] = ien;
+                row["COMMENT"] = "";
+                tags.Rows.Add(row);
+            }
+            row["STATUS"] = status;
+            row["DATE_LASTUPDATE"] = PanelDefRpcs.Now();
+            row["UPDATED_BY"] = call.Duz;
+            row["OTHER_COMMENT"] = comment;
+            call.Data.Save("dx_tags");
+            return Results.Result(1);
+        }
+    }
+}

@@ -1,0 +1,230 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalvoZa.iCare;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace iCare.Tests
+{
+    /// <summary>
+    /// The panel view (DPanelView) on the stand-in server: its patient list, adding, removing and
+    /// saving patients, and the tabs loaded in the background.
+    /// </summary>
+    public class PanelViewTests
+    {
+        private static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo mi = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length
+                    && m.GetParameters().Select(p => p.ParameterType).Zip(args, (t, a) => a == null || t.IsInstanceOfType(a)).All(b => b));
+            return mi.Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        private static void LogIn()
+        {
+            GalvoZa.BMXNet.WinForm.WinFramework framework = BrokerTestSite.Login(BrokerTestSite.StartServer(), "ICMGR1", "ICMGR1!");
+            framework.PrimaryRemoteSession.AppContext = "BQIRPC";
+            var manager = new iCareDocumentManager { Framework = framework, RemoteSession = framework.PrimaryRemoteSession };
+            typeof(iCareDocumentManager).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
+            iCareUtilities.ClearGlobalTables();
+        }
+
+        /// <summary>
+        /// Lets the view's background load finish and its completion run.
+        /// </summary>
+        private static void WaitForLoad(DPanelView view)
+        {
+            var worker = Field<BackgroundWorker>(view, "bw1");
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while ((worker.IsBusy || Field<string>(view, "m_strLoadingTabKey") != string.Empty) && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+            Application.DoEvents();
+        }
+
+        private static DPanelView Open(int owner, int ien)
+        {
+            var panel = new PnlDocument(owner, ien, false);
+            var view = new DPanelView(iCareDocumentManager.Current, panel);
+            WaitForLoad(view);
+            // The completion of the patient list ran to its end.
+            Assert.Equal("Loaded", Field<UltraGrid>(view, "ugdPatients").Tag);
+            return view;
+        }
+
+        [Fact]
+        public void OpenedPanelShowsItsPatientsAndRemovedPatientsLeaveItOnSave()
+        {
+            LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Assert.Equal(8, ugd.Rows.Count);
+                Assert.False(view.Panel.IsPatListDirty);
+
+                ugd.Selected.Rows.Clear();
+                ugd.Rows[0].Selected = true;
+                ugd.Rows[1].Selected = true;
+                string removed = ugd.Rows[0].Cells["DFN"].Text;
+                Call(view, "RemoveSelectedPatients", false, ugd);
+
+                Assert.Equal(6, ugd.Rows.Count);
+                Assert.True(view.Panel.IsPatListDirty);
+                Assert.Equal("R", view.Panel.PatientList.Rows.Find(removed)["HIDE_MANUAL"].ToString());
+
+                view.Panel.Save(true, false, false);
+            }
+            Assert.Equal(6, new PnlDocument(101, 1, true).PatientList.Rows.Cast<DataRow>().Count(r => r["HIDE_MANUAL"].ToString() != "R"));
+        }
+
+        [Fact]
+        public void PatientsChosenInTheSearchAreAddedByHand()
+        {
+            LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                string inPanel = string.Join(",", view.Panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()));
+                int dfn = new[] { 1002, 1003, 1004, 1006, 1007 }.First(d => !inPanel.Split(',').Contains(d.ToString()));
+
+                view.ProcessPatientsSelectedForAdd(new ArrayList { dfn });
+
+                Assert.Equal(9, ugd.Rows.Count);
+                Assert.Equal("A", view.Panel.PatientList.Rows.Find(dfn.ToString())["HIDE_MANUAL"].ToString());
+                Assert.True(ugd.Rows.Single(r => r.Cells["DFN"].Text == dfn.ToString()).Selected);
+            }
+        }
+
+        [Fact]
+        public void MovingAColumnEditsThePatientLayoutOnlyWhenTheOrderChanges()
+        {
+            LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                PnlLayout layout = view.Panel.Layouts.Cast<PnlLayout>().Single(l => l.LayoutType == ViewLayoutType.PatientList);
+                Assert.False(layout.IsLayoutDirty);
+
+                // Applying the saved order again is no edit.
+                Call(view, "UpdateColOrder", ugd);
+                Assert.False(layout.IsLayoutDirty);
+
+                var hrn = ugd.Rows.Band.Columns["HRN"];
+                var name = ugd.Rows.Band.Columns["PATIENT_NAME"];
+                int position = hrn.Header.VisiblePosition;
+                hrn.Header.VisiblePosition = name.Header.VisiblePosition;
+                name.Header.VisiblePosition = position;
+                Call(view, "ugd_AfterColPosChanged", ugd, new AfterColPosChangedEventArgs());
+
+                Assert.True(layout.IsLayoutDirty);
+                Assert.StartsWith("HRN\u001DPATIENT_NAME", layout.ColumnOrder);
+            }
+        }
+
+        [Fact]
+        public void SearchBoxFindsAPatientOfTheListByHrn()
+        {
+            LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                string hrn = ugd.Rows[ugd.Rows.Count - 1].Cells["HRN"].Text;
+                var tools = Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(view, "utbmPanelView");
+                ((Infragistics.Win.UltraWinToolbars.TextBoxTool)tools.Tools["txtPatientSearch"]).Text = hrn;
+
+                Call(view, "PanelQuickSearch", false);
+
+                Assert.Equal(hrn, ugd.ActiveRow.Cells["HRN"].Text);
+                Assert.True(ugd.ActiveRow.Selected);
+            }
+        }
+
+        [Fact]
+        public void CutPatientsComeBackWhenPasted()
+        {
+            LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                ugd.Selected.Rows.Clear();
+                ugd.Rows[2].Selected = true;
+                string cut = ugd.Rows[2].Cells["DFN"].Text;
+
+                Call(view, "CopySelectedPatientsToClipboard", ugd);
+                Call(view, "RemoveSelectedPatients", false, ugd);
+                Assert.Equal(7, ugd.Rows.Count);
+
+                Call(view, "PastePatientsFromClipboard");
+                Assert.Equal(8, ugd.Rows.Count);
+                Assert.Equal("A", view.Panel.PatientList.Rows.Find(cut)["HIDE_MANUAL"].ToString());
+            }
+        }
+
+        [Fact]
+        public void DefinitionDetailsShowWhatEachPatientMatchedOn()
+        {
+            LogIn();
+            using (DPanelView view = Open(101, 2))
+            {
+                var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                tabs.SelectedTab = tabs.Tabs["Definition Details"];
+                var groups = Field<ComboBox>(view, "cboDefinitionDetailsGroup");
+                if (groups.SelectedIndex == -1)
+                {
+                    groups.SelectedIndex = 0;
+                }
+                WaitForLoad(view);
+
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdDefinitionDetails");
+                string patients = string.Join(",", view.Panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()));
+                Assert.True(ugd.Rows.Count > 1);
+                Assert.All(ugd.Rows, r => Assert.Contains(r.Cells["DFN"].Text, patients));
+                Assert.True(ugd.Rows.Band.Columns.Exists("MATCHED_ON"));
+            }
+        }
+
+        [Fact]
+        public void NationalMeasuresTabLoadsOneRowPerPatientInTheBackground()
+        {
+            LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.RefreshGPRA();
+                WaitForLoad(view);
+
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdGPRA");
+                Assert.Equal("Loaded", ugd.Tag);
+                Assert.True(ugd.Enabled);
+                Assert.Equal(view.Panel.PatientList.Rows.Count, ugd.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void FlagsTabLoadsThePanelsFlagsInTheBackground()
+        {
+            LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.RefreshFlags(false);
+                WaitForLoad(view);
+
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdAlerts");
+                var flags = ((DataView)ugd.DataSource).Table;
+                Assert.Equal("Loaded", ugd.Tag);
+                string patients = string.Join(",", view.Panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()));
+                Assert.All(flags.Rows.Cast<DataRow>(), r => Assert.Contains(r["DFN"].ToString(), patients));
+            }
+        }
+    }
+}
