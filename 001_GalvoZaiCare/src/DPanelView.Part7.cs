@@ -5,7 +5,7 @@ namespace GalvoZa.iCare
         /// <summary>
         /// Finishes the Reminders aggregate tab (header, tool bar and dock areas), places the
         /// National Measures tab and starts the National Measures aggregate tab, whose grid and tool
-        /// bar InitializeComponentPart8 finishes.
+        /// bar InitializeComponentPart8 finishes, and creates the view's grid tool tip.
         /// </summary>
         private void InitializeComponentPart7()
         {
@@ -48,6 +48,13 @@ namespace GalvoZa.iCare
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool2_r6 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Paste Patient(s)");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool2_r7 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Layout");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool2_r8 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Background Jobs");
+            // 
+            // ttpPanelView
+            // 
+            this.ttpPanelView = new System.Windows.Forms.ToolTip(this.components);
+            this.ttpPanelView.AutoPopDelay = 0;
+            this.ttpPanelView.InitialDelay = 100;
+            this.ttpPanelView.ReshowDelay = 100;
             // 
             // ulblRemindersAggHeader
             // 

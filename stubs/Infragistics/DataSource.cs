@@ -177,9 +177,12 @@ namespace Infragistics.Win.UltraWinDataSource
     }
 
     /// <summary>Holds columns and rows and hands them to a bound grid as a table.</summary>
-    public class UltraDataSource : Component, IListSource
+    public class UltraDataSource : Component, IListSource, ISupportInitialize
     {
         private readonly DataTable table = new DataTable("Band 0");
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
 
         public UltraDataSource()
         {

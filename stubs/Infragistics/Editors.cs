@@ -43,8 +43,11 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Date (and time) editor whose Value is a DateTime or null; null shows NullText.</summary>
-    public class UltraDateTimeEditor : Control
+    public class UltraDateTimeEditor : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private readonly DateTimePicker picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Custom };
         private object value;
         private string nullText = "";
@@ -176,14 +179,20 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraTextEditor : TextBox
+    public class UltraTextEditor : TextBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public UltraTextEditor() { }
     }
 
     /// <summary>A drop-down list editor; hosted in a grid column it raises EditorButtonClick with the cell as Context.</summary>
-    public class UltraComboEditor : ComboBox
+    public class UltraComboEditor : ComboBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public UltraComboEditor() { }
 
         public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
@@ -205,8 +214,11 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit() { }
     }
 
-    public class UltraPictureBox : PictureBox
+    public class UltraPictureBox : PictureBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public UltraPictureBox() { SizeMode = PictureBoxSizeMode.Zoom; }
 
         public AppearanceBase Appearance { get; set; }

@@ -3,6 +3,7 @@
 using System;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.FormattedLinkLabel
@@ -22,8 +23,11 @@ namespace Infragistics.Win.FormattedLinkLabel
         }
     }
 
-    public class UltraFormattedLinkLabel : LinkLabel
+    public class UltraFormattedLinkLabel : LinkLabel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private string markup = "";
         private AppearanceBase appearance;
 
@@ -54,8 +58,11 @@ namespace Infragistics.Win.FormattedLinkLabel
         }
     }
 
-    public class UltraFormattedTextEditor : Label
+    public class UltraFormattedTextEditor : Label, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private string markup = "";
         private AppearanceBase appearance;
 

@@ -55,8 +55,11 @@ namespace Infragistics.Win.Misc
         }
     }
 
-    public class UltraButton : Button
+    public class UltraButton : Button, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private AppearanceBase appearance;
 
         public UltraButton() { }
@@ -86,8 +89,11 @@ namespace Infragistics.Win.Misc
         }
     }
 
-    public class UltraLabel : Label
+    public class UltraLabel : Label, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private AppearanceBase appearance;
 
         public UltraLabel() { }
@@ -126,8 +132,11 @@ namespace Infragistics.Win.Misc
         public int Bottom { get => owner.Padding.Bottom; set => owner.Padding = new Padding(owner.Padding.Left, owner.Padding.Top, owner.Padding.Right, value); }
     }
 
-    public class UltraGroupBox : GroupBox
+    public class UltraGroupBox : GroupBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private AppearanceBase appearance;
 
         public UltraGroupBox() { ContentPadding = new ContentPaddingInfo(this); }
@@ -156,13 +165,19 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>The panel inside an expandable group box that holds its controls.</summary>
-    public class UltraExpandableGroupBoxPanel : Panel
+    public class UltraExpandableGroupBoxPanel : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
     }
 
     /// <summary>A group box with a clickable header that collapses it to the header and expands it back.</summary>
-    public class UltraExpandableGroupBox : Control
+    public class UltraExpandableGroupBox : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private const int HeaderExtent = 20;
         private readonly Button header = new Button { FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft, TabStop = false };
         private bool expanded = true;
@@ -306,8 +321,11 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>A panel whose controls go in its ClientArea.</summary>
-    public class UltraPanel : Panel
+    public class UltraPanel : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public UltraPanel()
         {
             ClientArea = new Panel { Dock = DockStyle.Fill };
@@ -319,8 +337,11 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>The flow layout manager component (the program only creates it; it is given no container).</summary>
-    public class UltraFlowLayoutManager : Component
+    public class UltraFlowLayoutManager : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public UltraFlowLayoutManager() { }
         public UltraFlowLayoutManager(IContainer container) : this() { container?.Add(this); }
     }

@@ -1,12 +1,16 @@
 // Stand-in for the Infragistics WinForms suite: the progress bar (Infragistics.Win.UltraWinProgressBar).
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinProgressBar
 {
     public enum ProgressBarStyle { Default, Continuous, Segmented, SegmentedPartial, Office2007Continuous, Office2010 }
 
-    public class UltraProgressBar : ProgressBar
+    public class UltraProgressBar : ProgressBar, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private ProgressBarStyle style;
 
         public UltraProgressBar() { }

@@ -40,8 +40,11 @@ namespace Infragistics.Win.UltraWinTabControl
     }
 
     /// <summary>The page of one tab: holds the controls shown while the tab is selected.</summary>
-    public class UltraTabPageControl : Panel
+    public class UltraTabPageControl : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public UltraTab Tab { get; internal set; }
     }
 
@@ -134,8 +137,11 @@ namespace Infragistics.Win.UltraWinTabControl
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class UltraTabControlBase : Panel
+    public class UltraTabControlBase : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private readonly TabControl header = new TabControl { Dock = DockStyle.Top, Height = 22 };
         private UltraTab selected;
         private bool syncing;

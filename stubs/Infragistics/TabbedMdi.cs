@@ -187,22 +187,36 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 if (mdiParent != null)
                 {
                     mdiParent.MdiChildActivate -= ParentMdiChildActivate;
+                    mdiParent.ControlAdded -= ParentControlAdded;
                     mdiParent.Controls.Remove(header);
                 }
                 mdiParent = value;
                 if (mdiParent == null) return;
                 mdiParent.MdiChildActivate += ParentMdiChildActivate;
-                client = mdiParent.Controls.OfType<MdiClient>().FirstOrDefault();
-                if (client != null)
-                {
-                    client.ControlAdded += (s, e) => { if (e.Control is Form f) AddForm(f); };
-                    client.Resize += (s, e) => LayoutGroups();
-                    mdiParent.Controls.Add(header);
-                    // The header docks just outside the MDI client area.
-                    mdiParent.Controls.SetChildIndex(header, mdiParent.Controls.GetChildIndex(client));
-                    foreach (var f in mdiParent.MdiChildren) AddForm(f);
-                }
+                var existing = mdiParent.Controls.OfType<MdiClient>().FirstOrDefault();
+                if (existing != null)
+                    Attach(existing);
+                else
+                    mdiParent.ControlAdded += ParentControlAdded; // the form becomes an MDI container later
             }
+        }
+
+        private void ParentControlAdded(object sender, ControlEventArgs e)
+        {
+            if (!(e.Control is MdiClient mdiClient)) return;
+            ((Control)sender).ControlAdded -= ParentControlAdded;
+            Attach(mdiClient);
+        }
+
+        private void Attach(MdiClient mdiClient)
+        {
+            client = mdiClient;
+            client.ControlAdded += (s, e) => { if (e.Control is Form f) AddForm(f); };
+            client.Resize += (s, e) => LayoutGroups();
+            mdiParent.Controls.Add(header);
+            // The header docks just outside the MDI client area.
+            mdiParent.Controls.SetChildIndex(header, mdiParent.Controls.GetChildIndex(client));
+            foreach (var f in mdiParent.MdiChildren) AddForm(f);
         }
 
         public MdiTab ActiveTab => mdiParent?.ActiveMdiChild == null ? null : TabFromForm(mdiParent.ActiveMdiChild);

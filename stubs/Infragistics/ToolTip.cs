@@ -5,8 +5,11 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolTip
 {
-    public class UltraToolTipManager : Component
+    public class UltraToolTipManager : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private readonly ToolTip toolTip = new ToolTip();
 
         public UltraToolTipManager() { }

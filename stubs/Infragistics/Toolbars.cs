@@ -774,8 +774,11 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>The band along one side of the form in which the manager's tool bars are docked.</summary>
-    public class UltraToolbarsDockArea : Panel
+    public class UltraToolbarsDockArea : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private DockedPosition position;
 
         public UltraToolbarsDockArea() { }

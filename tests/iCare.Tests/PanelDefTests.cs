@@ -27,15 +27,6 @@ namespace iCare.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
-        private static void LogIn()
-        {
-            GalvoZa.BMXNet.WinForm.WinFramework framework = BrokerTestSite.Login(BrokerTestSite.StartServer(), "ICMGR1", "ICMGR1!");
-            framework.PrimaryRemoteSession.AppContext = "BQIRPC";
-            var manager = new iCareDocumentManager { Framework = framework, RemoteSession = framework.PrimaryRemoteSession };
-            typeof(iCareDocumentManager).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
-            iCareUtilities.ClearGlobalTables();
-        }
-
         private static void SelectRow(ComboBox cbo, string column, string value)
         {
             cbo.SelectedIndex = cbo.Items.Cast<DataRowView>().ToList().FindIndex(r => r[column].ToString() == value);
@@ -44,7 +35,7 @@ namespace iCare.Tests
         [Fact]
         public void NewPanelIsRefusedWithoutNameThenSavedAndShownAgainWithItsPatients()
         {
-            LogIn();
+            TestSite.LogIn();
             int owner;
             int ien;
             using (var dlg = new DPanelDef())

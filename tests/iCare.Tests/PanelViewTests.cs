@@ -30,15 +30,6 @@ namespace iCare.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
         }
 
-        private static void LogIn()
-        {
-            GalvoZa.BMXNet.WinForm.WinFramework framework = BrokerTestSite.Login(BrokerTestSite.StartServer(), "ICMGR1", "ICMGR1!");
-            framework.PrimaryRemoteSession.AppContext = "BQIRPC";
-            var manager = new iCareDocumentManager { Framework = framework, RemoteSession = framework.PrimaryRemoteSession };
-            typeof(iCareDocumentManager).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
-            iCareUtilities.ClearGlobalTables();
-        }
-
         /// <summary>
         /// Lets the view's background load finish and its completion run.
         /// </summary>
@@ -66,7 +57,7 @@ namespace iCare.Tests
         [Fact]
         public void OpenedPanelShowsItsPatientsAndRemovedPatientsLeaveItOnSave()
         {
-            LogIn();
+            TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
             {
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
@@ -91,7 +82,7 @@ namespace iCare.Tests
         [Fact]
         public void PatientsChosenInTheSearchAreAddedByHand()
         {
-            LogIn();
+            TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
             {
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
@@ -109,7 +100,7 @@ namespace iCare.Tests
         [Fact]
         public void MovingAColumnEditsThePatientLayoutOnlyWhenTheOrderChanges()
         {
-            LogIn();
+            TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
             {
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
@@ -135,7 +126,7 @@ namespace iCare.Tests
         [Fact]
         public void SearchBoxFindsAPatientOfTheListByHrn()
         {
-            LogIn();
+            TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
             {
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
@@ -153,7 +144,7 @@ namespace iCare.Tests
         [Fact]
         public void CutPatientsComeBackWhenPasted()
         {
-            LogIn();
+            TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
             {
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
@@ -174,7 +165,7 @@ namespace iCare.Tests
         [Fact]
         public void DefinitionDetailsShowWhatEachPatientMatchedOn()
         {
-            LogIn();
+            TestSite.LogIn();
             using (DPanelView view = Open(101, 2))
             {
                 var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
@@ -197,7 +188,7 @@ namespace iCare.Tests
         [Fact]
         public void NationalMeasuresTabLoadsOneRowPerPatientInTheBackground()
         {
-            LogIn();
+            TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
             {
                 view.RefreshGPRA();
@@ -213,7 +204,7 @@ namespace iCare.Tests
         [Fact]
         public void FlagsTabLoadsThePanelsFlagsInTheBackground()
         {
-            LogIn();
+            TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
             {
                 view.RefreshFlags(false);

@@ -21,19 +21,10 @@ namespace iCare.Tests
             return mi.Invoke(target is System.Type ? null : target, args);
         }
 
-        private static void LogIn(string access, string verify)
-        {
-            GalvoZa.BMXNet.WinForm.WinFramework framework = BrokerTestSite.Login(BrokerTestSite.StartServer(), access, verify);
-            framework.PrimaryRemoteSession.AppContext = "BQIRPC";
-            var manager = new iCareDocumentManager { Framework = framework, RemoteSession = framework.PrimaryRemoteSession };
-            typeof(iCareDocumentManager).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
-            iCareUtilities.ClearGlobalTables();
-        }
-
         [Fact]
         public void CmetQueuedListRunsItsFiltersOnAPooledSessionAndHandsTheRowsOn()
         {
-            LogIn("ICMGR1", "ICMGR1!");
+            TestSite.LogIn("ICMGR1", "ICMGR1!");
             using (var tab = new mdiEventTracking())
             {
                 var args = new mdiEventTracking.ProgressiveLoadBWStartArgs
@@ -88,7 +79,7 @@ namespace iCare.Tests
         [Fact]
         public void CommunityAlertsShowTheServersAlertsMergedByCommunityAndType()
         {
-            LogIn("ICMGR1", "ICMGR1!");
+            TestSite.LogIn("ICMGR1", "ICMGR1!");
             using (var tab = new mdiCommunityAlerts())
             {
                 DataTable alerts = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET COMM ALERTS");

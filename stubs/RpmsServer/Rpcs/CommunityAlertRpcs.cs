@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace RpmsServer.Rpcs
@@ -128,21 +129,74 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^COMM_IEN: every condition ever reported for the community (whatever the user's view):
-        /// LOCATION, COMMUNITY, ALERT_TYPE, DX_CAT, TYPE_SORT (the alert type, to sort and merge on).</summary>
+        /// <summary>^C|L^timeframe (T-1W ... T-12M of timeframes/RELCOMM): the cases of every community (whatever the
+        /// user's view) from the timeframe's start to today, one row per community (C) or location (L), alert type and
+        /// diagnosis: LOCATION, COMMUNITY, ALERT_TYPE, DX_CAT, TYPE_SORT (the alert type, to sort on), then one Int32
+        /// column per period, named after it (weeks, MM/dd/yyyy of their first day, for a month or less; else months,
+        /// MMM yyyy), holding the number of cases with a visit in it.</summary>
         private static DataTable GetHistory(RpcCall call)
         {
-            string community = CommunityName(call, call.RequiredPiece(1, "the community"));
+            string by = call.RequiredPiece(1, "the aggregation");
+            if (by != "C" && by != "L")
+            {
+                throw new RpcException("Invalid parameter: aggregation " + by + " (C or L).");
+            }
+            string frame = call.RequiredPiece(2, "the timeframe");
+            if (!call.Data.Table("timeframes/RELCOMM").Rows.Cast<DataRow>().Any(r => Results.Str(r, "REL_TF_CODE") == frame))
+            {
+                throw new RpcException("Invalid parameter: unknown timeframe " + frame + ".");
+            }
+            DateTime start = FlagRpcs.TimeframeStart(frame);
+            DateTime end = DateTime.Today.AddDays(1);
+            List<KeyValuePair<string, DateTime>> periods = new List<KeyValuePair<string, DateTime>>();
+            if ((DateTime.Today - start).TotalDays <= 31)
+            {
+                for (DateTime week = start; week < end; week = week.AddDays(7))
+                {
+                    periods.Add(new KeyValuePair<string, DateTime>(week.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), week));
+                }
+            }
+            else
+            {
+                for (DateTime month = new DateTime(start.Year, start.Month, 1); month < end; month = month.AddMonths(1))
+                {
+                    periods.Add(new KeyValuePair<string, DateTime>(month.ToString("MMM yyyy", CultureInfo.InvariantCulture), month < start ? start : month));
+                }
+            }
             DataTable result = Results.Table("LOCATION", "COMMUNITY", "ALERT_TYPE", "DX_CAT", "TYPE_SORT");
-            HashSet<string> seen = new HashSet<string>();
+            foreach (KeyValuePair<string, DateTime> period in periods)
+            {
+                result.Columns.Add(period.Key, typeof(int));
+            }
+            Dictionary<string, DataRow> rows = new Dictionary<string, DataRow>();
             foreach (DataRow c in call.Data.Table("comm_alert_cases").Rows)
             {
-                DataRow patient = Population.Patient(call, Results.Str(c, "DFN"));
-                string key = Results.Str(c, "LOCATION") + "^" + Results.Str(c, "ALERT_TYPE") + "^" + Results.Str(c, "DX_CAT");
-                if (string.Equals(Results.Str(patient, "COMMUNITY"), community, StringComparison.OrdinalIgnoreCase) && seen.Add(key))
+                DateTime visit = FlagRpcs.DaysAgo(c);
+                if (visit < start || visit >= end)
                 {
-                    result.Rows.Add(c["LOCATION"], patient["COMMUNITY"], c["ALERT_TYPE"], c["DX_CAT"], c["ALERT_TYPE"]);
+                    continue;
                 }
+                DataRow patient = Population.Patient(call, Results.Str(c, "DFN"));
+                string place = by == "C" ? Results.Str(patient, "COMMUNITY") : Results.Str(c, "LOCATION");
+                string key = place + "^" + Results.Str(c, "ALERT_TYPE") + "^" + Results.Str(c, "DX_CAT");
+                DataRow row;
+                if (!rows.TryGetValue(key, out row))
+                {
+                    row = result.NewRow();
+                    row["LOCATION"] = by == "L" ? place : "";
+                    row["COMMUNITY"] = by == "C" ? place : "";
+                    row["ALERT_TYPE"] = c["ALERT_TYPE"];
+                    row["DX_CAT"] = c["DX_CAT"];
+                    row["TYPE_SORT"] = c["ALERT_TYPE"];
+                    foreach (KeyValuePair<string, DateTime> period in periods)
+                    {
+                        row[period.Key] = 0;
+                    }
+                    result.Rows.Add(row);
+                    rows[key] = row;
+                }
+                string column = periods.Last(p => p.Value <= visit).Key;
+                row[column] = (int)row[column] + 1;
             }
             return result;
         }

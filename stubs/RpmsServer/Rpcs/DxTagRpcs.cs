@@ -1,6 +1,6 @@
 // Stand-in RPMS server: diagnostic tags of the panel view. A patient's tags are data/dx_tags.txt (TAG_IEN of
-// tables/DXCAT, STATUS a code of tables/TAGSTAT: P proposed, A accepted, N not accepted, ...). A tag is locked
-// per patient while one session changes it.
+// tables/DXCAT, STATUS a code of tables/TAGSTAT: P proposed, A accepted, N not accepted, ...; COMMENT the reason, an
+// IEN of tables/TAGCOM). A tag is locked per patient while one session changes it.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -139,7 +139,8 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn^tag^status^^^reason IEN^comment: sets the patient's tag (adding it when new); RESULT 1.</summary>
+        /// <summary>^dfn^tag^status^^^reason IEN (tables/TAGCOM, kept as COMMENT)^comment: sets the patient's tag (adding
+        /// it when new); NOT ACCEPTED needs a reason or a comment; RESULT 1.</summary>
         private static DataTable UpdateTag(RpcCall call)
         {
             string dfn = call.RequiredPiece(1, "the patient");
@@ -147,9 +148,14 @@ namespace RpmsServer.Rpcs
             string ien = Results.Str(Tag(call, call.RequiredPiece(2, "the tag")), "IEN");
             string status = CheckStatus(call, call.RequiredPiece(3, "the status"));
             string comment = call.Piece(7);
-            if (status == "N" && comment.Trim().Length == 0)
+            string reason = call.Piece(6);
+            if (reason.Length > 0 && !call.Data.Table("tables/TAGCOM").Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == reason))
             {
-                throw new RpcException("A comment is required to set a tag to NOT ACCEPTED.");
+                throw new RpcException("Invalid parameter: tag reason " + reason + " does not exist.");
+            }
+            if (status == "N" && comment.Trim().Length == 0 && reason.Length == 0)
+            {
+                throw new RpcException("A reason or a comment is required to set a tag to NOT ACCEPTED.");
             }
             DataTable tags = call.Data.Table("dx_tags");
             DataRow row = PatientTag(call, dfn, ien);
@@ -164,6 +170,7 @@ namespace RpmsServer.Rpcs
             row["STATUS"] = status;
             row["DATE_LASTUPDATE"] = PanelDefRpcs.Now();
             row["UPDATED_BY"] = call.Duz;
+            row["COMMENT"] = reason;
             row["OTHER_COMMENT"] = comment;
             call.Data.Save("dx_tags");
             return Results.Result(1);

@@ -3,8 +3,9 @@
 // definition over the site's patients (data/patients.txt):
 //   source type "Y": the owner's My Patients definition (PROV = DPCP, primary provider or case manager);
 //   "P" PATIENTS ASSIGNED TO: PROV (providers) with TYPE (DPCP, PRIM, PRSC, CMGR/SPEC) or NOTA=Y (no DPCP);
-//   "P" naming a flag source (ABNORMAL LAB, ...): the patients with such a flag; other sources: all patients;
-//   "M" (manual) and "Q": population keeps the list as it is.
+//   "P" naming a flag source (ABNORMAL LAB, ...): the patients with such a flag; "P" RPMS REGISTER PATIENTS: the
+//   patients on register REG (SUBREG, STAT); other sources: all patients; "Q": the patients of the QMan template
+//   whose IEN is the source name; "M" (manual): population keeps the list as it is.
 // Filters applied: SEX, AGE (<n, >n, =n, '<n (at least), '>n (at most) with YRS/MOS/DYS; two strict bounds
 // mean out of range), DBFROM/DBTHRU, COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
 // and PLIDEN (the patients of another panel: owner SUB panel name). Other filters are stored but not applied.
@@ -131,7 +132,7 @@ namespace RpmsServer.Rpcs
                     .Select(r => new KeyValuePair<string, string>(Results.Str(r, "DFN"), Results.Str(r, "MANUAL"))));
                 Opened(call, owner, ien);
             }
-            DataTable result = Results.Table("DFN", "PATIENT_NAME", "HRN", "SEX", "AGE", "DOB:D", "DPCP", "SENS_FLAG",
+            DataTable result = Results.Table("DFN", "PATIENT_NAME", "PN", "HRN", "SEX", "AGE", "DOB:D", "DPCP", "SENS_FLAG",
                 "FLAG_INDICATOR", "TICKLER_INDICATOR", "HIDE_MANUAL", "MFLG", "PADD:D");
             List<string> extra = LayoutRpcs.PatientColumns(call, owner, ien).Where(c => !result.Columns.Contains(c)).ToList();
             foreach (string code in extra)
@@ -145,12 +146,13 @@ namespace RpmsServer.Rpcs
                 DataRow row = result.NewRow();
                 row["DFN"] = item.Key;
                 row["PATIENT_NAME"] = patient["NAME"];
+                row["PN"] = patient["NAME"];
                 row["HRN"] = patient["HRN"];
                 row["SEX"] = patient["SEX"];
                 row["AGE"] = Population.AgeText(patient);
                 row["DOB"] = patient["DOB"];
                 row["DPCP"] = People.Name(call, Results.Str(patient, "DPCP"));
-                row["SENS_FLAG"] = "";
+                row["SENS_FLAG"] = PatientRecordRpcs.Sensitive(call, item.Key);
                 row["FLAG_INDICATOR"] = flagged.Contains(item.Key) ? "Y" : "";
                 row["TICKLER_INDICATOR"] = "";
                 row["HIDE_MANUAL"] = item.Value;
@@ -302,16 +304,26 @@ namespace RpmsServer.Rpcs
         public static HashSet<string> Matches(RpcCall call, DataRow panel)
         {
             string type = Results.Str(panel, "SOURCE_TYPE");
-            if (type == "M" || type == "Q")
+            if (type == "M")
             {
                 return null;
             }
             List<DataRow> patients = call.Data.Table("patients").Rows.Cast<DataRow>().ToList();
             List<KeyValuePair<string, string[]>> parms = PanelDefRpcs.ParseList(Results.Str(panel, "PARMS"));
             string source = Results.Str(panel, "SOURCE_NAME");
-            if (type == "Y")
+            if (type == "Q")
+            {
+                HashSet<string> found = RegisterRpcs.TemplatePatients(call, source);
+                patients = patients.Where(p => found.Contains(Results.Str(p, "DFN"))).ToList();
+            }
+            else if (type == "Y")
             {
                 patients = MyPatients(call, Results.Str(panel, "OWNER"), patients);
+            }
+            else if (source == "RPMS REGISTER PATIENTS")
+            {
+                HashSet<string> registered = RegisterRpcs.RegisterPatients(call, parms);
+                patients = patients.Where(p => registered.Contains(Results.Str(p, "DFN"))).ToList();
             }
             else if (source == "PATIENTS ASSIGNED TO")
             {

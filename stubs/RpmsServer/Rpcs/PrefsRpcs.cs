@@ -189,7 +189,8 @@ namespace RpmsServer.Rpcs
             call.Data.Save(prefs);
         }
 
-        /// <summary>^type: TYPE, PARMS of the user's IPC view (no row when never saved).</summary>
+        /// <summary>^type: TYPE, PARMS of the user's IPC view; never saved = the current release
+        /// (the first of ipc/releases) with no categories chosen (the IPC window reads CAT).</summary>
         private static DataTable GetIpcPrefs(RpcCall call)
         {
             string type = call.RequiredPiece(1, "the type");
@@ -197,7 +198,13 @@ namespace RpmsServer.Rpcs
             {
                 throw new RpcException("Invalid parameter: IPC preference type " + type + ".");
             }
-            return Results.Select(call.Data.Table("ipc_prefs"), r => Results.Str(r, "DUZ") == call.Duz && Results.Str(r, "TYPE") == type, "DUZ");
+            DataTable result = Results.Select(call.Data.Table("ipc_prefs"), r => Results.Str(r, "DUZ") == call.Duz && Results.Str(r, "TYPE") == type, "DUZ");
+            DataTable releases = call.Data.Table("ipc/releases");
+            if (result.Rows.Count == 0 && releases.Rows.Count > 0)
+            {
+                result.Rows.Add(type, "VERSION=" + Results.Str(releases.Rows[0], "CODE") + RpcCall.FS + "CAT=");
+            }
+            return result;
         }
 
         /// <summary>LABEL, DISPLAY_GROUP, TMFRAME, STATUS of every community alert (the user's choice or the default).</summary>

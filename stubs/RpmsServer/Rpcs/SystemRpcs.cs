@@ -20,6 +20,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET ICARE WEB LINKS", c => Results.Select(c.Data.Table("web_links"), null));
             registry.Add("BQI GET USER VERSION", GetUserVersion);
             registry.Add("BQI SET USER VERSION", SetUserVersion);
+            registry.Add("BQI GET SERVER DATE TIME", GetServerDateTime);
         }
 
         /// <summary>^package (BQI, BGP, BJPC): MAJ_VER, GUI_TEST_VERSION, RPMS_TEST_VERSION, PATCH_LAST.</summary>
@@ -31,6 +32,15 @@ namespace RpmsServer.Rpcs
             {
                 throw new RpcException("Invalid parameter: package " + package + " is not installed.");
             }
+            return result;
+        }
+
+        /// <summary>SERVER_DATETIME: the server's clock now (whole seconds).</summary>
+        private static DataTable GetServerDateTime(RpcCall call)
+        {
+            DateTime now = DateTime.Now;
+            DataTable result = Results.Table("SERVER_DATETIME:D");
+            result.Rows.Add(new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second));
             return result;
         }
 

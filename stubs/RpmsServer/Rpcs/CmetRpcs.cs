@@ -1,0 +1,446 @@
+// Stand-in RPMS server: care management event tracking (CMET). Events are data/cmet_events.txt (EVENT_DATE,
+// or DAYS_AGO days before today for the seed rows; STATUS P/T/N = pending, tracked, not tracked; STATE O/C of
+// tracked events), follow-up events to come are data/cmet_planned.txt (DAYS_AHEAD days after today), event
+// types tables/BTPWPRC (CATEGORY = name of a tables/BTPWCAT row), close reasons cmet_close_reasons.txt; an event's
+// result links to its visit (VISIT_IEN of visits.txt). Events are locked per session while one is changed.
+// The lists (filters in piece 3, after "^^^"; the panel view's list: piece 4) take NAME=value filters joined by FS (several values joined by GS): STATUS, STATE, TMFRAME,
+// CAT (category IENs), COMM (community IENs) or COMMTX (community taxonomy IENs), CMIEN (one event).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace RpmsServer.Rpcs
+{
+    internal sealed class CmetRpcs : IRpcArea
+    {
+        public void Register(RpcRegistry registry)
+        {
+            registry.Add("BTPW GET QUEUED EVENTS", c => Queued(c, Events(c, Filters(c, 3), null, "STATUS"), false));
+            registry.Add("BTPW GET TRACKED EVENTS", c => Tracked(c, Events(c, Filters(c, 3), null, "STATE"), false));
+            registry.Add("BTPW GET PLANNED EVENTS", c => Planned(c, PlannedRows(c, Filters(c, 3), null), false));
+            registry.Add("BTPW GET EVENTS BY PANEL", GetEventsByPanel);
+            registry.Add("BTPW ADD MANUAL EVENT", AddManualEvent);
+            registry.Add("BTPW GET CLOSE REASONS", c => Results.Select(c.Data.Table("cmet_close_reasons"), null));
+            registry.Add("BTPW LOCK CMET RECORD", LockEvent);
+            registry.Add("BTPW UNLOCK CMET RECORD", UnlockEvent);
+            registry.Add("BTPW UPDATE CMET TEMP", UpdateStatus);
+            registry.Add("BTPW CLOSE EVENT", CloseEvent);
+            registry.Add("BTPW REOPEN CLOSED EVENT", ReopenEvent);
+        }
+
+        /// <summary>CMET IEN -> the session changing that event.</summary>
+        private readonly Dictionary<string, ClientSession> _locks = new Dictionary<string, ClientSession>();
+
+        private static DataRow Event(RpcCall call, string ien)
+        {
+            DataRow row = call.Data.Table("cmet_events").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMET_IEN") == ien);
+            if (row == null)
+            {
+                throw new RpcException("Invalid parameter: event " + ien + " does not exist.");
+            }
+            return row;
+        }
+
+        /// <summary>^dfn^lock type^CMET IEN: RESULT 1, or 0 with MESSAGE naming the user changing the event.</summary>
+        private DataTable LockEvent(RpcCall call)
+        {
+            DataRow e = Event(call, call.RequiredPiece(3, "the event"));
+            if (Results.Str(e, "DFN") != call.RequiredPiece(1, "the patient"))
+            {
+                throw new RpcException("Invalid parameter: event " + call.Piece(3) + " is not an event of patient " + call.Piece(1) + ".");
+            }
+            DataTable result = Results.Table("RESULT:I", "MESSAGE");
+            ClientSession holder;
+            if (_locks.TryGetValue(call.Piece(3), out holder) && holder != call.Session && call.Site.IsConnected(holder))
+            {
+                result.Rows.Add(0, holder.Login.Name + " is working on this event");
+                return result;
+            }
+            _locks[call.Piece(3)] = call.Session;
+            result.Rows.Add(1, "");
+            return result;
+        }
+
+        private DataTable UnlockEvent(RpcCall call)
+        {
+            Event(call, call.RequiredPiece(3, "the event"));
+            ClientSession holder;
+            if (_locks.TryGetValue(call.Piece(3), out holder) && holder != call.Session && call.Site.IsConnected(holder))
+            {
+                return Results.Result(0);
+            }
+            _locks.Remove(call.Piece(3));
+            return Results.Result(1);
+        }
+
+        /// <summary>^STATUS=P|T|N FS COMMENT=.. FS DUEDT=.. FS IEN=ien: sets the status of a queued event (T = tracked,
+        /// open).</summary>
+        private static DataTable UpdateStatus(RpcCall call)
+        {
+            Dictionary<string, string> pairs = call.Pairs(1).ToDictionary(p => p.Key, p => p.Value);
+            string ien;
+            string status;
+            if (!pairs.TryGetValue("IEN", out ien) || !pairs.TryGetValue("STATUS", out status))
+            {
+                throw new RpcException("Invalid parameter: IEN and STATUS are required for " + call.Name + ".");
+            }
+            if (!call.Data.Table("tables/BTPWSTAT").Rows.Cast<DataRow>().Any(r => Results.Str(r, "CODE") == status))
+            {
+                throw new RpcException("Invalid parameter: event status " + status + ".");
+            }
+            DataRow e = Event(call, ien);
+            string comment;
+            e["STATUS"] = status;
+            e["STATUS_COMMENT"] = pairs.TryGetValue("COMMENT", out comment) ? comment : "";
+            e["STATE"] = status == "T" ? (Results.Str(e, "STATE").Length > 0 ? e["STATE"] : "O") : "";
+            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            call.Data.Save("cmet_events");
+            return Results.Result(1);
+        }
+
+        /// <summary>^CMET IEN^close reason CODE^comment: closes an open tracked event.</summary>
+        private static DataTable CloseEvent(RpcCall call)
+        {
+            DataRow e = Event(call, call.RequiredPiece(1, "the event"));
+            string reason = call.RequiredPiece(2, "the close reason");
+            if (!call.Data.Table("cmet_close_reasons").Rows.Cast<DataRow>().Any(r => Results.Str(r, "CODE") == reason))
+            {
+                throw new RpcException("Invalid parameter: close reason " + reason + ".");
+            }
+            if (Results.Str(e, "STATUS") != "T" || Results.Str(e, "STATE") != "O")
+            {
+                throw new RpcException("Event " + call.Piece(1) + " is not an open tracked event.");
+            }
+            e["STATE"] = "C";
+            e["CLOSE_REASON"] = reason;
+            e["STATUS_COMMENT"] = call.Piece(3);
+            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            call.Data.Save("cmet_events");
+            return Results.Result(1);
+        }
+
+        /// <summary>^CMET IEN^comment: opens a closed tracked event again.</summary>
+        private static DataTable ReopenEvent(RpcCall call)
+        {
+            DataRow e = Event(call, call.RequiredPiece(1, "the event"));
+            if (Results.Str(e, "STATE") != "C")
+            {
+                throw new RpcException("Event " + call.Piece(1) + " is not closed.");
+            }
+            e["STATE"] = "O";
+            e["CLOSE_REASON"] = "";
+            e["STATUS_COMMENT"] = call.Piece(2);
+            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            call.Data.Save("cmet_events");
+            return Results.Result(1);
+        }
+
+        private static Dictionary<string, string[]> Filters(RpcCall call, int piece)
+        {
+            Dictionary<string, string[]> filters = new Dictionary<string, string[]>();
+            foreach (KeyValuePair<string, string> pair in call.Pairs(piece))
+            {
+                filters[pair.Key] = pair.Value.Split(RpcCall.GS).Where(v => v.Length > 0).ToArray();
+            }
+            return filters;
+        }
+
+        private static DateTime EventDate(DataRow row)
+        {
+            return row["EVENT_DATE"] != DBNull.Value ? (DateTime)row["EVENT_DATE"] : FlagRpcs.DaysAgo(row);
+        }
+
+        private static DataRow EventType(RpcCall call, string ien)
+        {
+            DataRow row = call.Data.Table("tables/BTPWPRC").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == ien);
+            if (row == null)
+            {
+                throw new RpcException("Invalid parameter: event type " + ien + " does not exist.");
+            }
+            return row;
+        }
+
+        private static string CodeText(RpcCall call, string table, string code)
+        {
+            DataRow row = call.Data.Table(table).Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CODE") == code);
+            return row == null ? code : Results.Str(row, "Column1");
+        }
+
+        /// <summary>The categories, communities and timeframe that the filters allow a patient and an event type.</summary>
+        private static bool Allowed(RpcCall call, Dictionary<string, string[]> filters, DataRow patient, DataRow type)
+        {
+            string[] values;
+            if (filters.TryGetValue("CAT", out values) && values.Length > 0)
+            {
+                HashSet<string> names = new HashSet<string>(call.Data.Table("tables/BTPWCAT").Rows.Cast<DataRow>()
+                    .Where(r => values.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "Column1")));
+                if (!names.Contains(Results.Str(type, "CATEGORY")))
+                {
+                    return false;
+                }
+            }
+            string community = Results.Str(patient, "COMMUNITY");
+            if (filters.TryGetValue("COMM", out values) && values.Length > 0)
+            {
+                HashSet<string> names = new HashSet<string>(call.Data.Table("tables/ALLCOMM").Rows.Cast<DataRow>()
+                    .Where(r => values.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "Column1")));
+                if (!names.Contains(community))
+                {
+                    return false;
+                }
+            }
+            if (filters.TryGetValue("COMMTX", out values) && values.Length > 0)
+            {
+                HashSet<string> names = new HashSet<string>(call.Data.Table("tables/COMMTX").Rows.Cast<DataRow>()
+                    .Where(r => values.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "Column1")));
+                if (!names.Contains(community))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private static string Timeframe(Dictionary<string, string[]> filters)
+        {
+            string[] values;
+            return filters.TryGetValue("TMFRAME", out values) && values.Length > 0 && values[0] != "EVER" ? values[0] : "";
+        }
+
+        /// <summary>The events that pass the filters; codeName = STATUS (queued list) or STATE (tracked list: tracked
+        /// events only). Patients given: only theirs.</summary>
+        private static List<DataRow> Events(RpcCall call, Dictionary<string, string[]> filters, HashSet<string> patients, string codeName)
+        {
+            string[] values;
+            if (filters.TryGetValue("CMIEN", out values) && values.Length > 0)
+            {
+                return new List<DataRow> { Event(call, values[0]) };
+            }
+            string frame = Timeframe(filters);
+            DateTime start = frame.Length > 0 ? FlagRpcs.TimeframeStart(frame) : DateTime.MinValue;
+            string[] codes;
+            filters.TryGetValue(codeName, out codes);
+            List<DataRow> rows = new List<DataRow>();
+            foreach (DataRow e in call.Data.Table("cmet_events").Rows)
+            {
+                if (codeName == "STATE" && Results.Str(e, "STATUS") != "T")
+                {
+                    continue;
+                }
+                if (codes != null && codes.Length > 0 && !codes.Contains(Results.Str(e, codeName)))
+                {
+                    continue;
+                }
+                if (EventDate(e) < start || (patients != null && !patients.Contains(Results.Str(e, "DFN"))))
+                {
+                    continue;
+                }
+                if (Allowed(call, filters, Population.Patient(call, Results.Str(e, "DFN")), EventType(call, Results.Str(e, "EVENT_TYPE"))))
+                {
+                    rows.Add(e);
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>Follow-up events due from today to the end of the timeframe (T+1M ...; none = all to come).</summary>
+        private static List<DataRow> PlannedRows(RpcCall call, Dictionary<string, string[]> filters, HashSet<string> patients)
+        {
+            string frame = Timeframe(filters);
+            DateTime end = DateTime.MaxValue;
+            int number;
+            if (frame.Length > 0)
+            {
+                if (frame.Length < 4 || !frame.StartsWith("T+") || !int.TryParse(frame.Substring(2, frame.Length - 3), NumberStyles.None, CultureInfo.InvariantCulture, out number))
+                {
+                    throw new RpcException("Invalid timeframe " + frame + ".");
+                }
+                char unit = frame[frame.Length - 1];
+                end = unit == 'D' ? DateTime.Today.AddDays(number) : unit == 'W' ? DateTime.Today.AddDays(7 * number)
+                    : unit == 'M' ? DateTime.Today.AddMonths(number) : unit == 'Y' ? DateTime.Today.AddYears(number)
+                    : throw new RpcException("Invalid timeframe " + frame + ".");
+            }
+            return call.Data.Table("cmet_planned").Rows.Cast<DataRow>()
+                .Where(p => DateTime.Today.AddDays((int)p["DAYS_AHEAD"]) <= end && (patients == null || patients.Contains(Results.Str(p, "DFN")))
+                    && Allowed(call, filters, Population.Patient(call, Results.Str(p, "DFN")), EventType(call, Results.Str(p, "EVENT_TYPE"))))
+                .ToList();
+        }
+
+        /// <summary>The result with its visit for the CMET tab: text FS V:visit IEN.</summary>
+        private static string MainLink(DataRow e)
+        {
+            return Results.Str(e, "VISIT_IEN").Length == 0 ? Results.Str(e, "RESULT") : Results.Str(e, "RESULT") + RpcCall.FS + "V:" + Results.Str(e, "VISIT_IEN");
+        }
+
+        /// <summary>The result with its visit for the panel view: text SUB visit IEN.</summary>
+        private static string PanelLink(DataRow e)
+        {
+            return Results.Str(e, "VISIT_IEN").Length == 0 ? Results.Str(e, "RESULT") : Results.Str(e, "RESULT") + (char)26 + Results.Str(e, "VISIT_IEN");
+        }
+
+        private static string Previous(RpcCall call, string ien)
+        {
+            DataRow prev = call.Data.Table("cmet_events").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMET_IEN") == ien);
+            return prev == null ? "" : Results.Str(EventType(call, Results.Str(prev, "EVENT_TYPE")), "Column1") + " " + EventDate(prev).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The queued events list (panel = the panel view's column codes BTPWQ*).</summary>
+        private static DataTable Queued(RpcCall call, List<DataRow> events, bool panel)
+        {
+            DataTable result = panel
+                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWQCAT", "BTPWQENM", "BTPWQEDT:D", "BTPWQRES", "BTPWQRES_HIDDEN", "BTPWQSTS",
+                    "HIDE_BTPWQENM", "HIDE_BTPWQEDT:D", "HIDE_BTPWQSTS", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN")
+                : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SENS_FLAG", "RESULT", "HIDE_RESULT", "STATUS", "STATUS_COMMENT",
+                    "DCAT", "COMMUNITY", "LAST_MODIFIED_DT:D", "HIDE_DFN", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_BTPWQENM", "HIDE_BTPWQEDT:D", "HIDE_BTPWQSTS");
+            foreach (DataRow e in events)
+            {
+                DataRow patient = Population.Patient(call, Results.Str(e, "DFN"));
+                DataRow type = EventType(call, Results.Str(e, "EVENT_TYPE"));
+                string status = CodeText(call, "tables/BTPWSTAT", Results.Str(e, "STATUS"));
+                if (panel)
+                {
+                    result.Rows.Add(e["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], EventDate(e), e["RESULT"], PanelLink(e), status,
+                        type["Column1"], EventDate(e), status, e["CMET_IEN"], e["EVENT_TYPE"]);
+                }
+                else
+                {
+                    result.Rows.Add(type["CATEGORY"], type["Column1"], EventDate(e), patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), e["RESULT"], MainLink(e), status, e["STATUS_COMMENT"],
+                        "", patient["COMMUNITY"], e["LAST_MODIFIED_DT"], e["DFN"], e["CMET_IEN"], e["EVENT_TYPE"], type["Column1"], EventDate(e), status);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>The tracked events list (panel = the panel view's column codes BTPWT*).</summary>
+        private static DataTable Tracked(RpcCall call, List<DataRow> events, bool panel)
+        {
+            string[] parts = { "RESULT", "INTERPRETATION", "FINDINGS", "FOLLOW_UPS", "NOTIFICATIONS" };
+            DataTable result = panel
+                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWTCAT", "BTPWTENM", "BTPWTEDT:D", "BTPWTRES", "BTPWTRES_HIDDEN", "BTPWTINT", "BTPWTINT_HIDDEN",
+                    "BTPWTFND", "BTPWTFND_HIDDEN", "BTPWTFUP", "BTPWTFUP_HIDDEN", "BTPWTNOT", "BTPWTNOT_HIDDEN", "BTPWTSTA", "BTPWTPEV",
+                    "HIDE_BTPWTENM", "HIDE_BTPWTEDT:D", "HIDE_BTPWTSTA", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_PREVIOUS_EVENT")
+                : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SENS_FLAG", "STATE", "RESULT", "HIDE_RESULT", "INTERPRETATION", "HIDE_INTERPRETATION",
+                    "FINDINGS", "HIDE_FINDINGS", "FOLLOW_UPS", "HIDE_FOLLOW_UPS", "NOTIFICATIONS", "HIDE_NOTIFICATIONS", "PRECEDING_EVENT", "OVERDUE", "COMMUNITY",
+                    "HIDE_DFN", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN");
+            foreach (DataRow e in events)
+            {
+                DataRow patient = Population.Patient(call, Results.Str(e, "DFN"));
+                DataRow type = EventType(call, Results.Str(e, "EVENT_TYPE"));
+                string state = CodeText(call, "tables/BTPWSTATE", Results.Str(e, "STATE"));
+                List<object> values = new List<object>();
+                if (panel)
+                {
+                    values.AddRange(new object[] { e["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], EventDate(e) });
+                }
+                else
+                {
+                    values.AddRange(new object[] { type["CATEGORY"], type["Column1"], EventDate(e), patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), state });
+                }
+                foreach (string part in parts)
+                {
+                    values.Add(e[part]);
+                    values.Add(part == "RESULT" ? (panel ? PanelLink(e) : MainLink(e)) : e[part]);
+                }
+                if (panel)
+                {
+                    values.AddRange(new object[] { state, Previous(call, Results.Str(e, "PREV_IEN")), type["Column1"], EventDate(e), state, e["CMET_IEN"], e["EVENT_TYPE"], e["PREV_IEN"] });
+                }
+                else
+                {
+                    values.AddRange(new object[] { Previous(call, Results.Str(e, "PREV_IEN")), e["OVERDUE"], patient["COMMUNITY"], e["DFN"], e["CMET_IEN"], e["EVENT_TYPE"] });
+                }
+                result.Rows.Add(values.ToArray());
+            }
+            return result;
+        }
+
+        /// <summary>The follow-up events to come (panel = the panel view's column codes BTPWN*).</summary>
+        private static DataTable Planned(RpcCall call, List<DataRow> planned, bool panel)
+        {
+            DataTable result = panel
+                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWNCAT", "BTPWNENM", "BTPWNEDT:D", "BTPWNPEV", "BTPWNPEV_HIDDEN", "BTPWFUOR", "HIDE_PREVIOUS_EVENT")
+                : Results.Table("CATEGORY", "PLANNED_EVENT", "PLANNED_EVNT_DATE:D", "PRECEDING_EVENT", "HIDE_PRVEVT", "ORDERED", "HIDE_ORD_NUM", "HIDE_ORD_DT:D",
+                    "PATIENT_NAME", "HRN", "SENS_FLAG", "COMMUNITY", "HIDE_DFN", "HIDE_PREVIOUS_EVENT");
+            foreach (DataRow p in planned)
+            {
+                DataRow patient = Population.Patient(call, Results.Str(p, "DFN"));
+                DataRow type = EventType(call, Results.Str(p, "EVENT_TYPE"));
+                DateTime due = DateTime.Today.AddDays((int)p["DAYS_AHEAD"]);
+                string previous = Previous(call, Results.Str(p, "PREV_IEN"));
+                if (panel)
+                {
+                    result.Rows.Add(p["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], due, previous, previous, p["ORDERED"], p["PREV_IEN"]);
+                }
+                else
+                {
+                    result.Rows.Add(type["CATEGORY"], type["Column1"], due, previous, previous, p["ORDERED"], "", DBNull.Value,
+                        patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), patient["COMMUNITY"], p["DFN"], p["PREV_IEN"]);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>^owner^ien^Q|T|N^filters[^dfn][^CMET IEN]: the events of the panel's patients.</summary>
+        private static DataTable GetEventsByPanel(RpcCall call)
+        {
+            DataRow panel = PanelDefRpcs.Panel(call, false);
+            HashSet<string> patients = new HashSet<string>(PanelDefRpcs.Rows(call, "panel_patients", Results.Str(panel, "OWNER"), Results.Str(panel, "PANEL_IEN"))
+                .Where(r => Results.Str(r, "MANUAL") != "R").Select(r => Results.Str(r, "DFN")));
+            if (call.Piece(5).Length > 0)
+            {
+                patients.IntersectWith(new[] { call.Piece(5) });
+            }
+            Dictionary<string, string[]> filters = Filters(call, 4);
+            if (call.Piece(6).Length > 0)
+            {
+                filters["CMIEN"] = new[] { call.Piece(6) };
+            }
+            switch (call.RequiredPiece(3, "the event list"))
+            {
+                case "Q":
+                    return Queued(call, Events(call, filters, patients, "STATUS"), true);
+                case "T":
+                    return Tracked(call, Events(call, filters, patients, "STATE"), true);
+                case "N":
+                    return Planned(call, PlannedRows(call, filters, patients), true);
+                default:
+                    throw new RpcException("Invalid parameter: event list " + call.Piece(3) + " (Q, T or N).");
+            }
+        }
+
+        /// <summary>^dfn^event type^date (MM/dd/yyyy)^comment: a pending event entered by hand.</summary>
+        private static DataTable AddManualEvent(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            string type = Results.Str(EventType(call, call.RequiredPiece(2, "the event type")), "IEN");
+            DateTime date;
+            if (!DateTime.TryParseExact(call.RequiredPiece(3, "the event date").Trim(), new[] { "MM/dd/yyyy", "M/d/yyyy", "MM/dd/yyyy HH:mm", "M/d/yyyy H:mm" },
+                CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+            {
+                throw new RpcException("Invalid parameter: event date " + call.Piece(3) + ".");
+            }
+            if (date.Date > DateTime.Today)
+            {
+                throw new RpcException("Invalid parameter: the event date cannot be in the future.");
+            }
+            DataTable events = call.Data.Table("cmet_events");
+            int next = events.Rows.Cast<DataRow>().Select(r => int.Parse(Results.Str(r, "CMET_IEN"), CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1;
+            DataRow row = events.NewRow();
+            row["CMET_IEN"] = next.ToString(CultureInfo.InvariantCulture);
+            row["DFN"] = dfn;
+            row["EVENT_TYPE"] = type;
+            row["EVENT_DATE"] = date.Date;
+            row["DAYS_AGO"] = 0;
+            row["RESULT"] = "";
+            row["STATUS"] = "P";
+            row["STATUS_COMMENT"] = call.Piece(4);
+            row["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            events.Rows.Add(row);
+            call.Data.Save("cmet_events");
+            return Results.Result(1);
+        }
+    }
+}

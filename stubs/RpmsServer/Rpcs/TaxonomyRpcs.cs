@@ -1,0 +1,122 @@
+// Stand-in RPMS server: taxonomies, as the taxonomy maintenance dialog edits them. A taxonomy is a row of
+// data/taxonomies.txt (TAX_IEN like "12;ATXLAB(", FILE_NUM = the file its entries come from, EDITABLE "N" = not
+// site editable); its entries are taxonomy_items.txt. Entry files: 60 lab tests (tables/LABTEST, shown as
+// NAME), 50 drugs (drug_file.txt), 9999999.05 communities (community_file.txt). Editing needs key BQIZTXED.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace RpmsServer.Rpcs
+{
+    internal sealed class TaxonomyRpcs : IRpcArea
+    {
+        public void Register(RpcRegistry registry)
+        {
+            registry.Add("BQI GET TAXONOMIES", c => Results.Select(c.Data.Table("taxonomies"), null));
+            registry.Add("BQI GET TAXONOMY ITEMS", GetItems);
+            registry.Add("BQI LOOKUP TAXONOMY ITEM", Lookup);
+            registry.Add("BQI UPDATE TAXONOMY", Update);
+        }
+
+        private static DataRow Taxonomy(RpcCall call)
+        {
+            string ien = call.RequiredPiece(1, "the taxonomy");
+            DataRow row = call.Data.Table("taxonomies").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "TAX_IEN") == ien);
+            if (row == null)
+            {
+                throw new RpcException("Invalid parameter: taxonomy " + ien + " does not exist.");
+            }
+            return row;
+        }
+
+        /// <summary>The entries a taxonomy can hold: IEN and the columns shown for its file.</summary>
+        private static DataTable File(RpcCall call, DataRow taxonomy)
+        {
+            switch (Results.Str(taxonomy, "FILE_NUM"))
+            {
+                case "60":
+                    DataTable labs = Results.Table("IEN", "NAME");
+                    foreach (DataRow lab in call.Data.Table("tables/LABTEST").Rows)
+                    {
+                        labs.Rows.Add(lab["IEN"], lab["Column1"]);
+                    }
+                    return labs;
+                case "50":
+                    return Results.Select(call.Data.Table("drug_file"), null);
+                case "9999999.05":
+                    return Results.Select(call.Data.Table("community_file"), null);
+                default:
+                    throw new RpcException("Taxonomy " + Results.Str(taxonomy, "TAX_NAME") + " has no entry file.");
+            }
+        }
+
+        private static HashSet<string> Members(RpcCall call, DataRow taxonomy)
+        {
+            return new HashSet<string>(call.Data.Table("taxonomy_items").Rows.Cast<DataRow>()
+                .Where(r => Results.Str(r, "TAX_IEN") == Results.Str(taxonomy, "TAX_IEN")).Select(r => Results.Str(r, "ITEM_IEN")));
+        }
+
+        /// <summary>^TAX_IEN: the taxonomy's entries.</summary>
+        private static DataTable GetItems(RpcCall call)
+        {
+            DataRow taxonomy = Taxonomy(call);
+            HashSet<string> members = Members(call, taxonomy);
+            return Results.Select(File(call, taxonomy), r => members.Contains(Results.Str(r, "IEN")));
+        }
+
+        /// <summary>^TAX_IEN^^text: the entries of the taxonomy's file whose shown columns contain the text.</summary>
+        private static DataTable Lookup(RpcCall call)
+        {
+            DataRow taxonomy = Taxonomy(call);
+            string text = call.RequiredPiece(3, "the search text").Trim();
+            DataTable file = File(call, taxonomy);
+            return Results.Select(file, r => file.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "IEN")
+                .Any(c => Results.Str(r, c.ColumnName).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0));
+        }
+
+        /// <summary>^TAX_IEN^A|D^entry IEN: adds the entry to the taxonomy or removes it.</summary>
+        private static DataTable Update(RpcCall call)
+        {
+            if (!ClientSession.List(call.Site.User(call.Duz), "KEYS").Contains("BQIZTXED"))
+            {
+                throw new RpcException("You must hold the Taxonomy Editor key (BQIZTXED) to edit taxonomies.");
+            }
+            DataRow taxonomy = Taxonomy(call);
+            if (Results.Str(taxonomy, "EDITABLE") == "N")
+            {
+                throw new RpcException("Taxonomy " + Results.Str(taxonomy, "TAX_NAME") + " cannot be edited at the site.");
+            }
+            string action = call.RequiredPiece(2, "the action");
+            string item = call.RequiredPiece(3, "the entry");
+            if (!File(call, taxonomy).Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == item))
+            {
+                throw new RpcException("Invalid parameter: entry " + item + " does not exist.");
+            }
+            DataTable items = call.Data.Table("taxonomy_items");
+            bool member = Members(call, taxonomy).Contains(item);
+            if (action == "A")
+            {
+                if (member)
+                {
+                    throw new RpcException("The entry is already in taxonomy " + Results.Str(taxonomy, "TAX_NAME") + ".");
+                }
+                items.Rows.Add(taxonomy["TAX_IEN"], item);
+            }
+            else if (action == "D")
+            {
+                if (!member)
+                {
+                    throw new RpcException("The entry is not in taxonomy " + Results.Str(taxonomy, "TAX_NAME") + ".");
+                }
+                items.Rows.Remove(items.Rows.Cast<DataRow>().First(r => Results.Str(r, "TAX_IEN") == Results.Str(taxonomy, "TAX_IEN") && Results.Str(r, "ITEM_IEN") == item));
+            }
+            else
+            {
+                throw new RpcException("Invalid parameter: action " + action + " (A or D).");
+            }
+            call.Data.Save("taxonomy_items");
+            return Results.Result(1);
+        }
+    }
+}

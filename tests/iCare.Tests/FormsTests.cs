@@ -1,0 +1,159 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using GalvoZa.iCare;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+
+namespace iCare.Tests
+{
+    /// <summary>
+    /// Each joined form is created, set up and shown against the stand-in server, and shows what
+    /// it was opened on.
+    /// </summary>
+    public class FormsTests
+    {
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Shows the form (or runs the given set-up, which shows it) and lets its Load run; an
+        /// exception that Load throws is thrown here (WinForms would only report it on the UI
+        /// thread).
+        /// </summary>
+        private static void Show(Form form, Action show = null)
+        {
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = error ?? e.Exception;
+            Application.ThreadException += handler;
+            try
+            {
+                (show ?? form.Show)();
+                Application.DoEvents();
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+            if (error != null)
+            {
+                throw new Exception(form.GetType().Name + " failed to show", error);
+            }
+        }
+
+        private static void WaitFor(BackgroundWorker worker)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (worker.IsBusy && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PanelDefinitionOpensNewAndOnAnExistingPanel()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef())
+            {
+                Show(dlg);
+                Assert.Equal(string.Empty, Field<TextBox>(dlg, "txtPanelName2").Text);
+            }
+            using (var dlg = new DPanelDef(new PnlDocument(101, 2, true), null, false))
+            {
+                Show(dlg);
+                Assert.Equal("DIABETES FOLLOW-UP", Field<TextBox>(dlg, "txtPanelName2").Text);
+            }
+        }
+
+        [Fact]
+        public void PreferencesOpenAsWizardAndAsDialog()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DUserAppPrefs(true))
+            {
+                Show(dlg);
+                Assert.True(Field<UltraTabControl>(dlg, "utbcUserPrefs").Tabs["Introduction"].Visible);
+            }
+            using (var dlg = new DUserAppPrefs())
+            {
+                Show(dlg);
+                Assert.False(Field<UltraTabControl>(dlg, "utbcUserPrefs").Tabs["Introduction"].Visible);
+            }
+        }
+
+        [Fact]
+        public void PanelViewShowsThePanelsPatients()
+        {
+            TestSite.LogIn();
+            using (var view = new DPanelView(iCareDocumentManager.Current, new PnlDocument(101, 1, false)))
+            {
+                Show(view);
+                WaitFor(Field<BackgroundWorker>(view, "bw1"));
+                Assert.Equal(8, Field<UltraGrid>(view, "ugdPatients").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void PatientRecordShowsThePatientsName()
+        {
+            TestSite.LogIn();
+            var patient = new GalvoZa.iCare.Model.PtDocument(1001);
+            patient.Load(1001);
+            using (var view = new DPatientView(iCareDocumentManager.Current, patient, false))
+            {
+                Show(view, view.InitializeForm);
+                Assert.Contains("ARBOR,ANNA", Field<Label>(view, "lblPatientName").Text);
+            }
+        }
+
+        [Fact]
+        public void MdiWindowsAreSetUpFromTheServer()
+        {
+            // A user with no security keys and no saved IPC view.
+            TestSite.LogIn("ICUSER2", "ICUSER2!");
+            using (var f = new mdiPanelList())
+            {
+                Show(f);
+                f.InitializeForm();
+                Assert.True(f.ugdPanelList.Rows.Count > 0);
+            }
+            using (var f = new mdiAlerts())
+            {
+                Show(f);
+                f.InitializeForm();
+                Assert.NotEmpty(Field<ComboBox>(f, "cboFlagView").Items);
+            }
+            using (var f = new mdiCommunityAlerts())
+            {
+                Show(f);
+                f.InitializeForm();
+                Assert.NotEmpty(Field<ComboBox>(f, "cboHistoryTimeframe").Items);
+            }
+            using (var f = new mdiNationalMeasures())
+            {
+                Show(f);
+                f.InitializeForm();
+                var tools = Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(f, "utbmNationalMeasures");
+                Assert.EndsWith(iCareDocumentManager.Current.Framework.LocalSession.User.Division.Name, tools.Tools["Facility"].SharedProps.Caption);
+            }
+            using (var f = new mdiEventTracking())
+            {
+                Show(f);
+                f.InitializeForm();
+                Assert.NotEmpty(Field<ComboBox>(f, "cboQueuedEventsStatus").Items);
+            }
+            using (var f = new mdiIPC())
+            {
+                Show(f);
+                f.InitializeForm();
+                Assert.NotEmpty(Field<ComboBox>(f, "cboPatIPCVersion").Items);
+            }
+        }
+    }
+}

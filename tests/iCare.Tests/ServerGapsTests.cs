@@ -1,0 +1,108 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalvoZa.iCare;
+using Xunit;
+
+namespace iCare.Tests
+{
+    /// <summary>
+    /// Jobs whose server answers were missing: a register panel, the community alerts history by
+    /// period and an event entered by hand on the CMET lists.
+    /// </summary>
+    public class ServerGapsTests
+    {
+        private static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            return mi.Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        [Fact]
+        public void RegisterPanelHoldsTheRegistersPatientsOfTheChosenStatus()
+        {
+            TestSite.LogIn();
+            int owner;
+            int ien;
+            using (var dlg = new DPanelDef())
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                Field<TextBox>(dlg, "txtPanelName2").Text = "Active diabetics";
+                Field<RadioButton>(dlg, "radRegister2").Checked = true;
+                // Mono's ListBox refuses a data source while SelectionMode is None (the designer's
+                // setting; .NET skips the selection then), so the status list gets One here.
+                Field<ListBox>(dlg, "lstRegisterStatus2").SelectionMode = SelectionMode.One;
+                var registers = Field<ComboBox>(dlg, "cboRegister2");
+                Call(dlg, "cboRegister2_DropDown", registers, EventArgs.Empty);
+                registers.SelectedIndex = registers.Items.Cast<DataRowView>().ToList().FindIndex(r => r["REG_NAME"].ToString() == "DIABETES");
+                // The diabetes register offers its sub registers and statuses: keep only ACTIVE.
+                Assert.NotNull(Field<ComboBox>(dlg, "cboSubRegister2").DataSource);
+                var statuses = (DataView)Field<ListBox>(dlg, "lstRegisterStatus2").DataSource;
+                statuses.Table.Rows.Add("A", "ACTIVE");
+
+                Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                Call(dlg, "UpdateDefinition2");
+                dlg.Panel.Save(false, false, false);
+                owner = dlg.Panel.Owner;
+                ien = dlg.Panel.PanelIEN;
+            }
+
+            var saved = new PnlDocument(owner, ien, true);
+            Assert.Equal("RPMS REGISTER PATIENTS", saved.SourceName);
+            // The stand-in diabetes register has three active patients (one more is transient).
+            Assert.Equal(new[] { "1002", "1004", "1008" }, saved.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()).OrderBy(d => d));
+        }
+
+        [Fact]
+        public void CommunityAlertsHistoryShowsOneCountColumnPerWeek()
+        {
+            TestSite.LogIn();
+            using (var tab = new mdiCommunityAlerts())
+            {
+                DataTable history = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET COMM ALERTS HISTORY^L^T-1M");
+
+                Call(tab, "UpdateAsyncCommunityHistory", history);
+
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tab, "ugdCommunityHistory");
+                var periods = history.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(int)).ToList();
+                Assert.InRange(periods.Count, 4, 6);
+                Assert.True(grid.Rows.Count > 1);
+                // Every case of the last month is counted once, in the week of its visit, whether the
+                // rows are by location or by community.
+                DataTable byCommunity = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET COMM ALERTS HISTORY^C^T-1M");
+                Assert.Equal(history.Rows.Cast<DataRow>().Sum(r => periods.Sum(c => (int)r[c])),
+                    byCommunity.Rows.Cast<DataRow>().Sum(r => periods.Sum(c => (int)r[c.ColumnName])));
+            }
+        }
+
+        [Fact]
+        public void EventAddedByHandIsQueuedAsPendingAndFutureDatesAreRefused()
+        {
+            TestSite.LogIn();
+            var session = iCareDocumentManager.Current.RemoteSession;
+            Assert.Throws<GalvoZa.BMXNet.BMXNetException>(() => session.TableFromCommand("BTPW ADD MANUAL EVENT^1001^3^" +
+                iCareUtilities.FormatDTforRPC(DateTime.Today.AddDays(2)) + "^later"));
+
+            using (var dlg = new DCMETAddEvent(1001))
+            {
+                var category = Field<ComboBox>(dlg, "cboCategory");
+                category.SelectedIndex = category.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Column1"].ToString() == "Cervical");
+                var events = Field<ComboBox>(dlg, "cboEvent");
+                events.SelectedIndex = events.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Column1"].ToString() == "PAP SMEAR");
+                Call(dlg, "btnSave_Click", dlg, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
+
+            DataTable pending = session.TableFromCommand("BTPW GET QUEUED EVENTS^^^STATUS=P");
+            Assert.Contains(pending.Rows.Cast<DataRow>(), r => r["HIDE_DFN"].ToString() == "1001" && r["EVENT"].ToString() == "PAP SMEAR"
+                && (DateTime)r["EVNT_DATE"] == DateTime.Today && r["STATUS"].ToString() == "PENDING");
+        }
+    }
+}
