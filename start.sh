@@ -5,8 +5,11 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-exe=001_GalvoZaiCare/bin/Debug/net48/iCare.exe
-server=stubs/RpmsServer/bin/Debug/net48/RpmsServer.exe
+# The build puts bin/ under $ICARE_OUT when that is set (Directory.Build.props).
+exe=${ICARE_OUT:+$ICARE_OUT/bin/iCare}
+exe=${exe:-001_GalvoZaiCare/bin}/Debug/net48/iCare.exe
+server=${ICARE_OUT:+$ICARE_OUT/bin/RpmsServer}
+server=${server:-stubs/RpmsServer/bin}/Debug/net48/RpmsServer.exe
 [ -f "$exe" ] && [ -f "$server" ] || dotnet build iCare.sln -v q -nologo -clp:NoSummary
 port=${ICARE_PORT:-$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')}
 data=${ICARE_DATA:-$HOME/.local/share/icare-rpms-data}
@@ -19,4 +22,4 @@ mkdir -p "$config"
 cat > "$config/ConnectionSpecs.user.xml" <<SPEC
 <ConnectionSpecs><ConnectionSpec Name="Stand-in RPMS server" Server="127.0.0.1" Port="$port" NameSpace="TEST" UseWindowsAuthentication="false" IsDefault="true" /></ConnectionSpecs>
 SPEC
-if [ -n "${DISPLAY:-}" ]; then mono "$exe" "$@"; else xvfb-run -a mono "$exe" "$@"; fi
+if [ -n "${DISPLAY:-}" ]; then mono "$exe" "$@"; else xvfb-run -a -s "-screen 0 1920x1200x24" mono "$exe" "$@"; fi

@@ -1044,6 +1044,8 @@ namespace GalvoZa.iCare
             {
                 ugdPatients.Layouts.Remove(ugdPatients.Layouts["DesignTime"]);
             }
+            // The list the definition dialog saved lacks the layout columns: it is loaded again.
+            Panel.PatientList = null;
             RefreshView();
             iCareDocumentManager.DiCareMain.RefreshView(true, false, false, false, false, false, false, false);
         }

@@ -388,6 +388,9 @@ namespace GalvoZa.iCare
             // RefreshSnapshot), which clear the tag again.
             utcPatientView.Tabs["Cover Sheet"].Tag = "Initializing";
             utcPatientView.Tabs["Patient Snapshot"].Tag = "Initializing";
+
+            // RefreshTxPrompts sends the filter's choice on the first load: the short list.
+            cboBPPromptFilter.SelectedIndex = 0;
         }
 
         /// <summary>

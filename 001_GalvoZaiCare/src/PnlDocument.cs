@@ -1357,6 +1357,8 @@ namespace GalvoZa.iCare
 			this.LoadShares();
 
 			this.LoadLayouts();
+
+			this.LoadMeasuresLayout();
 		}
 
 		#endregion  Functions

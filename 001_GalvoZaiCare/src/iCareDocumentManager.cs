@@ -2524,6 +2524,10 @@ namespace GalvoZa.iCare
                                         // the per-user store is used.
                                         System.IO.Directory.GetAccessControl(strDebugPath).GetAccessRules(true, true, typeof(NTAccount));
                                     }
+                                    catch (PlatformNotSupportedException)
+                                    {
+                                        // Mono has no access rules to read: the folder is used as it is.
+                                    }
                                     catch
                                     {
                                         // the specified folder cannot be used, we're going to ignore this /configpath: request
@@ -2654,6 +2658,10 @@ namespace GalvoZa.iCare
                                     try
                                     {
                                         System.IO.Directory.GetAccessControl(strDebugPath).GetAccessRules(true, true, typeof(NTAccount));
+                                    }
+                                    catch (PlatformNotSupportedException)
+                                    {
+                                        // Mono has no access rules to read: the folder is used as it is.
                                     }
                                     catch
                                     {

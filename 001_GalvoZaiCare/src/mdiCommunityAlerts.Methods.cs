@@ -13,6 +13,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
+using iCareCore.Message;
 
 namespace GalvoZa.iCare
 {
@@ -579,7 +580,7 @@ namespace GalvoZa.iCare
 
             if (strLink.Length == 0)
             {
-                MessageBox.Show("No web link is available for the selected community alert.", "RPMS iCare");
+                MessageService.ShowMessage("No web link is available for the selected community alert.", "RPMS iCare");
                 return;
             }
             Process.Start(strLink);
@@ -592,7 +593,7 @@ namespace GalvoZa.iCare
         {
             if (SelectedAlertRow() == null)
             {
-                MessageBox.Show("Please select a community alert.", "RPMS iCare");
+                MessageService.ShowMessage("Please select a community alert.", "RPMS iCare");
                 return;
             }
             ugdCommunityDetails.Tag = "Refresh";
@@ -610,7 +611,7 @@ namespace GalvoZa.iCare
         {
             if (ugdCommunityDetails.Selected.Rows.Count == 0)
             {
-                MessageBox.Show("Please select at least one patient in the table to include in the panel.");
+                MessageService.ShowMessage("Please select at least one patient in the table to include in the panel.", "RPMS iCare");
                 return;
             }
             ArrayList alDFNs = new ArrayList();
@@ -638,8 +639,8 @@ namespace GalvoZa.iCare
                 {
                     if (iCareDocumentManager.Current.Patient_views.Count >= 10)
                     {
-                        MessageBox.Show("iCare allows a maximum of 10 patient records to be open at once.\n" +
-                                        "Please close some of the open records before opening a new one.");
+                        MessageService.ShowMessage("iCare allows a maximum of 10 patient records to be open at once.\n" +
+                                        "Please close some of the open records before opening a new one.", "RPMS iCare");
                         return;
                     }
                     iCareDocumentManager.DiCareMain.OpenPatient(dfn, "CommunityAlerts");
@@ -665,7 +666,7 @@ namespace GalvoZa.iCare
         {
             if (!dsCommunityAlerts.Tables.Contains("CommunityHistory") || dsCommunityAlerts.Tables["CommunityHistory"].Rows.Count == 0)
             {
-                MessageBox.Show("No Community Alerts history to graph.", "No history data", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageService.ShowMessage("No Community Alerts history to graph.", "No history data");
                 return;
             }
 

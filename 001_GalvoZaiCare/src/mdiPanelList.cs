@@ -309,7 +309,7 @@ namespace GalvoZa.iCare
 									if (iCareUtilities.UGCToStr(ugrow,"OWNER").ToString() == iCareDocumentManager.Current.RemoteSession.User.Duz)
 									{
 										// A non-zero return means other panels still filter on
-										// this one, so the delete is refused and the lock is kept.
+										// this one, so the delete is refused and the lock released.
 										if (iCareUtilities.DisplayFilteredPanels(iCareDocumentManager.Current.RemoteSession.User.Duz,iCareUtilities.UGCToStr(ugrow,"PANEL_IEN"),strPanelName,this,"DELETE") == 0)
 										{
 											strRPC = "BQI DELETE PANEL^";
@@ -320,6 +320,7 @@ namespace GalvoZa.iCare
 										}
 										else
 										{
+											iCareDocumentManager.Current.UnLockPanel(iCareUtilities.UGCToStr(ugrow,"OWNER"),iCareUtilities.UGCToStr(ugrow,"PANEL_IEN"));
 											boolReset = false;
 										}
 									}

@@ -114,7 +114,11 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>Small and large appearance of a tool; the image of Appearance shows on the tool's item.</summary>
     public class AppearancesHolder
     {
-        public AppearanceBase Appearance { get; set; }
+        private AppearanceBase appearance;
+
+        /// <summary>Created when first read, so that its settings can be set at once.</summary>
+        public AppearanceBase Appearance { get => appearance ?? (appearance = new Infragistics.Win.Appearance()); set => appearance = value; }
+        internal AppearanceBase SetAppearance => appearance;
         public AppearanceBase AppearanceOnToolbar { get; set; }
         public AppearanceBase AppearanceOnMenu { get; set; }
     }
@@ -579,13 +583,14 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public int Count => List.Count;
 
-        internal ToolBase Find(string key) => List.FirstOrDefault(t => t.Key == key);
+        // Tool keys are matched without regard to case ("Save Chart as PDF" is found as "Save chart as PDF").
+        internal ToolBase Find(string key) => List.FirstOrDefault(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
 
         public bool Exists(string key) => Find(key) != null;
 
         public bool Contains(ToolBase tool) => List.Contains(tool);
 
-        public int IndexOf(string key) => List.FindIndex(t => t.Key == key);
+        public int IndexOf(string key) => List.FindIndex(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
 
         public int IndexOf(ToolBase tool) => List.IndexOf(tool);
 
@@ -1108,7 +1113,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private Image ImageOf(ToolBase tool)
         {
-            var appearance = tool.InstanceProps.AppearancesSmall.Appearance ?? tool.SharedProps.AppearancesSmall.Appearance;
+            var appearance = tool.InstanceProps.AppearancesSmall.SetAppearance ?? tool.SharedProps.AppearancesSmall.SetAppearance;
             return ResolveImage(appearance?.Image);
         }
 

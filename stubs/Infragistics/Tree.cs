@@ -51,8 +51,12 @@ namespace Infragistics.Win.UltraWinTree
 
         public Override() { }
 
-        public AppearanceBase NodeAppearance { get; set; }
-        public AppearanceBase SelectedNodeAppearance { get; set; }
+        private AppearanceBase nodeAppearance;
+        private AppearanceBase selectedNodeAppearance;
+
+        /// <summary>Created when first read, so that its settings can be set at once.</summary>
+        public AppearanceBase NodeAppearance { get => nodeAppearance ?? (nodeAppearance = new Infragistics.Win.Appearance()); set => nodeAppearance = value; }
+        public AppearanceBase SelectedNodeAppearance { get => selectedNodeAppearance ?? (selectedNodeAppearance = new Infragistics.Win.Appearance()); set => selectedNodeAppearance = value; }
         public DefaultableBoolean ReserveCheckBoxSpace { get; set; }
         public SelectType SelectionType { get; set; }
 

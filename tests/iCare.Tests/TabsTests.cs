@@ -1,9 +1,11 @@
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
 
@@ -77,19 +79,43 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void CommunityAlertsShowTheServersAlertsMergedByCommunityAndType()
+        public void CommunityAlertsShowTheServersAlertsMergedByCommunityAndTypeWithTheirPatientsAndHistory()
         {
             TestSite.LogIn("ICMGR1", "ICMGR1!");
-            using (var tab = new mdiCommunityAlerts())
+            var tab = new mdiCommunityAlerts();
+            FlagsAlertsMeasuresTests.Host(tab, "CommunityAlerts");
+            try
             {
-                DataTable alerts = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET COMM ALERTS");
+                tab.InitializeForm();
+                tab.RefreshView();
+                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(tab.ugdCommunityAlerts.Tag));
 
-                Call(tab, "UpdateAsyncCommunityAlertsList", alerts);
-
-                Assert.Equal("Loaded", tab.ugdCommunityAlerts.Tag);
                 Assert.True(tab.ugdCommunityAlerts.Rows.Count > 1);
                 UltraGridRow first = tab.ugdCommunityAlerts.Rows[0];
                 Assert.Equal(first.Cells["COMMUNITY"].Value + "_" + first.Cells["ALERT_TYPE"].Value, first.Cells["COMMUNITY_TYPE"].Value);
+
+                // The Details tab shows the patients of the alert selected.
+                UltraGridRow alert = tab.ugdCommunityAlerts.Rows.Cast<UltraGridRow>().First(r => (int)r.Cells["NUM_CASES"].Value > 1);
+                tab.ugdCommunityAlerts.Selected.Rows.Clear();
+                alert.Selected = true;
+                var tabs = FlagsAlertsMeasuresTests.Field<UltraTabControl>(tab, "utcCommunityAlerts");
+                var details = FlagsAlertsMeasuresTests.Field<UltraGrid>(tab, "ugdCommunityDetails");
+                tabs.SelectedTab = tabs.Tabs["Details"];
+                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(details.Tag));
+                Assert.Equal((int)alert.Cells["NUM_CASES"].Value, details.Rows.Count);
+                Assert.All(details.Rows.Cast<UltraGridRow>(), r => Assert.Equal(alert.Cells["ALERT_TYPE"].Value, r.Cells["ALERT_TYPE"].Value));
+
+                // The History tab counts the cases of each period.
+                var history = FlagsAlertsMeasuresTests.Field<UltraGrid>(tab, "ugdCommunityHistory");
+                tabs.SelectedTab = tabs.Tabs["History"];
+                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(history.Tag));
+                DataTable periods = ((DataView)history.DataSource).Table;
+                Assert.True(history.Rows.Count > 1);
+                Assert.Contains(periods.Columns.Cast<DataColumn>(), c => c.DataType == typeof(int));
+            }
+            finally
+            {
+                FlagsAlertsMeasuresTests.Unhost(tab);
             }
         }
 

@@ -18,6 +18,7 @@ namespace RpmsServer.Rpcs
         public void Register(RpcRegistry registry)
         {
             registry.Add("BTPW GET QUEUED EVENTS", c => Queued(c, Events(c, Filters(c, 3), null, "STATUS"), false));
+            registry.Add("BTPW GET CMET BY PATIENT", GetByPatient);
             registry.Add("BTPW GET TRACKED EVENTS", c => Tracked(c, Events(c, Filters(c, 3), null, "STATE"), false));
             registry.Add("BTPW GET PLANNED EVENTS", c => Planned(c, PlannedRows(c, Filters(c, 3), null), false));
             registry.Add("BTPW GET EVENTS BY PANEL", GetEventsByPanel);
@@ -135,6 +136,22 @@ namespace RpmsServer.Rpcs
             e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
             call.Data.Save("cmet_events");
             return Results.Result(1);
+        }
+
+        /// <summary>^dfn^Q|T|N[^filters]: the patient's queued, tracked or planned (follow-up) events.</summary>
+        private static DataTable GetByPatient(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            HashSet<string> patient = new HashSet<string> { dfn };
+            Dictionary<string, string[]> filters = Filters(call, 3);
+            switch (call.Piece(2))
+            {
+                case "Q": return Queued(call, Events(call, filters, patient, "STATUS"), false);
+                case "T": return Tracked(call, Events(call, filters, patient, "STATE"), false);
+                case "N": return Planned(call, PlannedRows(call, filters, patient), false);
+            }
+            throw new RpcException("Invalid parameter: event list " + call.Piece(2) + ".");
         }
 
         private static Dictionary<string, string[]> Filters(RpcCall call, int piece)

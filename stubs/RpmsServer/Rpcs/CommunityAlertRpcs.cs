@@ -74,7 +74,7 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>One row per case the user sees (community given: of that community): COMMUNITY, ALERT_TYPE,
-        /// TYPE_LINK, DX_CAT, NUM_CASES, TWEN_CASES, VISITDATE, DFN, COMM_IEN, LAB_NUM.</summary>
+        /// TYPE_LINK (the alert type's web page, data/comm_alerts.txt), DX_CAT, NUM_CASES, TWEN_CASES, VISITDATE, DFN, COMM_IEN, LAB_NUM.</summary>
         private static DataTable AlertRows(RpcCall call, string community)
         {
             List<KeyValuePair<DataRow, DataRow>> cases = Cases(call);
@@ -88,7 +88,8 @@ namespace RpmsServer.Rpcs
                     continue;
                 }
                 List<DataRow> group = cases.Where(o => Results.Str(o.Value, "COMMUNITY") == name && Results.Str(o.Key, "ALERT_TYPE") == type).Select(o => o.Key).ToList();
-                result.Rows.Add(name, type, "", c.Key["DX_CAT"], group.Count, group.Count(o => (int)o["DAYS_AGO"] == 0),
+                DataRow alert = call.Data.Table("comm_alerts").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "LABEL") == type);
+                result.Rows.Add(name, type, alert == null ? "" : Results.Str(alert, "TYPE_LINK"), c.Key["DX_CAT"], group.Count, group.Count(o => (int)o["DAYS_AGO"] == 0),
                     FlagRpcs.DaysAgo(c.Key), c.Key["DFN"], CommunityIen(call, name), c.Key["LAB_NUM"]);
             }
             return result;

@@ -137,8 +137,9 @@ namespace RpmsServer.Rpcs
                 Population.Patient(call, dfn);
             }
             DataRow panel = call.Piece(2).Length > 0 || call.Piece(3).Length > 0 ? PanelDefRpcs.Panel(call, false, 2) : null;
-            DataTable result = Results.Table("DFN", "PATIENT_NAME", "HRN", "DOB:D", "DPCP", "FLAG_DATE:D", "FLAG_DESC", "FLAG_TYPE",
-                "FLAG_DEF_IEN", "FLAG_IEN", "FLAG_ACTION", "FLAG_STATUS", "SENS_FLAG", "GENDER", "AGE", "SEX");
+            // The flag list reads DFN, FLAG_DEF_IEN and FLAG_IEN as Int32.
+            DataTable result = Results.Table("DFN:I", "PATIENT_NAME", "HRN", "DOB:D", "DPCP", "FLAG_DATE:D", "FLAG_DESC", "FLAG_TYPE",
+                "FLAG_DEF_IEN:I", "FLAG_IEN:I", "FLAG_ACTION", "FLAG_STATUS", "SENS_FLAG", "GENDER", "AGE", "SEX");
             foreach (KeyValuePair<DataRow, string> item in Visible(call, dfn, panel))
             {
                 if (view != "A" && item.Value != view)
@@ -148,8 +149,8 @@ namespace RpmsServer.Rpcs
                 DataRow flag = item.Key;
                 DataRow patient = Population.Patient(call, Results.Str(flag, "DFN"));
                 string sex = Results.Str(patient, "SEX");
-                result.Rows.Add(flag["DFN"], patient["NAME"], patient["HRN"], patient["DOB"], People.Name(call, Results.Str(patient, "DPCP")),
-                    DaysAgo(flag), flag["FLAG_DESC"], flag["FLAG_TYPE"], flag["FLAG_DEF_IEN"], flag["FLAG_IEN"],
+                result.Rows.Add(int.Parse(Results.Str(flag, "DFN")), patient["NAME"], patient["HRN"], patient["DOB"], People.Name(call, Results.Str(patient, "DPCP")),
+                    DaysAgo(flag), flag["FLAG_DESC"], flag["FLAG_TYPE"], int.Parse(Results.Str(flag, "FLAG_DEF_IEN")), int.Parse(Results.Str(flag, "FLAG_IEN")),
                     item.Value == "S" ? "H" : "S", item.Value, "", sex == "F" ? "FEMALE" : sex == "M" ? "MALE" : "", Population.AgeText(patient), sex);
             }
             return result;

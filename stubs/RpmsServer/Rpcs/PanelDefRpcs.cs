@@ -482,11 +482,11 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^owner^ien[^Y]: releases the caller's lock (Y: a manager releases anyone's lock).</summary>
+        /// <summary>^owner^ien[^Y]: releases the caller's lock (Y: a manager releases anyone's lock); a panel
+        /// deleted while locked has no lock left to release.</summary>
         private DataTable UnlockPanel(RpcCall call)
         {
-            DataRow panel = PanelRpcs.FindPanel(call, call.RequiredPiece(1, "the owner"), call.RequiredPiece(2, "the panel"));
-            string id = PanelRpcs.PanelId(Results.Str(panel, "OWNER"), Results.Str(panel, "PANEL_IEN"));
+            string id = PanelRpcs.PanelId(call.RequiredPiece(1, "the owner"), call.RequiredPiece(2, "the panel"));
             bool force = call.Piece(3) == "Y";
             if (force && !ClientSession.List(call.Site.User(call.Duz), "KEYS").Contains("BQIZMGR"))
             {

@@ -108,11 +108,22 @@ namespace RpmsServer.Rpcs
         {
             string dfn = Dfn(call);
             string file = call.RequiredPiece(2, "the file");
+            DataTable result = Results.Table("ACTION", "DATE:D", "ENCOUNTER_PROVIDER");
+            if (string.Equals(file, "PROBLEM LIST", StringComparison.OrdinalIgnoreCase) || string.Equals(file, "MEDICATION", StringComparison.OrdinalIgnoreCase))
+            {
+                // Problems (problems.txt) and medications (pcc_entries.txt): the entries made, oldest first.
+                bool problems = file.Length > 10;
+                foreach (DataRow e in call.Data.Table(problems ? "problems" : "pcc_entries").Rows.Cast<DataRow>()
+                    .Where(r => Results.Str(r, "DFN") == dfn && (problems || Results.Str(r, "VFILE") == "Medication")).OrderByDescending(r => (int)r["DAYS_AGO"]))
+                {
+                    result.Rows.Add("ENTERED " + Results.Str(e, problems ? "NARRATIVE" : "ITEM"), FlagRpcs.DaysAgo(e), People.Name(call, Results.Str(e, "PROVIDER")));
+                }
+                return result;
+            }
             if (!string.Equals(file, "ALLERGY", StringComparison.OrdinalIgnoreCase))
             {
                 throw new RpcException("Invalid parameter: file " + file + " has no entry history.");
             }
-            DataTable result = Results.Table("ACTION", "DATE:D", "ENCOUNTER_PROVIDER");
             foreach (DataRow a in call.Data.Table("allergies").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn).OrderBy(r => (DateTime)r["ENTERED"]))
             {
                 result.Rows.Add("ENTERED " + Results.Str(a, "AGENT"), a["ENTERED"], People.Name(call, Results.Str(a, "ENTERED_BY")));

@@ -200,9 +200,29 @@ namespace RpmsServer.Rpcs
             }
             DataTable result = Results.Select(call.Data.Table("ipc_prefs"), r => Results.Str(r, "DUZ") == call.Duz && Results.Str(r, "TYPE") == type, "DUZ");
             DataTable releases = call.Data.Table("ipc/releases");
-            if (result.Rows.Count == 0 && releases.Rows.Count > 0)
+            // The clinic view is never of release IPC4/IPC5 (the window leaves it out of its list).
+            DataRow release = releases.Rows.Cast<DataRow>().FirstOrDefault(r => type != "CD" || Results.Str(r, "CODE") != "IPC4/IPC5");
+            // Every view gets a default (the aggregated ones with their VIEW and TMFRAME, without which
+            // the window sends no list; the clinic view: monthly, the first month), also after a reset (^type^Y^ with no settings).
+            bool unset = result.Rows.Count == 0 || result.Rows.Count == 1 && Results.Str(result.Rows[0], "PARMS") == "";
+            if (unset && release != null && type != "CD")
             {
-                result.Rows.Add(type, "VERSION=" + Results.Str(releases.Rows[0], "CODE") + RpcCall.FS + "CAT=");
+                result.Rows.Clear();
+                string parms = "VERSION=" + Results.Str(release, "CODE") + RpcCall.FS + "CAT=";
+                if (type == "PA" || type == "FA" || type == "TA")
+                {
+                    // The aggregated views start on the release's view (weekly or monthly) and its latest period.
+                    string view = Results.Str(release, "VIEW");
+                    DataTable ranges = call.Data.Table(view == "WEEKLY" ? "timeframes/IPWRANGE" : "timeframes/IPMRANGE");
+                    parms += RpcCall.FS + "VIEW=" + view + RpcCall.FS + "TMFRAME=" + (ranges.Rows.Count > 0 ? Results.Str(ranges.Rows[ranges.Rows.Count - 1], "DESC") : "");
+                }
+                result.Rows.Add(type, parms);
+            }
+            DataRow month = call.Data.Table("timeframes/IPMRANGE").Rows.Cast<DataRow>().FirstOrDefault();
+            if (unset && release != null && month != null && type == "CD")
+            {
+                result.Rows.Clear();
+                result.Rows.Add(type, "VERSION=" + Results.Str(release, "CODE") + RpcCall.FS + "VIEW=MONTHLY" + RpcCall.FS + "TMFRAME=" + Results.Str(month, "DESC"));
             }
             return result;
         }

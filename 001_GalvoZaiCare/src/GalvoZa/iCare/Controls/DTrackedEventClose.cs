@@ -59,12 +59,12 @@ namespace GalvoZa.iCare.Controls
         {
             if (this.CloseReason.Length == 0)
             {
-                MessageBox.Show(this, "Please select a close reason.", "RPMS iCare");
+                iCareCore.Message.MessageService.ShowMessage("Please select a close reason.", "RPMS iCare", iCareCore.Message.MessageType.Information, this);
                 return;
             }
             if (this.txtComment.Text.Contains("^"))
             {
-                MessageBox.Show(this, "The \"^\" character is not allowed in the comment.", "RPMS iCare");
+                iCareCore.Message.MessageService.ShowMessage("The \"^\" character is not allowed in the comment.", "RPMS iCare", iCareCore.Message.MessageType.Information, this);
                 return;
             }
             this.DialogResult = DialogResult.OK;

@@ -1,0 +1,224 @@
+// Stand-in RPMS server: Improving Patient Care (IPC) measure results. A patient's result for a measure is a row of
+// data/ipc/results.txt (DFN, measure ID of ipc/measures, DAYS_AGO before today, MET Y/N, CLINIC of the visit);
+// a measure counts the latest result of each patient; its goal is GOAL of ipc/measures. The patient's provider is DPCP of patients.txt, the team
+// that of team_members.txt (names in tables/TEAMS), the facility the patient's division. Aggregated lists give one
+// column per month (six months ending in the month of the timeframe named, IPMRANGE) or per week (four weeks ending
+// on the date of the timeframe named, IPWRANGE), holding the percent of the patients counted that met the measure.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace RpmsServer.Rpcs
+{
+    internal sealed class IpcRpcs : IRpcArea
+    {
+        public void Register(RpcRegistry registry)
+        {
+            registry.Add("BQI GET IPC PATIENT DETAIL", PatientDetail);
+            registry.Add("BQI GET IPC PROV DETAIL", c => ProviderDetail(c, true));
+            registry.Add("BQI GET IPC PROV AGG", c => ProviderDetail(c, false));
+            registry.Add("BQI GET IPC PROV MONTHLY", c => Aggregated(c, "PROVIDER", false, 2));
+            registry.Add("BQI GET IPC PROV WEEKLY", c => Aggregated(c, "PROVIDER", true, 2));
+            registry.Add("BQI GET IPC FAC MONTHLY", c => Aggregated(c, "FACILITY", false, 1));
+            registry.Add("BQI GET IPC FAC WEEKLY", c => Aggregated(c, "FACILITY", true, 1));
+            registry.Add("BQI GET IPC TEAM MONTHLY", c => Aggregated(c, "TEAM", false, 2));
+            registry.Add("BQI GET IPC TEAM WEEKLY", c => Aggregated(c, "TEAM", true, 2));
+            registry.Add("BQI GET IPC CLIN MONTHLY", c => Aggregated(c, "CLIN_LOC", false, 2));
+            registry.Add("BQI GET IPC CLIN WEEKLY", c => Aggregated(c, "CLIN_LOC", true, 2));
+        }
+
+        /// <summary>The measures of a release (piece given), in file order.</summary>
+        private static List<DataRow> Measures(RpcCall call, int piece)
+        {
+            string release = call.RequiredPiece(piece, "the IPC version");
+            List<DataRow> measures = call.Data.Table("ipc/measures").Rows.Cast<DataRow>().Where(r => Results.Str(r, "RELEASE") == release).ToList();
+            if (measures.Count == 0)
+            {
+                throw new RpcException("Invalid parameter: " + release + " is not a known IPC release.");
+            }
+            return measures;
+        }
+
+        /// <summary>The latest result of each patient for a measure, up to a date.</summary>
+        private static Dictionary<string, DataRow> Latest(RpcCall call, string id, DateTime upTo)
+        {
+            Dictionary<string, DataRow> latest = new Dictionary<string, DataRow>();
+            foreach (DataRow r in call.Data.Table("ipc/results").Rows)
+            {
+                if (Results.Str(r, "ID") != id || FlagRpcs.DaysAgo(r) > upTo)
+                {
+                    continue;
+                }
+                DataRow seen;
+                if (!latest.TryGetValue(Results.Str(r, "DFN"), out seen) || FlagRpcs.DaysAgo(r) > FlagRpcs.DaysAgo(seen))
+                {
+                    latest[Results.Str(r, "DFN")] = r;
+                }
+            }
+            return latest;
+        }
+
+        private static string Percent(int met, int counted)
+        {
+            return counted == 0 ? "N/A" : Math.Round(100m * met / counted).ToString(CultureInfo.InvariantCulture) + "%";
+        }
+
+        private static HashSet<string> PanelPatients(RpcCall call)
+        {
+            DataRow panel = PanelDefRpcs.Panel(call, false);
+            return new HashSet<string>(PanelDefRpcs.Rows(call, "panel_patients", Results.Str(panel, "OWNER"), Results.Str(panel, "PANEL_IEN"))
+                .Where(r => Results.Str(r, "MANUAL") != "R").Select(r => Results.Str(r, "DFN")));
+        }
+
+        private static string ProviderName(RpcCall call, string ien)
+        {
+            DataRow row = call.Data.Table("providers").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == ien);
+            return row == null ? "" : Results.Str(row, "NAME");
+        }
+
+        /// <summary>^owner^panel^version: one row per patient of the panel, one column per measure ID (Y met, N not
+        /// met, empty no result).</summary>
+        private static DataTable PatientDetail(RpcCall call)
+        {
+            HashSet<string> patients = PanelPatients(call);
+            List<DataRow> measures = Measures(call, 3);
+            List<string> columns = new List<string> { "DFN", "PN", "HRN", "SEX", "DOB:D", "DPCP" };
+            columns.AddRange(measures.Select(m => Results.Str(m, "ID")));
+            DataTable result = Results.Table(columns.ToArray());
+            List<Dictionary<string, DataRow>> latest = measures.Select(m => Latest(call, Results.Str(m, "ID"), DateTime.Today)).ToList();
+            foreach (string dfn in patients.OrderBy(d => d))
+            {
+                DataRow patient = Population.Patient(call, dfn);
+                List<object> values = new List<object> { dfn, patient["NAME"], patient["HRN"], patient["SEX"], patient["DOB"], ProviderName(call, Results.Str(patient, "DPCP")) };
+                foreach (Dictionary<string, DataRow> byPatient in latest)
+                {
+                    DataRow r;
+                    values.Add(byPatient.TryGetValue(dfn, out r) ? Results.Str(r, "MET") : "");
+                }
+                result.Rows.Add(values.ToArray());
+            }
+            return result;
+        }
+
+        /// <summary>^owner^panel^version: per provider (detail) or for all the panel's patients (aggregated), each
+        /// measure's numerator (met), denominator (patients with a result) and percent met.</summary>
+        private static DataTable ProviderDetail(RpcCall call, bool byProvider)
+        {
+            HashSet<string> patients = PanelPatients(call);
+            List<DataRow> measures = Measures(call, 3);
+            DataTable result = byProvider
+                ? Results.Table("PROVIDER", "HIDE_PROV_IEN", "CATEGORY", "IPC_MEAS", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL")
+                : Results.Table("CATEGORY", "IPC_MEAS", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL");
+            IEnumerable<IGrouping<string, string>> groups = patients.GroupBy(d => byProvider ? Results.Str(Population.Patient(call, d), "DPCP") : "");
+            foreach (IGrouping<string, string> group in groups.OrderBy(g => ProviderName(call, g.Key)))
+            {
+                foreach (DataRow m in measures)
+                {
+                    List<DataRow> counted = Latest(call, Results.Str(m, "ID"), DateTime.Today).Where(p => group.Contains(p.Key)).Select(p => p.Value).ToList();
+                    int met = counted.Count(r => Results.Str(r, "MET") == "Y");
+                    List<object> values = new List<object>();
+                    if (byProvider)
+                    {
+                        values.Add(ProviderName(call, group.Key));
+                        values.Add(group.Key);
+                    }
+                    values.AddRange(new object[] { m["CATEGORY"], m["NAME"], m["ID"], met, counted.Count, Percent(met, counted.Count), m["GOAL"] });
+                    result.Rows.Add(values.ToArray());
+                }
+            }
+            return result;
+        }
+
+        /// <summary>The period ends (last day of each month or week) of the timeframe named by its DESC.</summary>
+        private static List<DateTime> Periods(RpcCall call, string desc, bool weekly)
+        {
+            string code = weekly ? "IPWRANGE" : "IPMRANGE";
+            if (!call.Data.Table("timeframes/" + code).Rows.Cast<DataRow>().Any(r => Results.Str(r, "DESC") == desc))
+            {
+                throw new RpcException("Invalid parameter: " + desc + " is not an IPC " + (weekly ? "weekly" : "monthly") + " timeframe.");
+            }
+            List<DateTime> ends = new List<DateTime>();
+            if (weekly)
+            {
+                DateTime end = DateTime.ParseExact(desc.Substring(desc.Length - 10), "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                for (int i = 3; i >= 0; i--)
+                {
+                    ends.Add(end.AddDays(-7 * i));
+                }
+            }
+            else
+            {
+                DateTime month = DateTime.ParseExact(desc, "MMMM yyyy", CultureInfo.InvariantCulture);
+                for (int i = 5; i >= 0; i--)
+                {
+                    ends.Add(month.AddMonths(1 - i).AddDays(-1));
+                }
+            }
+            return ends;
+        }
+
+        /// <summary>The group (provider, facility, team or clinic) a result counts in.</summary>
+        private static string GroupOf(RpcCall call, DataRow r, string key)
+        {
+            DataRow patient = Population.Patient(call, Results.Str(r, "DFN"));
+            switch (key)
+            {
+                case "PROVIDER":
+                    return ProviderName(call, Results.Str(patient, "DPCP"));
+                case "FACILITY":
+                    DataRow division = call.Data.Table("divisions").Rows.Cast<DataRow>().FirstOrDefault(d => Results.Str(d, "IEN") == Results.Str(patient, "DIVISION"));
+                    return division == null ? "" : Results.Str(division, "NAME");
+                case "TEAM":
+                    DataRow member = call.Data.Table("team_members").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "DUZ") == Results.Str(patient, "DPCP"));
+                    DataRow team = member == null ? null : call.Data.Table("tables/TEAMS").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "IEN") == Results.Str(member, "TEAM_IEN"));
+                    return team == null ? "" : Results.Str(team, "Column1");
+                default:
+                    return Results.Str(r, "CLINIC");
+            }
+        }
+
+        /// <summary>[^]^timeframe DESC^version (the facility lists have no empty first piece): per group and
+        /// measure, the percent met of each period.</summary>
+        private static DataTable Aggregated(RpcCall call, string key, bool weekly, int timeframePiece)
+        {
+            List<DataRow> measures = Measures(call, timeframePiece + 1);
+            List<DateTime> ends = Periods(call, call.RequiredPiece(timeframePiece, "the timeframe"), weekly);
+            bool clinic = key == "CLIN_LOC";
+            List<string> columns = clinic ? new List<string> { "CLINIC_CODE", "CLIN_LOC", "CLN_MEAS" } : new List<string> { key, "CATEGORY", "IPC_MEAS", "PERCENT_GOAL" };
+            columns.AddRange(ends.Select(d => weekly ? "WKE_" + d.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)
+                : d.ToString("MMM", CultureInfo.InvariantCulture).ToUpperInvariant() + "_" + d.ToString("yyyy", CultureInfo.InvariantCulture)));
+            DataTable result = Results.Table(columns.ToArray());
+            HashSet<string> ids = new HashSet<string>(measures.Select(m => Results.Str(m, "ID")));
+            List<string> groups = call.Data.Table("ipc/results").Rows.Cast<DataRow>().Where(r => ids.Contains(Results.Str(r, "ID")))
+                .Select(r => GroupOf(call, r, key)).Where(g => g.Length > 0).Distinct().OrderBy(g => g).ToList();
+            foreach (string group in groups)
+            {
+                foreach (DataRow m in measures)
+                {
+                    List<object> values = new List<object>();
+                    if (clinic)
+                    {
+                        DataRow code = call.Data.Table("tables/CLIN").Rows.Cast<DataRow>().FirstOrDefault(c => Results.Str(c, "Column1") == group);
+                        values.AddRange(new object[] { code == null ? "" : Results.Str(code, "IEN"), group, m["NAME"] });
+                    }
+                    else
+                    {
+                        values.AddRange(new object[] { group, m["CATEGORY"], m["NAME"], m["GOAL"] });
+                    }
+                    foreach (DateTime end in ends)
+                    {
+                        DateTime start = weekly ? end.AddDays(-6) : new DateTime(end.Year, end.Month, 1);
+                        List<DataRow> counted = call.Data.Table("ipc/results").Rows.Cast<DataRow>()
+                            .Where(r => Results.Str(r, "ID") == Results.Str(m, "ID") && GroupOf(call, r, key) == group
+                                && FlagRpcs.DaysAgo(r).Date >= start && FlagRpcs.DaysAgo(r).Date <= end).ToList();
+                        values.Add(Percent(counted.Count(r => Results.Str(r, "MET") == "Y"), counted.Count));
+                    }
+                    result.Rows.Add(values.ToArray());
+                }
+            }
+            return result;
+        }
+    }
+}

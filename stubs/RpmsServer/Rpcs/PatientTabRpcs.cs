@@ -1,0 +1,324 @@
+// Stand-in RPMS server: the patient record's tabs past the cover sheet: referrals, orders, consults, problem list,
+// snapshot (CMET events and reproductive factors) and PCC data. Data: referrals.txt, orders.txt, consults.txt
+// (DAYS_AGO), problems.txt, cmet_events.txt, pcc_entries.txt (one row per V-file entry: VFILE = the PCC type),
+// patient_household.txt (household, detail demographics and names), family_history.txt, reminders.txt, gpra_measures.txt/gpra_met.txt, trmt_prompts.txt, bh_forms.txt, report_list.txt,
+// and the field definitions of the edit forms, vfile_display.txt (FORM = the name the client asks for).
+using System;
+using System.Data;
+using System.Linq;
+
+namespace RpmsServer.Rpcs
+{
+    internal sealed class PatientTabRpcs : IRpcArea
+    {
+        /// <summary>The PCC types of the record's PCC tab: RPC name -> VFILE of pcc_entries.txt.</summary>
+        private static readonly string[][] PccKinds =
+        {
+            new[] { "BQI PATIENT CPTS", "CPT" }, new[] { "BQI PATIENT POVS", "POV" }, new[] { "BQI PATIENT LABS", "Lab" },
+            new[] { "BQI PATIENT EXAMS", "Exams" }, new[] { "BQI PATIENT RADIOLOGY", "Radiology" },
+            new[] { "BQI PATIENT SKIN TESTS", "Skin Test" }, new[] { "BQI PATIENT ELDER CARE", "Elder Care" },
+            new[] { "BQI PATIENT MEDICATIONS", "Medication" }, new[] { "BQI PATIENT PROCEDURES", "Procedures" },
+            new[] { "BQI PATIENT MEASUREMENTS", "Measurement" }, new[] { "BQI PATIENT IMMUNIZATIONS", "Immunizations" },
+            new[] { "BQI PATIENT HEALTH FACTORS", "Health Factors" }, new[] { "BQI PATIENT EDUCATION", "Patient Education" },
+        };
+
+        public void Register(RpcRegistry registry)
+        {
+            registry.Add("BQI PATIENT REFERRALS", c => Dated(c, "referrals", "INITIAL_DATE", "REFERRED_TO", "REF_REASON", "REF_STATUS", "REF_PRIORITY"));
+            registry.Add("BQI PATIENT ORDERS", c => Dated(c, "orders", "WHEN", "ORDER_TEXT", "ORDER_STATUS", "NATURE", "ORDERED_BY"));
+            registry.Add("FENRAZO PATIENT CONSULTS", c => Dated(c, "consults", "CNDATE", "SERVICE", "CONS_REASON", "CONS_STATUS", "URGENCY"));
+            registry.Add("BQI ACTIVE PROBLEM LIST", ActiveProblems);
+            registry.Add("BQI PATIENT PROBLEM LIST", Problems);
+            registry.Add("BTPW GET PATIENT SNAPSHOT", Snapshot);
+            registry.Add("BQI PATIENT REPRODUCTIVE FACS", ReproductiveFactors);
+            registry.Add("BQI GET VFILE DISPLAY", VFileDisplay);
+            registry.Add("BQI PATIENT HOUSEHOLD", c => Household(c, "NUM_HOUSE", "EMER_NAME", "EMER_RELAT", "EMER_PHONE", "NOK_NAME", "NOK_RELAT", "NOK_PHONE",
+                "MOTH_MAID_NAME", "MOTH_BIRTHPLACE", "FATH_NAME", "FATH_BIRTHPLACE"));
+            registry.Add("BQI PATIENT DETAIL DEMOG", c => Household(c, "MARITAL_STATUS", "RACE", "ETHNICITY", "CLASS", "TRIBE", "ENROLL_NO", "TRIBE_QUANTUM",
+                "INDIAN_BLOOD", "OTHER_TRIBES", "PLACE_OF_BIRTH", "HMLOC"));
+            registry.Add("BQI GET PATIENT PERSONAL", Personal);
+            registry.Add("BQI PATIENT LAST MEASURES", LastMeasures);
+            registry.Add("BQI GET PATIENT ROUTINE EVENTS", RoutineEvents);
+            registry.Add("BQI PATIENT FAMILY HISTORY", c => Results.Select(c.Data.Table("family_history"), r => Results.Str(r, "DFN") == Dfn(c), "DFN"));
+            registry.Add("BQI GET FAM HIST DISPLAY", c => Results.Select(c.Data.Table("family_history"), r => Results.Str(r, "DFN") == Dfn(c), "DFN"));
+            registry.Add("BQI REFRESH PATIENT REMINDERS", c => Recalculated(c));
+            registry.Add("BQI PATIENT NATIONAL REMINDERS", Reminders);
+            registry.Add("BQI REFRESH PAT TRMT PROMPTS", c => Recalculated(c));
+            registry.Add("BQI PATIENT TRMT PROMPTS", TreatmentPrompts);
+            registry.Add("BQI GET LAST TRMT RUN", LastRun);
+            registry.Add("BQI GET PATIENT GPRA DETAIL", GpraDetail);
+            registry.Add("BQI GPRA POPULATE BY PATIENT", c => Recalculated(c));
+            registry.Add("BQI REPORT LIST", c => Results.Select(c.Data.Table("report_list"), r => Results.Str(r, "REGISTER") == c.Piece(1), "REGISTER"));
+            registry.Add("FENRAZO BH GET SUICIDE FORMS", c => Dated(c, "bh_forms", "DATE_OF_ACT", "FORM_TYPE", "PROVIDER_BY", "OUTCOME", "FORM_IEN"));
+            foreach (string[] kind in PccKinds)
+            {
+                string vfile = kind[1];
+                registry.Add(kind[0], c => Pcc(c, vfile));
+            }
+        }
+
+        private static string Dfn(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            return dfn;
+        }
+
+        /// <summary>Piece 2: T-nM (or empty / ALL = no limit) -> the first day it covers.</summary>
+        private static DateTime Since(RpcCall call)
+        {
+            string frame = call.Piece(2);
+            return frame.Length == 0 || frame == "ALL" ? DateTime.MinValue : FlagRpcs.TimeframeStart(frame);
+        }
+
+        /// <summary>^dfn^timeframe: the patient's rows of a DAYS_AGO table within the timeframe, newest first, the date
+        /// under the name the tab sorts on; a column holding a DUZ (…_BY) is sent as the user's name.</summary>
+        private static DataTable Dated(RpcCall call, string table, string dateColumn, params string[] columns)
+        {
+            string dfn = Dfn(call);
+            DateTime since = Since(call);
+            DataTable result = Results.Table(new[] { dateColumn + ":D" }.Concat(columns).ToArray());
+            foreach (DataRow row in call.Data.Table(table).Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn).OrderBy(r => (int)r["DAYS_AGO"]))
+            {
+                DateTime date = FlagRpcs.DaysAgo(row);
+                if (date >= since)
+                {
+                    object[] values = new object[columns.Length + 1];
+                    values[0] = date;
+                    for (int i = 0; i < columns.Length; i++)
+                    {
+                        values[i + 1] = columns[i] == "PROVIDER_BY" ? People.Name(call, Results.Str(row, "PROVIDER"))
+                            : columns[i].EndsWith("_BY") ? People.Name(call, Results.Str(row, columns[i])) : row[columns[i]];
+                    }
+                    result.Rows.Add(values);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>^dfn: ACTIVE = the number of the patient's active problems.</summary>
+        private static DataTable ActiveProblems(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataTable result = Results.Table("ACTIVE:I");
+            result.Rows.Add(call.Data.Table("problems").Rows.Cast<DataRow>().Count(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "STATUS") == "ACTIVE"));
+            return result;
+        }
+
+        /// <summary>^dfn: the problem list (APCDDTE = date entered, APCDSTAT = status).</summary>
+        private static DataTable Problems(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataTable result = Results.Table("PBLIEN", "APCDDTE:D", "APCDSTAT", "ICD", "NARRATIVE", "ONSET", "PROVIDER");
+            foreach (DataRow p in call.Data.Table("problems").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            {
+                result.Rows.Add(p["PBLIEN"], FlagRpcs.DaysAgo(p), p["STATUS"], p["ICD"], p["NARRATIVE"], p["ONSET"], People.Name(call, Results.Str(p, "PROVIDER")));
+            }
+            return result;
+        }
+
+        /// <summary>^^^dfn: the patient's CMET events (snapshot): CATEGORY, PROCEDURE, PROC_DATE, RESULT, FINDINGS,
+        /// FOLLOW_UPS, NOTIFICATIONS.</summary>
+        private static DataTable Snapshot(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(3, "the patient");
+            Population.Patient(call, dfn);
+            DataTable types = call.Data.Table("tables/BTPWPRC");
+            DataTable result = Results.Table("CATEGORY", "PROCEDURE", "PROC_DATE:D", "RESULT", "FINDINGS", "FOLLOW_UPS", "NOTIFICATIONS");
+            foreach (DataRow e in call.Data.Table("cmet_events").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            {
+                DataRow type = types.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == Results.Str(e, "EVENT_TYPE"));
+                result.Rows.Add(type == null || !types.Columns.Contains("CATEGORY") ? "" : type["CATEGORY"], type == null ? "" : type["Column1"],
+                    e["EVENT_DATE"] != DBNull.Value ? e["EVENT_DATE"] : FlagRpcs.DaysAgo(e), e["RESULT"], e["FINDINGS"], e["FOLLOW_UPS"], e["NOTIFICATIONS"]);
+            }
+            return result;
+        }
+
+        /// <summary>^dfn: reproductive factors of a female patient of 10 or older (one row per factor:
+        /// COLUMN_NAME, VALUE); others get RESULT -1 and the reason.</summary>
+        private static DataTable ReproductiveFactors(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataRow patient = Population.Patient(call, dfn);
+            string refusal = Results.Str(patient, "SEX") != "F" ? "RPC Failed: Patient is not Female"
+                : ((DateTime)patient["DOB"]).AddYears(10) > DateTime.Today ? "RPC Failed: Patient is less than 10 years of age" : null;
+            if (refusal != null)
+            {
+                DataTable refused = Results.Table("RESULT:I", "MESSAGE");
+                refused.Rows.Add(-1, refusal);
+                return refused;
+            }
+            DataTable result = Results.Table("COLUMN_NAME", "VALUE");
+            result.Rows.Add("DFN", dfn);
+            foreach (DataRow f in call.Data.Table("pcc_entries").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == "Reproductive"))
+            {
+                result.Rows.Add(f["ITEM"], f["VALUE"]);
+            }
+            return result;
+        }
+
+        /// <summary>^dfn^timeframe: the patient's V-file entries of one PCC type within the timeframe.</summary>
+        private static DataTable Pcc(RpcCall call, string vfile)
+        {
+            string dfn = Dfn(call);
+            DateTime since = Since(call);
+            DataTable result = Results.Table("VISIT_DATE:D", "ITEM", "VALUE", "PROVIDER", "ENTRY_IEN");
+            foreach (DataRow e in call.Data.Table("pcc_entries").Rows.Cast<DataRow>()
+                .Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == vfile).OrderBy(r => (int)r["DAYS_AGO"]))
+            {
+                DateTime date = FlagRpcs.DaysAgo(e);
+                if (date >= since)
+                {
+                    result.Rows.Add(date, e["ITEM"], e["VALUE"], People.Name(call, Results.Str(e, "PROVIDER")), e["ENTRY_IEN"]);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>^form^O|P: the field definitions of an edit form or grid (CODE, DISPLAY_COLUMN, CODE_TYPE, REQ_OPT, ...).</summary>
+        private static DataTable VFileDisplay(RpcCall call)
+        {
+            string form = call.RequiredPiece(1, "the form");
+            DataTable result = Results.Select(call.Data.Table("vfile_display"), r => Results.Str(r, "FORM") == form, "FORM");
+            if (result.Rows.Count == 0)
+            {
+                throw new RpcException("Invalid parameter: form " + form + " is not defined.");
+            }
+            return result;
+        }
+
+        /// <summary>^dfn: the patient's values are recomputed from the stored data on each read: RESULT 1 = done.</summary>
+        private static DataTable Recalculated(RpcCall call)
+        {
+            Dfn(call);
+            return Results.Result(1);
+        }
+
+        /// <summary>^dfn: the patient's reminders (reminders.txt, names and groups from tables/REMCODE): CATEGORY,
+        /// CLIN_GROUP, REMINDER, DUE_DATE, STATUS (DUE when the date has come), LAST_UPDATE.</summary>
+        private static DataTable Reminders(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataTable codes = call.Data.Table("tables/REMCODE");
+            DataTable result = Results.Table("CATEGORY", "CLIN_GROUP", "REM_CODE", "REM_DESC", "REM_LAST:D", "REM_NEXT:D", "REM_DUE:D", "LAST_UPDATE:D");
+            DateTime run = DateTime.Today.AddDays(-(int)call.Data.Table("reminder_run").Rows[0]["DAYS_AGO"]);
+            foreach (DataRow r in call.Data.Table("reminders").Rows.Cast<DataRow>().Where(x => Results.Str(x, "DFN") == dfn))
+            {
+                DataRow code = codes.Rows.Cast<DataRow>().FirstOrDefault(c => Results.Str(c, "IEN") == Results.Str(r, "CODE"));
+                DateTime due = DateTime.Today.AddDays((int)r["DUE_IN_DAYS"]);
+                result.Rows.Add("EHR Clinical Reminders", code == null ? "" : code["NEW CLINICAL GROUP"], r["CODE"], code == null ? r["CODE"] : code["Column1"],
+                    DBNull.Value, due, due, run);
+            }
+            return result;
+        }
+
+        /// <summary>^dfn[^limit]: the patient's treatment prompts in display order (limit = the first n).</summary>
+        private static DataTable TreatmentPrompts(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            int limit;
+            if (!int.TryParse(call.Piece(2), out limit))
+            {
+                limit = int.MaxValue;
+            }
+            DataTable result = Results.Table("CATEGORY", "DISPLAY_ORDER:I", "PROMPT");
+            foreach (DataRow p in call.Data.Table("trmt_prompts").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn)
+                .OrderBy(r => (int)r["DISPLAY_ORDER"]).Take(limit))
+            {
+                result.Rows.Add(p["CATEGORY"], p["DISPLAY_ORDER"], p["PROMPT"]);
+            }
+            return result;
+        }
+
+        /// <summary>^dfn: when the prompts were last computed (the reminders' nightly run).</summary>
+        private static DataTable LastRun(RpcCall call)
+        {
+            Dfn(call);
+            DataRow run = call.Data.Table("reminder_run").Rows[0];
+            DataTable result = Results.Table("LAST_UPDATE_DATETIME:D");
+            result.Rows.Add(DateTime.Today.AddDays(-(int)run["DAYS_AGO"]).Add(TimeSpan.Parse(Results.Str(run, "TIME"))));
+            return result;
+        }
+
+        /// <summary>^dfn^year: the national measures the patient falls in (age and sex of gpra_measures.txt) and whether
+        /// each is met (gpra_met.txt); a deceased patient or another year is refused.</summary>
+        private static DataTable GpraDetail(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataRow run = call.Data.Table("gpra_run").Rows[0];
+            if (call.Piece(2) != Results.Str(run, "CURRENT_GPRA_YEAR"))
+            {
+                throw new RpcException("Patient's National Measures are only available for " + Results.Str(run, "CURRENT_GPRA_YEAR") + ".");
+            }
+            DataRow patient = Population.Patient(call, dfn);
+            int age = Population.AgeIn((DateTime)patient["DOB"], "YRS");
+            DataTable result = Results.Table("CODE", "CATEGORY", "CLIN_GROUP", "TEXT", "MET", "LAST_UPDATE:D");
+            foreach (DataRow m in call.Data.Table("gpra_measures").Rows)
+            {
+                string sex = Results.Str(m, "SEX");
+                if (age >= (int)m["MIN_AGE"] && age <= (int)m["MAX_AGE"] && (sex.Length == 0 || sex == Results.Str(patient, "SEX")))
+                {
+                    bool met = call.Data.Table("gpra_met").Rows.Cast<DataRow>().Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MEAS_IEN") == Results.Str(m, "MEAS_IEN"));
+                    result.Rows.Add(m["CODE"], m["CATEGORY"], m["CLIN_GROUP"], m["INDICATOR"], met ? "YES" : "NO", run["LAST_UPDATE_END_DATETIME"]);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>^dfn: the newest value of each of the patient's measurements (MEASUREMENT, VALUE, DATE).</summary>
+        private static DataTable LastMeasures(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataTable result = Results.Table("MEASUREMENT", "VALUE", "DATE:D");
+            foreach (DataRow m in call.Data.Table("pcc_entries").Rows.Cast<DataRow>()
+                .Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == "Measurement")
+                .GroupBy(r => Results.Str(r, "ITEM")).Select(g => g.OrderBy(r => (int)r["DAYS_AGO"]).First()))
+            {
+                result.Rows.Add(m["ITEM"], m["VALUE"], FlagRpcs.DaysAgo(m));
+            }
+            return result;
+        }
+
+        /// <summary>^dfn: the patient's last event of each CMET event type: CATEGORY, LASTROUT (the event), LASTDATE and
+        /// its VISIT_IEN (the visit the date links to).</summary>
+        private static DataTable RoutineEvents(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataTable types = call.Data.Table("tables/BTPWPRC");
+            DataTable result = Results.Table("CATEGORY", "LASTROUT", "LASTDATE:D", "VISIT_IEN");
+            foreach (IGrouping<string, DataRow> g in call.Data.Table("cmet_events").Rows.Cast<DataRow>()
+                .Where(r => Results.Str(r, "DFN") == dfn).GroupBy(r => Results.Str(r, "EVENT_TYPE")))
+            {
+                DataRow type = types.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == g.Key);
+                DataRow last = g.OrderByDescending(Date).First();
+                result.Rows.Add(type == null ? "" : type["CATEGORY"], type == null ? g.Key : type["Column1"], Date(last), last["VISIT_IEN"]);
+            }
+            return result;
+        }
+
+        private static DateTime Date(DataRow cmetEvent)
+        {
+            return cmetEvent["EVENT_DATE"] != DBNull.Value ? (DateTime)cmetEvent["EVENT_DATE"] : FlagRpcs.DaysAgo(cmetEvent);
+        }
+
+        /// <summary>^dfn: one row of the patient's columns of patient_household.txt (empty values when none is kept).</summary>
+        private static DataTable Household(RpcCall call, params string[] columns)
+        {
+            string dfn = Dfn(call);
+            DataRow h = call.Data.Table("patient_household").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DFN") == dfn);
+            DataTable result = Results.Table(columns);
+            result.Rows.Add(columns.Select(c => h == null ? "" : (object)Results.Str(h, c)).ToArray());
+            return result;
+        }
+
+        /// <summary>^dfn: PATIENT_NAME, PREFER_NAME, LEGAL NAMES and ALIAS (one name a line).</summary>
+        private static DataTable Personal(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataRow h = call.Data.Table("patient_household").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DFN") == dfn);
+            DataTable result = Results.Table("PATIENT_NAME", "PREFER_NAME", "LEGAL NAMES", "ALIAS");
+            result.Rows.Add(Population.Patient(call, dfn)["NAME"], h == null ? "" : h["PREFER_NAME"], h == null ? "" : h["LEGAL_NAMES"], h == null ? "" : h["ALIAS"]);
+            return result;
+        }
+    }
+}

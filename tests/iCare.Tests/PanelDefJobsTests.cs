@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalvoZa.iCare;
+using GalvoZa.iCare.PanelDef;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+
+namespace iCare.Tests
+{
+    /// <summary>
+    /// The panel definition's tabs (sharing) through DPanelDef and its tab controls on the
+    /// stand-in server.
+    /// </summary>
+    public class PanelDefJobsTests
+    {
+        private static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            return mi.Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        private static TabSharing OpenSharing(DPanelDef dlg)
+        {
+            Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+            var tabs = Field<UltraTabControl>(dlg, "utcPanelDef");
+            tabs.SelectedTab = tabs.Tabs["Sharing"];
+            return All(dlg).OfType<TabSharing>().Single();
+        }
+
+        [Fact]
+        public void ShareEndingBeforeItStartsIsRefused()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef(new PnlDocument(101, 1, true), "Sharing", false))
+            {
+                TabSharing sharing = OpenSharing(dlg);
+                Field<CheckBox>(sharing, "chkTemp").Checked = true;
+                var start = Field<UltraDateTimeEditor>(sharing, "udtShareStartDt");
+                var end = Field<UltraDateTimeEditor>(sharing, "udtShareEndDt");
+                end.MinDate = DateTime.MinValue;
+                start.Value = DateTime.Today.AddDays(10);
+                end.Value = DateTime.Today.AddDays(5);
+
+                List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(sharing, "udtShareEndDt_Leave", end, EventArgs.Empty), f => f.DialogResult = DialogResult.OK);
+
+                Assert.Equal(new[] { "MessageBox: The share end date cannot be before the start date." }, met);
+                Assert.Equal(DateTime.Today.AddDays(10), Convert.ToDateTime(end.Value));
+            }
+        }
+
+        [Fact]
+        public void PanelSharedWithAnotherUserForAPeriodIsSavedAndTheOwnerIsNotOffered()
+        {
+            TestSite.LogIn();
+            List<string> met = FlagsAlertsMeasuresTests.Answering(() => {
+            using (var dlg = new DPanelDef(new PnlDocument(101, 1, true), "Sharing", false))
+            {
+                TabSharing sharing = OpenSharing(dlg);
+
+                var users = Field<ComboBox>(sharing, "cboUser");
+                Call(sharing, "cboUser_OnDropDown", users, EventArgs.Empty);
+                var offered = users.Items.Cast<DataRowView>().Select(r => r["IEN"].ToString()).ToList();
+                Assert.DoesNotContain("101", offered);
+                users.SelectedIndex = offered.IndexOf("102");
+
+                Field<RadioButton>(sharing, "radReadWrite").Checked = true;
+                Field<CheckBox>(sharing, "chkTemp").Checked = true;
+                var start = Field<UltraDateTimeEditor>(sharing, "udtShareStartDt");
+                var end = Field<UltraDateTimeEditor>(sharing, "udtShareEndDt");
+                start.Value = DateTime.Today.AddDays(1);
+                end.Value = DateTime.Today.AddDays(30);
+
+                Call(sharing, "ubtnAdd_Click", sharing, EventArgs.Empty);
+                Assert.True(dlg.Panel.IsShareListDirty);
+                dlg.Panel.Save(true, false, false);
+            }
+            }, f => f.DialogResult = DialogResult.OK);
+            Assert.Empty(met);
+
+            DataRow share = new PnlDocument(101, 1, true).ShareList.Rows.Find("102");
+            Assert.Equal("RW", share["SHARE_ACCESS"].ToString());
+            Assert.Equal(DateTime.Today.AddDays(30), ((DateTime)share["SHARE_END_DT"]).Date);
+        }
+
+        private static TabAutoRepopulate OpenAutoRefresh(DPanelDef dlg)
+        {
+            Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+            var tabs = Field<UltraTabControl>(dlg, "utcPanelDef");
+            tabs.SelectedTab = tabs.Tabs["Auto Refresh"];
+            return All(dlg).OfType<TabAutoRepopulate>().Single();
+        }
+
+        [Fact]
+        public void NightlyAutoRefreshIsSavedAndShownAgain()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef(new PnlDocument(101, 1, true), "Auto Refresh", false))
+            {
+                TabAutoRepopulate tab = OpenAutoRefresh(dlg);
+                Field<CheckBox>(tab, "chkAutoRefresh").Checked = true;
+                Field<RadioButton>(tab, "radRefreshNightly").Checked = true;
+                Assert.Equal(TabAutoRepopulate.NIGHTLY, dlg.Panel.AutoPopulateFlag);
+                // A schedule is no change of the patients.
+                Assert.True(dlg.Panel.IsDefDirty && !dlg.Panel.NeedsPopulate);
+                Call(dlg, "UpdateDefinition2");
+                dlg.Panel.Save(true, false, false);
+            }
+
+            using (var dlg = new DPanelDef(new PnlDocument(101, 1, true), "Auto Refresh", false))
+            {
+                TabAutoRepopulate tab = OpenAutoRefresh(dlg);
+                Assert.True(Field<CheckBox>(tab, "chkAutoRefresh").Checked);
+                Assert.True(Field<RadioButton>(tab, "radRefreshNightly").Checked);
+            }
+        }
+    }
+}

@@ -1,0 +1,411 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalvoZa.iCare;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace iCare.Tests
+{
+    /// <summary>
+    /// The panel view's tabs and actions (jobs V6-V25) on the stand-in server, through DPanelView's
+    /// own methods and handlers.
+    /// </summary>
+    public class PanelViewJobsTests : IDisposable
+    {
+        public void Dispose()
+        {
+            // The main window refreshes again for the tests that follow.
+            iCareDocumentManager.DiCareMain.LastRefresh = DateTime.MinValue;
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo mi = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length
+                    && m.GetParameters().Select(p => p.ParameterType).Zip(args, (t, a) => a == null || t.IsInstanceOfType(a)).All(b => b));
+            return mi.Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        private static void WaitForLoad(DPanelView view)
+        {
+            var worker = Field<BackgroundWorker>(view, "bw1");
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while ((worker.IsBusy || Field<string>(view, "m_strLoadingTabKey") != string.Empty) && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+            Application.DoEvents();
+        }
+
+        private static DPanelView Open(int owner, int ien)
+        {
+            // The main window that the view refreshes after saves; its panel list is not this
+            // view's job, so its refresh is held off.
+            iCareDocumentManager.DiCareMain.DocManager = iCareDocumentManager.Current;
+            iCareDocumentManager.DiCareMain.LastRefresh = DateTime.MaxValue;
+            var view = new DPanelView(iCareDocumentManager.Current, new PnlDocument(owner, ien, false));
+            WaitForLoad(view);
+            Assert.Equal("Loaded", Field<UltraGrid>(view, "ugdPatients").Tag);
+            return view;
+        }
+
+        /// <summary>
+        /// The main window with its panel list tab, which a view that closes for a background
+        /// repopulation marks (as the program's main window has it from its start).
+        /// </summary>
+        private static mdiPanelList PanelListInMainWindow()
+        {
+            DiCareMain main = iCareDocumentManager.DiCareMain;
+            main.DocManager = iCareDocumentManager.Current;
+            var list = new mdiPanelList { Text = "Panel List", Name = "Panel List", MdiParent = main };
+            list.Show();
+            main.ultraMDIDiCareMain.TabGroups[0].Key = "Main";
+            var tabs = main.ultraMDIDiCareMain.TabGroups[0].Tabs;
+            for (int i = 0; i < tabs.Count; i++)
+            {
+                tabs[i].Key = tabs[i].Form == list ? "PanelList" : "";
+            }
+            list.InitializeForm();
+            return list;
+        }
+
+        private static string Patients(DPanelView view)
+        {
+            return "," + string.Join(",", view.Panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString())) + ",";
+        }
+
+        /// <summary>
+        /// V10 agg, V11, V12, V13, V14, V15, V15 agg, V16, V17, V18: each tab loads its rows in the
+        /// background from the panel's patients.
+        /// </summary>
+        [Theory]
+        [InlineData("RefreshGPRAAgg", "ugdGPRAAgg", false)]
+        [InlineData("RefreshMyMeasures", "ugdMyMeasures", true)]
+        [InlineData("RefreshConsults", "ugdConsults", true)]
+        [InlineData("RefreshOrders", "ugdOrders", true)]
+        [InlineData("RefreshReferrals", "ugdReferrals", true)]
+        [InlineData("RefreshReminders", "ugdReminders", true)]
+        [InlineData("RefreshRemindersAgg", "ugdRemindersAgg", false)]
+        [InlineData("RefreshRegisterMain", "ugdRegisterMain", true, "cboRegisters")]
+        [InlineData("RefreshRegisterReminders", "ugdRegisterReminders", true, "cboRegisters")]
+        [InlineData("RefreshDiagnosticTags", "ugdDiagnosticTags", true)]
+        [InlineData("RefreshQueuedEvents", "ugdQueuedEvents", true)]
+        [InlineData("RefreshTrackedEvents", "ugdTrackedEvents", true)]
+        [InlineData("RefreshPlannedEvents", "ugdPlannedEvents", true)]
+        public void TabLoadsItsRowsForThePanelsPatients(string refresh, string grid, bool perPatient, string choice = null)
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                if (choice != null)
+                {
+                    var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                    tabs.SelectedTab = tabs.Tabs["Registers"];
+                    WaitForLoad(view);
+                    Field<ComboBox>(view, choice).SelectedIndex = 0;
+                    WaitForLoad(view);
+                }
+                Call(view, refresh);
+                WaitForLoad(view);
+
+                UltraGrid ugd = Field<UltraGrid>(view, grid);
+                Assert.True(ugd.Rows.Count > 0, grid + " rows " + ugd.Rows.Count);
+                if (perPatient)
+                {
+                    string dfnColumn = ugd.Rows.Band.Columns.Exists("DFN") ? "DFN" : "HIDE_DFN";
+                    Assert.All(ugd.Rows, r => Assert.Contains("," + r.Cells[dfnColumn].Text + ",", Patients(view)));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs the view's menu tool (the panel view's toolbar handler) while answer closes each
+        /// modal window it opens; returns the windows met.
+        /// </summary>
+        private static List<string> Click(DPanelView view, string tool, Action<Form> answer)
+        {
+            var tools = Field<UltraToolbarsManager>(view, "utbmPanelView");
+            return Answering(() => Call(view, "utbmPanelView_ToolClick", tools, new ToolClickEventArgs(tools.Tools[tool], null)), answer);
+        }
+
+        /// <summary>
+        /// As FlagsAlertsMeasuresTests.Answering, each window answered once: an answer that opens
+        /// a message box of its own is not repeated while that box is up.
+        /// </summary>
+        private static List<string> Answering(Action run, Action<Form> answer)
+        {
+            var answered = new HashSet<Form>();
+            return FlagsAlertsMeasuresTests.Answering(run, f =>
+            {
+                if (answered.Add(f))
+                {
+                    answer(f);
+                }
+            });
+        }
+
+        private static void Select(UltraGrid ugd, params int[] rows)
+        {
+            ugd.Selected.Rows.Clear();
+            foreach (int i in rows)
+            {
+                ugd.Rows[i].Selected = true;
+            }
+        }
+
+        private static DataTable Server(string command)
+        {
+            return iCareDocumentManager.Current.RemoteSession.TableFromCommand(command);
+        }
+
+        private static string Message(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? null : text.GetValue(f).ToString();
+        }
+
+        [Fact]
+        public void RepopulateRestoresRemovedPatientsAfterSavingTheEdit()
+        {
+            TestSite.LogIn();
+            mdiPanelList list = PanelListInMainWindow();
+            try
+            {
+                DPanelView view = Open(101, 1);
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Select(ugd, 0);
+                Call(view, "RemoveSelectedPatients", false, ugd);
+
+                List<string> met = Click(view, "Repopulate", f => f.DialogResult = (Message(f) ?? "").Contains("keep your manual changes") ? DialogResult.No : DialogResult.Yes);
+
+                Assert.Contains(met, m => m.Contains("keep your manual changes"));
+                // The removal was saved; closed, the view has the server repopulate in the background.
+                Assert.True(view.IsDisposed || !view.Visible);
+                FlagsAlertsMeasuresTests.WaitUntil(() => Server("BQI GET PATIENT LIST BY PANEL^101^1").Rows.Count == 8);
+                Assert.Equal(8, Server("BQI GET PATIENT LIST BY PANEL^101^1").Rows.Count);
+            }
+            finally
+            {
+                // Hidden, not closed (as PanelListTests does).
+                list.Hide();
+            }
+        }
+
+        [Fact]
+        public void DefinitionEditedFromTheViewIsSavedAndShown()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                List<string> met = Click(view, "Edit Panel Properties", f =>
+                {
+                    if (f is DPanelDef)
+                    {
+                        Field<TextBox>(f, "txtPanelDesc2").Text = "Edited from the panel view";
+                        // Run from the dialog's own loop: the boxes the save opens are answered in turn.
+                        f.BeginInvoke((Action)(() => Call(f, "ubtnSave_Click", f, EventArgs.Empty)));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                });
+
+                Assert.Equal("DPanelDef", met[0].Split(':')[0]);
+                Assert.Equal("Edited from the panel view", view.Panel.PanelDesc);
+                // The view shows the panel's patients again.
+                WaitForLoad(view);
+                Assert.Equal(8, Field<UltraGrid>(view, "ugdPatients").Rows.Count);
+            }
+            Assert.Equal("Edited from the panel view", Server("BQI GET PANEL DEF^101^1").Rows[0]["PANEL_DESCRIPTION"].ToString());
+        }
+
+        [Fact]
+        public void OpenPatientOpensARecordPerSelectedPatient()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Select(ugd, 0, 1);
+                var dfns = new[] { Convert.ToInt32(ugd.Rows[0].Cells["DFN"].Value), Convert.ToInt32(ugd.Rows[1].Cells["DFN"].Value) };
+
+                // The records open as tabs of the main window.
+                Assert.NotEqual(IntPtr.Zero, iCareDocumentManager.DiCareMain.Handle);
+                Click(view, "Open Patient", f => f.DialogResult = DialogResult.Yes);
+                try
+                {
+                    Assert.All(dfns, d => Assert.NotNull(iCareDocumentManager.Current.GetPatientViewByDFN(d)));
+                }
+                finally
+                {
+                    foreach (int d in dfns)
+                    {
+                        iCareDocumentManager.Current.GetPatientViewByDFN(d)?.Close();
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void LinkedResultOfAnEventOpensItsVisitDetail()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.RefreshQueuedEvents();
+                WaitForLoad(view);
+                UltraGridRow row = Field<UltraGrid>(view, "ugdQueuedEvents").Rows.First(r => r.Cells["BTPWQRES_HIDDEN"].Text.Contains("\u001A"));
+                string text = null;
+
+                List<string> met = Answering(() => Call(view, "ViewLinkDetail", row.Cells["BTPWQRES"]), f =>
+                {
+                    text = Field<RichTextBox>(f, "rtbpTextView").Text;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+
+                Assert.StartsWith("DTextView", met.Single());
+                Assert.Contains("VISIT FILE DISPLAY", text);
+                Assert.Contains(row.Cells["HRN"].Text, text);
+            }
+        }
+
+        [Fact]
+        public void MailMergeListsTheSelectedPatients()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Select(ugd, 0, 2);
+                DataTable export = null;
+                var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                Assert.Equal("Patient List", tabs.SelectedTab?.Key);
+                Assert.Equal("Patient List", tabs.ActiveTab?.Key);
+
+                List<string> met = Click(view, "Mail Merge", f =>
+                {
+                    export = (f as DGridView)?.FormDataTable;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+
+                Assert.Equal(new[] { ugd.Rows[0].Cells["DFN"].Text, ugd.Rows[2].Cells["DFN"].Text }.OrderBy(d => d),
+                    export.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()).OrderBy(d => d));
+            }
+        }
+
+        [Fact]
+        public void CreateRegisterAddsTheSelectedPatientsToANewRegister()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Select(ugd, 0, 1);
+
+                List<string> met = Click(view, "Create Register", f =>
+                {
+                    if (f is DCreateRegister)
+                    {
+                        Field<TextBox>(f, "txtName").Text = "PANEL VIEW REGISTER";
+                        Field<TextBox>(f, "txtDescription").Text = "Made from a panel";
+                        f.BeginInvoke((Action)(() => Call(f, "ubtnSelect_Click", f, EventArgs.Empty)));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.OK;
+                    }
+                });
+
+                Assert.Contains("MessageBox: New register 'PANEL VIEW REGISTER' created with 2 patients.", met);
+            }
+        }
+
+        [Fact]
+        public void AcceptedDiagnosticTagsShowTheirNewStatus()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.RefreshDiagnosticTags();
+                WaitForLoad(view);
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdDiagnosticTags");
+                var rows = ugd.Rows.Where(r => r.Cells["STATUS"].Value.ToString() != "A")
+                    .GroupBy(r => r.Cells["DIAG_CAT_IEN"].Value.ToString()).OrderByDescending(g => g.Count()).First().Take(2).ToList();
+                string tag = rows[0].Cells["DIAG_CAT_IEN"].Value.ToString();
+                string[] dfns = rows.Select(r => r.Cells["DFN"].Text).ToArray();
+                ugd.Selected.Rows.Clear();
+                rows.ForEach(r => r.Selected = true);
+
+                List<string> met = Answering(() => Call(view, "UpdateDxTag", ugd.Selected, "A"), f =>
+                {
+                    if (f is DTagReason)
+                    {
+                        Control input = Field<Control>(f, "dblpTagInput");
+                        input.Controls["dblpReasons"].Controls.OfType<RadioButton>().First().Checked = true;
+                        input.Controls["rtbOther"].Text = "Reviewed with the provider";
+                        f.BeginInvoke((Action)(() => Call(f, "ubtnOK_Click", f, EventArgs.Empty)));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.OK;
+                    }
+                });
+
+                Assert.Equal("DTagReason", met[0].Split(':')[0]);
+                WaitForLoad(view);
+                Assert.All(dfns, d => Assert.Equal("A", Field<UltraGrid>(view, "ugdDiagnosticTags").Rows
+                    .Single(r => r.Cells["DFN"].Text == d && r.Cells["DIAG_CAT_IEN"].Value.ToString() == tag).Cells["STATUS"].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void ColumnTakenOutOfThePatientLayoutLeavesTheList()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                string removed = null;
+                List<string> met = Click(view, "View Layout", f =>
+                {
+                    if (f is DViewLayout)
+                    {
+                        var shown = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp");
+                        var node = shown.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Last();
+                        removed = node.Key;
+                        shown.SelectedNodes.Clear();
+                        node.Selected = true;
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Call(f, "ubtnRemfromDisp_Click", f, EventArgs.Empty);
+                            Call(f, "ubtnSave_Click", f, EventArgs.Empty);
+                        }));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                });
+
+                Assert.Equal("DViewLayout", met[0].Split(':')[0]);
+                WaitForLoad(view);
+                PnlLayout layout = view.Panel.Layouts.Cast<PnlLayout>().Single(l => l.LayoutType == ViewLayoutType.PatientList);
+                Assert.DoesNotContain(removed, layout.ColumnOrder.Split('\u001D'));
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Assert.True(!ugd.Rows.Band.Columns.Exists(removed) || ugd.Rows.Band.Columns[removed].Hidden);
+            }
+        }
+    }
+}
