@@ -771,41 +771,33 @@ namespace GalvoZa.iCare
 
         private void AsyncConsultsProcessComplete(DataTable dtTarget, bool bOrigDirtyFlagValue)
         {
-            SetControlStatusDuringLoad(false, "Consults");
-            DataTable dtGridData = StoreLoadedTable(dtTarget, "tmp_Consults");
-            ugdConsults.DataSource = dtGridData.DefaultView;
-            ugdConsults.Tag = "Loaded";
-            iCareUtilities.SetUGDisplayFormats(ugdConsults);
-            ApplyGridLayout(ugdConsults, ViewLayoutType.Consults, bOrigDirtyFlagValue);
-            tftConsults.Text = "Consults data current as of: " + DateTime.Now.ToString(iCareUtilities.DateTimeDispFormat());
-            SelectFirstRow(ugdConsults);
-            iCareUtilities.UpdateStatusBarRowCounts(ugdConsults, ustsPanelView);
+            ShowLoadedList(dtTarget, bOrigDirtyFlagValue, ugdConsults, tftConsults, ViewLayoutType.Consults, "Consults");
         }
 
         private void AsyncOrdersProcessComplete(DataTable dtTarget, bool bOrigDirtyFlagValue)
         {
-            SetControlStatusDuringLoad(false, "Orders");
-            DataTable dtGridData = StoreLoadedTable(dtTarget, "tmp_Orders");
-            ugdOrders.DataSource = dtGridData.DefaultView;
-            ugdOrders.Tag = "Loaded";
-            iCareUtilities.SetUGDisplayFormats(ugdOrders);
-            ApplyGridLayout(ugdOrders, ViewLayoutType.Orders, bOrigDirtyFlagValue);
-            tftOrders.Text = "Orders data current as of: " + DateTime.Now.ToString(iCareUtilities.DateTimeDispFormat());
-            SelectFirstRow(ugdOrders);
-            iCareUtilities.UpdateStatusBarRowCounts(ugdOrders, ustsPanelView);
+            ShowLoadedList(dtTarget, bOrigDirtyFlagValue, ugdOrders, tftOrders, ViewLayoutType.Orders, "Orders");
         }
 
         private void AsyncReferralsProcessComplete(DataTable dtTarget, bool bOrigDirtyFlagValue)
         {
-            SetControlStatusDuringLoad(false, "Referrals");
-            DataTable dtGridData = StoreLoadedTable(dtTarget, "tmp_Referrals");
-            ugdReferrals.DataSource = dtGridData.DefaultView;
-            ugdReferrals.Tag = "Loaded";
-            iCareUtilities.SetUGDisplayFormats(ugdReferrals);
-            ApplyGridLayout(ugdReferrals, ViewLayoutType.Referrals, bOrigDirtyFlagValue);
-            tftReferrals.Text = "Referrals data current as of: " + DateTime.Now.ToString(iCareUtilities.DateTimeDispFormat());
-            SelectFirstRow(ugdReferrals);
-            iCareUtilities.UpdateStatusBarRowCounts(ugdReferrals, ustsPanelView);
+            ShowLoadedList(dtTarget, bOrigDirtyFlagValue, ugdReferrals, tftReferrals, ViewLayoutType.Referrals, "Referrals");
+        }
+
+        /// <summary>
+        /// Binds a loaded list tab (consults, orders, referrals) to its grid with the tab's layout.
+        /// </summary>
+        private void ShowLoadedList(DataTable dtTarget, bool bOrigDirtyFlagValue, UltraGrid ugd, Control tft, ViewLayoutType layoutType, string strTab)
+        {
+            SetControlStatusDuringLoad(false, strTab);
+            DataTable dtGridData = StoreLoadedTable(dtTarget, "tmp_" + strTab);
+            ugd.DataSource = dtGridData.DefaultView;
+            ugd.Tag = "Loaded";
+            iCareUtilities.SetUGDisplayFormats(ugd);
+            ApplyGridLayout(ugd, layoutType, bOrigDirtyFlagValue);
+            tft.Text = strTab + " data current as of: " + DateTime.Now.ToString(iCareUtilities.DateTimeDispFormat());
+            SelectFirstRow(ugd);
+            iCareUtilities.UpdateStatusBarRowCounts(ugd, ustsPanelView);
         }
 
         /// <summary>
