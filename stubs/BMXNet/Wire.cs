@@ -6,6 +6,7 @@
 // A table travels as text: line 1 holds the columns as NAME:TYPE (T text, I Int32, N Decimal, D DateTime)
 // joined by tabs; each further line is a row, fields joined by tabs, with \\ \t \n \r escaped by a
 // backslash and a null field written as \0. Dates are yyyy-MM-ddTHH:mm:ss.
+// The stand-in server (stubs/RpmsServer) frames and reads its messages and data files with the same code.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,6 +14,8 @@ using System.Globalization;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("RpmsServer")]
 
 namespace BMXNet
 {
@@ -108,7 +111,7 @@ namespace BMXNet
             return table;
         }
 
-        private static Type TypeOf(string code)
+        internal static Type TypeOf(string code)
         {
             switch (code)
             {
@@ -119,7 +122,7 @@ namespace BMXNet
             }
         }
 
-        private static object Decode(string field, Type type)
+        internal static object Decode(string field, Type type)
         {
             if (field == "\\0")
             {

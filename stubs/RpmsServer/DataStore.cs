@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Text;
+using BMXNet;
 
 namespace RpmsServer
 {
@@ -103,7 +104,7 @@ namespace RpmsServer
             {
                 int colon = spec.LastIndexOf(':');
                 bool typed = colon > 0 && colon == spec.Length - 2;
-                table.Columns.Add(typed ? spec.Substring(0, colon) : spec, typed ? Wire.TypeOf(spec.Substring(colon + 1)) : typeof(string));
+                table.Columns.Add(typed ? spec.Substring(0, colon) : spec, typed ? BMXNetLib.TypeOf(spec.Substring(colon + 1)) : typeof(string));
             }
             for (int i = 1; i < lines.Length; i++)
             {
@@ -115,7 +116,7 @@ namespace RpmsServer
                 DataRow row = table.NewRow();
                 for (int c = 0; c < table.Columns.Count; c++)
                 {
-                    row[c] = Wire.Parse(c < fields.Length ? fields[c] : "", table.Columns[c].DataType);
+                    row[c] = BMXNetLib.Decode(c < fields.Length ? fields[c] : "", table.Columns[c].DataType);
                 }
                 table.Rows.Add(row);
             }

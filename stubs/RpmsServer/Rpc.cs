@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using BMXNet;
 
 namespace RpmsServer
 {
@@ -134,7 +135,7 @@ namespace RpmsServer
             foreach (string spec in columns)
             {
                 int colon = spec.IndexOf(':');
-                table.Columns.Add(colon < 0 ? spec : spec.Substring(0, colon), colon < 0 ? typeof(string) : Wire.TypeOf(spec.Substring(colon + 1)));
+                table.Columns.Add(colon < 0 ? spec : spec.Substring(0, colon), colon < 0 ? typeof(string) : BMXNetLib.TypeOf(spec.Substring(colon + 1)));
             }
             return table;
         }

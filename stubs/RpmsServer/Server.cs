@@ -14,6 +14,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using BMXNet;
 
 namespace RpmsServer
 {
@@ -195,11 +196,7 @@ namespace RpmsServer
                 NetworkStream stream = _client.GetStream();
                 while (true)
                 {
-                    string request = Wire.Receive(stream);
-                    if (request == null)
-                    {
-                        return;
-                    }
+                    string request = BMXNetLib.ReceiveString(stream);
                     int nl = request.IndexOf('\n');
                     string verb = nl < 0 ? request : request.Substring(0, nl);
                     string body = nl < 0 ? "" : request.Substring(nl + 1);
@@ -221,7 +218,7 @@ namespace RpmsServer
                         Console.Error.WriteLine("RpmsServer: " + verb + " " + body + ": " + ex);
                         answer = "ERR\n" + "Server error: " + ex.Message;
                     }
-                    Wire.Send(stream, answer);
+                    BMXNetLib.SendString(stream, answer);
                 }
             }
             catch (IOException)

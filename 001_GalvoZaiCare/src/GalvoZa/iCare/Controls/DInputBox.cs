@@ -9,7 +9,7 @@ namespace GalvoZa.iCare.Controls
     public class DInputBox : Form
     {
         private Label lblPrompt;
-        private TextBox txtInput;
+        protected TextBox txtInput;
         private Button btnOK;
         private Button btnCancel;
 
