@@ -20,7 +20,7 @@ namespace iCareCore.Logging
         /// <summary>
         /// Entries older than this many are dropped from memory (the file keeps them).
         /// </summary>
-        public const int MaxEntries = 5000;
+        public const int MaxEntries = 1000;
 
         public static bool DebugEnabled { get; set; }
 
