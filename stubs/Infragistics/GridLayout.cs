@@ -1144,7 +1144,14 @@ namespace Infragistics.Win.UltraWinGrid
             set { caption = value; }
         }
 
-        public override int VisiblePosition { get; set; }
+        private int? visiblePosition;
+
+        /// <summary>Place of the group among the band's groups: its order there unless one is set.</summary>
+        public override int VisiblePosition
+        {
+            get { return visiblePosition ?? (group.Band != null ? group.Band.Groups.IndexOf(group) : 0); }
+            set { visiblePosition = value; }
+        }
     }
 
     public class RowLayoutGroupInfo

@@ -11,10 +11,10 @@ namespace iCare.Tests
     /// </summary>
     internal static class TestSite
     {
-        public static iCareDocumentManager LogIn(string access = "ICMGR1", string verify = "ICMGR1!", string division = "1")
+        public static iCareDocumentManager LogIn(string access = "ICMGR1", string verify = "ICMGR1!", string division = "1", string dataFolder = null)
         {
             LookupInitialization.InitializeTableLookups();
-            WinFramework framework = BrokerTestSite.Login(BrokerTestSite.StartServer(), access, verify);
+            WinFramework framework = BrokerTestSite.Login(BrokerTestSite.StartServer(dataFolder), access, verify);
             framework.PrimaryRemoteSession.AppContext = "BQIRPC";
             // The division the program's login sets (through the division dialog when the user
             // has several); the forms read its name and IEN.
