@@ -393,7 +393,7 @@ namespace GalvoZa.iCare
                 }
                 // Binding to the DefaultView sets the list to show panel names while each item's
                 // value is the panel id.
-                lstPanelsToReassign.DataSource = m_dsReassignPanel.Tables["SelectedPanels"].DefaultView;
+                PanelDef.ValueListBinding.Bind(lstPanelsToReassign, m_dsReassignPanel.Tables["SelectedPanels"].DefaultView);
                 lstPanelsToReassign.DisplayMember = "PANEL_NAME";
                 lstPanelsToReassign.ValueMember = "PANEL_ID";
                 lstPanelsToReassign.Visible = true;

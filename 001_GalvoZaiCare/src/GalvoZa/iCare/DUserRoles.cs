@@ -111,6 +111,13 @@ namespace GalvoZa.iCare
                     bAllSaved = false;
                 }
             }
+            // The logged-in user's own keys are read again at their next check, so the menus
+            // rebuilt after this dialog follow the change at once.
+            string strDuz = iCareDocumentManager.Current.RemoteSession.User.Duz.ToString();
+            if (dtRoles.Rows.Cast<DataRow>().Any(r => r.RowState == DataRowState.Modified && r["USER_IEN"].ToString() == strDuz))
+            {
+                Authorization.AuthService.Instance = null;
+            }
             if (!bAllSaved)
             {
                 MessageBox.Show(this, "Unable to update the security keys of:\n" + string.Join("\n", failed), "RPMS iCare", MessageBoxButtons.OK, MessageBoxIcon.Warning);
