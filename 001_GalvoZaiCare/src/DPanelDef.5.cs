@@ -921,7 +921,7 @@ namespace GalvoZa.iCare
 
 					lstSchedApptsParams2.DisplayMember = "Column1";
 					lstSchedApptsParams2.ValueMember = "IEN";
-					lstSchedApptsParams2.DataSource = _tableCache["SchedApptsParams"].DefaultView;
+					ValueListBinding.Bind(lstSchedApptsParams2, _tableCache["SchedApptsParams"].DefaultView);
 				}
 
 				// The edit button is enabled even when this radio button was just unchecked,
@@ -963,7 +963,7 @@ namespace GalvoZa.iCare
 
 					lstSchedApptsParams2.DisplayMember = "Column1";
 					lstSchedApptsParams2.ValueMember = "IEN";
-					lstSchedApptsParams2.DataSource = _tableCache["SchedApptsParams"].DefaultView;
+					ValueListBinding.Bind(lstSchedApptsParams2, _tableCache["SchedApptsParams"].DefaultView);
 				}
 
 				ubtnSchedEdit2.Enabled = true;

@@ -78,7 +78,7 @@ namespace GalvoZa.iCare
                     }
                 }
 
-                lst.DataSource = _tableCache[selectedTableName].DefaultView;
+                ValueListBinding.Bind(lst, _tableCache[selectedTableName].DefaultView);
                 lst.DisplayMember = "Column1";
                 lst.ValueMember = "IEN";
                 lst.Visible = true;
@@ -800,12 +800,12 @@ namespace GalvoZa.iCare
 
                 lstRegisterStatus2.DisplayMember = "Column1";
                 lstRegisterStatus2.ValueMember = "IEN";
-                lstRegisterStatus2.DataSource = dtSelected.DefaultView;
+                ValueListBinding.Bind(lstRegisterStatus2, dtSelected.DefaultView);
             }
             else
             {
                 _tableCache.Remove("RegStatParams");
-                lstRegisterStatus2.DataSource = null;
+                ValueListBinding.Bind(lstRegisterStatus2, null);
             }
             lblRegisterStatus2.Visible = blnStatuses;
             lstRegisterStatus2.Visible = blnStatuses;

@@ -185,24 +185,16 @@ namespace GalvoZa.iCare
                     blnFiltersValid = false;
                 }
 
-                int iIndexed = 0;
+                // Each filter control checks its own selection; the count of indexed filters it
+                // returns is not a condition of the definition.
                 foreach (IPanelDefFilter filter in _discreteFilters)
                 {
                     bool blnFilterValid;
-                    iIndexed += filter.GetIndexedFiltersCount(out blnFilterValid);
+                    filter.GetIndexedFiltersCount(out blnFilterValid);
                     if (!blnFilterValid)
                     {
                         blnFiltersValid = false;
                     }
-                }
-
-                // An ad hoc search has no population source of its own, so at least one filter
-                // must narrow the site's patients.
-                if (radAdHoc2.Checked && blnFiltersValid && iIndexed == 0)
-                {
-                    MessageBox.Show(this, "An ad hoc search needs at least one filter with a selection (for example a problem, a lab test or a measurement) to find its patients.",
-                        "RPMS iCare", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    return false;
                 }
             }
 

@@ -247,8 +247,7 @@ namespace GalvoZa.iCare
                      // the name and returns the IEN as soon as it is bound.
                      this.lstSchedApptsParams2.DisplayMember = "Column1";
                      this.lstSchedApptsParams2.ValueMember = "IEN";
-                     this.lstSchedApptsParams2.DataSource =
-                        _tableCache["SchedApptsParams"].DefaultView;
+                     ValueListBinding.Bind(this.lstSchedApptsParams2, _tableCache["SchedApptsParams"].DefaultView);
 
                      // The list only shows the saved clinics. Clearing the selection keeps the
                      // first bound row from looking picked.
@@ -387,8 +386,7 @@ namespace GalvoZa.iCare
 
                      this.lstSchedApptStatuses.DisplayMember = "Column1";
                      this.lstSchedApptStatuses.ValueMember = "IEN";
-                     this.lstSchedApptStatuses.DataSource =
-                        _tableCache["SelectedApptTypes"].DefaultView;
+                     ValueListBinding.Bind(this.lstSchedApptStatuses, _tableCache["SelectedApptTypes"].DefaultView);
 
                      this.lstSchedApptStatuses.ClearSelected();
 
@@ -453,8 +451,7 @@ namespace GalvoZa.iCare
 
                      this.lstSchedApptsParams2.DisplayMember = "Column1";
                      this.lstSchedApptsParams2.ValueMember = "IEN";
-                     this.lstSchedApptsParams2.DataSource =
-                        _tableCache["SchedApptsParams"].DefaultView;
+                     ValueListBinding.Bind(this.lstSchedApptsParams2, _tableCache["SchedApptsParams"].DefaultView);
 
                      if (this.Panel.Parameters["FROM"] != null)
                      {
@@ -558,8 +555,7 @@ namespace GalvoZa.iCare
 
                      this.lstSchedApptStatuses.DisplayMember = "Column1";
                      this.lstSchedApptStatuses.ValueMember = "IEN";
-                     this.lstSchedApptStatuses.DataSource =
-                        _tableCache["SelectedApptTypes"].DefaultView;
+                     ValueListBinding.Bind(this.lstSchedApptStatuses, _tableCache["SelectedApptTypes"].DefaultView);
 
                      this.lstSchedApptStatuses.ClearSelected();
 
@@ -682,7 +678,7 @@ namespace GalvoZa.iCare
 
                                  this.lstRegisterStatus2.DisplayMember = "Column1";
                                  this.lstRegisterStatus2.ValueMember = "IEN";
-                                 this.lstRegisterStatus2.DataSource = _tableCache["RegStatParams"].DefaultView;
+                                 ValueListBinding.Bind(this.lstRegisterStatus2, _tableCache["RegStatParams"].DefaultView);
 
 
                                  this.lstRegisterStatus2.ClearSelected();
@@ -1230,8 +1226,7 @@ namespace GalvoZa.iCare
 
                      this.lstAttendings.DisplayMember = "Column1";
                      this.lstAttendings.ValueMember = "IEN";
-                     this.lstAttendings.DataSource =
-                        _tableCache["SelectedInpatientProviders"].DefaultView;
+                     ValueListBinding.Bind(this.lstAttendings, _tableCache["SelectedInpatientProviders"].DefaultView);
 
                      // This second check on Users finds it already cached by the block above, so
                      // no new fetch happens.
@@ -1272,8 +1267,7 @@ namespace GalvoZa.iCare
 
                      this.lstNurses.DisplayMember = "Column1";
                      this.lstNurses.ValueMember = "IEN";
-                     this.lstNurses.DataSource =
-                        _tableCache["SelectedInpatientNurses"].DefaultView;
+                     ValueListBinding.Bind(this.lstNurses, _tableCache["SelectedInpatientNurses"].DefaultView);
 
                      if (_tableCache.Contains("InpatientAdmitTypes") == false)
                      {
@@ -1313,8 +1307,7 @@ namespace GalvoZa.iCare
 
                      this.lstAdmitTypes.DisplayMember = "Column1";
                      this.lstAdmitTypes.ValueMember = "IEN";
-                     this.lstAdmitTypes.DataSource =
-                        _tableCache["SelectedInpatientAdmitTypes"].DefaultView;
+                     ValueListBinding.Bind(this.lstAdmitTypes, _tableCache["SelectedInpatientAdmitTypes"].DefaultView);
 
                      if (_tableCache.Contains("InpatientDischargeTypes") == false)
                      {
@@ -1354,8 +1347,7 @@ namespace GalvoZa.iCare
 
                      this.lstDispositionTypes.DisplayMember = "Column1";
                      this.lstDispositionTypes.ValueMember = "IEN";
-                     this.lstDispositionTypes.DataSource =
-                        _tableCache["SelectedInpatientDischargeTypes"].DefaultView;
+                     ValueListBinding.Bind(this.lstDispositionTypes, _tableCache["SelectedInpatientDischargeTypes"].DefaultView);
 
                      if (_tableCache.Contains("Wards") == false)
                      {
@@ -1394,8 +1386,7 @@ namespace GalvoZa.iCare
 
                      this.lstWards.DisplayMember = "Column1";
                      this.lstWards.ValueMember = "IEN";
-                     this.lstWards.DataSource =
-                        _tableCache["SelectedWards"].DefaultView;
+                     ValueListBinding.Bind(this.lstWards, _tableCache["SelectedWards"].DefaultView);
 
                      if (_tableCache.Contains("FTSpecialties") == false)
                      {
@@ -1435,8 +1426,7 @@ namespace GalvoZa.iCare
 
                      this.lstSpecialties.DisplayMember = "Column1";
                      this.lstSpecialties.ValueMember = "IEN";
-                     this.lstSpecialties.DataSource =
-                        _tableCache["SelectedFTSpecialties"].DefaultView;
+                     ValueListBinding.Bind(this.lstSpecialties, _tableCache["SelectedFTSpecialties"].DefaultView);
                      if (this.Panel.Filters.Count > 0)
                      {
                         this.chkFilters2.Checked = true;
@@ -1644,8 +1634,7 @@ namespace GalvoZa.iCare
 
                      this.lstVisitTypes.DisplayMember = "Column1";
                      this.lstVisitTypes.ValueMember = "IEN";
-                     this.lstVisitTypes.DataSource =
-                        _tableCache["SelectedERVisitTypes"].DefaultView;
+                     ValueListBinding.Bind(this.lstVisitTypes, _tableCache["SelectedERVisitTypes"].DefaultView);
 
                      if (_tableCache.Contains("ERDischargeTypes") == false)
                      {
@@ -1685,8 +1674,7 @@ namespace GalvoZa.iCare
 
                      this.lstDischargeTypes.DisplayMember = "Column1";
                      this.lstDischargeTypes.ValueMember = "IEN";
-                     this.lstDischargeTypes.DataSource =
-                        _tableCache["SelectedERDischargeTypes"].DefaultView;
+                     ValueListBinding.Bind(this.lstDischargeTypes, _tableCache["SelectedERDischargeTypes"].DefaultView);
 
                      if (_tableCache.Contains("ERDischargeAcuities") == false)
                      {
@@ -1727,8 +1715,7 @@ namespace GalvoZa.iCare
 
                      this.lstDischargeAcuities.DisplayMember = "Column1";
                      this.lstDischargeAcuities.ValueMember = "IEN";
-                     this.lstDischargeAcuities.DataSource =
-                        _tableCache["SelectedERDischargeAcuities"].DefaultView;
+                     ValueListBinding.Bind(this.lstDischargeAcuities, _tableCache["SelectedERDischargeAcuities"].DefaultView);
 
                      if (this.Panel.Filters.Count > 0)
                      {

@@ -1065,10 +1065,11 @@ namespace GalvoZa.iCare
                     }
                     m_dsVal.Tables["Available"].AcceptChanges();
 
-                    // Suspending and resuming binding makes the BindingSource pick up the accepted
-                    // deletions while change events are off.
+                    // Change events are off: the currency manager is refreshed so that the list picks
+                    // up the accepted deletions (under Mono, suspending and resuming binding does not).
                     this.bsAvailable.SuspendBinding();
                     this.bsAvailable.ResumeBinding();
+                    this.bsAvailable.CurrencyManager.Refresh();
                     this.lstAvailable.Refresh();
                     this.lstAvailable.SelectedIndices.Clear();
                     for (int i = 0; i < lstAvailable.Items.Count; i++)
@@ -1083,6 +1084,7 @@ namespace GalvoZa.iCare
 
                     bsSelected.SuspendBinding();
                     bsSelected.ResumeBinding();
+                    bsSelected.CurrencyManager.Refresh();
                     lstSelected.Refresh();
                     lstSelected.SelectedIndices.Clear();
                     lstSelected.SelectedIndex = -1;
@@ -1218,6 +1220,7 @@ namespace GalvoZa.iCare
 
                     bsSelected.SuspendBinding();
                     bsSelected.ResumeBinding();
+                    bsSelected.CurrencyManager.Refresh();
                     lstSelected.Refresh();
                     lstSelected.SelectedIndices.Clear();
                     for (int i = 0; i < lstSelected.Items.Count; i++)
@@ -1232,6 +1235,7 @@ namespace GalvoZa.iCare
 
                     bsAvailable.SuspendBinding();
                     bsAvailable.ResumeBinding();
+                    bsAvailable.CurrencyManager.Refresh();
                     lstAvailable.Refresh();
                     lstAvailable.SelectedIndices.Clear();
                     lstAvailable.SelectedIndex = -1;

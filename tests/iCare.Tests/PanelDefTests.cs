@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
+using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.PanelDef;
+using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
 
@@ -103,6 +106,335 @@ namespace iCare.Tests
                 dlg.Panel.Save(false, false, false);
             }
             Assert.Equal(7, new PnlDocument(owner, ien, true).PatientList.Rows.Count);
+        }
+
+        /// <summary>Answers the value picker (DValAddRemove) with the rows of these IENs.</summary>
+        private static void Pick(Form f, params string[] iens)
+        {
+            ((DValAddRemove)f).SelectedArray = iens;
+            FlagsAlertsMeasuresTests.Ok(f);
+        }
+
+        /// <summary>Answers the value picker (DValAddRemove) as a user does: each row of these IENs is
+        /// highlighted in the available list and added on its own, then OK.</summary>
+        internal static void Add(Form f, params string[] iens)
+        {
+            var available = Field<ListBox>(f, "lstAvailable");
+            foreach (string ien in iens)
+            {
+                available.ClearSelected();
+                available.SetSelected(available.Items.Cast<DataRowView>().ToList().FindIndex(r => r["IEN"].ToString() == ien), true);
+                Call(f, "ubtnAdd_Click", f, EventArgs.Empty);
+                Assert.DoesNotContain(ien, Iens(available));
+            }
+            FlagsAlertsMeasuresTests.Ok(f);
+            Call(f, "ubtnOK_Click", f, EventArgs.Empty);
+        }
+
+        private static string[] Iens(ListBox lst)
+        {
+            return lst.Items.Cast<DataRowView>().Select(r => r["IEN"].ToString()).ToArray();
+        }
+
+        internal static string[] Patients(PnlDocument panel)
+        {
+            return panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()).OrderBy(d => d).ToArray();
+        }
+
+        [Fact]
+        public void PanelByRegisterThenByScheduledAppointmentsShowsItsDefinitionAndItsPatientsFollow()
+        {
+            TestSite.LogIn();
+            int owner = 0;
+            int ien = 0;
+            // The value pickers the Edit buttons open are answered with these IENs in turn.
+            var picks = new Queue<string[]>(new[] { new[] { "A" }, new[] { "4" } });
+            Action<Form> answer = f =>
+            {
+                if (f is DValAddRemove)
+                {
+                    Pick(f, picks.Dequeue());
+                }
+                else
+                {
+                    FlagsAlertsMeasuresTests.Ok(f);
+                }
+            };
+
+            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            {
+                using (var dlg = new DPanelDef())
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    Field<TextBox>(dlg, "txtPanelName2").Text = "Paneldef Test Asthma";
+
+                    // The active patients of the asthma register, older than 13 years.
+                    Field<RadioButton>(dlg, "radRegister2").Checked = true;
+                    var register = Field<ComboBox>(dlg, "cboRegister2");
+                    Call(dlg, "cboRegister2_DropDown", register, EventArgs.Empty);
+                    SelectRow(register, "REG_IEN", "1");
+                    Call(dlg, "ubtnRegisterStatusEdit2_Click", dlg, EventArgs.Empty);
+                    Assert.Equal(new[] { "A" }, Iens(Field<ListBox>(dlg, "lstRegisterStatus2")));
+
+                    Field<CheckBox>(dlg, "chkFilters2").Checked = true;
+                    Field<RadioButton>(dlg, "radByAge").Checked = true;
+                    Field<ComboBox>(dlg, "cboAgeQual2").SelectedItem = "greater than";
+                    Field<TextBox>(dlg, "txtAgeFrom2").Text = "13";
+                    Field<ComboBox>(dlg, "cboAgeFromType2").SelectedItem = "YRS";
+                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                    Call(dlg, "UpdateDefinition2");
+                    dlg.Panel.Save(false, false, false);
+                    owner = dlg.Panel.Owner;
+                    ien = dlg.Panel.PanelIEN;
+                }
+            }, answer);
+            Assert.Equal(new[] { "DValAddRemove" }, met.Select(m => m.Split(':')[0]));
+
+            var saved = new PnlDocument(owner, ien, true);
+            Assert.Equal("RPMS REGISTER PATIENTS", saved.SourceName);
+            Assert.Equal("REG=1\u001CSTAT=A", saved.Parameters.BuildRPCString());
+            Assert.Equal(new[] { ">13YRS" }, saved.Filters["AGE"].FilterValues);
+            // Active on the asthma register: 1003 (12 years old) and 1009 (15).
+            Assert.Equal(new[] { "1009" }, Patients(saved));
+
+            // Reopened, it shows the register, its status and the age; changed to the patients
+            // with an appointment in the general clinic in the next 60 days, the patients follow.
+            met = FlagsAlertsMeasuresTests.Answering(() =>
+            {
+                using (var dlg = new DPanelDef(saved, null, false))
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    Assert.True(Field<RadioButton>(dlg, "radRegister2").Checked);
+                    Assert.Equal("1", ((DataRowView)Field<ComboBox>(dlg, "cboRegister2").SelectedItem)["REG_IEN"].ToString());
+                    Assert.Equal(new[] { "A" }, Iens(Field<ListBox>(dlg, "lstRegisterStatus2")));
+                    Assert.True(Field<RadioButton>(dlg, "radByAge").Checked);
+                    Assert.Equal("13", Field<TextBox>(dlg, "txtAgeFrom2").Text);
+
+                    Field<RadioButton>(dlg, "radSchedAppts2").Checked = true;
+                    Field<RadioButton>(dlg, "radByClinic2").Checked = true;
+                    Call(dlg, "ubtnSchedEdit2_Click", dlg, EventArgs.Empty);
+                    Field<RadioButton>(dlg, "radApptRangeByDate").Checked = true;
+                    Field<UltraDateTimeEditor>(dlg, "udtApptDtFrom2").Value = DateTime.Today;
+                    Field<UltraDateTimeEditor>(dlg, "udtApptDtTo2").Value = DateTime.Today.AddDays(60);
+                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                    Call(dlg, "UpdateDefinition2");
+                    dlg.Panel.Save(false, false, false);
+                }
+            }, answer);
+            Assert.Equal(new[] { "DValAddRemove" }, met.Select(m => m.Split(':')[0]));
+
+            saved = new PnlDocument(owner, ien, true);
+            Assert.Equal("SCHEDULED APPTS BY CLINIC", saved.SourceName);
+            // Appointments in the general clinic: 1001 in 12 days, 1002 in 30 (1001's in 200 days is later).
+            Assert.Equal(new[] { "1001", "1002" }, Patients(saved));
+            met = FlagsAlertsMeasuresTests.Answering(() =>
+            {
+                using (var dlg = new DPanelDef(saved, null, false))
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    Assert.True(Field<RadioButton>(dlg, "radSchedAppts2").Checked && Field<RadioButton>(dlg, "radByClinic2").Checked);
+                    Assert.Equal(new[] { "4" }, Iens(Field<ListBox>(dlg, "lstSchedApptsParams2")));
+                    Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(Field<UltraDateTimeEditor>(dlg, "udtApptDtTo2").Value));
+                    Assert.Equal("13", Field<TextBox>(dlg, "txtAgeFrom2").Text);
+                }
+            }, answer);
+            Assert.Empty(met);
+        }
+
+        private static int Age(DataRow patient)
+        {
+            DateTime dob = (DateTime)patient["DOB"];
+            int age = DateTime.Today.Year - dob.Year;
+            return DateTime.Today < dob.AddYears(age) ? age - 1 : age;
+        }
+
+        [Fact]
+        public void AdHocPanelFilteredByAgeAndCommunityIsEditedAndItsPatientsFollow()
+        {
+            TestSite.LogIn();
+            // DIABETES FOLLOW-UP: an ad hoc search for patients 18 and over living in Pine Hollow.
+            var panel = new PnlDocument(101, 2, true);
+            int before = panel.PatientList.Rows.Count;
+            using (var dlg = new DPanelDef(panel, null, false))
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                Assert.True(Field<RadioButton>(dlg, "radAdHoc2").Checked);
+                Assert.Equal("18", Field<TextBox>(dlg, "txtAgeFrom2").Text);
+                Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+
+                Field<TextBox>(dlg, "txtAgeFrom2").Text = "50";
+                Call(dlg, "panelIsDefDirty", dlg, EventArgs.Empty, true);
+                Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                Call(dlg, "UpdateDefinition2");
+                dlg.Panel.Save(false, false, false);
+            }
+
+            var saved = new PnlDocument(101, 2, true);
+            Assert.Equal(new[] { "'<50YRS" }, saved.Filters["AGE"].FilterValues);
+            Assert.Equal(new[] { "2" }, saved.Filters["COMM"].FilterValues);
+            Assert.InRange(saved.PatientList.Rows.Count, 1, before - 1);
+            Assert.All(saved.PatientList.Rows.Cast<DataRow>(), r => Assert.True(Age(r) >= 50));
+        }
+
+        [Fact]
+        public void ClosingWithChangesAsksAndCancelKeepsTheDialogOpen()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef(new PnlDocument(101, 3, true), null, false))
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                Field<TextBox>(dlg, "txtPanelDesc2").Text = "Changed";
+                Assert.True(dlg.IsPanelDirty);
+
+                var closing = new System.ComponentModel.CancelEventArgs();
+                List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.Cancel);
+                Assert.Equal(new[] { "MessageBox: Do you want to save the changes to panel \"YOUNG WOMEN OUTREACH\"?" }, met);
+                Assert.True(closing.Cancel);
+
+                // No drops the change: nothing is saved.
+                closing = new System.ComponentModel.CancelEventArgs();
+                FlagsAlertsMeasuresTests.Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.No);
+                Assert.False(closing.Cancel);
+            }
+            Assert.Equal("Women and girls aged 15 to 25", new PnlDocument(101, 3, false).PanelDesc);
+        }
+
+        /// <summary>Expands the filter group box of that name, which builds its filter control.</summary>
+        internal static T OpenFilter<T>(DPanelDef dlg, string name) where T : Control
+        {
+            var boxes = (List<UltraExpandableGroupBox>)Call(dlg, "FindGroupBoxes", Field<UltraExpandableGroupBox>(dlg, "uegbFilters").Panel, null);
+            UltraExpandableGroupBox box = boxes.First(b => b.Text.Split(' ')[0] == name);
+            box.Expanded = true;
+            return box.Panel.Controls.OfType<T>().Single();
+        }
+
+        [Fact]
+        public void AdHocSearchOfProblemsWithAPatientFilterIsSavedAndShownAgain()
+        {
+            TestSite.LogIn();
+            int ien = 0;
+            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            {
+                using (var dlg = new DPanelDef())
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    Field<TextBox>(dlg, "txtPanelName2").Text = "Paneldef Test Problems";
+                    Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+
+                    // Men with diabetes or asthma on their problem list in the last 12 months.
+                    var problems = OpenFilter<FilterProblems>(dlg, "Problem");
+                    Field<RadioButton>(problems, "radProblemByTimeframe").Checked = true;
+                    var timeframe = Field<ComboBox>(problems, "cboProblemTimeframe");
+                    Call(problems, "cboProblemTimeframe_DropDown", timeframe, EventArgs.Empty);
+                    SelectRow(timeframe, "Column1", "Last 12 months");
+                    Field<RadioButton>(problems, "radProblemByName").Checked = true;
+                    Call(problems, "ubtnEditProblems_Click", problems, EventArgs.Empty);
+                    var gender = Field<ComboBox>(dlg, "cboGender2");
+                    Call(dlg, "cboGender2_DropDown", gender, EventArgs.Empty);
+                    SelectRow(gender, "CODE", "M");
+
+                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                    Call(dlg, "UpdateDefinition2");
+                    dlg.Panel.Save(false, false, false);
+                    ien = dlg.Panel.PanelIEN;
+                }
+            }, f => Add(f, "1", "3"));
+            Assert.Equal(new[] { "DValAddRemove" }, met.Select(m => m.Split(':')[0]));
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal("AD HOC SEARCH", saved.SourceName);
+            // The picker returns its selected list in its order (by name: asthma, diabetes).
+            Assert.Equal(new[] { "3", "1" }, saved.Filters["PROB"].FilterValues);
+            Assert.Equal(new[] { "Last 12 months" }, saved.Filters["PRANGE"].FilterValues);
+            // Diabetes: 1001 (a woman); asthma: 1002; 1002's sprain is older.
+            Assert.Equal(new[] { "1002" }, Patients(saved));
+
+            using (var dlg = new DPanelDef(saved, null, false))
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                var problems = OpenFilter<FilterProblems>(dlg, "Problem");
+                Assert.Equal(new[] { "3", "1" }, Iens(Field<ListBox>(problems, "lstSelectedProblems")));
+                Assert.Equal("Last 12 months", ((DataRowView)Field<ComboBox>(problems, "cboProblemTimeframe").SelectedItem)["Column1"]);
+                Assert.Equal("M", ((DataRowView)Field<ComboBox>(dlg, "cboGender2").SelectedItem)["CODE"].ToString());
+            }
+        }
+
+        [Fact]
+        public void FilterDateRangeEndingBeforeItStartsIsRefused()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef())
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                Field<TextBox>(dlg, "txtPanelName2").Text = "Paneldef Test Referrals";
+                Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+                var dates = Field<FilterDateGroup>(OpenFilter<FilterReferrals>(dlg, "Referrals"), "fdgReferralDate");
+                Field<RadioButton>(dates, "radByDate").Checked = true;
+                var end = Field<UltraDateTimeEditor>(dates, "udtEnd");
+                Field<UltraDateTimeEditor>(dates, "udtStart").Value = DateTime.Today.AddDays(-10);
+                end.Value = DateTime.Today.AddDays(-20);
+
+                bool? valid = null;
+                List<string> met = FlagsAlertsMeasuresTests.Answering(() => valid = (bool?)Call(dlg, "ValidateDefinition2"), f => FlagsAlertsMeasuresTests.Ok(f));
+                Assert.Equal(false, valid);
+                Assert.Equal("End date must be after start date", Field<ErrorProvider>(dlg, "errDPanelDef").GetError(end));
+                Assert.Single(met);
+                Assert.StartsWith("MessageBox: Complete or correct the required information", met[0]);
+            }
+        }
+
+        [Fact]
+        public void PanelOfErVisitsAdmittedInATimeframeIsSavedAndShownAgain()
+        {
+            TestSite.LogIn();
+            int ien;
+            using (var dlg = new DPanelDef())
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                Field<TextBox>(dlg, "txtPanelName2").Text = "Paneldef Test ER";
+                Field<RadioButton>(dlg, "radERVisits").Checked = true;
+                Field<RadioButton>(dlg, "radERAdmitRangeByTimeframe").Checked = true;
+                var admitted = Field<ComboBox>(dlg, "cboERAdmitTimeframe");
+                Call(dlg, "cboERAdmitTimeframe_DropDown", admitted, EventArgs.Empty);
+                SelectRow(admitted, "Column1", "Last 6 months");
+                Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                Call(dlg, "UpdateDefinition2");
+                dlg.Panel.Save(false, false, false);
+                ien = dlg.Panel.PanelIEN;
+            }
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal("ER VISITS", saved.SourceName);
+            Assert.Equal("EARANGE=Last 6 months", saved.Parameters.BuildRPCString());
+            // The site's one emergency visit: 1002, 95 days ago.
+            Assert.Equal(new[] { "1002" }, Patients(saved));
+            using (var dlg = new DPanelDef(saved, null, false))
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                Assert.True(Field<RadioButton>(dlg, "radERVisits").Checked && Field<RadioButton>(dlg, "radERAdmitRangeByTimeframe").Checked);
+                Assert.Equal("Last 6 months", ((DataRowView)Field<ComboBox>(dlg, "cboERAdmitTimeframe").SelectedItem)["Column1"]);
+            }
+        }
+
+        [Fact]
+        public void RemindersPanelHoldsThePatientsWithThoseRemindersOverdueAndEnoughVisits()
+        {
+            TestSite.LogIn();
+            var panel = new PnlDocument(101)
+            {
+                PanelName = "Paneldef Test Flu Overdue",
+                PanelDesc = string.Empty,
+                SourceType = "P",
+                SourceName = "REMINDERS",
+            };
+            panel.Parameters.ParseRPCString("REMCODE=R_FLU\u001COVD=Y\u001CPVISITS=2\u001CPTMFRAME=Last 12 months");
+            panel.IsDefDirty = true;
+            panel.NeedsPopulate = true;
+            panel.Save(false, false, false);
+
+            // Influenza overdue: 1001, 1002, 1009 and 1013; only 1001 and 1002 had two visits in
+            // the last 12 months.
+            Assert.Equal(new[] { "1001", "1002" }, Patients(new PnlDocument(101, panel.PanelIEN, true)));
         }
 
         private static void SetProviders(DPanelDef dlg, string ien)

@@ -147,22 +147,9 @@ namespace GalvoZa.iCare.Controls
             if (valueMember == null)
                 valueMember = "IEN";
 
-            BindSelected(dt);
+            ValueListBinding.Bind(lstSelected, dt);
             lstSelected.DisplayMember = displayMember;
             lstSelected.ValueMember = valueMember;
-        }
-
-        /// <summary>
-        /// Binds the list, which shows values and takes no selection. Mono's ListBox selects the
-        /// bound row when its DataSource changes, which a list with SelectionMode.None refuses,
-        /// so the list is bound with a selection mode and given back None afterwards.
-        /// </summary>
-        private void BindSelected(object dataSource)
-        {
-            SelectionMode mode = lstSelected.SelectionMode;
-            lstSelected.SelectionMode = SelectionMode.One;
-            lstSelected.DataSource = dataSource;
-            lstSelected.SelectionMode = mode;
         }
 
         /// <summary>
@@ -235,7 +222,7 @@ namespace GalvoZa.iCare.Controls
                     // A bound ListBox rejects Items.Clear, so a bound list is cleared by dropping
                     // its DataSource, and only an unbound one by clearing Items.
                     if (lstSelected.DataSource != null)
-                        BindSelected(null);
+                        ValueListBinding.Bind(lstSelected, null);
                     else
                         lstSelected.Items.Clear();
                 }

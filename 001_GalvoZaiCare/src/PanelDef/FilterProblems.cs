@@ -191,7 +191,7 @@ namespace GalvoZa.iCare.PanelDef {
                         if (_tableCache["SelectedProblems"].Rows.Count > 1) {
                             this.chkProblemUseAND.Enabled = true;
                         }
-                        this.lstSelectedProblems.DataSource = _tableCache["SelectedProblems"].DefaultView;
+                        ValueListBinding.Bind(this.lstSelectedProblems, _tableCache["SelectedProblems"].DefaultView);
                         this.lstSelectedProblems.DisplayMember = "Column1";
                         this.lstSelectedProblems.ValueMember = "IEN";
                         break;
@@ -248,7 +248,7 @@ namespace GalvoZa.iCare.PanelDef {
                             }
                         }
 
-                        this.lstSelectedProblemStatuses.DataSource = _tableCache["SelectedProblemStatuses"].DefaultView;
+                        ValueListBinding.Bind(this.lstSelectedProblemStatuses, _tableCache["SelectedProblemStatuses"].DefaultView);
                         this.lstSelectedProblemStatuses.DisplayMember = "Column1";
                         this.lstSelectedProblemStatuses.ValueMember = "IEN";
 
@@ -294,7 +294,7 @@ namespace GalvoZa.iCare.PanelDef {
                         if (_tableCache["SelectedProblemSNOMEDs"].Rows.Count > 1) {
                             this.chkProblemSNOMEDUseAND.Enabled = true;
                         }
-                        this.lstSelectedProblemSNOMEDs.DataSource = _tableCache["SelectedProblemSNOMEDs"].DefaultView;
+                        ValueListBinding.Bind(this.lstSelectedProblemSNOMEDs, _tableCache["SelectedProblemSNOMEDs"].DefaultView);
                         this.lstSelectedProblemSNOMEDs.DisplayMember = "Column1";
                         this.lstSelectedProblemSNOMEDs.ValueMember = "IEN";
                         break;
@@ -468,7 +468,7 @@ namespace GalvoZa.iCare.PanelDef {
                         _tableCache["Problem_Subset_Items"].AcceptChanges();
                     }
                     this.lstProblemSubsetSelectionItems.DisplayMember = "NAME";
-                    this.lstProblemSubsetSelectionItems.DataSource = this._tableCache["Problem_Subset_Items"];
+                    ValueListBinding.Bind(this.lstProblemSubsetSelectionItems, this._tableCache["Problem_Subset_Items"]);
                     this.lstProblemSubsetSelectionItems.Refresh();
                     this.lstProblemSubsetSelectionItems.SelectedItems.Clear();
                     
@@ -494,7 +494,7 @@ namespace GalvoZa.iCare.PanelDef {
                                 this._tableCache["SelectedProblemStatuses"].ImportRow(subsetRow);
                             }
                         }
-                        this.lstSelectedProblemStatuses.DataSource = this._tableCache["SelectedProblemStatuses"].DefaultView;
+                        ValueListBinding.Bind(this.lstSelectedProblemStatuses, this._tableCache["SelectedProblemStatuses"].DefaultView);
                         this.lstSelectedProblemStatuses.DisplayMember = "Column1";
                         this.lstSelectedProblemStatuses.ValueMember = "IEN";
                         this.lstSelectedProblemStatuses.Visible = true;
@@ -535,7 +535,7 @@ namespace GalvoZa.iCare.PanelDef {
                     _tableCache["Prob_Tax_Items"].AcceptChanges();
                 }
                 this.lstProblemTaxonomyItems.DisplayMember = "IVAL_DESC";
-                this.lstProblemTaxonomyItems.DataSource = this._tableCache["Prob_Tax_Items"];
+                ValueListBinding.Bind(this.lstProblemTaxonomyItems, this._tableCache["Prob_Tax_Items"]);
                 this.lstProblemTaxonomyItems.SelectedItems.Clear();
                 
                 //there is stuffr selected so we need to turn on the problem statuses
@@ -560,7 +560,7 @@ namespace GalvoZa.iCare.PanelDef {
                             this._tableCache["SelectedProblemStatuses"].ImportRow(dRow);
                         }
                     }
-                    this.lstSelectedProblemStatuses.DataSource = this._tableCache["SelectedProblemStatuses"].DefaultView;
+                    ValueListBinding.Bind(this.lstSelectedProblemStatuses, this._tableCache["SelectedProblemStatuses"].DefaultView);
                     this.lstSelectedProblemStatuses.DisplayMember = "Column1";
                     this.lstSelectedProblemStatuses.ValueMember = "IEN";
                     this.lstSelectedProblemStatuses.Visible = true;
@@ -962,7 +962,7 @@ namespace GalvoZa.iCare.PanelDef {
                             this._tableCache["SelectedProblems"].ImportRow(newrow);
                         }
                     }
-                    this.lstSelectedProblems.DataSource = _tableCache["SelectedProblems"].DefaultView;
+                    ValueListBinding.Bind(this.lstSelectedProblems, _tableCache["SelectedProblems"].DefaultView);
                     this.lstSelectedProblems.DisplayMember = "Column1";
                     this.lstSelectedProblems.ValueMember = "IEN";
                     this.lstSelectedProblems.Visible = true;
@@ -988,7 +988,7 @@ namespace GalvoZa.iCare.PanelDef {
                                     this._tableCache["SelectedProblemStatuses"].ImportRow(newrow);
                                 }
                             }
-                            this.lstSelectedProblemStatuses.DataSource = this._tableCache["SelectedProblemStatuses"].DefaultView;
+                            ValueListBinding.Bind(this.lstSelectedProblemStatuses, this._tableCache["SelectedProblemStatuses"].DefaultView);
                             this.lstSelectedProblemStatuses.DisplayMember = "Column1";
                             this.lstSelectedProblemStatuses.ValueMember = "IEN";
                             this.lstSelectedProblemStatuses.Visible = true;
@@ -1033,7 +1033,7 @@ namespace GalvoZa.iCare.PanelDef {
                             this._tableCache["SelectedProblemSNOMEDs"].ImportRow(newrow);
                         }
                     }
-                    this.lstSelectedProblemSNOMEDs.DataSource = _tableCache["SelectedProblemSNOMEDs"].DefaultView;
+                    ValueListBinding.Bind(this.lstSelectedProblemSNOMEDs, _tableCache["SelectedProblemSNOMEDs"].DefaultView);
                     this.lstSelectedProblemSNOMEDs.DisplayMember = "Column1";
                     this.lstSelectedProblemSNOMEDs.ValueMember = "IEN";
                     this.lstSelectedProblemSNOMEDs.Visible = true;
@@ -1059,7 +1059,7 @@ namespace GalvoZa.iCare.PanelDef {
                                     this._tableCache["SelectedProblemStatuses"].ImportRow(newrow);
                                 }
                             }
-                            this.lstSelectedProblemStatuses.DataSource = this._tableCache["SelectedProblemStatuses"].DefaultView;
+                            ValueListBinding.Bind(this.lstSelectedProblemStatuses, this._tableCache["SelectedProblemStatuses"].DefaultView);
                             this.lstSelectedProblemStatuses.DisplayMember = "Column1";
                             this.lstSelectedProblemStatuses.ValueMember = "IEN";
                             this.lstSelectedProblemStatuses.Visible = true;
@@ -1105,7 +1105,7 @@ namespace GalvoZa.iCare.PanelDef {
                             this._tableCache["SelectedProblemStatuses"].ImportRow(newrow);
                         }
                     }
-                    this.lstSelectedProblemStatuses.DataSource = _tableCache["SelectedProblemStatuses"].DefaultView;
+                    ValueListBinding.Bind(this.lstSelectedProblemStatuses, _tableCache["SelectedProblemStatuses"].DefaultView);
                     this.lstSelectedProblemStatuses.DisplayMember = "Column1";
                     this.lstSelectedProblemStatuses.ValueMember = "IEN";
                     this.lstSelectedProblemStatuses.Visible = true;

@@ -115,7 +115,7 @@ namespace GalvoZa.iCare.PanelDef
 
 					// Binding to the DefaultView lets the list box items be DataRowView objects,
 					// which UpdateFilters2 and the edit handler cast to.
-					this.lstRaces.DataSource = this._tableCache["SelectedRaces"].DefaultView;
+					ValueListBinding.Bind(this.lstRaces, this._tableCache["SelectedRaces"].DefaultView);
 					this.lstRaces.DisplayMember = "Column1";
 					this.lstRaces.ValueMember = "IEN";
 					this.lstRaces.Visible = true;
@@ -190,7 +190,7 @@ namespace GalvoZa.iCare.PanelDef
 					}
 				}
 
-				this.lstRaces.DataSource = this._tableCache["SelectedRaces"].DefaultView;
+				ValueListBinding.Bind(this.lstRaces, this._tableCache["SelectedRaces"].DefaultView);
 				this.lstRaces.DisplayMember = "Column1";
 				this.lstRaces.ValueMember = "IEN";
 				this.lstRaces.Visible = true;

@@ -144,7 +144,7 @@ namespace GalvoZa.iCare.Util
                         st.ImportRow(lt.Rows.Find(s));
                 }
                 tc.Add(st);
-                source.DataSource = st.DefaultView;
+                GalvoZa.iCare.PanelDef.ValueListBinding.Bind(source, st.DefaultView);
                 source.DisplayMember = displayMember;
                 source.ValueMember = valueMember;
 

@@ -4,11 +4,12 @@
 //   source type "Y": the owner's My Patients definition (PROV = DPCP, primary provider or case manager);
 //   "P" PATIENTS ASSIGNED TO: PROV (providers) with TYPE (DPCP, PRIM, PRSC, CMGR/SPEC) or NOTA=Y (no DPCP);
 //   "P" naming a flag source (ABNORMAL LAB, ...): the patients with such a flag; "P" RPMS REGISTER PATIENTS: the
-//   patients on register REG (SUBREG, STAT); other sources: all patients; "Q": the patients of the QMan template
+//   patients on register REG (SUBREG, STAT); other sources: PanelDef2Rpcs.cs (all patients for the rest); "Q": the patients of the QMan template
 //   whose IEN is the source name; "M" (manual): population keeps the list as it is.
 // Filters applied: SEX, AGE (<n, >n, =n, '<n (at least), '>n (at most) with YRS/MOS/DYS; two strict bounds
 // mean out of range), DBFROM/DBTHRU, COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
-// and PLIDEN (the patients of another panel: owner SUB panel name). Other filters are stored but not applied.
+// and PLIDEN (the patients of another panel: owner SUB panel name); PanelDef2Rpcs.cs applies more. Other filters
+// are stored but not applied.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -167,7 +168,7 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^dfn^DUZ (the caller): OWNER, OWNER_NAME, PANEL_IEN, PANEL_ID, PANEL_NAME, PANEL_DESCRIPTION,
-        /// TOTAL_PATIENTS of the user's own and shared panels that hold the patient.</summary>
+        /// TOTAL_PATIENTS, PANEL_CATEGORY of the user's own and shared panels that hold the patient.</summary>
         private static DataTable GetPanelsByPatient(RpcCall call)
         {
             string dfn = call.RequiredPiece(1, "the patient");
@@ -176,7 +177,7 @@ namespace RpmsServer.Rpcs
             {
                 throw new RpcException("Invalid parameter: only your own panels can be listed.");
             }
-            DataTable result = Results.Table("OWNER", "OWNER_NAME", "PANEL_IEN", "PANEL_ID", "PANEL_NAME", "PANEL_DESCRIPTION", "TOTAL_PATIENTS:I");
+            DataTable result = Results.Table("OWNER", "OWNER_NAME", "PANEL_IEN", "PANEL_ID", "PANEL_NAME", "PANEL_DESCRIPTION", "TOTAL_PATIENTS:I", "PANEL_CATEGORY");
             foreach (DataRow panel in FlagRpcs.VisiblePanels(call).Where(p => Results.Str(p, "STATUS") == ""))
             {
                 string owner = Results.Str(panel, "OWNER");
@@ -184,7 +185,7 @@ namespace RpmsServer.Rpcs
                 if (PanelDefRpcs.Rows(call, "panel_patients", owner, ien).Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MANUAL") != "R"))
                 {
                     result.Rows.Add(owner, People.Name(call, owner), ien, PanelRpcs.PanelId(owner, ien), panel["PANEL_NAME"], panel["PANEL_DESCRIPTION"],
-                        Population.Count(call, owner, ien));
+                        Population.Count(call, owner, ien), panel["PANEL_CATEGORY"]);
                 }
             }
             return result;
@@ -335,6 +336,10 @@ namespace RpmsServer.Rpcs
                     .Where(r => Results.Str(r, "FLAG_TYPE") == source).Select(r => Results.Str(r, "DFN")));
                 patients = patients.Where(p => flagged.Contains(Results.Str(p, "DFN"))).ToList();
             }
+            else
+            {
+                patients = PanelDef2Sources.Select(call, source, parms, patients);
+            }
             List<KeyValuePair<string, string[]>> filters = PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS"));
             foreach (KeyValuePair<string, string[]> filter in filters)
             {
@@ -424,7 +429,7 @@ namespace RpmsServer.Rpcs
                     }
                     return patients.Where(p => members.Contains(Results.Str(p, "DFN"))).ToList();
                 default:
-                    return patients;
+                    return PanelDef2Sources.Filter(call, filter, all, patients);
             }
         }
 

@@ -140,16 +140,25 @@ namespace GalvoZa.iCare.PanelDef
         }
 
         /// <summary>
-        /// A date group marked required must have a range or timeframe once entries are listed.
+        /// A date group marked required must have a range or timeframe once entries are listed;
+        /// dates that are entered must make a valid range. A filter left empty is not in use and
+        /// so not wrong.
         /// </summary>
         private bool _validate()
         {
             bool valid = true;
             foreach (var fdg in _fdgDates)
             {
-                bool missing = fdg.ActiveProfile.DateRequired && _flgList.List.Items.Count > 0 && !fdg.SelectionHelper.ValueIsSelected;
+                bool selected = fdg.SelectionHelper.ValueIsSelected;
+                bool missing = fdg.ActiveProfile.DateRequired && _flgList.List.Items.Count > 0 && !selected;
+                if (!selected)
+                {
+                    // The date helper marks an empty required group itself; here that is the
+                    // missing mark above, or nothing.
+                    fdg.SelectionHelper.ForceClearErrors();
+                }
                 _host.SetError(fdg, missing ? "Date range or timeframe is required" : null);
-                valid &= !missing && fdg.SelectionHelper.IsValid;
+                valid &= !missing && (!selected || fdg.SelectionHelper.IsValid);
             }
             return valid;
         }

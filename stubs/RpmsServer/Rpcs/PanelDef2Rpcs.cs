@@ -1,0 +1,424 @@
+// Stand-in RPMS server: more of the population sources a panel definition names, used by Population.Matches
+// (PanelPatientRpcs.cs) when it populates a panel:
+//   "P" SCHEDULED APPTS BY CLINIC: the patients with an appointment (data/appointments.txt, DAYS_AHEAD from
+//   today) in a clinic of HLOC (IENs of tables/HLOC; the names match when one holds every word of the
+//   other, as for the record filters below) within FROM/THRU
+//   (MM/dd/yyyy) or the timeframe APRANGE (a name of tables/APRANGE, whose IEN is T-nW/M/Y or T+nW/M/Y);
+//   "P" SCHEDULED APPTS BY STOP CODE: the same with CLIN (IENs of tables/CLIN);
+//   "P" ER VISITS: the patients with a visit to the EMERGENCY clinic (data/visits.txt, DAYS_AGO): today's
+//   with CURERV=Y, or one admitted within EAFROM/EATHRU or EARANGE and discharged within EDFROM/EDTHRU or
+//   EDRANGE (tables/EARANGE, EDRANGE; an ER visit of this site ends the day it starts); EVTYP, EDTYP and
+//   EDACU (visit and discharge types, acuity) are kept but narrow nothing, the visits carry none;
+//   "P" REMINDERS: the patients with at least PVISITS visits (data/visits.txt) within PFROM/PTHRU or
+//   PTMFRAME (tables/PTMFRAME), whose DPCP or primary provider is PROV when it is given, with a reminder
+//   (data/reminders.txt) of REMCODE (any of them) that is overdue (OVD=Y) or due within
+//   RMDFROM/RMDTHRU or RMDRANGE (FUT=Y; tables/RMDRANGE; a timeframe counts forward from today);
+//   "P" AD HOC SEARCH: every patient, which the filters then narrow.
+// APTYPE (appointment types) is kept with the definition; the site's appointments carry no type, so it
+// narrows nothing.
+// Filters of the ad hoc search's record filters, applied by Population.Apply: PROB (problems), POV
+// (purposes of visit), LAB (lab tests, by code), VACC (immunizations), CPT and ALLERGY (data/allergies.txt,
+// undated), MEAS, EXAM, HFACT and EDUC (pcc_entries.txt: Measurement, Exams, Health Factors, Patient Education;
+// MSFROM/MSTHRU/MSRANGE, EXFROM.., HFFROM.., EDUFROM..; MSOP, EXOP, HFOP, EDUOP; NOT = MSNOT, EXNOT, HFNOT,
+// EDUNOT keeps the patients without them) keep entries of a lookup table (a record may name an entry by
+// the table's CODE, as measurements are entered BP, WT); a patient passes who has a record within the filter's dates or
+// timeframe (PPFROM/PPTHRU/PRANGE,
+// PVFROM/PVTHRU/PVRANGE, LFROM/LTHRU/LRANGE, VACFROM/VACTHRU/VACRANGE, CFROM/CTHRU/CRANGE) whose text holds
+// every word of an entry's name, or whose words the entry's name all holds; with the AND operator (PROP,
+// PVOP, LBOP, VACOP = "&") one such record for each entry. DXCAT: the patients with a diagnostic tag
+// (data/dx_tags.txt) of the filter, in one of its statuses when it names some. LIV/DEC (living, deceased:
+// Y keeps them) look at the date of death (data/patient_details.txt). ALNKN=Y: assessed as having no known
+// allergies (data/allergy_assessments.txt, NKA); ALNAS=Y: neither an allergy nor an assessment.
+// TRIBE, RACE, ETHN, BEN: IENs of tables/TRIBE, RACE, ETHN, BEN whose names the patient's TRIBE, RACE,
+// ETHNICITY, BENEFICIARY (data/patients.txt) equal; EMPL=Y: the patients with an EMPLOYER.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace RpmsServer.Rpcs
+{
+    internal static class PanelDef2Sources
+    {
+        /// <summary>The patients the source selects; a source that is not one of these leaves them all.</summary>
+        public static List<DataRow> Select(RpcCall call, string source, List<KeyValuePair<string, string[]>> parms, List<DataRow> patients)
+        {
+            switch (source)
+            {
+                case "SCHEDULED APPTS BY CLINIC":
+                    return Appointments(call, parms, "HLOC", "tables/HLOC", patients);
+                case "SCHEDULED APPTS BY STOP CODE":
+                    return Appointments(call, parms, "CLIN", "tables/CLIN", patients);
+                case "ER VISITS":
+                    return ErVisits(call, parms, patients);
+                case "REMINDERS":
+                    return Reminders(call, parms, patients);
+                default:
+                    return patients;
+            }
+        }
+
+        /// <summary>A record filter: the lookup table of its entries, where the patients' records are, and the
+        /// names of its dates, timeframe (with its table) and AND operator.</summary>
+        private sealed class RecordFilter
+        {
+            public string Lookup;
+            public string Records;
+            public string VFile;
+            public string[] TextColumns;
+            public string From;
+            public string Thru;
+            public string Range;
+            public string Operator;
+            public string Not;
+        }
+
+        private static readonly Dictionary<string, RecordFilter> RecordFilters = new Dictionary<string, RecordFilter>
+        {
+            { "PROB", new RecordFilter { Lookup = "tables/PROB", Records = "problems", TextColumns = new[] { "ICD", "NARRATIVE" }, From = "PPFROM", Thru = "PPTHRU", Range = "PRANGE", Operator = "PROP" } },
+            { "POV", new RecordFilter { Lookup = "tables/POVICD", Records = "visits", TextColumns = new[] { "ICD", "POV" }, From = "PVFROM", Thru = "PVTHRU", Range = "PVRANGE", Operator = "PVOP" } },
+            { "LAB", new RecordFilter { Lookup = "tables/LABTEST", Records = "pcc_entries", VFile = "Lab", TextColumns = new[] { "ITEM" }, From = "LFROM", Thru = "LTHRU", Range = "LRANGE", Operator = "LBOP" } },
+            { "VACC", new RecordFilter { Lookup = "tables/VAC", Records = "pcc_entries", VFile = "Immunizations", TextColumns = new[] { "ITEM" }, From = "VACFROM", Thru = "VACTHRU", Range = "VACRANGE", Operator = "VACOP" } },
+            { "ALLERGY", new RecordFilter { Lookup = "tables/ALLERGY", Records = "allergies", TextColumns = new[] { "AGENT" }, Operator = "ALLOP" } },
+            { "CPT", new RecordFilter { Lookup = "tables/CPT", Records = "pcc_entries", VFile = "CPT", TextColumns = new[] { "ITEM", "VALUE" }, From = "CFROM", Thru = "CTHRU", Range = "CRANGE", Operator = "" } },
+            { "MEAS", new RecordFilter { Lookup = "tables/MEAS", Records = "pcc_entries", VFile = "Measurement", TextColumns = new[] { "ITEM" }, From = "MSFROM", Thru = "MSTHRU", Range = "MSRANGE", Operator = "MSOP", Not = "MSNOT" } },
+            { "EXAM", new RecordFilter { Lookup = "tables/EXAM", Records = "pcc_entries", VFile = "Exams", TextColumns = new[] { "ITEM" }, From = "EXFROM", Thru = "EXTHRU", Range = "EXRANGE", Operator = "EXOP", Not = "EXNOT" } },
+            { "HFACT", new RecordFilter { Lookup = "tables/HFACT", Records = "pcc_entries", VFile = "Health Factors", TextColumns = new[] { "ITEM" }, From = "HFFROM", Thru = "HFTHRU", Range = "HFRANGE", Operator = "HFOP", Not = "HFNOT" } },
+            { "EDUC", new RecordFilter { Lookup = "tables/EDUC", Records = "pcc_entries", VFile = "Patient Education", TextColumns = new[] { "ITEM" }, From = "EDUFROM", Thru = "EDUTHRU", Range = "EDURANGE", Operator = "EDUOP", Not = "EDUNOT" } },
+        };
+
+        /// <summary>Filters on what the patient file holds: the filter's values are IENs of the lookup table,
+        /// whose name column must equal the patient's column.</summary>
+        private static readonly Dictionary<string, string[]> PatientFilters = new Dictionary<string, string[]>
+        {
+            { "TRIBE", new[] { "tables/TRIBE", "TRIBE", "TRIBE" } },
+            { "RACE", new[] { "tables/RACE", "Column1", "RACE" } },
+            { "ETHN", new[] { "tables/ETHN", "Column1", "ETHNICITY" } },
+            { "BEN", new[] { "tables/BEN", "Column1", "BENEFICIARY" } },
+        };
+
+        /// <summary>The patients a filter that Population.Apply does not know itself lets pass; a filter that
+        /// is not one of these narrows nothing.</summary>
+        public static List<DataRow> Filter(RpcCall call, KeyValuePair<string, string[]> filter, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
+        {
+            string[] values = filter.Value.Where(v => v.Length > 0).ToArray();
+            RecordFilter kind;
+            if (RecordFilters.TryGetValue(filter.Key, out kind))
+            {
+                return Records(call, kind, values, all, patients);
+            }
+            string[] patientFilter;
+            if (PatientFilters.TryGetValue(filter.Key, out patientFilter))
+            {
+                HashSet<string> names = new HashSet<string>(call.Data.Table(patientFilter[0]).Rows.Cast<DataRow>()
+                    .Where(r => values.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, patientFilter[1])), StringComparer.OrdinalIgnoreCase);
+                return patients.Where(p => names.Contains(Results.Str(p, patientFilter[2]))).ToList();
+            }
+            if (filter.Key == "EMPL")
+            {
+                // Employees only: the patients with an employer.
+                return values.Contains("Y") ? patients.Where(p => Results.Str(p, "EMPLOYER").Length > 0).ToList() : patients;
+            }
+            if (filter.Key == "ALNKN" || filter.Key == "ALNAS")
+            {
+                // No known allergies: assessed NKA; not assessed: no allergy and no assessment.
+                if (!values.Contains("Y"))
+                {
+                    return patients;
+                }
+                HashSet<string> allergic = new HashSet<string>(call.Data.Table("allergies").Rows.Cast<DataRow>().Select(r => Results.Str(r, "DFN")));
+                Dictionary<string, string> assessed = call.Data.Table("allergy_assessments").Rows.Cast<DataRow>()
+                    .GroupBy(r => Results.Str(r, "DFN")).ToDictionary(g => g.Key, g => Results.Str(g.Last(), "ASSESSMENT"));
+                return patients.Where(p =>
+                {
+                    string dfn = Results.Str(p, "DFN");
+                    string assessment;
+                    bool hasAssessment = assessed.TryGetValue(dfn, out assessment);
+                    return filter.Key == "ALNKN" ? hasAssessment && assessment == "NKA" && !allergic.Contains(dfn) : !hasAssessment && !allergic.Contains(dfn);
+                }).ToList();
+            }
+            if (filter.Key == "DXCAT")
+            {
+                return DxTags(call, values, all, patients);
+            }
+            if (filter.Key == "LIV" || filter.Key == "DEC")
+            {
+                // Living (no date of death) and deceased patients pass when their box is Y; with
+                // neither, the filter narrows nothing. Applied for both names, with the same result.
+                bool living = all.Any(f => f.Key == "LIV" && f.Value.Contains("Y"));
+                bool deceased = all.Any(f => f.Key == "DEC" && f.Value.Contains("Y"));
+                if (!living && !deceased)
+                {
+                    return patients;
+                }
+                HashSet<string> dead = new HashSet<string>(call.Data.Table("patient_details").Rows.Cast<DataRow>()
+                    .Where(r => r["DOD"] != DBNull.Value).Select(r => Results.Str(r, "DFN")));
+                return patients.Where(p => dead.Contains(Results.Str(p, "DFN")) ? deceased : living).ToList();
+            }
+            return patients;
+        }
+
+        /// <summary>DXCAT: tag IEN, optionally followed by \x19DXSTAT= and the tag statuses joined by \x18; a patient
+        /// passes with such a tag (in one of those statuses), with DXOP "&amp;" with each of them.</summary>
+        private static List<DataRow> DxTags(RpcCall call, string[] values, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
+        {
+            List<DataRow> tags = call.Data.Table("dx_tags").Rows.Cast<DataRow>().ToList();
+            List<Func<string, bool>> wanted = new List<Func<string, bool>>();
+            foreach (string value in values)
+            {
+                string[] parts = value.Split((char)25);
+                string tag = parts[0];
+                string[] statuses = parts.Length > 1 && parts[1].StartsWith("DXSTAT=", StringComparison.Ordinal)
+                    ? parts[1].Substring(7).Split((char)24) : new string[0];
+                wanted.Add(dfn => tags.Any(t => Results.Str(t, "DFN") == dfn && Results.Str(t, "TAG_IEN") == tag &&
+                    (statuses.Length == 0 || statuses.Contains(Results.Str(t, "STATUS")))));
+            }
+            bool both = all.Any(f => f.Key == "DXOP" && f.Value.Contains("&"));
+            return patients.Where(p => both ? wanted.All(w => w(Results.Str(p, "DFN"))) : wanted.Any(w => w(Results.Str(p, "DFN")))).ToList();
+        }
+
+        private static List<DataRow> Records(RpcCall call, RecordFilter kind, string[] values, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
+        {
+            DataTable lookup = call.Data.Table(kind.Lookup);
+            List<string[]> entries = new List<string[]>();
+            Dictionary<int, int> codes = new Dictionary<int, int>();
+            foreach (string value in values)
+            {
+                // A lab value may carry its result ranges after a \x19.
+                string key = value.Split((char)25)[0];
+                DataRow entry = lookup.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == key ||
+                    (lookup.Columns.Contains("CODE") && Results.Str(r, "CODE") == key));
+                if (entry == null)
+                {
+                    throw new RpcException("Invalid parameter: " + key + " is not an entry of " + kind.Lookup.Substring(7) + ".");
+                }
+                entries.Add(Words(Results.Str(entry, "Column1")));
+                if (lookup.Columns.Contains("CODE") && Results.Str(entry, "CODE").Length > 0)
+                {
+                    // The records may name the entry by its code (a measurement BP for BLOOD PRESSURE).
+                    entries.Add(Words(Results.Str(entry, "CODE")));
+                    codes[entries.Count - 2] = entries.Count - 1;
+                }
+            }
+            if (entries.Count == 0)
+            {
+                return patients;
+            }
+            DateTime from = DateTime.MinValue;
+            DateTime thru = DateTime.MaxValue;
+            if (kind.Range != null)
+            {
+                Window(call, all, kind.From, kind.Thru, kind.Range, "tables/" + kind.Range, out from, out thru);
+            }
+            DateTime today = DateTime.Today;
+            List<DataRow> records = call.Data.Table(kind.Records).Rows.Cast<DataRow>()
+                .Where(r => kind.VFile == null || Results.Str(r, "VFILE") == kind.VFile)
+                .Where(r =>
+                {
+                    if (kind.Range == null)
+                    {
+                        return true;
+                    }
+                    DateTime day = today.AddDays(-(int)r["DAYS_AGO"]);
+                    return day >= from && day <= thru;
+                }).ToList();
+            bool both = kind.Operator.Length > 0 && all.Any(f => f.Key == kind.Operator && f.Value.Contains("&"));
+            bool not = kind.Not != null && all.Any(f => f.Key == kind.Not && f.Value.Contains("Y"));
+            HashSet<int> alternates = new HashSet<int>(codes.Values);
+            return patients.Where(p =>
+            {
+                List<string[]> texts = records.Where(r => Results.Str(r, "DFN") == Results.Str(p, "DFN"))
+                    .Select(r => Words(string.Join(" ", kind.TextColumns.Select(c => Results.Str(r, c))))).ToList();
+                // An entry is found by its name or its code.
+                Func<int, bool> found = i => texts.Any(t => SameName(entries[i], t)) || (codes.ContainsKey(i) && texts.Any(t => SameName(entries[codes[i]], t)));
+                IEnumerable<int> named = Enumerable.Range(0, entries.Count).Where(i => !alternates.Contains(i));
+                bool has = both ? named.All(found) : named.Any(found);
+                // With NOT, the patients without such records pass.
+                return has != not;
+            }).ToList();
+        }
+
+        /// <summary>A name of a lookup entry names a record's text when one holds every word of the other.</summary>
+        private static bool SameName(string[] entry, string[] text)
+        {
+            return entry.All(text.Contains) || text.All(entry.Contains);
+        }
+
+        private static string[] Words(string text)
+        {
+            return text.ToUpperInvariant().Split(new[] { ' ', ',', '-', '(', ')', '/' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        private static List<DataRow> Appointments(RpcCall call, List<KeyValuePair<string, string[]>> parms, string locationParm, string locationTable,
+            List<DataRow> patients)
+        {
+            string[] iens = Values(parms, locationParm);
+            if (iens.Length == 0)
+            {
+                throw new RpcException("Invalid parameter: the panel's appointments name no location (" + locationParm + ").");
+            }
+            List<string[]> clinics = call.Data.Table(locationTable).Rows.Cast<DataRow>()
+                .Where(r => iens.Contains(Results.Str(r, "IEN"))).Select(r => Words(Results.Str(r, "Column1"))).ToList();
+            DateTime from;
+            DateTime thru;
+            Window(call, parms, "FROM", "THRU", "APRANGE", "tables/APRANGE", out from, out thru);
+            DateTime today = DateTime.Today;
+            HashSet<string> dfns = new HashSet<string>(call.Data.Table("appointments").Rows.Cast<DataRow>()
+                .Where(r => clinics.Any(c => SameName(c, Words(Results.Str(r, "CLINIC")))))
+                .Where(r =>
+                {
+                    DateTime day = today.AddDays((int)r["DAYS_AHEAD"]);
+                    return day >= from && day <= thru;
+                })
+                .Select(r => Results.Str(r, "DFN")));
+            return patients.Where(p => dfns.Contains(Results.Str(p, "DFN"))).ToList();
+        }
+
+        private static List<DataRow> ErVisits(RpcCall call, List<KeyValuePair<string, string[]>> parms, List<DataRow> patients)
+        {
+            bool current = Values(parms, "CURERV").Contains("Y");
+            bool admitted = parms.Any(p => (p.Key == "EAFROM" || p.Key == "EATHRU" || p.Key == "EARANGE") && p.Value.Any(v => v.Length > 0));
+            bool discharged = parms.Any(p => (p.Key == "EDFROM" || p.Key == "EDTHRU" || p.Key == "EDRANGE") && p.Value.Any(v => v.Length > 0));
+            if (!current && !admitted && !discharged)
+            {
+                throw new RpcException("Invalid parameter: the panel's ER visits need the current visit, an admit range or a discharge range.");
+            }
+            DateTime admitFrom, admitThru, dischargeFrom, dischargeThru;
+            Window(call, parms, "EAFROM", "EATHRU", "EARANGE", "tables/EARANGE", out admitFrom, out admitThru);
+            Window(call, parms, "EDFROM", "EDTHRU", "EDRANGE", "tables/EDRANGE", out dischargeFrom, out dischargeThru);
+            DateTime today = DateTime.Today;
+            HashSet<string> dfns = new HashSet<string>(call.Data.Table("visits").Rows.Cast<DataRow>()
+                .Where(r => string.Equals(Results.Str(r, "CLINIC"), "EMERGENCY", StringComparison.OrdinalIgnoreCase))
+                .Where(r =>
+                {
+                    DateTime day = today.AddDays(-(int)r["DAYS_AGO"]);
+                    bool inRanges = (admitted || discharged) && day >= admitFrom && day <= admitThru && day >= dischargeFrom && day <= dischargeThru;
+                    return (current && day == today) || inRanges;
+                })
+                .Select(r => Results.Str(r, "DFN")));
+            return patients.Where(p => dfns.Contains(Results.Str(p, "DFN"))).ToList();
+        }
+
+        private static List<DataRow> Reminders(RpcCall call, List<KeyValuePair<string, string[]>> parms, List<DataRow> patients)
+        {
+            DateTime today = DateTime.Today;
+            string[] visitCount = Values(parms, "PVISITS");
+            int minimum = 0;
+            if (visitCount.Length > 0 && !int.TryParse(visitCount[0], NumberStyles.None, CultureInfo.InvariantCulture, out minimum))
+            {
+                throw new RpcException("Invalid parameter: PVISITS " + visitCount[0] + " is not a number of visits.");
+            }
+            DateTime visitFrom, visitThru;
+            Window(call, parms, "PFROM", "PTHRU", "PTMFRAME", "tables/PTMFRAME", out visitFrom, out visitThru);
+            List<DataRow> visits = call.Data.Table("visits").Rows.Cast<DataRow>().Where(r =>
+            {
+                DateTime day = today.AddDays(-(int)r["DAYS_AGO"]);
+                return day >= visitFrom && day <= visitThru;
+            }).ToList();
+            string[] providers = Values(parms, "PROV");
+            string[] codes = Values(parms, "REMCODE");
+            bool overdue = Values(parms, "OVD").Contains("Y");
+            bool due = Values(parms, "FUT").Contains("Y");
+            DateTime dueFrom, dueThru;
+            Window(call, parms, "RMDFROM", "RMDTHRU", "RMDRANGE", "tables/RMDRANGE", out dueFrom, out dueThru);
+            if (Values(parms, "RMDRANGE").Length > 0)
+            {
+                // A due timeframe looks ahead: "Last month" is read as the month to come.
+                TimeSpan length = dueThru - dueFrom;
+                dueFrom = today;
+                dueThru = today + length;
+            }
+            List<DataRow> reminders = call.Data.Table("reminders").Rows.Cast<DataRow>().Where(r =>
+            {
+                int days = (int)r["DUE_IN_DAYS"];
+                DateTime day = today.AddDays(days);
+                return (!overdue && !due) || (overdue && days < 0) || (due && days >= 0 && day >= dueFrom && day <= dueThru);
+            }).ToList();
+            return patients.Where(p =>
+            {
+                string dfn = Results.Str(p, "DFN");
+                if (visits.Count(v => Results.Str(v, "DFN") == dfn) < minimum)
+                {
+                    return false;
+                }
+                if (providers.Length > 0 && !providers.Contains(Results.Str(p, "DPCP")) && !providers.Contains(Results.Str(p, "PRIMARY_PROVIDER")))
+                {
+                    return false;
+                }
+                List<string> held = reminders.Where(r => Results.Str(r, "DFN") == dfn).Select(r => Results.Str(r, "CODE")).ToList();
+                return codes.Length == 0 ? held.Count > 0 : codes.Any(held.Contains);
+            }).ToList();
+        }
+
+        private static string[] Values(List<KeyValuePair<string, string[]>> list, string name)
+        {
+            return list.Where(p => p.Key == name).SelectMany(p => p.Value).Where(v => v.Length > 0).ToArray();
+        }
+
+        /// <summary>The days a definition covers: its from and thru dates (either may be left open), or its
+        /// timeframe, named by a row of rangeTable; neither = all days.</summary>
+        public static void Window(RpcCall call, List<KeyValuePair<string, string[]>> list, string fromName, string thruName, string rangeName,
+            string rangeTable, out DateTime from, out DateTime thru)
+        {
+            from = DateTime.MinValue;
+            thru = DateTime.MaxValue;
+            string[] fromValue = Values(list, fromName);
+            string[] thruValue = Values(list, thruName);
+            string[] range = Values(list, rangeName);
+            if (fromValue.Length > 0 || thruValue.Length > 0)
+            {
+                if (fromValue.Length > 0)
+                {
+                    from = Date(fromValue[0]);
+                }
+                if (thruValue.Length > 0)
+                {
+                    thru = Date(thruValue[0]);
+                }
+                if (thru < from)
+                {
+                    throw new RpcException("Invalid parameter: " + thruName + " is before " + fromName + ".");
+                }
+                return;
+            }
+            if (range.Length == 0)
+            {
+                return;
+            }
+            DataRow row = call.Data.Table(rangeTable).Rows.Cast<DataRow>().FirstOrDefault(r =>
+                Results.Str(r, "Column1") == range[0] || Results.Str(r, "IEN") == range[0]);
+            if (row == null)
+            {
+                throw new RpcException("Invalid parameter: timeframe " + range[0] + ".");
+            }
+            string code = Results.Str(row, "IEN");
+            int count;
+            if (code.Length < 4 || code[0] != 'T' || (code[1] != '-' && code[1] != '+') ||
+                !int.TryParse(code.Substring(2, code.Length - 3), NumberStyles.None, CultureInfo.InvariantCulture, out count))
+            {
+                throw new RpcException("Invalid parameter: timeframe " + code + ".");
+            }
+            char unit = code[code.Length - 1];
+            int sign = code[1] == '-' ? -1 : 1;
+            DateTime today = DateTime.Today;
+            DateTime other = unit == 'D' ? today.AddDays(sign * count)
+                : unit == 'W' ? today.AddDays(sign * 7 * count)
+                : unit == 'M' ? today.AddMonths(sign * count)
+                : unit == 'Y' ? today.AddYears(sign * count)
+                : throw new RpcException("Invalid parameter: timeframe " + code + ".");
+            from = sign < 0 ? other : today;
+            thru = sign < 0 ? today : other;
+        }
+
+        private static DateTime Date(string text)
+        {
+            DateTime value;
+            if (!DateTime.TryParseExact(text, new[] { "MM/dd/yyyy", "MM/dd/yyyy HH:mm", "M/d/yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out value))
+            {
+                throw new RpcException("Invalid parameter: " + text + " is not a date.");
+            }
+            return value.Date;
+        }
+    }
+}
