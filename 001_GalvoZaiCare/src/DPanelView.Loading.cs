@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using GalvoZa.BMXNet;
 using GalvoZa.iCare.Layout;
@@ -543,6 +544,34 @@ namespace GalvoZa.iCare
         }
 
         /// <summary>
+        /// A linked cell of the event lists comes as "text FS tooltip FS link": the text stays in
+        /// its column X and the rest goes to X_HIDDEN, as CMETUtilities does when it refreshes one
+        /// row (the tooltip and ViewSelectedResult read X_HIDDEN).
+        /// </summary>
+        private static void SplitLinkedCells(DataTable dt)
+        {
+            foreach (DataColumn dc in dt.Columns.Cast<DataColumn>().ToList())
+            {
+                if (dc.DataType != typeof(string) || dt.Columns.Contains(dc.ColumnName + "_HIDDEN")
+                    || !dt.Rows.Cast<DataRow>().Any(r => iCareUtilities.RowToValStr(r, dc.ColumnName).Contains("\u001C")))
+                {
+                    continue;
+                }
+                DataColumn dcHidden = dt.Columns.Add(dc.ColumnName + "_HIDDEN");
+                foreach (DataRow dr in dt.Rows)
+                {
+                    string[] strParts = iCareUtilities.RowToValStr(dr, dc.ColumnName).Split(new char[] { '\u001C' }, 2);
+                    if (strParts.Length == 2)
+                    {
+                        dr[dc] = strParts[0];
+                        dr[dcHidden] = strParts[1];
+                    }
+                }
+            }
+            dt.AcceptChanges();
+        }
+
+        /// <summary>
         /// Selects, activates and pivots the first row of a grid, as the other loads do.
         /// </summary>
         private static void SelectFirstRow(UltraGrid ugd)
@@ -955,6 +984,7 @@ namespace GalvoZa.iCare
         private void AsyncEventsProcessComplete(DataTable dtTarget, bool bOrigDirtyFlagValue, string strTabKey, string strTableName, UltraGrid ugd, ViewLayoutType vType)
         {
             SetControlStatusDuringLoad(false, strTabKey);
+            SplitLinkedCells(dtTarget);
             DataTable dtGridData = StoreLoadedTable(dtTarget, strTableName);
             ugd.DataSource = dtGridData;
             ugd.Tag = "Loaded";

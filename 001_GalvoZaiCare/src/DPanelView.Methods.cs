@@ -1473,6 +1473,11 @@ namespace GalvoZa.iCare
                         strFailed += "\n" + iCareUtilities.RowToValStr(dr, "PATIENT_NAME");
                     }
                 }
+                catch (GalvoZa.BMXNet.BMXNetException ex)
+                {
+                    // The server refused the change (a role it does not know, say).
+                    strFailed += "\n" + iCareUtilities.RowToValStr(dr, "PATIENT_NAME") + " -- " + ex.Message;
+                }
                 finally
                 {
                     iCareDocumentManager.Current.AttemptPatientUnLock("BQI UNLOCK RECORD BY TYPE", strDFN, "Designated Provider", string.Empty);

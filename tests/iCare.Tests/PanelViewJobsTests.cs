@@ -267,10 +267,13 @@ namespace iCare.Tests
             {
                 view.RefreshQueuedEvents();
                 WaitForLoad(view);
-                UltraGridRow row = Field<UltraGrid>(view, "ugdQueuedEvents").Rows.First(r => r.Cells["BTPWQRES_HIDDEN"].Text.Contains("\u001A"));
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdQueuedEvents");
+                UltraGridRow row = ugd.Rows.First(r => r.Cells["BTPWQRES_HIDDEN"].Text.Contains(":"));
+                Select(ugd, row.Index);
                 string text = null;
 
-                List<string> met = Answering(() => Call(view, "ViewLinkDetail", row.Cells["BTPWQRES"]), f =>
+                // As a double click on the result cell of the queued events.
+                List<string> met = Answering(() => Call(view, "ViewSelectedResult", ugd), f =>
                 {
                     text = Field<RichTextBox>(f, "rtbpTextView").Text;
                     f.DialogResult = DialogResult.Cancel;
@@ -405,6 +408,281 @@ namespace iCare.Tests
                 Assert.DoesNotContain(removed, layout.ColumnOrder.Split('\u001D'));
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
                 Assert.True(!ugd.Rows.Band.Columns.Exists(removed) || ugd.Rows.Band.Columns[removed].Hidden);
+            }
+        }
+
+        /// <summary>
+        /// Opens the panel's Registers tab on the register whose REGISTER is given.
+        /// </summary>
+        private static UltraGrid RegisterMain(DPanelView view, string register)
+        {
+            var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+            tabs.SelectedTab = tabs.Tabs["Registers"];
+            WaitForLoad(view);
+            ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+            registers.SelectedIndex = ((DataView)registers.DataSource).Cast<DataRowView>().ToList().FindIndex(r => r["REGISTER"].ToString() == register);
+            WaitForLoad(view);
+            return Field<UltraGrid>(view, "ugdRegisterMain");
+        }
+
+        [Fact]
+        public void RegisterBatchEditSetsTheFieldOfEachSelectedPatient()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 3))
+            {
+                UltraGrid ugd = RegisterMain(view, "ASTHMA");
+                Assert.Equal(2, ugd.Rows.Count);
+                Select(ugd, 0, 1);
+
+                List<string> met = Click(view, "Register Update", f =>
+                {
+                    if (f is DRegBatchEdit)
+                    {
+                        Control input = Field<Control>(f, "dblpInput");
+                        ((ComboBox)input.Controls["cboRegisterParam"]).SelectedValue = "REG_STATUS";
+                        ((ComboBox)input.Controls["REG_STATUS"]).SelectedValue = "D";
+                        f.BeginInvoke((Action)(() => Call(f, "ubtnOK_Click", f, EventArgs.Empty)));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.OK;
+                    }
+                });
+
+                Assert.Equal(new[] { "DRegBatchEdit: Batch Update ASTHMA Data" }, met);
+                DataTable saved = Server("BQI GET REG DATA BY PANEL^101^3^ASTHMA");
+                Assert.Equal(2, saved.Rows.Count);
+                Assert.All(saved.Rows.Cast<DataRow>(), r => Assert.Equal("DECEASED", r["REG_STATUS"].ToString()));
+                // The view shows the saved status.
+                WaitForLoad(view);
+                Assert.All(Field<UltraGrid>(view, "ugdRegisterMain").Rows, r => Assert.Equal("DECEASED", r.Cells["REG_STATUS"].Text));
+            }
+        }
+
+        [Fact]
+        public void BatchEditWithoutAFieldChosenIsRefusedAndSavesNothing()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 3))
+            {
+                UltraGrid ugd = RegisterMain(view, "ASTHMA");
+                Select(ugd, 0, 1);
+
+                List<string> met = Click(view, "Register Update", f =>
+                {
+                    if (f is DRegBatchEdit)
+                    {
+                        // OK with no field chosen; the refusal leaves the dialog open, to be cancelled.
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Call(f, "ubtnOK_Click", f, EventArgs.Empty);
+                            Call(f, "ubtnCancel_Click", f, EventArgs.Empty);
+                        }));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.OK;
+                    }
+                });
+
+                Assert.Equal("MessageBox: Batch parameter not selected - unable to save", met[1]);
+                Assert.Equal(new[] { "ACTIVE", "INACTIVE" }, Server("BQI GET REG DATA BY PANEL^101^3^ASTHMA").Rows.Cast<DataRow>().Select(r => r["REG_STATUS"].ToString()).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public void TabsHiddenInThePreferencesStayHidden()
+        {
+            TestSite.LogIn();
+            // The user's preferences hide the Orders and Flags tabs of the panel view.
+            Assert.Equal("1", Server("BQI SET USER GUI TABS^Panel^37\u001CH\u001D31\u001CH").Rows[0]["RESULT"].ToString());
+            using (DPanelView view = Open(101, 1))
+            {
+                var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                Assert.False(tabs.Tabs["Orders"].Visible);
+                Assert.False(tabs.Tabs["Alerts"].Visible);
+                Assert.True(tabs.Tabs["Consults"].Visible);
+                Assert.False(Field<UltraToolbarsManager>(view, "utbmPanelView").Tools["Orders"].SharedProps.Visible);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheViewOffersToSaveAndUnlocksThePanel()
+        {
+            TestSite.LogIn();
+            Assert.Equal(iCareDocumentManager.LockResultEnum.Success, iCareDocumentManager.Current.AttemptPanelLock("101", "1", "MY PATIENTS", true));
+            DPanelView view = Open(101, 1);
+            view.Show();
+            UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+            Select(ugd, 0, 1);
+            Call(view, "RemoveSelectedPatients", false, ugd);
+            Assert.Single(Server("BQI GET LOCKED PANELS").Rows.Cast<DataRow>(), r => r["PANEL_IEN"].ToString() == "1" && r["OWNER"].ToString() == "101");
+
+            List<string> met = Answering(() => view.Close(), f => f.DialogResult = DialogResult.Yes);
+
+            Assert.StartsWith("MessageBox: Panel view has been changed.\nPatients have been added or removed.", met.Single());
+            Assert.True(view.IsDisposed);
+            Assert.Equal(6, Server("BQI GET PATIENT LIST BY PANEL^101^1").Rows.Cast<DataRow>().Count(r => r["HIDE_MANUAL"].ToString() != "R"));
+            Assert.DoesNotContain(Server("BQI GET LOCKED PANELS").Rows.Cast<DataRow>(), r => r["PANEL_IEN"].ToString() == "1" && r["OWNER"].ToString() == "101");
+        }
+
+        [Fact]
+        public void TrackEventTracksEachSelectedQueuedEventOfThePanel()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.RefreshQueuedEvents();
+                WaitForLoad(view);
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdQueuedEvents");
+                List<UltraGridRow> rows = ugd.Rows.Where(r => r.Cells["HIDE_BTPWQSTS"].Text.ToUpper() != "TRACKED" && r.Cells["HIDE_BTPWQSTS"].Text.ToUpper() != "SUPERSEDED").Take(2).ToList();
+                Assert.Equal(2, rows.Count);
+                string[] events = rows.Select(r => r.Cells["HIDE_CMET_IEN"].Text).ToArray();
+                ugd.Selected.Rows.Clear();
+                rows.ForEach(r => r.Selected = true);
+
+                Form dialog = null;
+                List<string> met = Click(view, "Track Event", f =>
+                {
+                    if (f is DQueuedEventsTrack)
+                    {
+                        dialog = f;
+                        Field<TextBox>(f, "txtComment").Text = "Results to review";
+                        f.BeginInvoke((Action)(() => Call(f, "btnOK_Click", f, EventArgs.Empty)));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.OK;
+                    }
+                });
+
+                // The code leaves the dialog to the finalizer, which Mono's forms do not survive.
+                dialog.Dispose();
+                Assert.StartsWith("DQueuedEventsTrack", met[0]);
+                DataTable tracked = Server("BTPW GET EVENTS BY PANEL^101^1^T");
+                Assert.All(events, e => Assert.Contains(tracked.Rows.Cast<DataRow>(), r => r["HIDE_CMET_IEN"].ToString() == e));
+                // The rows of the queued list show their new status.
+                Assert.All(rows, r => Assert.Equal("TRACKED", r.Cells["HIDE_BTPWQSTS"].Text.ToUpper()));
+            }
+        }
+
+        /// <summary>
+        /// Answers the Designated Provider form with the role and provider given and presses its
+        /// Apply; returns the error shown beside the role (the form stays open on an error and is
+        /// cancelled).
+        /// </summary>
+        private static Action<Form> ProviderForm(string role, string provider, Action<string> roleError)
+        {
+            return f =>
+            {
+                var form = f as DGenEditForm;
+                if (form == null)
+                {
+                    f.DialogResult = DialogResult.OK;
+                    return;
+                }
+                DGenEdit edit = form.GenEditControl;
+                edit.GetControl("BQIPROLE").Text = role;
+                ((ComboBox)edit.GetControl("BQIPROV")).SelectedValue = provider;
+                Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                roleError(Field<ErrorProvider>(edit, "errorProvider1").GetError(edit.GetControl("BQIPROLE")));
+                if (f.Visible)
+                {
+                    f.DialogResult = DialogResult.Cancel;
+                }
+            };
+        }
+
+        [Fact]
+        public void UpdateProviderGivesEachSelectedPatientTheProviderOfTheRole()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Select(ugd, 0, 1);
+                string[] dfns = { ugd.Rows[0].Cells["DFN"].Text, ugd.Rows[1].Cells["DFN"].Text };
+
+                List<string> met = Click(view, "Update Provider", ProviderForm("CASE MANAGER", "105", e => Assert.Equal("", e)));
+
+                Assert.Equal("DGenEditForm: Update Designated Provider - 2 patient(s)", met[0]);
+                Assert.All(dfns, d => Assert.Contains(Server("BQI PATIENT PROVIDERS^" + d).Rows.Cast<DataRow>(),
+                    r => r["BQIPROLE"].ToString() == "CASE MANAGER" && r["BQIPROV"].ToString() == "QUIMBY,SARA"));
+                WaitForLoad(view);
+            }
+        }
+
+        [Fact]
+        public void UpdateProviderRefusesAMissingOrUnknownRoleAndChangesNobody()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Select(ugd, 0, 1);
+                string dfn = ugd.Rows[0].Cells["DFN"].Text;
+                string name = ugd.Rows[0].Cells["PATIENT_NAME"].Text;
+                int before = Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Count;
+                string error = null;
+
+                // The form itself refuses an empty role and stays open.
+                List<string> met = Click(view, "Update Provider", ProviderForm("", "105", e => error = e));
+                Assert.Single(met);
+                Assert.NotEqual("", error);
+
+                // The server refuses a role it does not know, for each patient.
+                met = Click(view, "Update Provider", ProviderForm("DOCTOR", "105", e => error = e));
+                Assert.StartsWith("MessageBox: The designated provider could not be updated for:\n" + name + " -- ", met[1]);
+                Assert.Contains("provider role DOCTOR", met[1]);
+                Assert.Equal(before, Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Count);
+                WaitForLoad(view);
+            }
+        }
+
+        [Fact]
+        public void NoteProcessListsTheSelectedPatientsAndAsksForTheirLetters()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Select(ugd, 0, 2);
+                string[] dfns = { ugd.Rows[0].Cells["DFN"].Text, ugd.Rows[2].Cells["DFN"].Text };
+
+                // With no default clinics in the user's preferences the batch is refused.
+                List<string> met = Click(view, "Note Process", f => f.DialogResult = DialogResult.OK);
+                Assert.Equal(new[] { "MessageBox: You must select default clinics in user preferences before being able to enter batches." }, met);
+
+                Server("BQI SET USER PREFS^P^FLLOC=1");
+                string[] listed = null;
+                DGenEditForm dialog = null;
+                met = Click(view, "Note Process", f =>
+                {
+                    var form = f as DGenEditForm;
+                    if (form == null)
+                    {
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    dialog = form;
+                    DGenEdit edit = form.GenEditControl;
+                    listed = ((DataTable)((GalvoZa.iCare.Controls.MultipleItemEditor)edit.GetControl("SELEVT")).UltraGrid.DataSource)
+                        .Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()).ToArray();
+                    ((ComboBox)edit.GetControl("BQINOTT")).SelectedValue = "L";
+                    // Saved before the letters are made: refused, the form stays open.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                        f.DialogResult = DialogResult.Cancel;
+                    }));
+                });
+
+                // The code leaves the form to the finalizer, which Mono's forms do not survive.
+                dialog.Dispose();
+                Assert.Equal("DGenEditForm: Note Process", met[0]);
+                Assert.Equal(dfns.OrderBy(d => d), listed.OrderBy(d => d));
+                Assert.StartsWith("MessageBox: The Notification Type selected requires that a note be created in TIU", met[1]);
             }
         }
     }
