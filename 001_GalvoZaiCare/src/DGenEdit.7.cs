@@ -532,22 +532,10 @@ namespace GalvoZa.iCare
                 IsCurrentRecordModified = false;
                 this.UpdateEditWindowButtons();
 
-                // Error marks are cleared on whichever container holds the fields: the layout
-                // control when one is set, otherwise the table layout panel.
-                if (this.LayoutControl == null)
-                {
-                    foreach (Control ctrl in this.tblpGenEditPanel.Controls)
-                    {
-                        this.errorProvider1.SetError(ctrl, null);
-                    }
-                }
-                else
-                {
-                    foreach (Control ctrl in this.LayoutControl.Controls)
-                    {
-                        this.errorProvider1.SetError(ctrl, null);
-                    }
-                }
+                // Error marks are cleared on every field, whichever container holds them. (Clearing
+                // each child of the container in turn never ends under Mono, whose error provider
+                // adds an icon control beside each control it is given.)
+                this.errorProvider1.Clear();
 
                 if (this.FormDefTable != null)
                 {

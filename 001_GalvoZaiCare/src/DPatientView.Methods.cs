@@ -27,8 +27,8 @@ namespace GalvoZa.iCare
 
                 RefreshDemographics();
                 RefreshOptionsRequiringAccessKey();
+                ShowUserSelectedTabs();
                 RefreshOptionsDependantOnPatchVersion();
-                HideUserDeselectedTabs();
                 InitGridToolbars();
                 InitWebLinks();
 
@@ -46,44 +46,55 @@ namespace GalvoZa.iCare
         }
 
         /// <summary>
-        /// Hides the patient tabs the user switched off in the preferences (BQI GET USER GUI TABS
-        /// rows of TYPE Patient with STATUS H), together with the main menu of each tab.
+        /// The designer leaves every tab but Cover Sheet and Patient Snapshot hidden: shows each
+        /// patient tab of the global Tabs table except those the user switched off in the
+        /// preferences (BQI GET USER GUI TABS rows of TYPE Patient with STATUS H), whose main
+        /// menu is hidden too. Runs after the access key check (Behavioral Health stays as that
+        /// left it, or hidden when switched off) and before the patch check (which can hide
+        /// Family History).
         /// </summary>
-        private void HideUserDeselectedTabs()
+        private void ShowUserSelectedTabs()
         {
             DataTable dtUserTabs = DocManager.RPMSDataTable("BQI GET USER GUI TABS", "tmp_UserPatientGUIPrefs").Copy();
             dtUserTabs.DefaultView.RowFilter = "TYPE = 'Patient' AND STATUS = 'H'";
             DataTable dtHidden = dtUserTabs.DefaultView.ToTable();
-            if (dtHidden.Rows.Count == 0)
-            {
-                return;
-            }
 
             DataTable dtTabs = iCareUtilities.RPMSGetGlobalTable("Tabs", false).Copy();
-            foreach (DataRow drHidden in dtHidden.Rows)
+            foreach (DataRow drTab in dtTabs.Rows)
             {
-                string strIEN = iCareUtilities.RowToValStr(drHidden, "IEN");
-                foreach (DataRow drTab in dtTabs.Rows)
+                string strTabKey = iCareUtilities.RowToValStr(drTab, "TAB_KEY");
+                if (iCareUtilities.RowToValStr(drTab, "TAB_TYPE") != "Patient" || !utcPatientView.Tabs.Exists(strTabKey))
                 {
-                    if (iCareUtilities.RowToValStr(drTab, "TAB_TYPE") != "Patient" || iCareUtilities.RowToValStr(drTab, "IEN") != strIEN)
-                    {
-                        continue;
-                    }
+                    continue;
+                }
 
-                    string strTabKey = iCareUtilities.RowToValStr(drTab, "TAB_KEY");
+                string strIEN = iCareUtilities.RowToValStr(drTab, "IEN");
+                bool bHidden = false;
+                foreach (DataRow drHidden in dtHidden.Rows)
+                {
                     // Tabs the server marks as not deselectable stay visible.
-                    if (iCareUtilities.RowToValStr(drTab, "DESELECT") == "NO" || !utcPatientView.Tabs.Exists(strTabKey))
+                    if (iCareUtilities.RowToValStr(drHidden, "IEN") == strIEN && iCareUtilities.RowToValStr(drTab, "DESELECT") != "NO")
                     {
-                        continue;
+                        bHidden = true;
+                        break;
                     }
+                }
 
-                    utcPatientView.Tabs[strTabKey].Visible = false;
-                    string strMenuKey = TabMenuKey(strTabKey);
-                    if (utbmPatientMain.Tools.Exists(strMenuKey))
+                if (!bHidden)
+                {
+                    if (strTabKey != "Behavioral Health")
                     {
-                        utbmPatientMain.Tools[strMenuKey].SharedProps.Enabled = false;
-                        utbmPatientMain.Tools[strMenuKey].SharedProps.Visible = false;
+                        utcPatientView.Tabs[strTabKey].Visible = true;
                     }
+                    continue;
+                }
+
+                utcPatientView.Tabs[strTabKey].Visible = false;
+                string strMenuKey = TabMenuKey(strTabKey);
+                if (utbmPatientMain.Tools.Exists(strMenuKey))
+                {
+                    utbmPatientMain.Tools[strMenuKey].SharedProps.Enabled = false;
+                    utbmPatientMain.Tools[strMenuKey].SharedProps.Visible = false;
                 }
             }
         }

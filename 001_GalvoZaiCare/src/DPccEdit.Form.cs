@@ -170,6 +170,10 @@ namespace GalvoZa.iCare
             bsPCC.SuspendBinding();
 
             tblpPCCPanel.SuspendLayout();
+            // Spare rows (an empty row takes no height): Mono's table layout refuses a control
+            // that does not fit in the rows it has instead of adding one, and the error icons its
+            // error provider puts beside the fields take cells of their own.
+            tblpPCCPanel.RowCount = tblpPCCPanel.Controls.Count + 4 * (dtVisit.Rows.Count + dtEvent.Rows.Count) + 4;
             int iCount = cboPCCType.TabIndex + 1;
             int iVisitStart = iCount;
             foreach (DataRow dr in dtVisit.Rows)

@@ -78,8 +78,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler ValueChanged;
 
-        public AppearanceBase Appearance { get; set; }
-        public AppearanceBase ButtonAppearance { get; set; }
+        public AppearanceBase Appearance { get; set; } = new Appearance();
+        public AppearanceBase ButtonAppearance { get; set; } = new Appearance();
         public UIElementBorderStyle BorderStyle { get; set; }
         public bool AutoSize { get; set; }
 

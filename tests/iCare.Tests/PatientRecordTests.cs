@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
@@ -35,6 +37,12 @@ namespace iCare.Tests
         /// thread's exception path); returns the windows met (a message box: its text).</summary>
         private static List<string> Run(Action step)
         {
+            return Run(step, f => FlagsAlertsMeasuresTests.Ok(f));
+        }
+
+        /// <summary>As Run, answering each window it opens with the given answer.</summary>
+        private static List<string> Run(Action step, Action<Form> answer)
+        {
             List<string> met;
             Exception error = null;
             System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = error ?? e.Exception;
@@ -45,7 +53,7 @@ namespace iCare.Tests
                 {
                     step();
                     Application.DoEvents();
-                }, f => FlagsAlertsMeasuresTests.Ok(f));
+                }, answer);
             }
             finally
             {
@@ -56,6 +64,73 @@ namespace iCare.Tests
                 throw new Exception("UI step failed", error);
             }
             return met;
+        }
+
+        /// <summary>Calls a private method of the form (a button's Click handler or the method it calls).</summary>
+        private static void Call(object target, string method, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null,
+                Array.ConvertAll(args, a => a == null ? typeof(object) : a.GetType()), null)
+                ?? target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            m.Invoke(target, args);
+        }
+
+        private static T FormField<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
+        }
+
+        private static DataTable Server(string rpc)
+        {
+            return iCareDocumentManager.Current.RPMSDataTable(rpc, "tmp_Check");
+        }
+
+        /// <summary>
+        /// Answers the generic edit form (DGenEdit) with the field values given, pressing its Apply
+        /// (the save asks to confirm: OK goes on); other windows are answered OK. A form left open
+        /// by a refused value is cancelled, its edits dropped. Fills in the error shown beside each
+        /// field that refused its value, by field code.
+        /// </summary>
+        private static Action<Form> Edit(Dictionary<string, string> errors, params Tuple<string, string>[] values)
+        {
+            return f =>
+            {
+                var form = f as DGenEditForm;
+                if (form == null)
+                {
+                    // Closing a form whose edits were not saved asks to commit or save them: no.
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null && text.GetValue(f).ToString().Contains("now?"))
+                    {
+                        f.DialogResult = DialogResult.No;
+                        return;
+                    }
+                    FlagsAlertsMeasuresTests.Ok(f);
+                    return;
+                }
+                // After this tick: the save and the close ask their questions in windows of their own.
+                f.BeginInvoke((MethodInvoker)(() =>
+                {
+                    DGenEdit edit = form.GenEditControl;
+                    foreach (var value in values)
+                    {
+                        edit.GetControl(value.Item1).Text = value.Item2;
+                    }
+                    Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                    foreach (var value in values)
+                    {
+                        string error = edit.errorProvider1.GetError(edit.GetControl(value.Item1)) ?? "";
+                        if (error.Length > 0)
+                        {
+                            errors[value.Item1] = error;
+                        }
+                    }
+                    if (f.Visible)
+                    {
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+            };
         }
 
         private static int Rows(DPatientView view, string grid)
@@ -190,6 +265,56 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R11_AddPccEntrySavesTheMeasurementAndRefusesAnEmptyValue()
+        {
+            using (DPatientView view = OpenOn(1001, "PCC"))
+            {
+                ComboBox type = Field<ComboBox>(view, "cboType");
+                Run(() => type.SelectedIndex = type.FindStringExact("Measurement"));
+                int before = Rows(view, "ugdPCC");
+                string refused = null;
+                Exception failed = null;
+                List<string> met = Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Event"), null)), f =>
+                {
+                    if (!(f is DPccEdit))
+                    {
+                        // The save asks to go on (yes); the chart review offered after it is declined.
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        f.DialogResult = text != null && text.GetValue(f).ToString().Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
+                        return;
+                    }
+                    f.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        try
+                        {
+                            Control panel = FormField<Control>(f, "tblpPCCPanel");
+                            Control item = panel.Controls["ITEM"], value = panel.Controls["VALUE"];
+                            item.Text = "WT";
+                            value.Text = "";
+                            Call(f, "ubtnApply_Click", null, EventArgs.Empty);
+                            refused = FormField<ErrorProvider>(f, "errorProvider1").GetError(value);
+                            value.Text = "182";
+                            Call(f, "ubtnApply_Click", null, EventArgs.Empty);
+                            Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
+                            f.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                            // A step that fails leaves the form open: it is hidden, which ends it.
+                            failed = ex;
+                            f.Hide();
+                        }
+                    }));
+                });
+                Assert.Null(failed);
+                Assert.StartsWith("DPccEdit", met[0]);
+                Assert.Equal("A value is required in this field", refused);
+                Assert.Equal(before + 1, Rows(view, "ugdPCC"));
+                Assert.Contains(Server("BQI PATIENT MEASUREMENTS^1001^").Rows.Cast<DataRow>(), r => r["ITEM"].ToString() == "WT" && r["VALUE"].ToString() == "182");
+            }
+        }
+
+        [Fact]
         public void R12_DiagnosticTagsTabShowsTheTags()
         {
             using (DPatientView view = OpenOn(1002, "Diagnostic Tags"))
@@ -262,6 +387,23 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R14_EnterRegisterDataSavesTheStatus()
+        {
+            using (DPatientView view = OpenOn(1001, "Registers"))
+            {
+                // The patient is not on the register yet: Enter opens its form, and the save (confirmed) adds the record.
+                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                Run(() => Call(view, "utbmRegisters_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Enter"), null)));
+                var status = (ComboBox)Field<Control>(view, "pnlRegDataFill").Controls.Find("REG_STATUS", true).Single();
+                Run(() => status.SelectedValue = "A");
+                List<string> met = Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Save"), null)));
+                Assert.StartsWith("MessageBox: This Care Mgmt data will be saved", met[0]);
+                Assert.Equal("A", Server("BQI GET REG DATA BY PATIENT^1001^ASTHMA").Rows[0]["REG_STATUS"]);
+            }
+        }
+
+        [Fact]
         public void R27_VisitOfALastRoutineEventOpensItsDetail()
         {
             using (DPatientView view = OpenOn(1001, "Patient Snapshot"))
@@ -285,6 +427,336 @@ namespace iCare.Tests
                 MethodInfo click = typeof(DPatientView).GetMethod("ubtnHouseHold_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 List<string> met = Run(() => click.Invoke(view, new object[] { null, EventArgs.Empty }));
                 Assert.Equal(new[] { "DPatientProperties: RPMS iCare - BRANTLEY,BRUCE - Additional Demographics" }, met);
+            }
+        }
+
+        [Fact]
+        public void DefaultTabFromTheUsersPreferencesIsTheTabTheRecordOpensOn()
+        {
+            TestSite.LogIn();
+            Assert.NotEqual(IntPtr.Zero, iCareDocumentManager.DiCareMain.Handle);
+            iCareDocumentManager.DiCareMain.DocManager = iCareDocumentManager.Current;
+            // Tab IENs of the global Tabs table: 7 Documents, 3 Alerts, 15 Treatment Prompts.
+            foreach (var start in new[] { Tuple.Create(1001, "7", "Documents"), Tuple.Create(1002, "3", "Alerts"), Tuple.Create(1002, "15", "Treatment Prompts") })
+            {
+                iCareDocumentManager.Current.RPMSDataTable("BQI SET USER PREFS^P^PTVIEW=" + start.Item2, "tmp_Result");
+                Run(() => iCareDocumentManager.DiCareMain.OpenPatient(start.Item1, string.Empty, string.Empty));
+                using (DPatientView view = iCareDocumentManager.Current.GetPatientViewByDFN(start.Item1))
+                {
+                    Assert.Equal(start.Item3, Field<UltraTabControl>(view, "utcPatientView").SelectedTab.Key);
+                    view.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void R22_AddToPanelPutsThePatientOnTheChosenPanel()
+        {
+            // The main window's panel list that the add refreshes is not this job's.
+            DateTime lastRefresh = iCareDocumentManager.DiCareMain.LastRefresh;
+            try
+            {
+                R22_AddsToAPanel(1001);
+                R22_AddsToAPanel(1002);
+            }
+            finally
+            {
+                iCareDocumentManager.DiCareMain.LastRefresh = lastRefresh;
+            }
+        }
+
+        private static void R22_AddsToAPanel(int dfn)
+        {
+            using (DPatientView view = OpenOn(dfn, "Cover Sheet"))
+            {
+                iCareDocumentManager.DiCareMain.DocManager = iCareDocumentManager.Current;
+                int before = Rows(view, "ugdPanels");
+                string added = null;
+                // Each refresh (skipped here) sets the time of the last one: skipped again.
+                iCareDocumentManager.DiCareMain.LastRefresh = DateTime.MaxValue;
+                List<string> met = Run(() => Call(view, "ubtnAddToPanel_Click", null, EventArgs.Empty), f =>
+                {
+                    var available = FormField<UltraGrid>(f, "ugdAvailable");
+                    available.Selected.Rows.Clear();
+                    available.Selected.Rows.Add(available.Rows[0]);
+                    added = available.Rows[0].Cells["PANEL_ID"].Value.ToString();
+                    Call(f, "ubtnAdd_Click", null, EventArgs.Empty);
+                    Call(f, "ubtnOK_Click", null, EventArgs.Empty);
+                    f.DialogResult = DialogResult.OK;
+                });
+                Assert.StartsWith("DPnlAddRemove", met[0]);
+                Assert.Equal(before + 1, Rows(view, "ugdPanels"));
+                DataTable onServer = Server("BQI GET PANELS BY PATIENT^" + dfn + "^101");
+                Assert.Contains(onServer.Rows.Cast<DataRow>(), r => r["PANEL_ID"].ToString() == added);
+            }
+        }
+
+        [Fact]
+        public void R23_CommunityButtonListsTheAlertsOfThePatientsCommunity()
+        {
+            using (DPatientView view = OpenOn(1002, "Cover Sheet"))
+            {
+                DataTable shown = null;
+                List<string> met = Run(() => Call(view, "ubtnCommunity_Click", null, EventArgs.Empty), f =>
+                {
+                    shown = (DataTable)f.GetType().GetProperty("FormDataTable").GetValue(f);
+                    f.Close();
+                });
+                Assert.StartsWith("DGridView: Community Alerts for", met[0]);
+                Assert.True(shown.Rows.Count > 0);
+            }
+        }
+
+        [Fact]
+        public void R20_EditDemographicsSavesTheFieldsAndRefusesAnEmptyRequiredOne()
+        {
+            foreach (int dfn in new[] { 1001, 1002 })
+            {
+                using (DPatientView view = OpenOn(dfn, "Cover Sheet"))
+                {
+                    // The street is required: the form stays open with the field's message.
+                    var errors = new Dictionary<string, string>();
+                    Run(() => Call(view, "ubtnEditDemo_Click", null, EventArgs.Empty), Edit(errors, Tuple.Create("STREET", "")));
+                    Assert.Equal("A value is required in this field", errors["STREET"]);
+                    Assert.NotEqual("", Server("BQI PATIENT EDIT DATA^" + dfn).Rows[0]["STREET"]);
+
+                    string phone = "555-77" + (dfn % 100).ToString("00");
+                    errors.Clear();
+                    Run(() => Call(view, "ubtnEditDemo_Click", null, EventArgs.Empty), Edit(errors, Tuple.Create("HOME_PHONE", phone)));
+                    Assert.Empty(errors);
+                    Assert.Equal(phone, Server("BQI GET PATIENT DEMOGRAPHICS^" + dfn).Rows[0]["HOME_PHONE"]);
+                    Assert.Equal(phone, Field<Label>(view, "lblPhoneData").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void R25_EditReproductiveFactorsSavesThemAndRefusesAWordForANumber()
+        {
+            foreach (int dfn in new[] { 1001, 1003 })
+            {
+                using (DPatientView view = OpenOn(dfn, "Patient Snapshot"))
+                {
+                    var errors = new Dictionary<string, string>();
+                    Run(() => Call(view, "ubtnEditReproductiveFactors_Click", null, EventArgs.Empty), Edit(errors, Tuple.Create("GRAVIDA", "two")));
+                    Assert.Equal("This field is expecting a numeric answer.", errors["GRAVIDA"]);
+
+                    errors.Clear();
+                    Run(() => Call(view, "ubtnEditReproductiveFactors_Click", null, EventArgs.Empty), Edit(errors, Tuple.Create("GRAVIDA", "3"), Tuple.Create("PARA", "1")));
+                    Assert.Empty(errors);
+                    DataRow saved = Server("BQI REPRODUCTIVE FACTORS GRID^" + dfn).Rows[0];
+                    Assert.Equal("3", saved["GRAVIDA"]);
+                    Assert.Equal("1", saved["PARA"]);
+                    Assert.Equal(2, Rows(view, "ugdReproductiveFactors"));
+                }
+            }
+        }
+
+        [Fact]
+        public void R07_AddProblemSavesTheProblemAndRefusesAnEmptyNarrative()
+        {
+            foreach (int dfn in new[] { 1001, 1002 })
+            {
+                using (DPatientView view = OpenOn(dfn, "Problems"))
+                {
+                    int before = Rows(view, "ugdProblemList");
+                    Action add = () => Call(view, "utbmPatientMain_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Problem"), null));
+                    var errors = new Dictionary<string, string>();
+                    Run(add, Edit(errors, Tuple.Create("ICD", "J30.9"), Tuple.Create("NARRATIVE", "")));
+                    Assert.Equal("A value is required in this field", errors["NARRATIVE"]);
+                    Assert.Equal(before, Server("BQI PATIENT PROBLEM LIST^" + dfn).Rows.Count);
+
+                    // The problem list is locked on the server while the form is open: another user's
+                    // lock is refused then, and granted once the form is closed.
+                    errors.Clear();
+                    var other = BrokerTestSite.Session(iCareDocumentManager.Current.Framework.Login.ConnectionSpec.Port, "ICUSER2", "ICUSER2!");
+                    string lockCall = "BQI LOCK RECORD BY TYPE^" + dfn + "^Problem List^";
+                    string lockedWhileOpen = null;
+                    Action<Form> edit = Edit(errors, Tuple.Create("ICD", "J30.9"), Tuple.Create("NARRATIVE", "Allergic rhinitis"));
+                    Run(add, f =>
+                    {
+                        if (f is DGenEditForm)
+                        {
+                            lockedWhileOpen = other.TableFromCommand(lockCall).Rows[0]["RESULT"].ToString();
+                        }
+                        edit(f);
+                    });
+                    Assert.Equal("0", lockedWhileOpen);
+                    Assert.Equal("1", other.TableFromCommand(lockCall).Rows[0]["RESULT"].ToString());
+                    Assert.Empty(errors);
+                    Assert.Equal(before + 1, Rows(view, "ugdProblemList"));
+                    Assert.Contains(Server("BQI PATIENT PROBLEM LIST^" + dfn).Rows.Cast<DataRow>(), r => r["NARRATIVE"].ToString() == "Allergic rhinitis");
+                }
+            }
+        }
+
+        [Fact]
+        public void R16_AddFamilyHistorySavesTheRelativeAndRefusesAnEmptyRelation()
+        {
+            foreach (int dfn in new[] { 1001, 1002 })
+            {
+                using (DPatientView view = OpenOn(dfn, "Family History"))
+                {
+                    int before = Rows(view, "ugdFamilyHistoryTab");
+                    Action add = () => Call(view, "utbmPatientMain_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Family HX"), null));
+                    var errors = new Dictionary<string, string>();
+                    Run(add, Edit(errors, Tuple.Create("FHXRLTN", ""), Tuple.Create("FHXRLDS", "Tom")));
+                    Assert.Equal("A value is required in this field", errors["FHXRLTN"]);
+
+                    errors.Clear();
+                    Run(add, Edit(errors, Tuple.Create("FHXRLTN", "FATHER"), Tuple.Create("FHXRLDS", "Tom"), Tuple.Create("FHXSTAT", "LIVING")));
+                    Assert.Empty(errors);
+                    Assert.Equal(before + 1, Rows(view, "ugdFamilyHistoryTab"));
+                    Assert.Contains(Server("BQI PATIENT FAMILY HISTORY^" + dfn).Rows.Cast<DataRow>(), r => r["FHXRLTN"].ToString() == "FATHER" && r["FHXRLDS"].ToString() == "Tom");
+                }
+            }
+        }
+
+        [Fact]
+        public void R21_EditProvidersGivesTheRoleTheChosenProvider()
+        {
+            foreach (int dfn in new[] { 1001, 1002 })
+            {
+                using (DPatientView view = OpenOn(dfn, "Cover Sheet"))
+                {
+                    List<string> met = Run(() => Call(view, "ubtnProviderEdit_Click", null, EventArgs.Empty), f =>
+                    {
+                        var form = f as DGenEditForm;
+                        if (form == null)
+                        {
+                            FlagsAlertsMeasuresTests.Ok(f);
+                            return;
+                        }
+                        f.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            // The primary provider's row: QUIMBY,SARA (105) takes the role, and the edits are saved.
+                            DGenEdit edit = form.GenEditControl;
+                            edit.bsGenEdit.Position = edit.FormDataTable.Rows.IndexOf(edit.FormDataTable.Rows.Cast<DataRow>().First(r => r["BQIPROLE"].ToString() == "PRIMARY PROVIDER"));
+                            ((ComboBox)edit.GetControl("BQIPROV")).SelectedValue = "105";
+                            Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                            Call(edit, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
+                        }));
+                    });
+                    Assert.StartsWith("DGenEditForm: Edit Providers", met[0]);
+                    Assert.Contains(Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Cast<DataRow>(), r => r["BQIPROLE"].ToString() == "PRIMARY PROVIDER" && r["BQIPROV"].ToString() == "QUIMBY,SARA");
+                    Assert.Contains(Field<UltraGrid>(view, "ugdProviders").Rows, r => r.Cells["BQIPROV"].Text == "QUIMBY,SARA");
+                }
+            }
+        }
+
+        [Fact]
+        public void R07_EditProblemShowsItsNotesAndSavesTheChange()
+        {
+            foreach (var problem in new[] { Tuple.Create(1001, "701"), Tuple.Create(1002, "703") })
+            {
+                using (DPatientView view = OpenOn(problem.Item1, "Problems"))
+                {
+                    UltraGrid grid = Field<UltraGrid>(view, "ugdProblemList");
+                    grid.Selected.Rows.Clear();
+                    grid.Selected.Rows.Add(grid.Rows.First(r => r.Cells["PBLIEN"].Text == problem.Item2));
+                    int notes = -1;
+                    var errors = new Dictionary<string, string>();
+                    Action<Form> edit = Edit(errors, Tuple.Create("NARRATIVE", "Reviewed " + problem.Item2));
+                    Run(() => Call(view, "utbmPatientMain_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Edit Problem"), null)), f =>
+                    {
+                        var form = f as DGenEditForm;
+                        if (form != null)
+                        {
+                            notes = ((GalvoZa.iCare.Controls.MultipleItemEditor)form.GenEditControl.GetControl("PBLNOTES")).UltraGrid.Rows.Count;
+                        }
+                        edit(f);
+                    });
+                    Assert.Equal(1, notes);
+                    Assert.Empty(errors);
+                    Assert.Equal("Reviewed " + problem.Item2, Server("BQI PATIENT PROBLEM LIST^" + problem.Item1).Rows.Cast<DataRow>().First(r => r["PBLIEN"].ToString() == problem.Item2)["NARRATIVE"]);
+                    Assert.Contains(grid.Rows, r => r.Cells["NARRATIVE"].Text == "Reviewed " + problem.Item2);
+                }
+            }
+        }
+
+        [Fact]
+        public void R26_ChartReviewNoteWithALetterIsSignedWithTheUsersCode()
+        {
+            using (DPatientView view = OpenOn(1001, "Cover Sheet"))
+            {
+                // The chart review clinic, as the user preferences dialog saves it.
+                Server("BQI SET USER PREFS^P^CHLOC=1");
+                try
+                {
+                    var codes = new Queue<string>(new[] { "WRONG1", "MARSH123" });
+                    string tiuda = null;
+                    List<string> met = Run(() => Call(view, "ubtnAddNote_Click", null, EventArgs.Empty), f =>
+                    {
+                        if (f is DGenEditForm form)
+                        {
+                            f.BeginInvoke((MethodInvoker)(() =>
+                            {
+                                DGenEdit edit = form.GenEditControl;
+                                Control date = edit.GetControl("REVIEW_DATE");
+                                date.GetType().GetProperty("Value").SetValue(date, DateTime.Today);
+                                Control purpose = edit.GetControl("PURPOSE");
+                                purpose.Text = "Overdue mammogram";
+                                // As leaving the fields does: the values go to the record the Create button sends.
+                                date.DataBindings[0].WriteValue();
+                                purpose.DataBindings[0].WriteValue();
+                                ((Button)edit.GetControl("BTPWLNK")).PerformClick();
+                                tiuda = ((DataRowView)edit.bsGenEdit.Current).Row["TIUDA"].ToString();
+                                Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                                if (f.Visible)
+                                {
+                                    f.DialogResult = DialogResult.Cancel;
+                                }
+                            }));
+                        }
+                        else if (f is DLetterView letter)
+                        {
+                            f.BeginInvoke((MethodInvoker)(() =>
+                            {
+                                FormField<ComboBox>(letter, "cboNoteTitles").SelectedIndex = 0;
+                                FormField<TextBox>(letter, "txtSubject").Text = "Mammogram reminder";
+                                FormField<RichTextBox>(letter, "rtbpLetter").Text = "Please book your mammogram.";
+                                letter.GetType().GetMethod("SaveNote", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(letter, null);
+                                letter.Close();
+                            }));
+                        }
+                        else if (f is GalvoZa.iCare.Controls.DInputBox)
+                        {
+                            FlagsAlertsMeasuresTests.Ok(f, codes.Dequeue());
+                        }
+                        else if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f).ToString().Contains("Try again?") == true)
+                        {
+                            f.DialogResult = DialogResult.Retry;
+                        }
+                        else
+                        {
+                            FlagsAlertsMeasuresTests.Ok(f);
+                        }
+                    });
+                    // The wrong code was refused with its message; the right one signed the note.
+                    Assert.Contains("MessageBox: Invalid electronic signature.  Try again?", met);
+                    Assert.Empty(codes);
+                    DataRow note = Server("BQI PATIENT DOCUMENTS^1001^ALL").Select("TIUDA = '" + tiuda + "'").Single();
+                    Assert.Equal("CHART REVIEW NOTE", note["TITLE"]);
+                    Assert.Equal("COMPLETED", note["STATUS"]);
+                    Assert.Equal("Please book your mammogram.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
+                }
+                finally
+                {
+                    Server("BQI SET USER PREFS^P^CHLOC=@");
+                }
+            }
+        }
+
+        [Fact]
+        public void R26_AddNoteIsRefusedUntilTheUserHasDefaultClinics()
+        {
+            using (DPatientView view = OpenOn(1001, "Cover Sheet"))
+            {
+                List<string> met = Run(() => Call(view, "ubtnAddNote_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "MessageBox: You must select default clinics in user preferences before being able to enter notes." }, met);
+                // Nothing was left locked: another user may take the chart review lock.
+                var other = BrokerTestSite.Session(iCareDocumentManager.Current.Framework.Login.ConnectionSpec.Port, "ICUSER2", "ICUSER2!");
+                Assert.Equal("1", other.TableFromCommand("BQI LOCK RECORD BY TYPE^1001^Chart Review^").Rows[0]["RESULT"].ToString());
             }
         }
     }

@@ -200,7 +200,7 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn: the patient's designated providers, one per role held: BQIPROV (name), BQIPROLE, BQILVDT
+        /// <summary>^dfn[^1]: the patient's designated providers, one per role held: BQIPROV (name; with 1 the IEN), BQIPROLE, BQILVDT
         /// (last visit with him), BQINVDT (next appointment with him), VIEN (that visit), BQIUPDT, BQIUPDUS.</summary>
         private static DataTable GetProviders(RpcCall call)
         {
@@ -218,7 +218,8 @@ namespace RpmsServer.Rpcs
                     .OrderBy(r => (int)r["DAYS_AGO"]).FirstOrDefault();
                 DataRow appt = call.Data.Table("appointments").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "PROVIDER") == provider)
                     .OrderBy(r => (int)r["DAYS_AHEAD"]).FirstOrDefault();
-                result.Rows.Add(People.Name(call, provider), role.Key, visit == null ? (object)DBNull.Value : FlagRpcs.DaysAgo(visit),
+                // ^1 (the edit form): the provider's IEN, which its provider list is keyed on.
+                result.Rows.Add(call.Piece(2) == "1" ? provider : People.Name(call, provider), role.Key, visit == null ? (object)DBNull.Value : FlagRpcs.DaysAgo(visit),
                     appt == null ? (object)DBNull.Value : DateTime.Today.AddDays((int)appt["DAYS_AHEAD"]), Value(visit, "VISIT_IEN"), DBNull.Value, "");
             }
             return result;
