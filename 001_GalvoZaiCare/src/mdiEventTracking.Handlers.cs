@@ -564,18 +564,23 @@ namespace GalvoZa.iCare
 
         #region Event actions
 
+        /// <summary>
+        /// The status filter is handed on: under "A" (all) an updated row stays in the list,
+        /// otherwise it leaves it.
+        /// </summary>
         private void QueuedEventAction(string strAction)
         {
+            string strStatus = Convert.ToString(cboQueuedEventsStatus.SelectedValue);
             switch (strAction)
             {
                 case "Track":
-                    CMETUtilities.TrackEvent(ugdQueuedEvents, CMETCalledFrom.iCareMain, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    CMETUtilities.TrackEvent(ugdQueuedEvents, CMETCalledFrom.iCareMain, strStatus, string.Empty, string.Empty, string.Empty, string.Empty);
                     break;
                 case "Don't Track":
-                    CMETUtilities.NotTrackedEvent(ugdQueuedEvents, CMETCalledFrom.iCareMain, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    CMETUtilities.NotTrackedEvent(ugdQueuedEvents, CMETCalledFrom.iCareMain, strStatus, string.Empty, string.Empty, string.Empty, string.Empty);
                     break;
                 case "Pend":
-                    CMETUtilities.PendEvent(ugdQueuedEvents, CMETCalledFrom.iCareMain, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    CMETUtilities.PendEvent(ugdQueuedEvents, CMETCalledFrom.iCareMain, strStatus, string.Empty, string.Empty, string.Empty, string.Empty);
                     break;
             }
             iCareUtilities.UpdateStatusBarRowCounts(ugdQueuedEvents, ustsQueuedEvents);
@@ -588,13 +593,14 @@ namespace GalvoZa.iCare
 
         private void TrackedEventAction(string strAction)
         {
+            string strState = Convert.ToString(cboTrackedEventsState.SelectedValue);
             switch (strAction)
             {
                 case "Reopen":
-                    CMETUtilities.ReopenEvent(ugdTrackedEvents, CMETCalledFrom.iCareMain, imageListProcedure, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    CMETUtilities.ReopenEvent(ugdTrackedEvents, CMETCalledFrom.iCareMain, imageListProcedure, strState, string.Empty, string.Empty, string.Empty, string.Empty);
                     break;
                 case "Close":
-                    CMETUtilities.CloseEvent(ugdTrackedEvents, CMETCalledFrom.iCareMain, imageListProcedure, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    CMETUtilities.CloseEvent(ugdTrackedEvents, CMETCalledFrom.iCareMain, imageListProcedure, strState, string.Empty, string.Empty, string.Empty, string.Empty);
                     break;
             }
             iCareUtilities.UpdateStatusBarRowCounts(ugdTrackedEvents, ustsTrackedEvents);

@@ -2,19 +2,21 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Reflection;
+using System.Data;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
 using iCareCore.Message;
 using iCareCore.Message.MessageProviders;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinStatusBar;
 using Xunit;
+using static iCare.Tests.FlagsAlertsMeasuresTests;
 
 namespace iCare.Tests
 {
     /// <summary>
-    /// The CMET tab's lists (E2, E3; E1 is in TabsTests) through mdiEventTracking, on the stand-in
-    /// server's events.
+    /// The CMET tab (E2-E7; E1 is in TabsTests) through mdiEventTracking and CMETUtilities, on the
+    /// stand-in server's events.
     /// </summary>
     public class CmetTests
     {
@@ -89,38 +91,389 @@ namespace iCare.Tests
             }
         }
 
+        private static UltraGrid Load(UltraGrid grid, Action load)
+        {
+            grid.Tag = null;
+            load();
+            return WaitLoaded(grid);
+        }
+
+        private static void Select(UltraGrid grid, params string[] iens)
+        {
+            grid.Selected.Rows.Clear();
+            foreach (UltraGridRow row in grid.Rows)
+            {
+                row.Selected = iens.Contains(Convert.ToString(row.Cells["HIDE_CMET_IEN"].Value));
+            }
+            Assert.Equal(iens.Length, grid.Selected.Rows.Count);
+        }
+
+        /// <summary>The server's events of a list (QUEUED, TRACKED) under a filter, by CMET IEN.</summary>
+        private static Dictionary<string, DataRow> Server(string list, string filter)
+        {
+            DataTable table = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET " + list + " EVENTS^^^" + filter);
+            return table.Rows.Cast<DataRow>().ToDictionary(r => r["HIDE_CMET_IEN"].ToString());
+        }
+
+        private static void Click(Form f, string method)
+        {
+            Call(f, method, null, EventArgs.Empty);
+        }
+
         [Fact]
-        public void ClosingATrackedEventWithoutAReasonOrWithACaretInTheCommentIsRefused()
+        public void SavedQueuedFiltersComeBackOnRestore()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                ComboBox status = Field<ComboBox>(tab, "cboQueuedEventsStatus");
+                ComboBox frame = Field<ComboBox>(tab, "cboQueuedEventsTimeFrame");
+                status.SelectedValue = "N";
+                frame.SelectedIndex = frame.Items.Count - 1;
+                object savedFrame = frame.SelectedValue;
+
+                List<string> met = Answering(() => Click(tab, "ubtnSaveQueuedPreferences_Click"), f => Ok(f));
+
+                Assert.Equal(new[] { "MessageBox: The Events filters were saved as your default." }, met);
+                status.SelectedValue = "P";
+                frame.SelectedIndex = 0;
+                Click(tab, "ubtnRestoreQueued_Click");
+                Assert.Equal("N", status.SelectedValue);
+                Assert.Equal(savedFrame, frame.SelectedValue);
+            }
+        }
+
+        [Fact]
+        public void TrackingTwoQueuedEventsMovesThemToTheTrackedList()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "1", "2");
+
+                List<string> met = Answering(() => Call(tab, "QueuedEventAction", "Track"), f => Ok(f));
+
+                Assert.Equal(new[] { "DQueuedEventsTrack: RPMS iCare - Track Event" }, met);
+                Assert.DoesNotContain("1", Column(queued, "HIDE_CMET_IEN"));
+                UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+                Assert.Contains("1", Column(tracked, "HIDE_CMET_IEN"));
+                Assert.Contains("2", Column(tracked, "HIDE_CMET_IEN"));
+
+                // Its findings are now due: it cannot be closed yet.
+                Select(tracked, "1");
+                bool canClose = true;
+                met = Answering(() => Call(tab, "TrackedEventAction", "Close"), f =>
+                {
+                    canClose = Field<Button>(f, "btnOK").Enabled;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal(new[] { "DTrackedEventClose: RPMS iCare - Close Tracked Event" }, met);
+                Assert.False(canClose);
+                Assert.Equal("OPEN", Server("TRACKED", "CMIEN=1")["1"]["STATE"]);
+            }
+        }
+
+        [Fact]
+        public void NotTrackedEventsCanBePendedAgainButPendingOnesCannot()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "7", "9");
+                List<string> met = Answering(() => Call(tab, "QueuedEventAction", "Don't Track"), f => Ok(f, "done elsewhere"));
+                Assert.Equal(new[] { "DInputBoxMultiline: RPMS iCare - Don't Track Event" }, met);
+                Dictionary<string, DataRow> notTracked = Server("QUEUED", "STATUS=N");
+                Assert.Equal("done elsewhere", notTracked["7"]["STATUS_COMMENT"]);
+                Assert.True(notTracked.ContainsKey("9"));
+
+                Select(queued, "1");
+                met = Answering(() => Call(tab, "QueuedEventAction", "Pend"), f => Ok(f));
+                Assert.Equal(new[] { "MessageBox: Only events with status of Not Tracked can change to Pending." }, met);
+
+                Field<ComboBox>(tab, "cboQueuedEventsStatus").SelectedValue = "N";
+                Load(queued, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "7", "9");
+                met = Answering(() => Call(tab, "QueuedEventAction", "Pend"), f => Ok(f, "recall"));
+                Assert.Equal(new[] { "DInputBoxMultiline: RPMS iCare - Pend Event" }, met);
+                Dictionary<string, DataRow> pending = Server("QUEUED", "STATUS=P");
+                Assert.Equal("recall", pending["7"]["STATUS_COMMENT"]);
+                Assert.True(pending.ContainsKey("9"));
+            }
+        }
+
+        [Fact]
+        public void ClosingTwoTrackedEventsNeedsAReasonAndReopeningBringsThemBack()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                var messages = new MessageRecorder();
+                MessageService.RegisterProvider(messages);
+                try
+                {
+                    UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+                    Select(tracked, "3", "4");
+                    List<string> met = Answering(() => Call(tab, "TrackedEventAction", "Close"), f =>
+                    {
+                        Click(f, "btnOK_Click");
+                        Field<ComboBox>(f, "cboReason").SelectedValue = "ELSEW";
+                        Field<TextBox>(f, "txtComment").Text = "seen^elsewhere";
+                        Click(f, "btnOK_Click");
+                        Field<TextBox>(f, "txtComment").Text = "seen elsewhere";
+                        Click(f, "btnOK_Click");
+                    });
+
+                    Assert.Equal(new[] { "DTrackedEventClose: RPMS iCare - Close Tracked Event" }, met);
+                    Assert.Equal(new[] { "Please select a close reason.", "The \"^\" character is not allowed in the comment." }, messages.Messages);
+                    Dictionary<string, DataRow> closed = Server("TRACKED", "STATE=C");
+                    Assert.Equal("CLOSED", closed["3"]["STATE"]);
+                    Assert.True(closed.ContainsKey("4"));
+                    Assert.DoesNotContain("3", Column(tracked, "HIDE_CMET_IEN"));
+
+                    Field<ComboBox>(tab, "cboTrackedEventsState").SelectedValue = "C";
+                    Load(tracked, () => tab.GetTrackedEventsAsync(false));
+                    // One event at a time.
+                    Select(tracked, "3", "5");
+                    met = Answering(() => Call(tab, "TrackedEventAction", "Reopen"), f => Ok(f));
+                    Assert.Equal(new[] { "MessageBox: Please reselect as only one event can be reopened at a time." }, met);
+                    Select(tracked, "3");
+                    met = Answering(() => Call(tab, "TrackedEventAction", "Reopen"), f => Ok(f, "new results"));
+                    Assert.Equal(new[] { "DInputBoxMultiline: RPMS iCare - Reopen Tracked Event" }, met);
+                    Assert.Equal("OPEN", Server("TRACKED", "STATE=O")["3"]["STATE"]);
+                }
+                finally
+                {
+                    MessageService.RegisterProvider(new MessageBoxProvider());
+                }
+            }
+        }
+
+        [Fact]
+        public void AManualEventIsQueuedAsPending()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                List<string> met = Answering(() => CMETUtilities.AddManualEvent(1001), f =>
+                {
+                    if (!(f is DCMETAddEvent))
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    // Run from the dialog's own loop, so that the message box it shows is answered too.
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Click(f, "btnSave_Click");
+                        Field<ComboBox>(f, "cboCategory").SelectedValue = "2"; // Cervical
+                        ComboBox events = Field<ComboBox>(f, "cboEvent");
+                        events.SelectedIndex = events.FindStringExact("HPV SCREENING");
+                        Field<TextBox>(f, "txtComment").Text = "outside lab";
+                        Click(f, "btnSave_Click");
+                    }));
+                });
+
+                Assert.Equal(new[] { "DCMETAddEvent: RPMS iCare - Add Manual Event", "MessageBox: Please select an event." }, met);
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                UltraGridRow added = queued.Rows.Cast<UltraGridRow>().Single(r => r.Cells["HIDE_DFN"].Value.ToString() == "1001" && r.Cells["EVENT"].Value.ToString() == "HPV SCREENING");
+                Assert.Equal("outside lab", added.Cells["STATUS_COMMENT"].Value);
+            }
+        }
+
+        [Fact]
+        public void EventsPatientsBecomeANewPanelAndAMailMergeList()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                // The Panel List tab that the new panel is shown in.
+                var panels = new mdiPanelList();
+                Host(panels, "PanelList");
+                panels.InitializeForm();
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "1", "2");
+
+                List<string> met = Answering(() => Call(tab, "CreatePanelFromSelected", queued), f => Ok(f, "CMET TWO"));
+                Unhost(panels);
+
+                Assert.Equal("MessageBox: Panel created successfully!", met.Last());
+                DataTable list = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET PANEL LIST");
+                DataRow created = list.Rows.Cast<DataRow>().Single(r => r["PANEL_NAME"].ToString() == "CMET TWO");
+                var panel = new PnlDocument(101, Convert.ToInt32(created["PANEL_IEN"]), true);
+                Assert.Equal(new[] { 1001, 1005 }, panel.PatientList.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["DFN"])).OrderBy(d => d));
+
+                DataTable export = null;
+                met = Answering(() => Call(tab, "MailMergeExport", queued), f =>
+                {
+                    export = ((DGridView)f).FormDataTable;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal("DGridView: Mail Merge Export", met.Single());
+                Assert.Equal(new[] { "1001", "1005" }, export.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()).OrderBy(d => d));
+
+                queued.Selected.Rows.Clear();
+                met = Answering(() => Call(tab, "MailMergeExport", queued), f => Ok(f));
+                Assert.Equal(new[] { "MessageBox: Mail Merge Export requires at least 1 patient be selected." }, met);
+            }
+        }
+
+        [Fact]
+        public void OpeningEventsPatientsOpensTheirRecords()
         {
             TestSite.LogIn("ICMGR1", "ICMGR1!");
-            var messages = new MessageRecorder();
-            MessageService.RegisterProvider(messages);
-            try
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var panels = new mdiPanelList();
+            Host(panels, "PanelList");
+            panels.InitializeForm();
+            var tab = new mdiEventTracking();
+            Host(tab, "EventTracking");
+            using (new Hosted<mdiEventTracking>(tab, panels))
             {
-                using (var dialog = new DTrackedEventClose(true))
+                tab.InitializeForm();
+                UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+                Select(tracked, "3", "4");
+                try
                 {
-                    MethodInfo ok = typeof(DTrackedEventClose).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                    ok.Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
-
-                    var reason = (ComboBox)typeof(DTrackedEventClose).GetField("cboReason", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                    var comment = (TextBox)typeof(DTrackedEventClose).GetField("txtComment", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                    dialog.Show();
-                    reason.SelectedIndex = 0;
-                    comment.Text = "seen^elsewhere";
-                    ok.Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
-
-                    comment.Text = "seen elsewhere";
-                    ok.Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                    Assert.Equal("NORM", dialog.CloseReason);
+                    Call(tab, "OpenSelectedEventsPatients", tracked);
+                    Assert.NotNull(iCareDocumentManager.Current.GetPatientViewByDFN(1009));
+                    Assert.NotNull(iCareDocumentManager.Current.GetPatientViewByDFN(1002));
                 }
-                Assert.Equal(new[] { "Please select a close reason.", "The \"^\" character is not allowed in the comment." }, messages.Messages);
+                finally
+                {
+                    foreach (int dfn in new[] { 1009, 1002 })
+                    {
+                        iCareDocumentManager.Current.GetPatientViewByDFN(dfn)?.Close();
+                    }
+                }
             }
-            finally
+        }
+
+        [Fact]
+        public void BatchProcessNeedsDefaultClinicsAndOneEventType()
+        {
+            using (mdiEventTracking tab = Open())
             {
-                MessageService.RegisterProvider(new MessageBoxProvider());
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "1", "2"); // a mammogram and a pap smear
+                List<string> met = Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f => Ok(f));
+                Assert.Equal(new[] { "MessageBox: You must select default clinics in user preferences before being able to enter batches." }, met);
+
+                iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI SET USER PREFS^P^FLLOC=1");
+                met = Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f => Ok(f));
+                Assert.Equal(new[] { "MessageBox: Please select only one event type in order to process these as a batch." }, met);
+            }
+        }
+
+        [Fact]
+        public void TwoFilterCommunitiesBecomeACommunityTaxonomyThatTheFilterThenUses()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW SET CMET PREFS^Q^COMMTYP=A\u001CCOMM=1\u001D2");
+                Click(tab, "ubtnRestoreQueued_Click");
+                ListBox communities = Field<ListBox>(tab, "lbQueuedEventsCommunity");
+                Assert.Equal(2, communities.Items.Count);
+
+                List<string> met = Answering(() => Click(tab, "ubtnQueuedEventsCreate_Click"), f =>
+                {
+                    if (!(f is DGenEditForm))
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    edit.GetControl("AMQQTNAR").Text = "RIVER TOWNS";
+                    f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
+                });
+
+                Assert.Equal("DGenEditForm: Create/Update Community Taxonomy", met[0]);
+                Assert.StartsWith("MessageBox: Community Taxonomy, RIVER TOWNS, successfully created.", met.Last());
+                DataTable taxonomies = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET TABLE^COMMTX");
+                Assert.Equal(new[] { "PINE HOLLOW", "RIVERBEND" }, taxonomies.Rows.Cast<DataRow>()
+                    .Where(r => r["COMM_TAX_NAME"].ToString() == "RIVER TOWNS").Select(r => r["Column1"].ToString()).OrderBy(n => n));
+                Assert.True(Field<RadioButton>(tab, "radQueuedCommunityByTaxonomy").Checked);
+                Assert.Equal("RIVER TOWNS", ((DataRowView)communities.Items[0])["COMM_TAX_NAME"]);
+            }
+        }
+
+        [Fact]
+        public void TheWorksheetShowsTheEventsFindingsAndKeepsItsComment()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+                Select(tracked, "3", "4");
+                List<string> met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f => Ok(f));
+                Assert.Equal(new[] { "MessageBox: Please select only one event and try again" }, met);
+
+                Select(tracked, "3");
+                string[] findings = null;
+                var shown = new List<Form>();
+                met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f =>
+                {
+                    if (!(f is DGenEditForm))
+                    {
+                        f.DialogResult = DialogResult.Yes; // save to RPMS
+                        return;
+                    }
+                    shown.Add(f);
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    if (f.Text == "Findings")
+                    {
+                        edit.GetControl("BTPWFNDG").Text = "DIAGNOSTIC MAMMOGRAM ORDERED";
+                        f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
+                        return;
+                    }
+                    var mie = (MultipleItemEditor)edit.GetControl("BTPWFIND");
+                    findings = ((DataTable)mie.DataSource).Rows.Cast<DataRow>().Select(r => r["BTPWFNDG"].ToString()).ToArray();
+                    edit.GetControl("BTPEVCOM").Text = "seen by radiology";
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        typeof(CMETUtilities).GetMethod("UltraToolBarManager_ToolClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                            .Invoke(null, new object[] { mie.UltraToolBarManager, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(mie.UltraToolBarManager.Tools["Add"], null) });
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                    }));
+                });
+
+                // The dialogs the code leaves undisposed are disposed here, not by the finalizer.
+                shown.ForEach(f => f.Dispose());
+                Assert.Equal(new[] { "DGenEditForm: CMET Worksheet", "DGenEditForm: Findings", "MessageBox: This data will be saved to the RPMS server.\n\nDo you want to continue?" }, met);
+                Assert.Equal(new[] { "BI-RADS 0: ADDITIONAL IMAGING NEEDED" }, findings);
+                DataRow sheet = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET EVENT^3").Rows[0];
+                Assert.Equal("seen by radiology", sheet["BTPEVCOM"]);
+                DataTable saved = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FINDINGS^3");
+                Assert.Equal(new[] { "BI-RADS 0: ADDITIONAL IMAGING NEEDED", "DIAGNOSTIC MAMMOGRAM ORDERED" }, saved.Rows.Cast<DataRow>().Select(r => r["BTPWFNDG"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void ABatchOfNormalMammogramsIsTrackedWithTheirFindings()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI SET USER PREFS^P^FLLOC=1");
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "1", "7"); // two pending mammograms
+                var shown = new List<Form>();
+
+                List<string> met = Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f =>
+                {
+                    if (!(f is DGenEditForm))
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    shown.Add(f);
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
+                });
+
+                shown.ForEach(f => f.Dispose());
+                Assert.Equal(new[] { "DGenEditForm: MAMMOGRAM", "MessageBox: This data will be saved for all selected records. Do you want to proceed?" }, met);
+                foreach (string ien in new[] { "1", "7" })
+                {
+                    DataRow tracked = Server("TRACKED", "CMIEN=" + ien)[ien];
+                    Assert.Equal("OPEN", tracked["STATE"]);
+                    Assert.Equal("CHECK", tracked["FINDINGS"]);
+                    DataTable findings = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FINDINGS^" + ien);
+                    Assert.Equal("BI-RADS 1 NEGATIVE", findings.Rows.Cast<DataRow>().Single()["BTPWFNDG"]);
+                }
             }
         }
     }

@@ -34,7 +34,7 @@ namespace RpmsServer.Rpcs
         /// <summary>CMET IEN -> the session changing that event.</summary>
         private readonly Dictionary<string, ClientSession> _locks = new Dictionary<string, ClientSession>();
 
-        private static DataRow Event(RpcCall call, string ien)
+        internal static DataRow Event(RpcCall call, string ien)
         {
             DataRow row = call.Data.Table("cmet_events").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMET_IEN") == ien);
             if (row == null)
@@ -77,7 +77,7 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^STATUS=P|T|N FS COMMENT=.. FS DUEDT=.. FS IEN=ien: sets the status of a queued event (T = tracked,
-        /// open).</summary>
+        /// open); RESULT and the IEN of the tracked event.</summary>
         private static DataTable UpdateStatus(RpcCall call)
         {
             Dictionary<string, string> pairs = call.Pairs(1).ToDictionary(p => p.Key, p => p.Value);
@@ -96,9 +96,17 @@ namespace RpmsServer.Rpcs
             e["STATUS"] = status;
             e["STATUS_COMMENT"] = pairs.TryGetValue("COMMENT", out comment) ? comment : "";
             e["STATE"] = status == "T" ? (Results.Str(e, "STATE").Length > 0 ? e["STATE"] : "O") : "";
+            if (status == "T" && Results.Str(e, "FINDINGS").Length == 0)
+            {
+                // Findings are due from now on (DUEDT).
+                e["FINDINGS"] = "TICKLER";
+            }
             e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
             call.Data.Save("cmet_events");
-            return Results.Result(1);
+            // A tracked event keeps its IEN here: the client opens the worksheet of TRACKED_CMET_IEN.
+            DataTable result = Results.Table("RESULT:I", "TRACKED_CMET_IEN");
+            result.Rows.Add(1, ien);
+            return result;
         }
 
         /// <summary>^CMET IEN^close reason CODE^comment: closes an open tracked event.</summary>
@@ -164,12 +172,12 @@ namespace RpmsServer.Rpcs
             return filters;
         }
 
-        private static DateTime EventDate(DataRow row)
+        internal static DateTime EventDate(DataRow row)
         {
             return row["EVENT_DATE"] != DBNull.Value ? (DateTime)row["EVENT_DATE"] : FlagRpcs.DaysAgo(row);
         }
 
-        private static DataRow EventType(RpcCall call, string ien)
+        internal static DataRow EventType(RpcCall call, string ien)
         {
             DataRow row = call.Data.Table("tables/BTPWPRC").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == ien);
             if (row == null)
@@ -291,10 +299,17 @@ namespace RpmsServer.Rpcs
             return Results.Str(e, "VISIT_IEN").Length == 0 ? Results.Str(e, "RESULT") : Results.Str(e, "RESULT") + RpcCall.FS + "V:" + Results.Str(e, "VISIT_IEN");
         }
 
-        /// <summary>The result with its visit for the panel view: text SUB visit IEN.</summary>
+        /// <summary>A linked cell of the panel view: shown text FS tooltip FS link (the client keeps the text in the
+        /// column and the rest in its X_HIDDEN companion); empty when there is no text.</summary>
+        private static string PanelCell(string text, string link)
+        {
+            return text.Length == 0 ? "" : text + RpcCall.FS + text + RpcCall.FS + link;
+        }
+
+        /// <summary>The result with its visit for the panel view (link V:visit IEN).</summary>
         private static string PanelLink(DataRow e)
         {
-            return Results.Str(e, "VISIT_IEN").Length == 0 ? Results.Str(e, "RESULT") : Results.Str(e, "RESULT") + (char)26 + Results.Str(e, "VISIT_IEN");
+            return PanelCell(Results.Str(e, "RESULT"), Results.Str(e, "VISIT_IEN").Length == 0 ? "" : "V:" + Results.Str(e, "VISIT_IEN"));
         }
 
         private static string Previous(RpcCall call, string ien)
@@ -307,7 +322,7 @@ namespace RpmsServer.Rpcs
         private static DataTable Queued(RpcCall call, List<DataRow> events, bool panel)
         {
             DataTable result = panel
-                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWQCAT", "BTPWQENM", "BTPWQEDT:D", "BTPWQRES", "BTPWQRES_HIDDEN", "BTPWQSTS",
+                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWQCAT", "BTPWQENM", "BTPWQEDT:D", "BTPWQRES", "BTPWQSTS",
                     "HIDE_BTPWQENM", "HIDE_BTPWQEDT:D", "HIDE_BTPWQSTS", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN")
                 : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SENS_FLAG", "RESULT", "HIDE_RESULT", "STATUS", "STATUS_COMMENT",
                     "DCAT", "COMMUNITY", "LAST_MODIFIED_DT:D", "HIDE_DFN", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_BTPWQENM", "HIDE_BTPWQEDT:D", "HIDE_BTPWQSTS");
@@ -318,7 +333,7 @@ namespace RpmsServer.Rpcs
                 string status = CodeText(call, "tables/BTPWSTAT", Results.Str(e, "STATUS"));
                 if (panel)
                 {
-                    result.Rows.Add(e["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], EventDate(e), e["RESULT"], PanelLink(e), status,
+                    result.Rows.Add(e["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], EventDate(e), PanelLink(e), status,
                         type["Column1"], EventDate(e), status, e["CMET_IEN"], e["EVENT_TYPE"]);
                 }
                 else
@@ -335,8 +350,8 @@ namespace RpmsServer.Rpcs
         {
             string[] parts = { "RESULT", "INTERPRETATION", "FINDINGS", "FOLLOW_UPS", "NOTIFICATIONS" };
             DataTable result = panel
-                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWTCAT", "BTPWTENM", "BTPWTEDT:D", "BTPWTRES", "BTPWTRES_HIDDEN", "BTPWTINT", "BTPWTINT_HIDDEN",
-                    "BTPWTFND", "BTPWTFND_HIDDEN", "BTPWTFUP", "BTPWTFUP_HIDDEN", "BTPWTNOT", "BTPWTNOT_HIDDEN", "BTPWTSTA", "BTPWTPEV",
+                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWTCAT", "BTPWTENM", "BTPWTEDT:D", "BTPWTRES", "BTPWTINT",
+                    "BTPWTFND", "BTPWTFUP", "BTPWTNOT", "BTPWTSTA", "BTPWTPEV",
                     "HIDE_BTPWTENM", "HIDE_BTPWTEDT:D", "HIDE_BTPWTSTA", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_PREVIOUS_EVENT")
                 : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SENS_FLAG", "STATE", "RESULT", "HIDE_RESULT", "INTERPRETATION", "HIDE_INTERPRETATION",
                     "FINDINGS", "HIDE_FINDINGS", "FOLLOW_UPS", "HIDE_FOLLOW_UPS", "NOTIFICATIONS", "HIDE_NOTIFICATIONS", "PRECEDING_EVENT", "OVERDUE", "COMMUNITY",
@@ -357,8 +372,13 @@ namespace RpmsServer.Rpcs
                 }
                 foreach (string part in parts)
                 {
+                    if (panel)
+                    {
+                        values.Add(part == "RESULT" ? PanelLink(e) : PanelCell(Results.Str(e, part), ""));
+                        continue;
+                    }
                     values.Add(e[part]);
-                    values.Add(part == "RESULT" ? (panel ? PanelLink(e) : MainLink(e)) : e[part]);
+                    values.Add(part == "RESULT" ? MainLink(e) : e[part]);
                 }
                 if (panel)
                 {
@@ -377,7 +397,7 @@ namespace RpmsServer.Rpcs
         private static DataTable Planned(RpcCall call, List<DataRow> planned, bool panel)
         {
             DataTable result = panel
-                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWNCAT", "BTPWNENM", "BTPWNEDT:D", "BTPWNPEV", "BTPWNPEV_HIDDEN", "BTPWFUOR", "HIDE_PREVIOUS_EVENT")
+                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWNCAT", "BTPWNENM", "BTPWNEDT:D", "BTPWNPEV", "BTPWFUOR", "HIDE_PREVIOUS_EVENT")
                 : Results.Table("CATEGORY", "PLANNED_EVENT", "PLANNED_EVNT_DATE:D", "PRECEDING_EVENT", "HIDE_PRVEVT", "ORDERED", "HIDE_ORD_NUM", "HIDE_ORD_DT:D",
                     "PATIENT_NAME", "HRN", "SENS_FLAG", "COMMUNITY", "HIDE_DFN", "HIDE_PREVIOUS_EVENT");
             foreach (DataRow p in planned)
@@ -388,7 +408,7 @@ namespace RpmsServer.Rpcs
                 string previous = Previous(call, Results.Str(p, "PREV_IEN"));
                 if (panel)
                 {
-                    result.Rows.Add(p["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], due, previous, previous, p["ORDERED"], p["PREV_IEN"]);
+                    result.Rows.Add(p["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], due, PanelCell(previous, ""), p["ORDERED"], p["PREV_IEN"]);
                 }
                 else
                 {

@@ -52,10 +52,12 @@ namespace GalvoZa.iCare
             {
                 dv.RowFilter = "CATEGORY = '" + this.cboCategory.Text.Replace("'", "''") + "'";
             }
+            // The list shows the event names (Column1) and hands on the event type's key.
             string strKey = this.dtEvents.PrimaryKey.Length > 0 ? this.dtEvents.PrimaryKey[0].ColumnName : "Column1";
-            dv.Sort = strKey;
+            string strName = this.dtEvents.Columns.Contains("Column1") ? "Column1" : strKey;
+            dv.Sort = strName;
             this.cboEvent.DataSource = null;
-            this.cboEvent.DisplayMember = strKey;
+            this.cboEvent.DisplayMember = strName;
             this.cboEvent.ValueMember = strKey;
             this.cboEvent.DataSource = dv;
             this.cboEvent.SelectedIndex = -1;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using GalvoZa.iCare.Controls;
 
 namespace GalvoZa.iCare
 {
@@ -9,15 +10,11 @@ namespace GalvoZa.iCare
     /// screening date), an optional comment and, for a single event, whether to enter the
     /// findings now in the worksheet.
     /// </summary>
-    public class DQueuedEventsTrack : Form
+    public class DQueuedEventsTrack : DEventCommentDialog
     {
         private Label lblDue;
         private DateTimePicker dtpFindingsDate;
         private CheckBox chkEnterFindings;
-        private Label lblComment;
-        private TextBox txtComment;
-        private Button btnOK;
-        private Button btnCancel;
 
         public DQueuedEventsTrack(DateTime dtScreening, bool bWorksheetAllowed)
         {
@@ -43,26 +40,11 @@ namespace GalvoZa.iCare
             get { return this.txtComment.Text.Trim(); }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            if (this.txtComment.Text.Contains("^"))
-            {
-                MessageBox.Show(this, "The \"^\" character is not allowed in the comment.", "RPMS iCare");
-                return;
-            }
-            this.DialogResult = DialogResult.OK;
-            this.Close();
-        }
-
         private void InitializeComponent()
         {
             this.lblDue = new Label();
             this.dtpFindingsDate = new DateTimePicker();
             this.chkEnterFindings = new CheckBox();
-            this.lblComment = new Label();
-            this.txtComment = new TextBox();
-            this.btnOK = new Button();
-            this.btnCancel = new Button();
             this.SuspendLayout();
             this.lblDue.AutoSize = true;
             this.lblDue.Location = new Point(12, 15);
@@ -76,40 +58,10 @@ namespace GalvoZa.iCare
             this.chkEnterFindings.Location = new Point(12, 42);
             this.chkEnterFindings.Name = "chkEnterFindings";
             this.chkEnterFindings.Text = "Enter findings now (open the CMET worksheet)";
-            this.lblComment.AutoSize = true;
-            this.lblComment.Location = new Point(12, 70);
-            this.lblComment.Name = "lblComment";
-            this.lblComment.Text = "Comment (optional):";
-            this.txtComment.Location = new Point(12, 88);
-            this.txtComment.Multiline = true;
-            this.txtComment.Name = "txtComment";
-            this.txtComment.ScrollBars = ScrollBars.Vertical;
-            this.txtComment.Size = new Size(356, 80);
-            this.btnOK.Location = new Point(212, 178);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(75, 23);
-            this.btnOK.Text = "OK";
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(293, 178);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = "Cancel";
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(380, 212);
             this.Controls.Add(this.lblDue);
             this.Controls.Add(this.dtpFindingsDate);
             this.Controls.Add(this.chkEnterFindings);
-            this.Controls.Add(this.lblComment);
-            this.Controls.Add(this.txtComment);
-            this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.btnCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "DQueuedEventsTrack";
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "RPMS iCare - Track Event";
+            InitializeCommentPart("DQueuedEventsTrack", "RPMS iCare - Track Event", 70, 356);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

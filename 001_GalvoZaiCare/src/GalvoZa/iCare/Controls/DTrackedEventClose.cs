@@ -10,15 +10,11 @@ namespace GalvoZa.iCare.Controls
     /// an event that may not be closed yet (bCloseAllowed false) the dialog says so and only
     /// Cancel is possible.
     /// </summary>
-    public class DTrackedEventClose : Form
+    public class DTrackedEventClose : DEventCommentDialog
     {
         private Label lblMessage;
         private Label lblReason;
         private ComboBox cboReason;
-        private Label lblComment;
-        private TextBox txtComment;
-        private Button btnOK;
-        private Button btnCancel;
 
         public DTrackedEventClose(bool bCloseAllowed)
         {
@@ -30,8 +26,8 @@ namespace GalvoZa.iCare.Controls
             this.cboReason.SelectedIndex = -1;
             if (!bCloseAllowed)
             {
-                this.lblMessage.Text = "One or more of the selected events still has open findings, follow-ups or notifications " +
-                    "and cannot be closed. Complete them first.";
+                this.lblMessage.Text = "One or more of the selected events still has its findings due " +
+                    "and cannot be closed. Enter the findings first.";
                 this.cboReason.Enabled = false;
                 this.txtComment.Enabled = false;
                 this.btnOK.Enabled = false;
@@ -55,20 +51,14 @@ namespace GalvoZa.iCare.Controls
             get { return this.txtComment.Text.Trim(); }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool IsValid()
         {
             if (this.CloseReason.Length == 0)
             {
                 iCareCore.Message.MessageService.ShowMessage("Please select a close reason.", "RPMS iCare", iCareCore.Message.MessageType.Information, this);
-                return;
+                return false;
             }
-            if (this.txtComment.Text.Contains("^"))
-            {
-                iCareCore.Message.MessageService.ShowMessage("The \"^\" character is not allowed in the comment.", "RPMS iCare", iCareCore.Message.MessageType.Information, this);
-                return;
-            }
-            this.DialogResult = DialogResult.OK;
-            this.Close();
+            return true;
         }
 
         private void InitializeComponent()
@@ -76,10 +66,6 @@ namespace GalvoZa.iCare.Controls
             this.lblMessage = new Label();
             this.lblReason = new Label();
             this.cboReason = new ComboBox();
-            this.lblComment = new Label();
-            this.txtComment = new TextBox();
-            this.btnOK = new Button();
-            this.btnCancel = new Button();
             this.SuspendLayout();
             this.lblMessage.Location = new Point(12, 12);
             this.lblMessage.Name = "lblMessage";
@@ -92,40 +78,10 @@ namespace GalvoZa.iCare.Controls
             this.cboReason.Location = new Point(100, 52);
             this.cboReason.Name = "cboReason";
             this.cboReason.Size = new Size(308, 21);
-            this.lblComment.AutoSize = true;
-            this.lblComment.Location = new Point(12, 84);
-            this.lblComment.Name = "lblComment";
-            this.lblComment.Text = "Comment (optional):";
-            this.txtComment.Location = new Point(12, 102);
-            this.txtComment.Multiline = true;
-            this.txtComment.Name = "txtComment";
-            this.txtComment.ScrollBars = ScrollBars.Vertical;
-            this.txtComment.Size = new Size(396, 80);
-            this.btnOK.Location = new Point(252, 192);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(75, 23);
-            this.btnOK.Text = "OK";
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(333, 192);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = "Cancel";
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(420, 226);
             this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.lblReason);
             this.Controls.Add(this.cboReason);
-            this.Controls.Add(this.lblComment);
-            this.Controls.Add(this.txtComment);
-            this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.btnCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "DTrackedEventClose";
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "RPMS iCare - Close Tracked Event";
+            InitializeCommentPart("DTrackedEventClose", "RPMS iCare - Close Tracked Event", 84, 396);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

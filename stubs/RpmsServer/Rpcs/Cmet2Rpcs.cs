@@ -1,0 +1,265 @@
+// Stand-in RPMS server: more care management event tracking (CMET) calls, on the events of CmetRpcs
+// (data/cmet_events.txt). An open tracked event may be closed once its findings are entered (FINDINGS is
+// neither empty nor TICKLER, i.e. not still due). Community taxonomies of the CMET filters are tables/COMMTX
+// (one row per community: IEN, COMM_TAX_NAME, Column1 = community name of tables/ALLCOMM).
+// The CMET worksheet of an event: its comment (data/cmet_worksheet.txt) and its findings, follow-ups and
+// notifications (data/cmet_findings.txt, cmet_followups.txt, cmet_notifications.txt, keyed by CMIEN); an
+// entry saved marks the event's FINDINGS / FOLLOW_UPS / NOTIFICATIONS column CHECK (entered).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace RpmsServer.Rpcs
+{
+    internal sealed class Cmet2Rpcs : IRpcArea
+    {
+        public void Register(RpcRegistry registry)
+        {
+            registry.Add("BTPW VALIDATE CLOSE EVENT", ValidateClose);
+            registry.Add("BQI UPDATE COMM TAXONOMY", UpdateCommunityTaxonomy);
+            registry.Add("BTPW GET EVENT", GetEvent);
+            registry.Add("BTPW UPDATE CMET WORKSHEET", UpdateWorksheet);
+            registry.Add("BTPW GET FINDINGS", c => SubList(c, "Findings"));
+            registry.Add("BTPW GET FOLLOWUPS", c => SubList(c, "Follow-Ups"));
+            registry.Add("BTPW GET NOTIFICATIONS", c => SubList(c, "Notifications"));
+            registry.Add("BTPW UPDATE CMET SUB WRKSHT", UpdateSubWorksheet);
+            registry.Add("BTPW UPDATE BATCH PROCESS", UpdateBatch);
+        }
+
+        /// <summary>^Q|T^CMET IEN^BTPWFNDG=finding FS BTPWFLUP=follow up in FS BTPWPNOT=notification type FS TIUDA= FS BTPWVIEN=:
+        /// a batch of normal results: a pending queued event (Q) is tracked, and the open tracked event gets the finding,
+        /// the follow-up and the notification (with its signed letter, if any) as entered on its worksheet. RESULT 1.</summary>
+        private static DataTable UpdateBatch(RpcCall call)
+        {
+            string ien = call.RequiredPiece(2, "the event");
+            DataRow e = CmetRpcs.Event(call, ien);
+            Dictionary<string, string> pairs = call.Pairs(3).ToDictionary(p => p.Key, p => p.Value);
+            Func<string, string> value = name =>
+            {
+                string v;
+                return pairs.TryGetValue(name, out v) ? v : "";
+            };
+            switch (call.Piece(1))
+            {
+                case "Q":
+                    if (Results.Str(e, "STATUS") != "P")
+                    {
+                        throw new RpcException("Event " + ien + " is not pending.");
+                    }
+                    e["STATUS"] = "T";
+                    e["STATE"] = "O";
+                    break;
+                case "T":
+                    if (Results.Str(e, "STATE") != "O")
+                    {
+                        throw new RpcException("Event " + ien + " is not open.");
+                    }
+                    break;
+                default:
+                    throw new RpcException("Invalid parameter: the batch type must be Q or T.");
+            }
+            if (value("BTPWFNDG").Length == 0)
+            {
+                throw new RpcException("Invalid parameter: the finding is required.");
+            }
+            AddEntry(call, "Findings", ien, "BTPFNDTM", "BTPWFNDG", value("BTPWFNDG"));
+            if (value("BTPWFLUP").Length > 0)
+            {
+                AddEntry(call, "Follow-Ups", ien, "BTPFLDTM", "BTPWFLUP", value("BTPWFLUP"));
+            }
+            if (value("BTPWPNOT").Length > 0)
+            {
+                DataRow note = AddEntry(call, "Notifications", ien, "BTPNDTM", "BTPWPNOT", value("BTPWPNOT"));
+                note["TIUDA"] = value("TIUDA");
+                note["BTPWVIEN"] = value("BTPWVIEN");
+                note["BTPWSIGN"] = value("TIUDA").Length > 0 ? "Y" : "";
+                call.Data.Save("cmet_notifications");
+            }
+            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            call.Data.Save("cmet_events");
+            return Results.Result(1);
+        }
+
+        /// <summary>Adds today's entry of a sub-list to the event and marks the event's column CHECK.</summary>
+        private static DataRow AddEntry(RpcCall call, string form, string ien, string dateColumn, string textColumn, string text)
+        {
+            string[] list = SubLists[form];
+            DataTable entries = call.Data.Table(list[0]);
+            DataRow entry = entries.NewRow();
+            entry["CMIEN"] = ien;
+            entry[list[1]] = (entries.Rows.Cast<DataRow>().Select(r => int.Parse(Results.Str(r, list[1]), CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
+            entry[dateColumn] = DateTime.Today;
+            entry[textColumn] = text;
+            entries.Rows.Add(entry);
+            call.Data.Save(list[0]);
+            CmetRpcs.Event(call, ien)[list[2]] = "CHECK";
+            return entry;
+        }
+
+        /// <summary>Sub-list (VFILE_NAME of its form) -> data table, key column, event column set when an entry is saved.</summary>
+        private static readonly Dictionary<string, string[]> SubLists = new Dictionary<string, string[]>
+        {
+            { "Findings", new[] { "cmet_findings", "BTPFIEN", "FINDINGS" } },
+            { "Follow-Ups", new[] { "cmet_followups", "BTPFLIEN", "FOLLOW_UPS" } },
+            { "Notifications", new[] { "cmet_notifications", "BTPNIEN", "NOTIFICATIONS" } },
+        };
+
+        /// <summary>^CMET IEN: the worksheet's one row (patient, event, comment).</summary>
+        private static DataTable GetEvent(RpcCall call)
+        {
+            string ien = call.RequiredPiece(1, "the event");
+            DataRow e = CmetRpcs.Event(call, ien);
+            DataRow patient = Population.Patient(call, Results.Str(e, "DFN"));
+            DataRow type = CmetRpcs.EventType(call, Results.Str(e, "EVENT_TYPE"));
+            DataRow sheet = call.Data.Table("cmet_worksheet").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien);
+            DateTime dob = (DateTime)patient["DOB"];
+            int age = DateTime.Today.Year - dob.Year - (DateTime.Today.DayOfYear < dob.DayOfYear ? 1 : 0);
+            DataTable result = Results.Table("CMIEN", "PN", "HRN", "DOB", "SX", "AGE", "BTPWCAT", "BTPWPRC", "BTPWPDT", "BTPEVCOM");
+            result.Rows.Add(ien, patient["NAME"], patient["HRN"], dob.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), patient["SEX"],
+                age.ToString(CultureInfo.InvariantCulture), type["CATEGORY"], type["Column1"],
+                CmetRpcs.EventDate(e).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), sheet == null ? "" : sheet["BTPEVCOM"]);
+            return result;
+        }
+
+        /// <summary>^form^A|E^CMET IEN^BTPEVCOM=comment: keeps the worksheet's comment. RESULT 1.</summary>
+        private static DataTable UpdateWorksheet(RpcCall call)
+        {
+            string ien = call.RequiredPiece(3, "the event");
+            CmetRpcs.Event(call, ien);
+            DataTable sheets = call.Data.Table("cmet_worksheet");
+            DataRow sheet = sheets.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien);
+            if (sheet == null)
+            {
+                sheet = sheets.Rows.Add(ien, "");
+            }
+            foreach (KeyValuePair<string, string> pair in call.Pairs(4).Where(p => sheets.Columns.Contains(p.Key) && p.Key != "CMIEN"))
+            {
+                sheet[pair.Key] = pair.Value;
+            }
+            call.Data.Save("cmet_worksheet");
+            return Results.Result(1);
+        }
+
+        /// <summary>^CMET IEN: the event's entries of one sub-list (an unknown event: none, the columns only).</summary>
+        private static DataTable SubList(RpcCall call, string form)
+        {
+            string ien = call.Piece(1);
+            return Results.Select(call.Data.Table(SubLists[form][0]), r => Results.Str(r, "CMIEN") == ien);
+        }
+
+        /// <summary>^Findings|Follow-Ups|Notifications^A|E|D^CMET IEN^NAME=value pairs of the entry (its IEN for E and D):
+        /// adds, changes or removes one entry of the event's sub-list. RESULT 1.</summary>
+        private static DataTable UpdateSubWorksheet(RpcCall call)
+        {
+            string form = call.RequiredPiece(1, "the worksheet");
+            string[] list;
+            if (!SubLists.TryGetValue(form, out list))
+            {
+                throw new RpcException("Invalid parameter: worksheet " + form + " does not exist.");
+            }
+            string ien = call.RequiredPiece(3, "the event");
+            DataRow e = CmetRpcs.Event(call, ien);
+            Dictionary<string, string> pairs = call.Pairs(4).ToDictionary(p => p.Key, p => p.Value);
+            DataTable entries = call.Data.Table(list[0]);
+            string key;
+            pairs.TryGetValue(list[1], out key);
+            DataRow entry = entries.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien && Results.Str(r, list[1]) == (key ?? ""));
+            switch (call.Piece(2))
+            {
+                case "A":
+                    entry = entries.NewRow();
+                    entry["CMIEN"] = ien;
+                    entry[list[1]] = (entries.Rows.Cast<DataRow>().Select(r => int.Parse(Results.Str(r, list[1]), CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
+                    entries.Rows.Add(entry);
+                    break;
+                case "E":
+                case "D":
+                    if (entry == null)
+                    {
+                        throw new RpcException("Invalid parameter: " + form + " entry " + key + " of event " + ien + " does not exist.");
+                    }
+                    if (call.Piece(2) == "D")
+                    {
+                        entries.Rows.Remove(entry);
+                        call.Data.Save(list[0]);
+                        return Results.Result(1);
+                    }
+                    break;
+                default:
+                    throw new RpcException("Invalid parameter: the change type must be A, E or D.");
+            }
+            foreach (KeyValuePair<string, string> pair in pairs.Where(p => entries.Columns.Contains(p.Key) && p.Key != "CMIEN" && p.Key != list[1]))
+            {
+                if (entries.Columns[pair.Key].DataType == typeof(DateTime))
+                {
+                    DateTime when;
+                    entry[pair.Key] = DateTime.TryParse(pair.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out when) ? (object)when : DBNull.Value;
+                }
+                else
+                {
+                    entry[pair.Key] = pair.Value;
+                }
+            }
+            call.Data.Save(list[0]);
+            e[list[2]] = "CHECK";
+            call.Data.Save("cmet_events");
+            return Results.Result(1);
+        }
+
+        /// <summary>^CMET IEN: RESULT 1 when the event may be closed, 0 while its findings are still due.</summary>
+        private static DataTable ValidateClose(RpcCall call)
+        {
+            DataRow e = CmetRpcs.Event(call, call.RequiredPiece(1, "the event"));
+            string findings = Results.Str(e, "FINDINGS");
+            return Results.Result(findings.Length == 0 || findings == "TICKLER" ? 0 : 1);
+        }
+
+        /// <summary>^AMQQTNAR=name FS AMQQCOMM=community IENs joined by GS: creates the community taxonomy, or gives
+        /// the one of that name these communities. RESULT 1.</summary>
+        private static DataTable UpdateCommunityTaxonomy(RpcCall call)
+        {
+            Dictionary<string, string> pairs = call.Pairs(1).ToDictionary(p => p.Key, p => p.Value);
+            string name;
+            string communities;
+            pairs.TryGetValue("AMQQTNAR", out name);
+            pairs.TryGetValue("AMQQCOMM", out communities);
+            name = (name ?? "").Trim();
+            if (name.Length == 0)
+            {
+                throw new RpcException("Invalid parameter: the taxonomy name is required.");
+            }
+            DataTable all = call.Data.Table("tables/ALLCOMM");
+            List<string> names = new List<string>();
+            foreach (string ien in (communities ?? "").Split(RpcCall.GS).Where(v => v.Length > 0).Distinct())
+            {
+                DataRow community = all.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == ien);
+                if (community == null)
+                {
+                    throw new RpcException("Invalid parameter: community " + ien + " does not exist.");
+                }
+                names.Add(Results.Str(community, "Column1"));
+            }
+            if (names.Count < 2)
+            {
+                throw new RpcException("A community taxonomy needs at least two communities.");
+            }
+            DataTable taxonomies = call.Data.Table("tables/COMMTX");
+            List<DataRow> rows = taxonomies.Rows.Cast<DataRow>().ToList();
+            DataRow same = rows.FirstOrDefault(r => Results.Str(r, "COMM_TAX_NAME") == name);
+            string taxonomy = same != null ? Results.Str(same, "IEN")
+                : (rows.Select(r => int.Parse(Results.Str(r, "IEN"), CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
+            foreach (DataRow old in rows.Where(r => Results.Str(r, "IEN") == taxonomy))
+            {
+                taxonomies.Rows.Remove(old);
+            }
+            foreach (string community in names)
+            {
+                taxonomies.Rows.Add(taxonomy, name, community);
+            }
+            call.Data.Save("tables/COMMTX");
+            return Results.Result(1);
+        }
+    }
+}
