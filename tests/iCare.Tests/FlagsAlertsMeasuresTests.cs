@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -443,6 +445,82 @@ namespace iCare.Tests
                 {
                     Assert.Equal(first[period.ColumnName], charted[period]);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Runs the action in a scratch working folder holding an executable at the relative path
+        /// target (a URL reads as one: "https:/host/page"), so that a shell open of target runs it
+        /// where no browser exists (Mono execs the target itself); returns what it was called as,
+        /// or null when nothing ran it.
+        /// </summary>
+        internal static string Launched(string target, Action run)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "icare-open-" + Guid.NewGuid().ToString("N"));
+            string marker = Path.Combine(dir, "opened.txt");
+            string exe = Path.Combine(dir, target);
+            Directory.CreateDirectory(Path.GetDirectoryName(exe));
+            File.WriteAllText(exe, "#!/bin/sh\necho \"$0\" > '" + marker + "'\n");
+            Process.Start("chmod", "+x '" + exe + "'").WaitForExit();
+            string before = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                run();
+                WaitUntil(() => File.Exists(marker) && File.ReadAllText(marker).EndsWith("\n"));
+                // Mono runs it by its full path: what was opened is the part under the folder.
+                return File.Exists(marker) ? File.ReadAllText(marker).Trim().Replace(dir + "/", "") : null;
+            }
+            finally
+            {
+                Environment.CurrentDirectory = before;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void CommunityAlertWebLinkOpensItsAlertTypesPage()
+        {
+            TestSite.LogIn();
+            using (Hosted<mdiCommunityAlerts> hosted = OpenCommunityAlerts())
+            {
+                mdiCommunityAlerts tab = hosted.Tab;
+                Select(tab.ugdCommunityAlerts, r => (string)r.Cells["ALERT_TYPE"].Value == "PERTUSSIS");
+                Assert.NotEmpty(tab.ugdCommunityAlerts.Selected.Rows);
+                string link = "https://example.org/alerts/pertussis";
+
+                string opened = Launched(link, () => Call(tab, "CommunityAlertsToolClick", "Web Link"));
+
+                Assert.Equal(link, opened);
+            }
+        }
+
+        [Fact]
+        public void CommunityAlertsGlossaryOpensItsHelpFile()
+        {
+            TestSite.LogIn();
+            // Mono's help viewer is the program MONO_HELP_VIEWER names; this one notes what it was asked to show.
+            string dir = Path.Combine(Path.GetTempPath(), "icare-help-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string viewer = Path.Combine(dir, "viewer"), shown = Path.Combine(dir, "shown.txt");
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > '" + shown + "'\n");
+            Process.Start("chmod", "+x '" + viewer + "'").WaitForExit();
+            string before = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            try
+            {
+                using (Hosted<mdiCommunityAlerts> hosted = OpenCommunityAlerts())
+                {
+                    // Mono tells of a viewer it can't start in a message box.
+                    Assert.Empty(Answering(() => Call(hosted.Tab, "CommunityAlertsToolClick", "Glossary"), f => Ok(f)));
+                    WaitUntil(() => File.Exists(shown) && File.ReadAllText(shown).EndsWith("\n"));
+                    Assert.Equal("BQI_CommunityAlerts.chm::/Introduction.htm", File.ReadAllText(shown).Trim());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", before);
+                Directory.Delete(dir, true);
             }
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -6,6 +8,8 @@ using System.Windows.Forms;
 using GalvoZa.iCare;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
+using ClosedXML.Excel;
 using Xunit;
 
 namespace iCare.Tests
@@ -63,7 +67,8 @@ namespace iCare.Tests
 
         private static string[] Column(UltraGrid grid, string key)
         {
-            return grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToString(r.Cells[key].Value)).ToArray();
+            // The text shown: a provider, team or measure comes as IEN FS name and shows its name.
+            return grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells[key].Text).ToArray();
         }
 
         [Fact]
@@ -147,6 +152,186 @@ namespace iCare.Tests
             {
                 UltraGrid grid = Aggregated(tab, "BQI GET IPC CLIN MONTHLY^^November 2026^IPCMH", "AsyncIPCClinicDetail", "UpdateAsyncIPCClinicDetail", "ugdClinicDetail");
                 Assert.Contains("BEHAVIORAL HEALTH", Column(grid, "CLIN_LOC"));
+            }
+        }
+
+        private static void Click(mdiIPC tab, string toolbar, string key)
+        {
+            UltraToolbarsManager manager = Field<UltraToolbarsManager>(tab, toolbar);
+            Call(tab, toolbar + "_ToolClick", manager, new ToolClickEventArgs(manager.Tools[key], null));
+        }
+
+        [Fact]
+        public void TeamAggregatedChartsDrawEachTeamsMeasuresByMeasureAndByTeam()
+        {
+            using (mdiIPC tab = Open())
+            {
+                UltraGrid grid = Aggregated(tab, "BQI GET IPC TEAM MONTHLY^^November 2026^IPC4/IPC5", "AsyncIPCTeamAggregated", "UpdateAsyncIPCTeamAggregated", "ugdTeamAggregated");
+                var charted = new List<DataTable>();
+                var drawn = new List<int>();
+                List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+                {
+                    Click(tab, "utbmTeamAggregated", "By Measure");
+                    Click(tab, "utbmTeamAggregated", "By Team");
+                }, f =>
+                {
+                    charted.Add((DataTable)f.GetType().GetProperty("FormDataTable").GetValue(f));
+                    Assert.Equal("IPC - Team Aggregated", f.GetType().GetProperty("HeaderText").GetValue(f));
+                    if (f is DChartViewFiltered filtered)
+                    {
+                        drawn.Add(filtered.ChartTable.Rows.Count);
+                    }
+                    f.DialogResult = DialogResult.Cancel;
+                });
+
+                Assert.Equal(new[] { "DChartViewIPCTeamAggByMeas: Graph It! - IPC - Team Aggregated", "DChartViewIPCTeamAggByTeam: Graph It! - IPC - Team Aggregated" }, met);
+                Assert.True(drawn.Single() > 0);
+                UltraGridRow red = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["TEAM"].Text == "RED TEAM" && r.Cells["IPC_MEAS"].Text == "Continuity of care");
+                foreach (DataTable table in charted)
+                {
+                    Assert.Equal(grid.Rows.Count, table.Rows.Count);
+                    DataRow row = table.Rows.Cast<DataRow>().Single(r => (string)r["Team"] == "RED TEAM" && (string)r["Measure Name"] == "Continuity of care");
+                    string percent = red.Cells["NOV_2026"].Text;
+                    Assert.Equal(percent == "N/A" ? (object)DBNull.Value : decimal.Parse(percent.TrimEnd('%')), row["Nov 2026"]);
+                    Assert.Equal(70m, row["Goal"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void ProviderFacilityAndClinicChartsDrawTheirTabsMeasures()
+        {
+            using (mdiIPC tab = Open())
+            {
+                var charted = new List<string>();
+                Action<Form> record = f =>
+                {
+                    DataTable table = (DataTable)f.GetType().GetProperty("FormDataTable").GetValue(f);
+                    string[] measures = table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Measure Name"])).Distinct().OrderBy(m => m).ToArray();
+                    charted.Add(f.Text + ": " + string.Join(", ", measures));
+                    f.DialogResult = DialogResult.Cancel;
+                };
+
+                Aggregated(tab, "BQI GET IPC PROV MONTHLY^^November 2026^IPC4/IPC5", "AsyncIPCProviderAggregated", "UpdateAsyncIPCProviderAggregated", "ugdProviderAggregated");
+                Aggregated(tab, "BQI GET IPC FAC MONTHLY^November 2026^IPC4/IPC5", "AsyncIPCFacilityAggregated", "UpdateAsyncIPCFacilityAggregated", "ugdFacilityAggregated");
+                Aggregated(tab, "BQI GET IPC CLIN MONTHLY^^November 2026^IPCMH", "AsyncIPCClinicDetail", "UpdateAsyncIPCClinicDetail", "ugdClinicDetail");
+                FlagsAlertsMeasuresTests.Answering(() =>
+                {
+                    Click(tab, "utbmProviderAggregated", "By Measure");
+                    Click(tab, "utbmProviderAggregated", "By Provider");
+                    Click(tab, "utbmProviderAggregated", "By Microsystem");
+                    Click(tab, "utbmFacilityAggregated", "Graph It!");
+                    Click(tab, "utbmClinicDetail", "By Measure");
+                    Click(tab, "utbmClinicDetail", "By Clinic Location");
+                }, record);
+
+                Assert.Equal(new[]
+                {
+                    "Graph It! - IPC - Provider Aggregated: Continuity of care, Empanelment",
+                    "Graph It! - IPC - Provider Aggregated: Continuity of care, Empanelment",
+                    "Graph It! - IPC - Providers Aggregated by Microsystem: Continuity of care, Empanelment",
+                    "Graph It! - IPC - Facility Aggregated: Continuity of care, Empanelment",
+                    "Graph It! - IPC - Clinic Detail: Behavioral health screening",
+                    "Graph It! - IPC - Clinic Detail: Behavioral health screening"
+                }, charted);
+            }
+        }
+
+        [Fact]
+        public void TeamAggregatedFiltersAreSavedAndRestored()
+        {
+            using (mdiIPC tab = Open())
+            {
+                ComboBox timeframe = Field<ComboBox>(tab, "cboTATimeframe");
+                Func<string> chosen = () => ((DataRowView)timeframe.SelectedItem)["DESC"].ToString();
+                string saved = timeframe.Items.Cast<DataRowView>().Select(r => r["DESC"].ToString()).First(d => d != chosen());
+                timeframe.SelectedIndex = timeframe.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DESC"].ToString() == saved);
+
+                Call(tab, "ubtnTAPrefSave_Click", null, EventArgs.Empty);
+                DataTable prefs = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET IPC PREFS^TA");
+                Assert.Contains("TMFRAME=" + saved, prefs.Rows[0]["PARMS"].ToString().Split('\x1C'));
+
+                timeframe.SelectedIndex = timeframe.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DESC"].ToString() != saved);
+                Call(tab, "ubtnTAPrefRestore_Click", null, EventArgs.Empty);
+                Assert.Equal(saved, chosen());
+            }
+        }
+
+        [Fact]
+        public void PortalLinkOpensTheTemplateDownloadAddress()
+        {
+            using (mdiIPC tab = Open())
+            {
+                string address = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET IPC PORTAL").Rows[0]["PORTAL_IP_DOWNLOAD"].ToString();
+
+                string opened = FlagsAlertsMeasuresTests.Launched(address, () => Click(tab, "utbmProviderAggregated", "Download Template"));
+
+                Assert.Equal(address, opened);
+            }
+        }
+
+        [Fact]
+        public void ProviderMonthlyExportFillsTheTemplateRowAndAsksForAMissingProvider()
+        {
+            string template = Path.Combine(Path.GetTempPath(), "ipc-template-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new XLWorkbook())
+            {
+                book.AddWorksheet("Measures").Cell(1, 1).Value = "Provider";
+                book.SaveAs(template);
+            }
+            try
+            {
+                using (mdiIPC tab = Open())
+                {
+                    Aggregated(tab, "BQI GET IPC PROV MONTHLY^^November 2026^IPC4/IPC5", "AsyncIPCProviderAggregated", "UpdateAsyncIPCProviderAggregated", "ugdProviderAggregated");
+                    // The month of MARSH,ELENA's patient's results (20 days ago, data/ipc/results.txt).
+                    string month = DateTime.Today.AddDays(-20).ToString("MMMM yyyy", System.Globalization.CultureInfo.InvariantCulture);
+
+                    List<string> met = FlagsAlertsMeasuresTests.Answering(() => Click(tab, "utbmProviderAggregated", "Export to Template"), f =>
+                    {
+                        if (f is DIpcExport)
+                        {
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                Field<ComboBox>(f, "cboMonth").SelectedValue = month;
+                                ComboBox provider = Field<ComboBox>(f, "cboProvider");
+                                provider.SelectedIndex = -1;
+                                Field<Button>(f, "btnOK").PerformClick();
+                                provider.SelectedIndex = provider.FindStringExact("MARSH,ELENA");
+                                Field<NumericUpDown>(f, "nudRow").Value = 3;
+                                Field<Button>(f, "btnOK").PerformClick();
+                            }));
+                        }
+                        else if (f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) is FileDialog open)
+                        {
+                            // The file the user picks in Mono's file dialog: typed in and opened.
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open)).Text = template;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open)).PerformClick();
+                        }
+                        else
+                        {
+                            FlagsAlertsMeasuresTests.Ok(f);
+                        }
+                    });
+
+                    Assert.Equal(new[] { "DIpcExport: RPMS iCare - IPC Export", "MessageBox: Please select a reporting month and a provider.", "DialogForm: Open" }, met);
+                    DataTable export = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET IPC PROV MON EXPORT^" + month + "^101");
+                    using (var book = new XLWorkbook(template))
+                    {
+                        IXLWorksheet sheet = book.Worksheet("Measures");
+                        DataRow continuity = export.Rows.Cast<DataRow>().Single(r => r["IPC_MEAS"].ToString().StartsWith("IPC_CONT\x1C"));
+                        Assert.True((int)continuity["DENOMINATOR"] > 0);
+                        Assert.Equal(continuity["NUMERATOR"].ToString(), sheet.Cell(3, "C").GetString());
+                        Assert.Equal(continuity["DENOMINATOR"].ToString(), sheet.Cell(3, "D").GetString());
+                        DataRow empanelment = export.Rows.Cast<DataRow>().Single(r => r["IPC_MEAS"].ToString().StartsWith("IPC_EMP\x1C"));
+                        Assert.Equal(empanelment["DENOMINATOR"].ToString(), sheet.Cell(3, "F").GetString());
+                        Assert.Equal("Provider", sheet.Cell(1, 1).GetString());
+                    }
+                }
+            }
+            finally
+            {
+                File.Delete(template);
             }
         }
     }

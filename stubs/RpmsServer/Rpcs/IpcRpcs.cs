@@ -3,7 +3,9 @@
 // a measure counts the latest result of each patient; its goal is GOAL of ipc/measures. The patient's provider is DPCP of patients.txt, the team
 // that of team_members.txt (names in tables/TEAMS), the facility the patient's division. Aggregated lists give one
 // column per month (six months ending in the month of the timeframe named, IPMRANGE) or per week (four weeks ending
-// on the date of the timeframe named, IPWRANGE), holding the percent of the patients counted that met the measure.
+// on the date of the timeframe named, IPWRANGE), holding the percent of the patients counted that met the measure;
+// their measure (IPC_MEAS), provider and team are sent as IEN FS name (the clinic list sends names); the MEDIAN
+// of the periods' percents comes before the periods.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -159,21 +161,23 @@ namespace RpmsServer.Rpcs
             return ends;
         }
 
-        /// <summary>The group (provider, facility, team or clinic) a result counts in.</summary>
+        /// <summary>The group (provider, facility, team or clinic) a result counts in; a provider or team as its
+        /// IEN and name joined by FS, as the aggregated lists send it.</summary>
         private static string GroupOf(RpcCall call, DataRow r, string key)
         {
             DataRow patient = Population.Patient(call, Results.Str(r, "DFN"));
             switch (key)
             {
                 case "PROVIDER":
-                    return ProviderName(call, Results.Str(patient, "DPCP"));
+                    string name = ProviderName(call, Results.Str(patient, "DPCP"));
+                    return name.Length == 0 ? "" : Results.Str(patient, "DPCP") + "\x1C" + name;
                 case "FACILITY":
                     DataRow division = call.Data.Table("divisions").Rows.Cast<DataRow>().FirstOrDefault(d => Results.Str(d, "IEN") == Results.Str(patient, "DIVISION"));
                     return division == null ? "" : Results.Str(division, "NAME");
                 case "TEAM":
                     DataRow member = call.Data.Table("team_members").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "DUZ") == Results.Str(patient, "DPCP"));
                     DataRow team = member == null ? null : call.Data.Table("tables/TEAMS").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "IEN") == Results.Str(member, "TEAM_IEN"));
-                    return team == null ? "" : Results.Str(team, "Column1");
+                    return team == null ? "" : Results.Str(team, "IEN") + "\x1C" + Results.Str(team, "Column1");
                 default:
                     return Results.Str(r, "CLINIC");
             }
@@ -186,7 +190,9 @@ namespace RpmsServer.Rpcs
             List<DataRow> measures = Measures(call, timeframePiece + 1);
             List<DateTime> ends = Periods(call, call.RequiredPiece(timeframePiece, "the timeframe"), weekly);
             bool clinic = key == "CLIN_LOC";
-            List<string> columns = clinic ? new List<string> { "CLINIC_CODE", "CLIN_LOC", "CLN_MEAS" } : new List<string> { key, "CATEGORY", "IPC_MEAS", "PERCENT_GOAL" };
+            // Newest period first, as the lists are shown.
+            ends.Reverse();
+            List<string> columns = clinic ? new List<string> { "CLINIC_CODE", "CLIN_LOC", "CLN_MEAS", "MEDIAN" } : new List<string> { key, "CATEGORY", "IPC_MEAS", "PERCENT_GOAL", "MEDIAN" };
             columns.AddRange(ends.Select(d => weekly ? "WKE_" + d.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)
                 : d.ToString("MMM", CultureInfo.InvariantCulture).ToUpperInvariant() + "_" + d.ToString("yyyy", CultureInfo.InvariantCulture)));
             DataTable result = Results.Table(columns.ToArray());
@@ -205,20 +211,35 @@ namespace RpmsServer.Rpcs
                     }
                     else
                     {
-                        values.AddRange(new object[] { group, m["CATEGORY"], m["NAME"], m["GOAL"] });
+                        values.AddRange(new object[] { group, m["CATEGORY"], Results.Str(m, "ID") + "\x1C" + Results.Str(m, "NAME"), m["GOAL"] });
                     }
+                    List<string> percents = new List<string>();
                     foreach (DateTime end in ends)
                     {
                         DateTime start = weekly ? end.AddDays(-6) : new DateTime(end.Year, end.Month, 1);
                         List<DataRow> counted = call.Data.Table("ipc/results").Rows.Cast<DataRow>()
                             .Where(r => Results.Str(r, "ID") == Results.Str(m, "ID") && GroupOf(call, r, key) == group
                                 && FlagRpcs.DaysAgo(r).Date >= start && FlagRpcs.DaysAgo(r).Date <= end).ToList();
-                        values.Add(Percent(counted.Count(r => Results.Str(r, "MET") == "Y"), counted.Count));
+                        percents.Add(Percent(counted.Count(r => Results.Str(r, "MET") == "Y"), counted.Count));
                     }
+                    values.Add(Median(percents));
+                    values.AddRange(percents);
                     result.Rows.Add(values.ToArray());
                 }
             }
             return result;
+        }
+
+        /// <summary>The median of the periods' percents that have results ("N/A" when none).</summary>
+        private static string Median(List<string> percents)
+        {
+            List<decimal> known = percents.Where(p => p != "N/A").Select(p => decimal.Parse(p.TrimEnd('%'), CultureInfo.InvariantCulture)).OrderBy(p => p).ToList();
+            if (known.Count == 0)
+            {
+                return "N/A";
+            }
+            decimal middle = known.Count % 2 == 1 ? known[known.Count / 2] : (known[known.Count / 2 - 1] + known[known.Count / 2]) / 2;
+            return Math.Round(middle).ToString(CultureInfo.InvariantCulture) + "%";
         }
     }
 }

@@ -251,11 +251,18 @@ namespace GalvoZa.iCare
 
         /// <summary>
         /// Gives the column a value list of the distinct values its cells hold, so its filter
-        /// offers them and equal cells merge.
+        /// offers them and equal cells merge. A value the server sends as "IEN" + 0x1C + "name"
+        /// shows its name; a column of such values gets a drop-down whose rows (IEN, NAME, VALUE)
+        /// keep the IEN of each name.
         /// </summary>
         public static void ConvertCellValuestoColValueListItems(UltraGridColumn column)
         {
             var list = new ValueList();
+            var keyed = new DataTable(column.Key);
+            keyed.Columns.Add("IEN", typeof(string));
+            keyed.Columns.Add("NAME", typeof(string));
+            keyed.Columns.Add("VALUE", typeof(object));
+            bool bKeyed = false;
             var seen = new HashSet<string>(StringComparer.Ordinal);
             foreach (UltraGridRow row in column.Layout.Grid.Rows.GetFilteredInNonGroupByRows())
             {
@@ -263,10 +270,23 @@ namespace GalvoZa.iCare
                 string text = value == null || value == DBNull.Value ? string.Empty : value.ToString();
                 if (seen.Add(text))
                 {
-                    list.ValueListItems.Add(value, text);
+                    string[] pieces = text.Split('\x001C');
+                    bKeyed |= pieces.Length > 1;
+                    string name = pieces.Length > 1 ? pieces[1] : text;
+                    list.ValueListItems.Add(value, name);
+                    keyed.Rows.Add(pieces.Length > 1 ? pieces[0] : null, name, value);
                 }
             }
-            column.ValueList = list;
+            if (bKeyed)
+            {
+                var dropDown = new UltraDropDown { ValueMember = "VALUE", DisplayMember = "NAME" };
+                dropDown.DataSource = new DataView(keyed);
+                column.ValueList = dropDown;
+            }
+            else
+            {
+                column.ValueList = list;
+            }
         }
 
         /// <summary>
