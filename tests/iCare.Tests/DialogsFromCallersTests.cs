@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalvoZa.iCare;
+using GalvoZa.iCare.Init;
+using GalvoZa.iCare.Model;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+using static iCare.Tests.FlagsAlertsMeasuresTests;
+
+namespace iCare.Tests
+{
+    /// <summary>
+    /// The dialogs DNewVersion and DChoiceDlg reached through the methods that open them, with
+    /// what their callers then save checked on the stand-in server.
+    /// </summary>
+    public class DialogsFromCallersTests
+    {
+        private static DataTable Server(string rpc)
+        {
+            return iCareDocumentManager.Current.RPMSDataTable(rpc, "tmp_Check");
+        }
+
+        [Fact]
+        public void NewVersionOkOpensPreferencesAndSavesTheVersionSoItIsNotAskedAgain()
+        {
+            FieldInfo mainWindow = typeof(iCareDocumentManager).GetField("m_DiCareMain", BindingFlags.NonPublic | BindingFlags.Static);
+            object saved = mainWindow.GetValue(null);
+            ServicesInitialization.InitializeServices();
+            // A first-time user: no version acknowledged yet.
+            iCareDocumentManager manager = TestSite.LogIn("ICNEW3", "ICNEW3!", "2");
+            var main = new DiCareMain();
+            mainWindow.SetValue(null, main);
+            try
+            {
+                main.InitializeForm(manager, null);
+                main.Show();
+                Application.DoEvents();
+                List<string> met = Answering(() => main.CheckGUIVersion(), f =>
+                {
+                    if (f is DNewVersion)
+                    {
+                        Ok(f);
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                });
+                Assert.Equal(2, met.Count);
+                Assert.StartsWith("DNewVersion", met[0]);
+                Assert.StartsWith("DUserAppPrefs", met[1]);
+                Assert.Equal(1, iCareUtilities.RowToValInt(Server("BQI GET USER VERSION").Rows[0], "MATCHING_VERSION"));
+                Assert.Empty(Answering(() => main.CheckGUIVersion(), f => f.DialogResult = DialogResult.Cancel));
+            }
+            finally
+            {
+                main.Hide();
+                main.Dispose();
+                mainWindow.SetValue(null, saved);
+            }
+        }
+
+        [Fact]
+        public void ReassignConditionsMovesTheSelectedConditionToTheChosenRelative()
+        {
+            TestSite.LogIn();
+            var patient = new PtDocument(1001);
+            patient.Load(1001);
+            using (var view = new DPatientView(iCareDocumentManager.Current, patient, "", false))
+            {
+                Answering(() => { view.InitializeForm(); Application.DoEvents(); }, f => Ok(f));
+                var tabs = Field<UltraTabControl>(view, "utcPatientView");
+                Answering(() => { tabs.SelectedTab = tabs.Tabs["Family History"]; Application.DoEvents(); }, f => Ok(f));
+                var grid = Field<UltraGrid>(view, "ugdFamilyHistoryTab");
+                // The brother's hypertension (condition 3) moves to the mother (relative 1).
+                grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["FHCIEN"].Value.ToString() == "3").Selected = true;
+                string[] offered = null;
+                List<string> met = Answering(() => Call(view, "ReassignFamHxCond"), f =>
+                {
+                    if (f is DChoiceDlg)
+                    {
+                        var choice = Field<ComboBox>(f, "cboChoice");
+                        offered = ((DataTable)choice.DataSource).Rows.Cast<DataRow>().Select(r => r["FHRIEN"].ToString()).ToArray();
+                        choice.SelectedValue = "1";
+                    }
+                    Ok(f);
+                });
+                Assert.Equal(new[] { "1", "0" }, offered);
+                Assert.Contains("MessageBox: 1 of the 1 selected family history condition records were reassigned.", met);
+                DataRow moved = Server("BQI PATIENT FAMILY HISTORY^1001").Rows.Cast<DataRow>().Single(r => r["FHIEN"].ToString() == "3");
+                Assert.Equal("1", moved["FHRIEN"].ToString());
+                Assert.Equal("MOTHER", moved["FHXRLTN"].ToString());
+            }
+        }
+    }
+}
