@@ -641,7 +641,7 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void NoteProcessListsTheSelectedPatientsAndAsksForTheirLetters()
+        public void NoteProcessMakesAndSignsTheLettersOfTheSelectedPatients()
         {
             TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
@@ -659,10 +659,29 @@ namespace iCare.Tests
                 DGenEditForm dialog = null;
                 met = Click(view, "Note Process", f =>
                 {
+                    if (f is DLetterView letter)
+                    {
+                        // One letter for every listed patient, saved as a batch.
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Field<ComboBox>(letter, "cboNoteTitles").SelectedIndex = 0;
+                            Field<TextBox>(letter, "txtSubject").Text = "Overdue screening";
+                            Field<RichTextBox>(letter, "rtbpLetter").Text = "Please call the clinic.";
+                            Call(letter, "SaveNote");
+                            letter.Close();
+                        }));
+                        return;
+                    }
+                    if (f is GalvoZa.iCare.Controls.DInputBox)
+                    {
+                        FlagsAlertsMeasuresTests.Ok(f, "MARSH123");
+                        return;
+                    }
                     var form = f as DGenEditForm;
                     if (form == null)
                     {
-                        f.DialogResult = DialogResult.OK;
+                        // Printing the signed letters is declined.
+                        f.DialogResult = (Message(f) ?? "").Contains("print") ? DialogResult.No : DialogResult.OK;
                         return;
                     }
                     dialog = form;
@@ -670,11 +689,16 @@ namespace iCare.Tests
                     listed = ((DataTable)((GalvoZa.iCare.Controls.MultipleItemEditor)edit.GetControl("SELEVT")).UltraGrid.DataSource)
                         .Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()).ToArray();
                     ((ComboBox)edit.GetControl("BQINOTT")).SelectedValue = "L";
-                    // Saved before the letters are made: refused, the form stays open.
                     f.BeginInvoke((Action)(() =>
                     {
+                        // Saved before the letters are made: refused, the form stays open.
                         Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
-                        f.DialogResult = DialogResult.Cancel;
+                        ((Button)edit.GetControl("BTPWLNK")).PerformClick();
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                        if (f.Visible)
+                        {
+                            f.DialogResult = DialogResult.Cancel;
+                        }
                     }));
                 });
 
@@ -683,6 +707,13 @@ namespace iCare.Tests
                 Assert.Equal("DGenEditForm: Note Process", met[0]);
                 Assert.Equal(dfns.OrderBy(d => d), listed.OrderBy(d => d));
                 Assert.StartsWith("MessageBox: The Notification Type selected requires that a note be created in TIU", met[1]);
+                // Each selected patient's letter was signed with the user's code and reads back from the server.
+                foreach (string dfn in dfns)
+                {
+                    DataRow note = Server("BQI PATIENT DOCUMENTS^" + dfn + "^ALL").Select("SUBJECT = 'Overdue screening'").Single();
+                    Assert.Equal("COMPLETED", note["STATUS"]);
+                    Assert.Equal("Please call the clinic.", Server("BTPW GET NOTE TEXT^" + note["TIUDA"]).Rows[0]["REPORT_TEXT"]);
+                }
             }
         }
     }
