@@ -55,16 +55,29 @@ namespace iCare.Tests
         internal static List<string> Answering(Action run, Action<Form> answer)
         {
             var met = new List<string>();
-            var answered = new HashSet<Form>();
+            var answered = new Dictionary<Form, DateTime>();
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    answered.RemoveWhere(f => !f.Visible);
+                    foreach (Form f in answered.Keys.ToList())
+                    {
+                        // A window that its answer did not close fails the test instead of hanging the run.
+                        if (f.Visible && DateTime.Now - answered[f] > TimeSpan.FromSeconds(20))
+                        {
+                            met.Add("Left open: " + f.GetType().Name);
+                            f.Dispose();
+                        }
+                        if (f.IsDisposed || !f.Visible)
+                        {
+                            answered.Remove(f);
+                        }
+                    }
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f.Modal && f.Visible && answered.Add(f))
+                        if (f.Modal && f.Visible && !answered.ContainsKey(f))
                         {
+                            answered[f] = DateTime.Now;
                             FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                             met.Add(text != null ? "MessageBox: " + text.GetValue(f) : f.GetType().Name + ": " + f.Text);
                             answer(f);

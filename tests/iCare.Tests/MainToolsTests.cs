@@ -298,6 +298,7 @@ namespace iCare.Tests
                 Assert.Empty(dlg.LockedPanels.Rows);
                 Close(f, DialogResult.OK);
             });
+            GC.KeepAlive(other);
             Assert.Equal(2, met.Count);
             Assert.Empty(Rpc("BQI GET LOCKED PANELS").Rows);
         }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GalvoZa.BMXNet;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Init;
 using Infragistics.Win.UltraWinGrid;
@@ -499,8 +500,11 @@ namespace iCare.Tests
         public void UserPreferencesLockedByAnotherSessionAreRefused()
         {
             Open();
-            BrokerTestSite.Session(manager.Framework.Login.ConnectionSpec.Port, "ICMGR1", "ICMGR1!").TableFromCommand("BQI LOCK ICARE USER^101");
+            // The other session holds the lock while it stays connected: kept alive past the click.
+            RemoteSession other = BrokerTestSite.Session(manager.Framework.Login.ConnectionSpec.Port, "ICMGR1", "ICMGR1!");
+            other.TableFromCommand("BQI LOCK ICARE USER^101");
             List<string> met = Click("User Preferences...", f => Ok(f));
+            GC.KeepAlive(other);
             Assert.Equal(new[] { "MessageBox: User preferences are currently being edited in another session. Please close other open sessions and try again." }, met);
         }
 

@@ -400,6 +400,7 @@ namespace iCare.Tests
                 Click("Delete Selected Panels");
                 Assert.StartsWith("Panel \"MY PATIENTS\" is currently being edited by MARSH,ELENA", modals.Texts[1]);
             }
+            GC.KeepAlive(elsewhere);
             Assert.NotNull(Row("MY PATIENTS"));
         }
 
