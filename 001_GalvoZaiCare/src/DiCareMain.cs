@@ -557,7 +557,7 @@ namespace GalvoZa.iCare
             ourButtonTool.SharedProps.Caption = ourRow.Str("TOPIC", "");
             ourButtonTool.SharedProps.Tag = ourRow;
             ourButtonTool.SharedProps.DescriptionOnMenu = "<a href='" + strWebLink + "'>" + strWebLink + "</a>";
-            if (!this.utbmDiCareMain.Tools.Exists(strWebLink))
+            if (!this.utbmDiCareMain.Tools.Exists("WebLinks" + strWebLink))
               this.utbmDiCareMain.Tools.Add(ourButtonTool);
             ourCatMenu.Tools.AddTool(ourButtonTool.Key);
           }

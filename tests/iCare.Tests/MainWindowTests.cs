@@ -591,6 +591,8 @@ namespace iCare.Tests
             Assert.Equal(new[] { "WebLinkshttps://example.org/guidelines", "WebLinkshttps://example.org/immunizations" },
                 category.Tools.Select(t => t.Key));
             Assert.Equal("Clinical practice guidelines", main.utbmDiCareMain.Tools["WebLinkshttps://example.org/guidelines"].SharedProps.Caption);
+            // A link listed under two categories is one tool in both, captioned by its first row.
+            Assert.Contains("WebLinkshttps://example.org/guidelines", ((PopupMenuTool)main.utbmDiCareMain.Tools["CGTraining"]).Tools.Select(t => t.Key));
 
             string opened = Launched("https://example.org/guidelines", () => Click("WebLinkshttps://example.org/guidelines"));
             Assert.Equal("https://example.org/guidelines", opened);
