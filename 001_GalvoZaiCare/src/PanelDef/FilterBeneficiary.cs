@@ -116,7 +116,7 @@ namespace GalvoZa.iCare.PanelDef
                         }
                     }
 
-                    lstBeneficiaries.DataSource = _tableCache["SelectedBeneficiaries"].DefaultView;
+                    ValueListBinding.Bind(lstBeneficiaries, _tableCache["SelectedBeneficiaries"].DefaultView);
                     lstBeneficiaries.DisplayMember = "Column1";
                     lstBeneficiaries.ValueMember = "IEN";
                     lstBeneficiaries.Visible = true;
@@ -187,7 +187,7 @@ namespace GalvoZa.iCare.PanelDef
                         }
                     }
 
-                    lstBeneficiaries.DataSource = _tableCache["SelectedBeneficiaries"].DefaultView;
+                    ValueListBinding.Bind(lstBeneficiaries, _tableCache["SelectedBeneficiaries"].DefaultView);
                     lstBeneficiaries.DisplayMember = "Column1";
                     lstBeneficiaries.ValueMember = "IEN";
                     lstBeneficiaries.Visible = true;

@@ -114,7 +114,7 @@ namespace GalvoZa.iCare.PanelDef
                         }
                     }
 
-                    lstEthnicities.DataSource = _tableCache["SelectedEthnicities"].DefaultView;
+                    ValueListBinding.Bind(lstEthnicities, _tableCache["SelectedEthnicities"].DefaultView);
                     // The list shows the text in "Column1" but keeps "IEN" as the value, and "IEN"
                     // is what gets saved.
                     lstEthnicities.DisplayMember = "Column1";
@@ -190,7 +190,7 @@ namespace GalvoZa.iCare.PanelDef
                         }
                     }
 
-                    lstEthnicities.DataSource = _tableCache["SelectedEthnicities"].DefaultView;
+                    ValueListBinding.Bind(lstEthnicities, _tableCache["SelectedEthnicities"].DefaultView);
                     lstEthnicities.DisplayMember = "Column1";
                     lstEthnicities.ValueMember = "IEN";
                     lstEthnicities.Visible = true;

@@ -225,7 +225,7 @@ namespace GalvoZa.iCare.PanelDef
                             }
                         }
 
-                        lstSelectedVaccineGroups.DataSource = _tableCache["SelectedVaccineGroups"].DefaultView;
+                        ValueListBinding.Bind(lstSelectedVaccineGroups, _tableCache["SelectedVaccineGroups"].DefaultView);
                         lstSelectedVaccineGroups.DisplayMember = "Column1";
                         lstSelectedVaccineGroups.ValueMember = "IEN";
 
@@ -256,7 +256,7 @@ namespace GalvoZa.iCare.PanelDef
                             }
                         }
 
-                        lstSelectedImmunizations.DataSource = _tableCache["SelectedImmunizations"].DefaultView;
+                        ValueListBinding.Bind(lstSelectedImmunizations, _tableCache["SelectedImmunizations"].DefaultView);
                         lstSelectedImmunizations.DisplayMember = "Column1";
                         lstSelectedImmunizations.ValueMember = "IEN";
                         if (_tableCache["SelectedImmunizations"].Rows.Count > 1)
@@ -725,7 +725,7 @@ namespace GalvoZa.iCare.PanelDef
                         }
                     }
 
-                    lstSelectedImmunizations.DataSource = _tableCache["SelectedImmunizations"].DefaultView;
+                    ValueListBinding.Bind(lstSelectedImmunizations, _tableCache["SelectedImmunizations"].DefaultView);
                     lstSelectedImmunizations.DisplayMember = "Column1";
                     lstSelectedImmunizations.ValueMember = "IEN";
                     lstSelectedImmunizations.Visible = true;
@@ -795,7 +795,7 @@ namespace GalvoZa.iCare.PanelDef
                         }
                     }
 
-                    lstSelectedVaccineGroups.DataSource = _tableCache["SelectedVaccineGroups"].DefaultView;
+                    ValueListBinding.Bind(lstSelectedVaccineGroups, _tableCache["SelectedVaccineGroups"].DefaultView);
                     lstSelectedVaccineGroups.DisplayMember = "Column1";
                     lstSelectedVaccineGroups.ValueMember = "IEN";
                     lstSelectedVaccineGroups.Visible = true;

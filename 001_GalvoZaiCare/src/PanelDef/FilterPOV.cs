@@ -290,7 +290,7 @@ namespace GalvoZa.iCare.PanelDef
                             if (_tableCache["SelectedPOVICDs"].Rows.Count > 1)
                                 chkPOVICDUseAND.Enabled = true;
 
-                            lstSelectedPOVICDs.DataSource = _tableCache["SelectedPOVICDs"].DefaultView;
+                            ValueListBinding.Bind(lstSelectedPOVICDs, _tableCache["SelectedPOVICDs"].DefaultView);
                             lstSelectedPOVICDs.DisplayMember = "Column1";
                             lstSelectedPOVICDs.ValueMember = "IEN";
                             break;
@@ -317,7 +317,7 @@ namespace GalvoZa.iCare.PanelDef
                             if (_tableCache["SelectedPOVSNOMEDs"].Rows.Count > 1)
                                 chkPOVSNOMEDUseAND.Enabled = true;
 
-                            lstSelectedPOVSNOMEDs.DataSource = _tableCache["SelectedPOVSNOMEDs"].DefaultView;
+                            ValueListBinding.Bind(lstSelectedPOVSNOMEDs, _tableCache["SelectedPOVSNOMEDs"].DefaultView);
                             lstSelectedPOVSNOMEDs.DisplayMember = "Column1";
                             lstSelectedPOVSNOMEDs.ValueMember = "IEN";
                             break;
@@ -1016,7 +1016,7 @@ namespace GalvoZa.iCare.PanelDef
                             _tableCache["SelectedPOVICDs"].ImportRow(sourceRow);
                     }
 
-                    lstSelectedPOVICDs.DataSource = _tableCache["SelectedPOVICDs"].DefaultView;
+                    ValueListBinding.Bind(lstSelectedPOVICDs, _tableCache["SelectedPOVICDs"].DefaultView);
                     lstSelectedPOVICDs.DisplayMember = "Column1";
                     lstSelectedPOVICDs.ValueMember = "IEN";
                     lstSelectedPOVICDs.Visible = true;
@@ -1079,7 +1079,7 @@ namespace GalvoZa.iCare.PanelDef
                             _tableCache["SelectedPOVSNOMEDs"].ImportRow(sourceRow);
                     }
 
-                    lstSelectedPOVSNOMEDs.DataSource = _tableCache["SelectedPOVSNOMEDs"].DefaultView;
+                    ValueListBinding.Bind(lstSelectedPOVSNOMEDs, _tableCache["SelectedPOVSNOMEDs"].DefaultView);
                     lstSelectedPOVSNOMEDs.DisplayMember = "Column1";
                     lstSelectedPOVSNOMEDs.ValueMember = "IEN";
                     lstSelectedPOVSNOMEDs.Visible = true;

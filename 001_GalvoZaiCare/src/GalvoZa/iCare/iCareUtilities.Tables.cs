@@ -64,7 +64,8 @@ namespace GalvoZa.iCare
             { "Immunizations", "BQI GET TABLE^VAC" },
             { "ImmunizationsVaccineGroups", "BQI GET TABLE^VACGRP" },
             { "ImmunizationsTaxonomies", "BQI GET TABLE^VACTAX" },
-            { "LabTests", "BQI GET TABLE^LABTEST" },
+            // The same list the lab filter fetches for its picker (LABR), which it reshapes alike.
+            { "LabTests", "BQI GET TABLE^LABR" },
             { "LabTaxonomies", "BQI GET TABLE^LABTX" },
             { "MedicationTaxonomies", "BQI GET TABLE^MEDTAX" },
             { "Measurements", "BQI GET TABLE^MEAS" },
