@@ -138,6 +138,12 @@ namespace iCare.Tests
             return Field<UltraGrid>(view, grid).Rows.Count;
         }
 
+        /// <summary>The texts of a grid's column, row by row, joined by commas.</summary>
+        private static string Cells(DPatientView view, string grid, string column)
+        {
+            return string.Join(",", Field<UltraGrid>(view, grid).Rows.Select(r => r.Cells[column].Text));
+        }
+
         /// <summary>Opens the patient's record on the tab, as DiCareMain.OpenPatient does (the tab switch loads it).</summary>
         private static DPatientView OpenOn(int dfn, string tab)
         {
@@ -158,25 +164,27 @@ namespace iCare.Tests
         public void R01_OpeningARecordShowsHeaderAllergiesAndBarriers()
         {
             TestSite.LogIn();
-            using (DPatientView view = Open(1001))
+            foreach (var p in new[] { Tuple.Create(1001, "ARBOR,ANNA", "PENICILLIN,SULFA DRUGS", "HARD OF HEARING,VISUALLY IMPAIRED"), Tuple.Create(1002, "BRANTLEY,BRUCE", "PEANUTS", "LOW LITERACY") })
             {
-                Assert.Contains("ARBOR,ANNA", Field<Label>(view, "lblPatientName").Text);
-                Assert.Equal(2, Rows(view, "ugdPatAllergies"));
-                Assert.Equal(2, Rows(view, "ugdBarriers"));
-            }
-            using (DPatientView view = Open(1002))
-            {
-                Assert.Contains("BRANTLEY,BRUCE", Field<Label>(view, "lblPatientName").Text);
+                using (DPatientView view = Open(p.Item1))
+                {
+                    Assert.Contains(p.Item2, Field<Label>(view, "lblPatientName").Text);
+                    Assert.Equal(p.Item3, Cells(view, "ugdPatAllergies", "AGENT"));
+                    Assert.Equal(p.Item4, Cells(view, "ugdBarriers", "TITLE"));
+                }
             }
         }
 
         [Fact]
         public void R02_CoverSheetShowsVisitsProvidersAndPanels()
         {
-            using (DPatientView view = OpenOn(1001, "Cover Sheet"))
+            foreach (var p in new[] { Tuple.Create(1001, "GENERAL,GENERAL,EYE,GENERAL", "TALLIS,OWEN,VANCE,HOLLIS,MARSH,ELENA"), Tuple.Create(1002, "GENERAL,EMERGENCY", "ODELL,MARCUS,TALLIS,OWEN") })
             {
-                Assert.True(Rows(view, "ugdRecentVisits") > 0);
-                Assert.True(Rows(view, "ugdProviders") > 0);
+                using (DPatientView view = OpenOn(p.Item1, "Cover Sheet"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdRecentVisits", "VST_CLIN"));
+                    Assert.Equal(p.Item3, Cells(view, "ugdProviders", "BQIPROV"));
+                }
             }
         }
 
@@ -190,8 +198,10 @@ namespace iCare.Tests
                 Assert.Equal(2, Rows(view, "ugdReproductiveFactors"));
             }
             // A man has no reproductive factors: the server refuses and the box is hidden.
-            using (DPatientView view = Open(1002, "Patient Snapshot"))
+            using (DPatientView view = OpenOn(1002, "Patient Snapshot"))
             {
+                Assert.Equal("POSITIVE", Cells(view, "ugdCMET", "RESULT"));
+                Assert.Equal("122/78,201", Cells(view, "ugdLastMeasurements", "VALUE"));
                 Assert.False(Field<Control>(view, "uegbReproductiveFactors").Visible);
             }
         }
@@ -199,234 +209,314 @@ namespace iCare.Tests
         [Fact]
         public void R04_FlagsTabShowsThePatientsFlags()
         {
-            using (DPatientView view = OpenOn(1002, "Alerts"))
+            foreach (var p in new[] { Tuple.Create(1002, 2), Tuple.Create(1001, 1) })
             {
-                Assert.Equal(2, Rows(view, "ugdAlerts"));
+                using (DPatientView view = OpenOn(p.Item1, "Alerts"))
+                {
+                    Assert.Equal(p.Item2, Rows(view, "ugdAlerts"));
+                }
             }
         }
 
         [Fact]
         public void R05_RemindersTabShowsTheEhrReminders()
         {
-            using (DPatientView view = OpenOn(1001, "Reminders"))
+            foreach (var p in new[] { Tuple.Create(1001, "R_FLU,R_BP"), Tuple.Create(1002, "R_FLU,R_A1C") })
             {
-                Assert.Equal(2, Rows(view, "ugdReminders"));
+                using (DPatientView view = OpenOn(p.Item1, "Reminders"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdReminders", "REM_CODE"));
+                }
             }
         }
 
         [Fact]
         public void R06_NationalMeasuresTabShowsTheMeasuresThePatientFallsIn()
         {
-            using (DPatientView view = OpenOn(1001, "Patient GPRA"))
+            // By age and sex: 1001 (a woman over 85) falls in two measures and meets both, 1002 (a man under 75) in four.
+            foreach (var p in new[] { Tuple.Create(1001, "G_DEPS,G_TOB", "YES,YES"), Tuple.Create(1002, "G_DMA1C,G_DEPS,G_TOB,G_BPC", "YES,NO,NO,YES") })
             {
-                Assert.True(Rows(view, "ugdPatientGPRA") > 0);
+                using (DPatientView view = OpenOn(p.Item1, "Patient GPRA"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdPatientGPRA", "CODE"));
+                    Assert.Equal(p.Item3, Cells(view, "ugdPatientGPRA", "MET"));
+                }
             }
         }
 
         [Fact]
         public void R07_ProblemListShowsProblemsAndHidesNoActiveProblems()
         {
-            using (DPatientView view = OpenOn(1001, "Problems"))
+            foreach (var p in new[] { Tuple.Create(1001, "I10,E11.9"), Tuple.Create(1002, "J45.909,S93.401A") })
             {
-                Assert.Equal(2, Rows(view, "ugdProblemList"));
-                Assert.False(Field<UltraToolbarsManager>(view, "utbmPatientMain").Tools["No Active Problems"].SharedProps.Visible);
+                using (DPatientView view = OpenOn(p.Item1, "Problems"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdProblemList", "ICD"));
+                    Assert.False(Field<UltraToolbarsManager>(view, "utbmPatientMain").Tools["No Active Problems"].SharedProps.Visible);
+                }
             }
         }
 
         [Fact]
         public void R08_R10_ReferralsAndOrdersTabsShowTheLastYear()
         {
-            using (DPatientView view = OpenOn(1002, "Referrals"))
+            foreach (var p in new[] { Tuple.Create(1002, "OPTOMETRY", "HEMOGLOBIN A1C"), Tuple.Create(1013, "GYNECOLOGY,DIETITIAN", "CBC WITH DIFFERENTIAL") })
             {
-                Assert.Equal(1, Rows(view, "ugdRefs"));
-                Select(view, "Orders");
-                Assert.Equal(1, Rows(view, "ugdOrders"));
+                using (DPatientView view = OpenOn(p.Item1, "Referrals"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdRefs", "REFERRED_TO"));
+                    Select(view, "Orders");
+                    Assert.Equal(p.Item3, Cells(view, "ugdOrders", "ORDER_TEXT"));
+                }
             }
         }
 
         [Fact]
         public void R09_ConsultsTabShowsTheConsults()
         {
-            using (DPatientView view = OpenOn(1001, "Consults"))
+            foreach (var p in new[] { Tuple.Create(1001, "NEPHROLOGY"), Tuple.Create(1006, "NUTRITION") })
             {
-                Assert.Equal(1, Rows(view, "ugdConsults"));
+                using (DPatientView view = OpenOn(p.Item1, "Consults"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdConsults", "SERVICE"));
+                }
             }
         }
 
         [Fact]
         public void R11_PccTabShowsTheChosenTypeWithinTheTimeframe()
         {
-            using (DPatientView view = OpenOn(1001, "PCC"))
+            foreach (var p in new[] { Tuple.Create(1001, "146/90,138/84,172"), Tuple.Create(1002, "122/78,201") })
             {
-                ComboBox type = Field<ComboBox>(view, "cboType");
-                Run(() => type.SelectedIndex = type.FindStringExact("Measurement"));
-                Assert.Equal(3, Rows(view, "ugdPCC"));
+                using (DPatientView view = OpenOn(p.Item1, "PCC"))
+                {
+                    ComboBox type = Field<ComboBox>(view, "cboType");
+                    Run(() => type.SelectedIndex = type.FindStringExact("Measurement"));
+                    Assert.Equal(p.Item2, Cells(view, "ugdPCC", "VALUE"));
+                }
             }
         }
 
         [Fact]
         public void R11_AddPccEntrySavesTheMeasurementAndRefusesAnEmptyValue()
         {
-            using (DPatientView view = OpenOn(1001, "PCC"))
+            foreach (var p in new[] { Tuple.Create(1001, "182"), Tuple.Create(1002, "205") })
             {
-                ComboBox type = Field<ComboBox>(view, "cboType");
-                Run(() => type.SelectedIndex = type.FindStringExact("Measurement"));
-                int before = Rows(view, "ugdPCC");
-                string refused = null;
-                Exception failed = null;
-                List<string> met = Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Event"), null)), f =>
+                using (DPatientView view = OpenOn(p.Item1, "PCC"))
                 {
-                    if (!(f is DPccEdit))
+                    ComboBox type = Field<ComboBox>(view, "cboType");
+                    Run(() => type.SelectedIndex = type.FindStringExact("Measurement"));
+                    int before = Rows(view, "ugdPCC");
+                    string refused = null;
+                    Exception failed = null;
+                    List<string> met = Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Event"), null)), f =>
                     {
-                        // The save asks to go on (yes); the chart review offered after it is declined.
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        f.DialogResult = text != null && text.GetValue(f).ToString().Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
-                        return;
-                    }
-                    f.BeginInvoke((MethodInvoker)(() =>
-                    {
-                        try
+                        if (!(f is DPccEdit))
                         {
-                            Control panel = FormField<Control>(f, "tblpPCCPanel");
-                            Control item = panel.Controls["ITEM"], value = panel.Controls["VALUE"];
-                            item.Text = "WT";
-                            value.Text = "";
-                            Call(f, "ubtnApply_Click", null, EventArgs.Empty);
-                            refused = FormField<ErrorProvider>(f, "errorProvider1").GetError(value);
-                            value.Text = "182";
-                            Call(f, "ubtnApply_Click", null, EventArgs.Empty);
-                            Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
-                            f.Close();
+                            // The save asks to go on (yes); the chart review offered after it is declined.
+                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            f.DialogResult = text != null && text.GetValue(f).ToString().Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
+                            return;
                         }
-                        catch (Exception ex)
+                        f.BeginInvoke((MethodInvoker)(() =>
                         {
-                            // A step that fails leaves the form open: it is hidden, which ends it.
-                            failed = ex;
-                            f.Hide();
-                        }
-                    }));
-                });
-                Assert.Null(failed);
-                Assert.StartsWith("DPccEdit", met[0]);
-                Assert.Equal("A value is required in this field", refused);
-                Assert.Equal(before + 1, Rows(view, "ugdPCC"));
-                Assert.Contains(Server("BQI PATIENT MEASUREMENTS^1001^").Rows.Cast<DataRow>(), r => r["ITEM"].ToString() == "WT" && r["VALUE"].ToString() == "182");
+                            try
+                            {
+                                Control panel = FormField<Control>(f, "tblpPCCPanel");
+                                Control item = panel.Controls["ITEM"], value = panel.Controls["VALUE"];
+                                item.Text = "WT";
+                                value.Text = "";
+                                Call(f, "ubtnApply_Click", null, EventArgs.Empty);
+                                refused = FormField<ErrorProvider>(f, "errorProvider1").GetError(value);
+                                value.Text = p.Item2;
+                                Call(f, "ubtnApply_Click", null, EventArgs.Empty);
+                                Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
+                                f.Close();
+                            }
+                            catch (Exception ex)
+                            {
+                                // A step that fails leaves the form open: it is hidden, which ends it.
+                                failed = ex;
+                                f.Hide();
+                            }
+                        }));
+                    });
+                    Assert.Null(failed);
+                    Assert.StartsWith("DPccEdit", met[0]);
+                    Assert.Equal("A value is required in this field", refused);
+                    Assert.Equal(before + 1, Rows(view, "ugdPCC"));
+                    Assert.Contains(Server("BQI PATIENT MEASUREMENTS^" + p.Item1 + "^").Rows.Cast<DataRow>(), r => r["ITEM"].ToString() == "WT" && r["VALUE"].ToString() == p.Item2);
+                }
             }
         }
 
         [Fact]
         public void R12_DiagnosticTagsTabShowsTheTags()
         {
-            using (DPatientView view = OpenOn(1002, "Diagnostic Tags"))
+            foreach (var p in new[] { Tuple.Create(1002, "Diabetes"), Tuple.Create(1001, "Hypertension") })
             {
-                Assert.True(Rows(view, "ugdDxTagFactors") > 0);
+                using (DPatientView view = OpenOn(p.Item1, "Diagnostic Tags"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdDxTagFactors", "DIAG_CAT_IEN"));
+                }
             }
         }
 
         [Fact]
-        public void R13_SummariesTabListsThePatientReports()
+        public void R13_HealthSummaryAndSupplementAreMadeFromThePatientsData()
         {
-            using (DPatientView view = OpenOn(1001, "Summ/Supp"))
+            foreach (var p in new[] { Tuple.Create(1001, "ARBOR,ANNA", "E11.9  Type 2 diabetes mellitus", "HEMOGLOBIN A1C  7.4"), Tuple.Create(1002, "BRANTLEY,BRUCE", "J45.909  Asthma", "LIPID PANEL  LDL 131") })
             {
-                Assert.Equal(3, Field<ComboBox>(view, "cboGenRptType").Items.Count);
+                using (DPatientView view = OpenOn(p.Item1, "Summ/Supp"))
+                {
+                    // A health summary type opens on ADULT REGULAR; a supplement waits for its choice.
+                    ComboBox type = Field<ComboBox>(view, "cboGenRptType"), subType = Field<ComboBox>(view, "cboGenRptSubType");
+                    Control report = Field<Control>(view, "rtbpGenReports");
+                    Run(() => type.SelectedIndex = type.FindStringExact("Health Summary"));
+                    Assert.StartsWith("*** ADULT REGULAR ***", report.Text);
+                    Assert.Contains(p.Item2, report.Text);
+                    Assert.Contains(p.Item3, report.Text);
+                    Run(() => type.SelectedIndex = type.FindStringExact("Supplement"));
+                    Run(() => subType.SelectedIndex = subType.FindStringExact("DIABETES SUPPLEMENT"));
+                    Assert.StartsWith("*** DIABETES SUPPLEMENT ***", report.Text);
+                    Assert.Contains(p.Item4, report.Text);
+                }
             }
         }
 
         [Fact]
         public void R15_TreatmentPromptsTabShowsThePrompts()
         {
-            using (DPatientView view = OpenOn(1001, "Treatment Prompts"))
+            foreach (var p in new[] { Tuple.Create(1001, "CARDIOVASCULAR,DIABETES"), Tuple.Create(1002, "ASTHMA") })
             {
-                Assert.Equal(2, Rows(view, "ugdTxPrompts"));
+                using (DPatientView view = OpenOn(p.Item1, "Treatment Prompts"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdTxPrompts", "CATEGORY"));
+                }
             }
         }
 
         [Fact]
         public void R16_FamilyHistoryTabShowsTheRelativesConditions()
         {
-            using (DPatientView view = OpenOn(1001, "Family History"))
+            foreach (var p in new[] { Tuple.Create(1001, "Type 2 diabetes mellitus,Stroke,Hypertension"), Tuple.Create(1002, "Asthma") })
             {
-                Assert.Equal(3, Rows(view, "ugdFamilyHistoryTab"));
+                using (DPatientView view = OpenOn(p.Item1, "Family History"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdFamilyHistoryTab", "FHXCOND"));
+                }
             }
         }
 
         [Fact]
         public void R17_DocumentsTabShowsTheNotes()
         {
-            using (DPatientView view = OpenOn(1001, "Documents"))
+            foreach (var p in new[] { Tuple.Create(1001, "PRIMARY CARE NOTE,DIABETES NOTE"), Tuple.Create(1002, "ASTHMA NOTE") })
             {
-                Assert.True(Rows(view, "ugdDocuments") > 0);
+                using (DPatientView view = OpenOn(p.Item1, "Documents"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdDocuments", "TITLE"));
+                }
             }
         }
 
         [Fact]
         public void R18_BehavioralHealthTabShowsTheForms()
         {
-            using (DPatientView view = OpenOn(1002, "Behavioral Health"))
+            foreach (var p in new[] { Tuple.Create(1002, "IDEATION"), Tuple.Create(1001, "NONE,IDEATION") })
             {
-                Assert.Equal(1, Rows(view, "ugdBehHealth"));
+                using (DPatientView view = OpenOn(p.Item1, "Behavioral Health"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdBehHealth", "OUTCOME"));
+                }
             }
         }
 
         [Fact]
         public void R19_CmetTabShowsThePatientsQueuedEvents()
         {
-            using (DPatientView view = OpenOn(1001, "CMET"))
+            foreach (var p in new[] { Tuple.Create(1001, "BI-RADS 1 NEGATIVE"), Tuple.Create(1005, "NORMAL CYTOLOGY") })
             {
-                Assert.Equal(1, Rows(view, "ugdQueuedEvents"));
+                using (DPatientView view = OpenOn(p.Item1, "CMET"))
+                {
+                    Assert.Equal(p.Item2, Cells(view, "ugdQueuedEvents", "RESULT"));
+                }
             }
         }
 
         [Fact]
-        public void R14_RegistersTabListsTheUsersRegisters()
+        public void R14_RegistersTabShowsThePatientsRegisterRecord()
         {
-            using (DPatientView view = OpenOn(1001, "Registers"))
+            // Both are inactive on the asthma register, each since its own date.
+            foreach (var p in new[] { Tuple.Create(1002, "2024"), Tuple.Create(1006, "2019") })
             {
-                Assert.True(Field<ComboBox>(view, "cboRegisters").Items.Count > 0);
+                using (DPatientView view = OpenOn(p.Item1, "Registers"))
+                {
+                    ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                    Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                    Control form = Field<Control>(view, "pnlRegDataFill");
+                    Assert.Equal("I", ((ComboBox)form.Controls.Find("REG_STATUS", true).Single()).SelectedValue);
+                    Assert.Contains(p.Item2, form.Controls.Find("REG_STATDT", true).Single().Text);
+                }
             }
         }
 
         [Fact]
         public void R14_EnterRegisterDataSavesTheStatus()
         {
-            using (DPatientView view = OpenOn(1001, "Registers"))
+            foreach (var p in new[] { Tuple.Create(1001, "A"), Tuple.Create(1005, "I") })
             {
-                // The patient is not on the register yet: Enter opens its form, and the save (confirmed) adds the record.
-                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
-                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
-                Run(() => Call(view, "utbmRegisters_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Enter"), null)));
-                var status = (ComboBox)Field<Control>(view, "pnlRegDataFill").Controls.Find("REG_STATUS", true).Single();
-                Run(() => status.SelectedValue = "A");
-                List<string> met = Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Save"), null)));
-                Assert.StartsWith("MessageBox: This Care Mgmt data will be saved", met[0]);
-                Assert.Equal("A", Server("BQI GET REG DATA BY PATIENT^1001^ASTHMA").Rows[0]["REG_STATUS"]);
+                using (DPatientView view = OpenOn(p.Item1, "Registers"))
+                {
+                    // The patient is not on the register yet: Enter opens its form, and the save (confirmed) adds the record.
+                    ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                    Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                    Run(() => Call(view, "utbmRegisters_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Enter"), null)));
+                    var status = (ComboBox)Field<Control>(view, "pnlRegDataFill").Controls.Find("REG_STATUS", true).Single();
+                    Run(() => status.SelectedValue = p.Item2);
+                    List<string> met = Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Save"), null)));
+                    Assert.StartsWith("MessageBox: This Care Mgmt data will be saved", met[0]);
+                    Assert.Equal(p.Item2, Server("BQI GET REG DATA BY PATIENT^" + p.Item1 + "^ASTHMA").Rows[0]["REG_STATUS"]);
+                }
             }
         }
 
         [Fact]
         public void R27_VisitOfALastRoutineEventOpensItsDetail()
         {
-            using (DPatientView view = OpenOn(1001, "Patient Snapshot"))
+            foreach (int dfn in new[] { 1001, 1002 })
             {
-                MethodInfo show = typeof(DPatientView).GetMethod("ViewSelectedLastRoutineEventsVisit", BindingFlags.NonPublic | BindingFlags.Instance);
-                List<string> met = Run(() => show.Invoke(view, null));
-                Assert.Contains(met, m => m.StartsWith("DTextView"));
+                using (DPatientView view = OpenOn(dfn, "Patient Snapshot"))
+                {
+                    MethodInfo show = typeof(DPatientView).GetMethod("ViewSelectedLastRoutineEventsVisit", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string shown = null;
+                    List<string> met = Run(() => show.Invoke(view, null), f =>
+                    {
+                        shown = FormField<Control>(f, "rtbpTextView").Text;
+                        f.Close();
+                    });
+                    Assert.StartsWith("DTextView", met.Single());
+                    Assert.Contains(dfn == 1001 ? "Essential hypertension" : "Unspecified asthma", shown);
 
-                // With no row selected the user is told so and nothing opens.
-                Field<UltraGrid>(view, "ugdLastRoutineEvents").Selected.Rows.Clear();
-                met = Run(() => show.Invoke(view, null));
-                Assert.Equal(new[] { "MessageBox: No visits were selected for display" }, met);
+                    // With no row selected the user is told so and nothing opens.
+                    Field<UltraGrid>(view, "ugdLastRoutineEvents").Selected.Rows.Clear();
+                    met = Run(() => show.Invoke(view, null));
+                    Assert.Equal(new[] { "MessageBox: No visits were selected for display" }, met);
+                }
             }
         }
 
         [Fact]
         public void R24_HouseholdButtonShowsThePatientsProperties()
         {
-            using (DPatientView view = OpenOn(1002, "Cover Sheet"))
+            foreach (var p in new[] { Tuple.Create(1002, "BRANTLEY,BRUCE"), Tuple.Create(1001, "ARBOR,ANNA") })
             {
-                MethodInfo click = typeof(DPatientView).GetMethod("ubtnHouseHold_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                List<string> met = Run(() => click.Invoke(view, new object[] { null, EventArgs.Empty }));
-                Assert.Equal(new[] { "DPatientProperties: RPMS iCare - BRANTLEY,BRUCE - Additional Demographics" }, met);
+                using (DPatientView view = OpenOn(p.Item1, "Cover Sheet"))
+                {
+                    MethodInfo click = typeof(DPatientView).GetMethod("ubtnHouseHold_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                    List<string> met = Run(() => click.Invoke(view, new object[] { null, EventArgs.Empty }));
+                    Assert.Equal(new[] { "DPatientProperties: RPMS iCare - " + p.Item2 + " - Additional Demographics" }, met);
+                }
             }
         }
 
@@ -494,16 +584,19 @@ namespace iCare.Tests
         [Fact]
         public void R23_CommunityButtonListsTheAlertsOfThePatientsCommunity()
         {
-            using (DPatientView view = OpenOn(1002, "Cover Sheet"))
+            foreach (var p in new[] { Tuple.Create(1002, "TUBERCULOSIS"), Tuple.Create(1001, "INFLUENZA,INFLUENZA") })
             {
-                DataTable shown = null;
-                List<string> met = Run(() => Call(view, "ubtnCommunity_Click", null, EventArgs.Empty), f =>
+                using (DPatientView view = OpenOn(p.Item1, "Cover Sheet"))
                 {
-                    shown = (DataTable)f.GetType().GetProperty("FormDataTable").GetValue(f);
-                    f.Close();
-                });
-                Assert.StartsWith("DGridView: Community Alerts for", met[0]);
-                Assert.True(shown.Rows.Count > 0);
+                    DataTable shown = null;
+                    List<string> met = Run(() => Call(view, "ubtnCommunity_Click", null, EventArgs.Empty), f =>
+                    {
+                        shown = (DataTable)f.GetType().GetProperty("FormDataTable").GetValue(f);
+                        f.Close();
+                    });
+                    Assert.StartsWith("DGridView: Community Alerts for", met[0]);
+                    Assert.Equal(p.Item2, string.Join(",", shown.Rows.Cast<DataRow>().Select(r => r["ALERT_TYPE"])));
+                }
             }
         }
 
