@@ -13,7 +13,8 @@ namespace iCare.Tests
 {
     /// <summary>
     /// Filter tabs of the panel definition whose lists of chosen values take no selection, picked
-    /// through each filter's own Edit button, saved, and shown again on the stand-in server.
+    /// through each filter's own Edit button or shown for the taxonomy, subset, pick list or topic
+    /// chosen, saved, and shown again on the stand-in server.
     /// </summary>
     public class PanelDefFiltersTests
     {
@@ -29,6 +30,41 @@ namespace iCare.Tests
             var timeframe = Field<ComboBox>(filter, combo);
             Call(filter, combo + "_DropDown", timeframe, EventArgs.Empty);
             timeframe.SelectedIndex = timeframe.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Column1"].ToString() == "Last 12 months");
+        }
+
+        /// <summary>Chooses the combo's row whose column holds the value, as a user does.</summary>
+        private static void Choose(ComboBox cbo, string column, string value)
+        {
+            cbo.SelectedIndex = cbo.Items.Cast<DataRowView>().ToList().FindIndex(r => r[column].ToString() == value);
+            Assert.NotEqual(-1, cbo.SelectedIndex);
+        }
+
+        private static string Chosen(ComboBox cbo, string column)
+        {
+            return ((DataRowView)cbo.SelectedItem)[column].ToString();
+        }
+
+        /// <summary>The texts a list shows.</summary>
+        private static string[] Shown(ListBox lst)
+        {
+            return lst.Items.Cast<object>().Select(lst.GetItemText).ToArray();
+        }
+
+        /// <summary>Opens the saved panel's definition again; edit checks it and may change it, then
+        /// the change is saved.</summary>
+        private static void Reopen(int ien, Action<DPanelDef> edit)
+        {
+            using (var dlg = new DPanelDef(new PnlDocument(101, ien, true), null, false))
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                edit(dlg);
+                if (dlg.IsPanelDirty)
+                {
+                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                    Call(dlg, "UpdateDefinition2");
+                    dlg.Panel.Save(false, false, false);
+                }
+            }
         }
 
         /// <summary>A new ad hoc panel whose filters are set by define, saved; returns its IEN.</summary>
@@ -152,6 +188,134 @@ namespace iCare.Tests
                 var tree = Field<UltraTree>(PanelDefTests.OpenFilter<FilterLabs>(dlg, "Lab"), "utrLabTestTree");
                 Assert.Equal(new[] { "HEMOGLOBIN A1C" }, tree.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
             }
+        }
+
+        [Fact]
+        public void CptAndPovTaxonomiesThenAPovSubsetAreSavedShownAgainAndNarrowThePatients()
+        {
+            TestSite.LogIn();
+            int ien = SaveNewPanel("Paneldef Test CPT Taxonomy", dlg =>
+            {
+                var cpts = PanelDefTests.OpenFilter<FilterCPT>(dlg, "CPTs");
+                LastYear(cpts, "radCPTByTimeframe", "cboCPTTimeframe");
+                Field<RadioButton>(cpts, "radCPTByTaxonomy").Checked = true;
+                // By taxonomy with none chosen is refused.
+                var isValid = new object[] { null };
+                Call(cpts, "GetIndexedFiltersCount", isValid);
+                Assert.Equal(false, isValid[0]);
+                Assert.Equal("Please select a CPT Taxonomy.", Field<ErrorProvider>(dlg, "errDPanelDef").GetError(Field<ComboBox>(cpts, "cboCPTTaxonomies")));
+                Choose(Field<ComboBox>(cpts, "cboCPTTaxonomies"), "TAXONOMY_NAME", "OFFICE VISIT CODES");
+                Assert.Equal(new[] { "99213 OFFICE VISIT, EST PT, LOW", "99214 OFFICE VISIT, EST PT, MODERATE" }, Shown(Field<ListBox>(cpts, "lstCPTTaxItems")));
+                var povs = PanelDefTests.OpenFilter<FilterPOV>(dlg, "POV");
+                LastYear(povs, "radPOVByTimeframe", "cboPOVTimeframe");
+                Field<RadioButton>(povs, "radPOVByTaxonomy").Checked = true;
+                Choose(Field<ComboBox>(povs, "cboPOVTaxonomies"), "TAXONOMY_NAME", "DIABETES DX");
+            }, f => { }, 0);
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "31;ATXAX(" }, saved.Filters["CPTTX"].FilterValues);
+            Assert.Equal(new[] { "33;ATXAX(" }, saved.Filters["POVTX"].FilterValues);
+            // Office visits in the last year: 1001 and 1002; of them a diabetes POV: 1001.
+            Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
+
+            // Shown again, then the POVs changed to the asthma SNOMED subset: 1002.
+            Reopen(ien, dlg =>
+            {
+                var cpts = PanelDefTests.OpenFilter<FilterCPT>(dlg, "CPTs");
+                Assert.Equal("OFFICE VISIT CODES", Chosen(Field<ComboBox>(cpts, "cboCPTTaxonomies"), "TAXONOMY_NAME"));
+                Assert.Equal(2, Field<ListBox>(cpts, "lstCPTTaxItems").Items.Count);
+                var povs = PanelDefTests.OpenFilter<FilterPOV>(dlg, "POV");
+                Assert.Equal("DIABETES DX", Chosen(Field<ComboBox>(povs, "cboPOVTaxonomies"), "TAXONOMY_NAME"));
+                Assert.Equal(new[] { "E11.9 TYPE 2 DIABETES WITHOUT COMPLICATIONS" }, Shown(Field<ListBox>(povs, "lstPOVTaxonomySelectionItems")));
+
+                Field<RadioButton>(povs, "radPOVBySubset").Checked = true;
+                Choose(Field<ComboBox>(povs, "cboPOVSubsets"), "SUBSET", "IHS ASTHMA");
+                Assert.Equal(new[] { "Asthma (disorder)" }, Shown(Field<ListBox>(povs, "lstPOVSubsetSelectionItems")));
+            });
+            saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "IHS ASTHMA" }, saved.Filters["POVSB"].FilterValues);
+            Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
+            Reopen(ien, dlg => Assert.Equal("IHS ASTHMA", Chosen(Field<ComboBox>(PanelDefTests.OpenFilter<FilterPOV>(dlg, "POV"), "cboPOVSubsets"), "SUBSET")));
+        }
+
+        [Fact]
+        public void LabAndImmunizationTaxonomiesAreSavedShownAgainAndNarrowThePatients()
+        {
+            TestSite.LogIn();
+            int ien = SaveNewPanel("Paneldef Test Lab Taxonomy", dlg =>
+            {
+                var labs = PanelDefTests.OpenFilter<FilterLabs>(dlg, "Lab");
+                LastYear(labs, "radLabByTimeframe", "cboLabTimeframe");
+                Field<RadioButton>(labs, "radLabsByTaxonomy").Checked = true;
+                Choose(Field<ComboBox>(labs, "cboLabTaxonomies"), "TAXONOMY_NAME", "DM AUDIT HGB A1C TAX");
+                Assert.Equal(new[] { "HEMOGLOBIN A1C" }, Shown(Field<ListBox>(labs, "lstLabTaxItems")));
+                var shots = PanelDefTests.OpenFilter<FilterImmunizations>(dlg, "Immunizations");
+                LastYear(shots, "radImmunizationsByTimeframe", "cboImmunizationsTimeframe");
+                Field<RadioButton>(shots, "radImmunizationsByTaxonomy").Checked = true;
+                Choose(Field<ComboBox>(shots, "cboImmunizationsTaxonomies"), "TAXONOMY_NAME", "ADULT VACCINES");
+            }, f => { }, 0);
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "12;ATXLAB(" }, saved.Filters["LABTX"].FilterValues);
+            Assert.Equal(new[] { "36;ATXAX(" }, saved.Filters["VACTX"].FilterValues);
+            // Adult vaccines in the last year: 1001 (influenza) and 1002 (Tdap); a hemoglobin A1c: 1001.
+            Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
+
+            Reopen(ien, dlg =>
+            {
+                var labs = PanelDefTests.OpenFilter<FilterLabs>(dlg, "Lab");
+                Assert.Equal("DM AUDIT HGB A1C TAX", Chosen(Field<ComboBox>(labs, "cboLabTaxonomies"), "TAXONOMY_NAME"));
+                Assert.Equal(new[] { "HEMOGLOBIN A1C" }, Shown(Field<ListBox>(labs, "lstLabTaxItems")));
+                var shots = PanelDefTests.OpenFilter<FilterImmunizations>(dlg, "Immunizations");
+                Assert.Equal("ADULT VACCINES", Chosen(Field<ComboBox>(shots, "cboImmunizationsTaxonomies"), "TAXONOMY_NAME"));
+                Assert.Equal(new[] { "INFLUENZA", "TDAP", "PNEUMOCOCCAL 20-VALENT" }, Shown(Field<ListBox>(shots, "lstImmunizationsTaxItems")));
+            });
+        }
+
+        [Fact]
+        public void EducationPickListThenTopicThenTaxonomyAreSavedShownAgainAndNarrowThePatients()
+        {
+            TestSite.LogIn();
+            int ien = SaveNewPanel("Paneldef Test Education", dlg =>
+            {
+                var education = PanelDefTests.OpenFilter<FilterPatientEd>(dlg, "Patient");
+                LastYear(education, "radPatientEdByTimeframe", "cboPatientEdTimeframe");
+                Field<RadioButton>(education, "radPatEdByEHRPickList").Checked = true;
+                Choose(Field<ComboBox>(education, "cboPatEdEHRPickList"), "Column1", "DIABETES EDUCATION");
+                Assert.Equal(new[] { "DM-DIET", "DM-EXERCISE" }, Shown(Field<ListBox>(education, "lstPatientEdByOther")));
+            }, f => { }, 0);
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "1" }, saved.Filters["EDUPICK"].FilterValues);
+            // Diabetes education in the last year: 1007.
+            Assert.Equal(new[] { "1007" }, PanelDefTests.Patients(saved));
+
+            // Shown again, then changed to the quit smoking topic (TO-QUIT): 1003.
+            Reopen(ien, dlg =>
+            {
+                var education = PanelDefTests.OpenFilter<FilterPatientEd>(dlg, "Patient");
+                Assert.Equal("DIABETES EDUCATION", Chosen(Field<ComboBox>(education, "cboPatEdEHRPickList"), "Column1"));
+                Field<RadioButton>(education, "radPatEdByTopic").Checked = true;
+                Choose(Field<ComboBox>(education, "cboPatEdTopic"), "Column1", "QUIT SMOKING");
+                Assert.Equal(new[] { "TO-QUIT" }, Shown(Field<ListBox>(education, "lstPatientEdByOther")));
+            });
+            saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "4" }, saved.Filters["EDUTOP"].FilterValues);
+            Assert.Equal(new[] { "1003" }, PanelDefTests.Patients(saved));
+
+            // Shown again, then changed to the diabetes education taxonomy: 1007 again.
+            Reopen(ien, dlg =>
+            {
+                var education = PanelDefTests.OpenFilter<FilterPatientEd>(dlg, "Patient");
+                Assert.Equal("QUIT SMOKING", Chosen(Field<ComboBox>(education, "cboPatEdTopic"), "Column1"));
+                Field<RadioButton>(education, "radPatientEdByTaxonomy").Checked = true;
+                Choose(Field<ComboBox>(education, "cboPatientEdTaxonomy"), "TAXONOMY_NAME", "DIABETES EDUCATION TOPICS");
+                Assert.Equal(new[] { "DM-DIET", "DM-EXERCISE" }, Shown(Field<ListBox>(education, "lstPatientEdByOther")));
+            });
+            saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "37;ATXAX(" }, saved.Filters["EDUTX"].FilterValues);
+            Assert.Equal(new[] { "1007" }, PanelDefTests.Patients(saved));
+            Reopen(ien, dlg => Assert.Equal("DIABETES EDUCATION TOPICS", Chosen(Field<ComboBox>(PanelDefTests.OpenFilter<FilterPatientEd>(dlg, "Patient"), "cboPatientEdTaxonomy"), "TAXONOMY_NAME")));
         }
     }
 }

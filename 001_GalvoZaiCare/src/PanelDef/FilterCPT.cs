@@ -358,7 +358,7 @@ namespace GalvoZa.iCare.PanelDef
                     this._tableCache["CPT_Tax_Items"].AcceptChanges();
                 }
                 this.lstCPTTaxItems.DisplayMember = "IVAL_DESC";
-                this.lstCPTTaxItems.DataSource = this._tableCache["CPT_Tax_Items"];
+                ValueListBinding.Bind(this.lstCPTTaxItems, this._tableCache["CPT_Tax_Items"]);
                 lstCPTTaxItems.SelectedItems.Clear();
             }
             else

@@ -422,7 +422,7 @@ namespace GalvoZa.iCare.PanelDef
                     _tableCache["Immunizations_Tax_Items"].AcceptChanges();
                 }
                 lstImmunizationsTaxItems.DisplayMember = "IVAL_DESC";
-                lstImmunizationsTaxItems.DataSource = _tableCache["Immunizations_Tax_Items"];
+                ValueListBinding.Bind(lstImmunizationsTaxItems, _tableCache["Immunizations_Tax_Items"]);
                 lstImmunizationsTaxItems.SelectedItems.Clear();
             }
             else

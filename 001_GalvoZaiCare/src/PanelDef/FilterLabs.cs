@@ -1017,7 +1017,7 @@ namespace GalvoZa.iCare.PanelDef
         }
 
         lstLabTaxItems.DisplayMember = "IVAL_DESC";
-        lstLabTaxItems.DataSource = _tableCache["Lab_Tax_Items"];
+        ValueListBinding.Bind(lstLabTaxItems, _tableCache["Lab_Tax_Items"]);
         lstLabTaxItems.SelectedItems.Clear();
 
         chkLabResults.Enabled = _tableCache["Lab_Tax_Items"].Rows.Count > 0; //filter by results is only enabled if there are lab tests retrieved by taxonomy

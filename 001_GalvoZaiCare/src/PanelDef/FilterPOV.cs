@@ -530,7 +530,7 @@ namespace GalvoZa.iCare.PanelDef
                     // DisplayMember is set before DataSource, so the list binds straight to the
                     // NAME column.
                     lstPOVSubsetSelectionItems.DisplayMember = "NAME";
-                    lstPOVSubsetSelectionItems.DataSource = _tableCache["POV_Subset_Items"];
+                    ValueListBinding.Bind(lstPOVSubsetSelectionItems, _tableCache["POV_Subset_Items"]);
                     lstPOVSubsetSelectionItems.Refresh();
                     lstPOVSubsetSelectionItems.SelectedItems.Clear();
                 }
@@ -572,7 +572,7 @@ namespace GalvoZa.iCare.PanelDef
                     _tableCache["POV_Tax_Items"].AcceptChanges();
                 }
                 lstPOVTaxonomySelectionItems.DisplayMember = "IVAL_DESC";
-                lstPOVTaxonomySelectionItems.DataSource = _tableCache["POV_Tax_Items"];
+                ValueListBinding.Bind(lstPOVTaxonomySelectionItems, _tableCache["POV_Tax_Items"]);
                 lstPOVTaxonomySelectionItems.SelectedItems.Clear();
             }
             else

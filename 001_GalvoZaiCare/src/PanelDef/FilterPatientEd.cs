@@ -444,7 +444,7 @@ namespace GalvoZa.iCare.PanelDef
 				}
 				_tableCache["SelectedPatEdByOther"].AcceptChanges();
 				lstPatientEdByOther.DisplayMember = "ITEM";
-				lstPatientEdByOther.DataSource = _tableCache["SelectedPatEdByOther"];
+				ValueListBinding.Bind(lstPatientEdByOther, _tableCache["SelectedPatEdByOther"]);
 				// The list is display only (SelectionMode.None), so no row should show as
 				// selected.
 				lstPatientEdByOther.SelectedItems.Clear(); ;
@@ -490,7 +490,7 @@ namespace GalvoZa.iCare.PanelDef
 				}
 				_tableCache["SelectedPatEdByOther"].AcceptChanges();
 				lstPatientEdByOther.DisplayMember = "ITEM";
-				lstPatientEdByOther.DataSource = _tableCache["SelectedPatEdByOther"];
+				ValueListBinding.Bind(lstPatientEdByOther, _tableCache["SelectedPatEdByOther"]);
 				lstPatientEdByOther.SelectedItems.Clear(); ;
 			}
 			else
@@ -534,7 +534,7 @@ namespace GalvoZa.iCare.PanelDef
 				}
 				_tableCache["SelectedPatEdByOther"].AcceptChanges();
 				lstPatientEdByOther.DisplayMember = "ITEM";
-				lstPatientEdByOther.DataSource = _tableCache["SelectedPatEdByOther"];
+				ValueListBinding.Bind(lstPatientEdByOther, _tableCache["SelectedPatEdByOther"]);
 				lstPatientEdByOther.SelectedItems.Clear(); ;
 			}
 			else

@@ -8,7 +8,7 @@
 //   whose IEN is the source name; "M" (manual): population keeps the list as it is.
 // Filters applied: SEX, AGE (<n, >n, =n, '<n (at least), '>n (at most) with YRS/MOS/DYS; two strict bounds
 // mean out of range), DBFROM/DBTHRU, COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
-// and PLIDEN (the patients of another panel: owner SUB panel name); PanelDef2Rpcs.cs applies more. Other filters
+// and PLIDEN (the patients of another panel: owner SUB panel name); PanelDef2Rpcs.cs and PanelDef3Rpcs.cs apply more. Other filters
 // are stored but not applied.
 using System;
 using System.Collections.Generic;
@@ -429,7 +429,7 @@ namespace RpmsServer.Rpcs
                     }
                     return patients.Where(p => members.Contains(Results.Str(p, "DFN"))).ToList();
                 default:
-                    return PanelDef2Sources.Filter(call, filter, all, patients);
+                    return PanelDef3Filters.Filter(call, filter, all, patients);
             }
         }
 

@@ -1,7 +1,10 @@
 // Stand-in RPMS server: taxonomies, as the taxonomy maintenance dialog edits them. A taxonomy is a row of
 // data/taxonomies.txt (TAX_IEN like "12;ATXLAB(", FILE_NUM = the file its entries come from, EDITABLE "N" = not
 // site editable); its entries are taxonomy_items.txt. Entry files: 60 lab tests (tables/LABTEST, shown as
-// NAME), 50 drugs (drug_file.txt), 9999999.05 communities (community_file.txt). Editing needs key BQIZTXED.
+// NAME), 50 drugs (drug_file.txt), 9999999.05 communities (community_file.txt), and the files of the panel
+// filters' taxonomies (tables/CPTTAX, PRBTAX, VACTAX, EDTAX name them by TAX_IEN), shown as IVAL_DESC: 81 CPT
+// codes (tables/CPT), 80 diagnoses (tables/POVICD), 9999999.14 immunizations (tables/VAC), 9999999.09
+// education topics (tables/EDUC). Editing needs key BQIZTXED.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,7 +24,11 @@ namespace RpmsServer.Rpcs
 
         private static DataRow Taxonomy(RpcCall call)
         {
-            string ien = call.RequiredPiece(1, "the taxonomy");
+            return Taxonomy(call, call.RequiredPiece(1, "the taxonomy"));
+        }
+
+        internal static DataRow Taxonomy(RpcCall call, string ien)
+        {
             DataRow row = call.Data.Table("taxonomies").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "TAX_IEN") == ien);
             if (row == null)
             {
@@ -46,12 +53,31 @@ namespace RpmsServer.Rpcs
                     return Results.Select(call.Data.Table("drug_file"), null);
                 case "9999999.05":
                     return Results.Select(call.Data.Table("community_file"), null);
+                case "81":
+                    return Described(call, "tables/CPT");
+                case "80":
+                    return Described(call, "tables/POVICD");
+                case "9999999.14":
+                    return Described(call, "tables/VAC");
+                case "9999999.09":
+                    return Described(call, "tables/EDUC");
                 default:
                     throw new RpcException("Taxonomy " + Results.Str(taxonomy, "TAX_NAME") + " has no entry file.");
             }
         }
 
-        private static HashSet<string> Members(RpcCall call, DataRow taxonomy)
+        /// <summary>The entries of a lookup table as IEN and IVAL_DESC, the column the panel filters show.</summary>
+        private static DataTable Described(RpcCall call, string table)
+        {
+            DataTable entries = Results.Table("IEN", "IVAL_DESC");
+            foreach (DataRow entry in call.Data.Table(table).Rows)
+            {
+                entries.Rows.Add(entry["IEN"], entry["Column1"]);
+            }
+            return entries;
+        }
+
+        internal static HashSet<string> Members(RpcCall call, DataRow taxonomy)
         {
             return new HashSet<string>(call.Data.Table("taxonomy_items").Rows.Cast<DataRow>()
                 .Where(r => Results.Str(r, "TAX_IEN") == Results.Str(taxonomy, "TAX_IEN")).Select(r => Results.Str(r, "ITEM_IEN")));

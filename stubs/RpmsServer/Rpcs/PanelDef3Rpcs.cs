@@ -1,0 +1,178 @@
+// Stand-in RPMS server: the taxonomy, subset, pick list and topic choices of the panel definition's filters.
+// Item lists the filters show: BQI GET LAB TAX ITEMS (a lab taxonomy of data/taxonomies.txt, FILE_NUM 60),
+// BQI GET SNOMED SUBSET ITEMS (the SNOMED subsets of tables/SNOSUB; their concepts in
+// data/snomed_subset_items.txt, each coded to a POVICD entry), BQI GET PICKLIST ITEMS (the EHR education pick
+// lists of tables/EDPICK; their entries, EDUC IENs, in data/ed_picklist_items.txt) and BQI GET ED TOPIC ITEMS
+// (a topic of tables/EDTOPIC holds the EDUC entries whose subtopic, after the '-', is a word of its name).
+// Filters applied by Population.Apply (PanelPatientRpcs.cs): CPTTX, POVTX, LABTX, VACTX, EDUTX (taxonomy
+// TAX_IENs), POVSB (a subset), EDUPICK (a pick list), EDUTOP (a topic) keep the patients that the record
+// filter of their entries (CPT, POV, LAB, VACC, EDUC of PanelDef2Rpcs.cs, with its dates, timeframe and NOT)
+// keeps; an empty list keeps no one.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace RpmsServer.Rpcs
+{
+    internal sealed class PanelDef3Rpcs : IRpcArea
+    {
+        public void Register(RpcRegistry registry)
+        {
+            registry.Add("BQI GET LAB TAX ITEMS", GetLabTaxItems);
+            registry.Add("BQI GET SNOMED SUBSET ITEMS", GetSubsetItems);
+            registry.Add("BQI GET PICKLIST ITEMS", GetPickListItems);
+            registry.Add("BQI GET ED TOPIC ITEMS", GetTopicItems);
+        }
+
+        /// <summary>^TAX_IEN of a lab taxonomy: IVAL_IEN (lab test IEN), IVAL_DESC.</summary>
+        private static DataTable GetLabTaxItems(RpcCall call)
+        {
+            HashSet<string> members = PanelDef3Filters.TaxonomyMembers(call, call.RequiredPiece(1, "the taxonomy"), "60");
+            DataTable result = Results.Table("IVAL_IEN", "IVAL_DESC");
+            foreach (DataRow lab in call.Data.Table("tables/LABTEST").Rows.Cast<DataRow>().Where(r => members.Contains(Results.Str(r, "IEN"))))
+            {
+                result.Rows.Add(lab["IEN"], lab["Column1"]);
+            }
+            return result;
+        }
+
+        /// <summary>^subset: NAME of each concept of the subset.</summary>
+        private static DataTable GetSubsetItems(RpcCall call)
+        {
+            DataTable result = Results.Table("NAME");
+            foreach (DataRow concept in PanelDef3Filters.SubsetConcepts(call, call.RequiredPiece(1, "the subset")))
+            {
+                result.Rows.Add(concept["NAME"]);
+            }
+            return result;
+        }
+
+        /// <summary>^pick list IEN: ED_ITEM, the name of each education entry of the pick list.</summary>
+        private static DataTable GetPickListItems(RpcCall call)
+        {
+            return Named(call, PanelDef3Filters.PickListEntries(call, call.RequiredPiece(1, "the pick list")), "ED_ITEM");
+        }
+
+        /// <summary>^topic IEN: Column1, the name of each education entry of the topic.</summary>
+        private static DataTable GetTopicItems(RpcCall call)
+        {
+            return Named(call, PanelDef3Filters.TopicEntries(call, call.RequiredPiece(1, "the topic")), "Column1");
+        }
+
+        private static DataTable Named(RpcCall call, HashSet<string> iens, string column)
+        {
+            DataTable result = Results.Table(column);
+            foreach (DataRow entry in call.Data.Table("tables/EDUC").Rows.Cast<DataRow>().Where(r => iens.Contains(Results.Str(r, "IEN"))))
+            {
+                result.Rows.Add(entry["Column1"]);
+            }
+            return result;
+        }
+    }
+
+    /// <summary>The filters that name a list of entries: each keeps the patients the record filter of those entries keeps.</summary>
+    internal static class PanelDef3Filters
+    {
+        /// <summary>Taxonomy filters: the record filter of their entries and the file a taxonomy of theirs holds.</summary>
+        private static readonly Dictionary<string, string[]> Taxonomies = new Dictionary<string, string[]>
+        {
+            { "CPTTX", new[] { "CPT", "81" } },
+            { "POVTX", new[] { "POV", "80" } },
+            { "LABTX", new[] { "LAB", "60" } },
+            { "VACTX", new[] { "VACC", "9999999.14" } },
+            { "EDUTX", new[] { "EDUC", "9999999.09" } },
+        };
+
+        /// <summary>The patients the filter lets pass; the filters of other kinds go to PanelDef2Sources.</summary>
+        public static List<DataRow> Filter(RpcCall call, KeyValuePair<string, string[]> filter, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
+        {
+            string[] values = filter.Value.Where(v => v.Length > 0).ToArray();
+            HashSet<string> entries = new HashSet<string>();
+            string records;
+            string[] taxonomy;
+            if (Taxonomies.TryGetValue(filter.Key, out taxonomy))
+            {
+                records = taxonomy[0];
+                foreach (string value in values)
+                {
+                    entries.UnionWith(TaxonomyMembers(call, value, taxonomy[1]));
+                }
+            }
+            else if (filter.Key == "POVSB")
+            {
+                records = "POV";
+                foreach (string value in values)
+                {
+                    entries.UnionWith(SubsetConcepts(call, value).Select(r => Results.Str(r, "POVICD")));
+                }
+            }
+            else if (filter.Key == "EDUPICK" || filter.Key == "EDUTOP")
+            {
+                records = "EDUC";
+                foreach (string value in values)
+                {
+                    entries.UnionWith(filter.Key == "EDUPICK" ? PickListEntries(call, value) : TopicEntries(call, value));
+                }
+            }
+            else
+            {
+                return PanelDef2Sources.Filter(call, filter, all, patients);
+            }
+            if (entries.Count == 0)
+            {
+                return new List<DataRow>();
+            }
+            return PanelDef2Sources.Filter(call, new KeyValuePair<string, string[]>(records, entries.ToArray()), all, patients);
+        }
+
+        /// <summary>The entries of a taxonomy, which must hold entries of the given file.</summary>
+        public static HashSet<string> TaxonomyMembers(RpcCall call, string ien, string file)
+        {
+            DataRow taxonomy = TaxonomyRpcs.Taxonomy(call, ien);
+            if (Results.Str(taxonomy, "FILE_NUM") != file)
+            {
+                throw new RpcException("Invalid parameter: taxonomy " + Results.Str(taxonomy, "TAX_NAME") + " does not hold entries of file " + file + ".");
+            }
+            return TaxonomyRpcs.Members(call, taxonomy);
+        }
+
+        public static List<DataRow> SubsetConcepts(RpcCall call, string subset)
+        {
+            if (!call.Data.Table("tables/SNOSUB").Rows.Cast<DataRow>().Any(r => Results.Str(r, "SUBSET") == subset))
+            {
+                throw new RpcException("Invalid parameter: SNOMED subset " + subset + " does not exist.");
+            }
+            return call.Data.Table("snomed_subset_items").Rows.Cast<DataRow>().Where(r => Results.Str(r, "SUBSET") == subset).ToList();
+        }
+
+        public static HashSet<string> PickListEntries(RpcCall call, string ien)
+        {
+            Entry(call, "tables/EDPICK", ien, "pick list");
+            return new HashSet<string>(call.Data.Table("ed_picklist_items").Rows.Cast<DataRow>()
+                .Where(r => Results.Str(r, "PICKLIST_IEN") == ien).Select(r => Results.Str(r, "EDUC_IEN")));
+        }
+
+        public static HashSet<string> TopicEntries(RpcCall call, string ien)
+        {
+            string[] words = Results.Str(Entry(call, "tables/EDTOPIC", ien, "education topic"), "Column1")
+                .Split(new[] { ' ', '-' }, StringSplitOptions.RemoveEmptyEntries);
+            return new HashSet<string>(call.Data.Table("tables/EDUC").Rows.Cast<DataRow>().Where(r =>
+            {
+                string name = Results.Str(r, "Column1");
+                int dash = name.IndexOf('-');
+                return dash >= 0 && words.Contains(name.Substring(dash + 1), StringComparer.OrdinalIgnoreCase);
+            }).Select(r => Results.Str(r, "IEN")));
+        }
+
+        private static DataRow Entry(RpcCall call, string table, string ien, string what)
+        {
+            DataRow row = call.Data.Table(table).Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == ien);
+            if (row == null)
+            {
+                throw new RpcException("Invalid parameter: " + what + " " + ien + " does not exist.");
+            }
+            return row;
+        }
+    }
+}
