@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
+using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.PanelDef;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
@@ -14,7 +15,7 @@ namespace iCare.Tests
 {
     /// <summary>
     /// The panel definition's tabs (sharing) through DPanelDef and its tab controls on the
-    /// stand-in server.
+    /// stand-in server, and the filters and sources whose patients the server narrows by its data.
     /// </summary>
     public class PanelDefJobsTests
     {
@@ -216,6 +217,155 @@ namespace iCare.Tests
             // 1001, 1002, 1009; with an eye exam 1003, 1006, 1009, of whom 1003 has no BP and 1006 is
             // of another race.
             Assert.Equal(new[] { "1009" }, PanelDefTests.Patients(saved));
+        }
+
+        /// <summary>Sets a date group to the days from that many days ago to today.</summary>
+        private static void Within(FilterDateGroup dates, int days)
+        {
+            Field<RadioButton>(dates, "radByDate").Checked = true;
+            Field<UltraDateTimeEditor>(dates, "udtStart").Value = DateTime.Today.AddDays(-days);
+            Field<UltraDateTimeEditor>(dates, "udtEnd").Value = DateTime.Today;
+        }
+
+        /// <summary>Saves the new panel that the dialog was set up to define, answering each picker with
+        /// the next of these IENs, and returns it read back.</summary>
+        private static PnlDocument SaveNew(string name, Action<DPanelDef> define, params string[] picks)
+        {
+            TestSite.LogIn();
+            int ien = 0;
+            var answers = new Queue<string>(picks);
+            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            {
+                using (var dlg = new DPanelDef())
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    Field<TextBox>(dlg, "txtPanelName2").Text = name;
+                    define(dlg);
+                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                    Call(dlg, "UpdateDefinition2");
+                    dlg.Panel.Save(false, false, false);
+                    ien = dlg.Panel.PanelIEN;
+                }
+            }, f => PanelDefTests.Add(f, answers.Dequeue()));
+            Assert.Equal(picks.Length, met.Count);
+            return new PnlDocument(101, ien, true);
+        }
+
+        [Fact]
+        public void AdHocPanelFilteredByConsultsAndReferralsHoldsThePatientsWithBoth()
+        {
+            PnlDocument saved = SaveNew("Paneldef Test Consults", dlg =>
+            {
+                Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+                // Consults completed and referrals active in the last 90 days.
+                var consults = PanelDefTests.OpenFilter<FilterConsults>(dlg, "Consults");
+                Within(Field<FilterDateGroup>(consults, "fdgRequestDate"), 90);
+                Call(consults, "btnConFilterListButton_Click", Field<Button>(consults, "btnStatus"), EventArgs.Empty);
+                var referrals = PanelDefTests.OpenFilter<FilterReferrals>(dlg, "Referrals");
+                Within(Field<FilterDateGroup>(referrals, "fdgReferralDate"), 90);
+                Call(referrals, "btnRefFilterListButton_Click", Field<Button>(referrals, "btnRefStatus"), EventArgs.Empty);
+            }, "3", "A");
+
+            Assert.Equal(new[] { "3" }, saved.Filters["CDSTAT"].FilterValues);
+            Assert.Equal(new[] { "A" }, saved.Filters["RFSTAT"].FilterValues);
+            // Completed consults: 1001, 1009 and 1018 (60 days ago); active referrals: 1002 and 1009.
+            Assert.Equal(new[] { "1009" }, PanelDefTests.Patients(saved));
+        }
+
+        [Fact]
+        public void AdHocPanelOfAHighRiskConditionNarrowedByACrsMeasureHoldsThePatientsWithBoth()
+        {
+            PnlDocument saved = SaveNew("Paneldef Test High Risk", dlg =>
+            {
+                Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+                var highRisk = PanelDefTests.OpenFilter<FilterHighRisk>(dlg, "High");
+                Field<RadioButton>(highRisk, "radHighRiskByName").Checked = true;
+                Call(highRisk, "ubtnEditHighRisk_Click", highRisk, EventArgs.Empty);
+            }, "1");
+            Assert.Equal(new[] { "1" }, saved.Filters["HRISK"].FilterValues);
+            // Heart failure on the problem list: 1014 and 1016.
+            Assert.Equal(new[] { "1014", "1016" }, PanelDefTests.Patients(saved));
+
+            // Narrowed to those of the denominator of Controlling High Blood Pressure (18 to 85
+            // years old) who do not meet it: 1016 has met it.
+            saved.Filters.AddNew("GPMEAS", "G_BPC\u0019SETGPRA=NO");
+            saved.Filters.AddNew("GPOP", "!");
+            saved.IsDefDirty = true;
+            saved.NeedsPopulate = true;
+            saved.Save(false, false, false);
+            Assert.Equal(new[] { "1014" }, PanelDefTests.Patients(new PnlDocument(101, saved.PanelIEN, true)));
+        }
+
+        [Fact]
+        public void AdHocPanelFilteredByTheWaitlistHoldsThePatientsWithSuchAnEntry()
+        {
+            PnlDocument saved = SaveNew("Paneldef Test Waitlist", dlg =>
+            {
+                Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+                // Put on a waitlist as ASAP in the last 60 days.
+                var waitlist = PanelDefTests.OpenFilter<FilterWaitlist>(dlg, "Waitlist");
+                Field<RadioButton>(waitlist, "radAddedByDate").Checked = true;
+                Field<UltraDateTimeEditor>(waitlist, "udtAddedFromDt").Value = DateTime.Today.AddDays(-60);
+                Field<UltraDateTimeEditor>(waitlist, "udtAddedToDt").Value = DateTime.Today;
+                Call(waitlist, "ubtnEditPriorities_Click", waitlist, EventArgs.Empty);
+            }, "1");
+
+            Assert.Equal(new[] { "1" }, saved.Filters["WPRI"].FilterValues);
+            // ASAP: 1010 (added 90 days ago) and 1012; 1004's entry of 40 days ago is for the future.
+            Assert.Equal(new[] { "1012" }, PanelDefTests.Patients(saved));
+        }
+
+        [Fact]
+        public void PanelOfCurrentInpatientsThenOfAnEhrPersonalListHoldsTheirPatients()
+        {
+            PnlDocument saved = SaveNew("Paneldef Test Inpatients", dlg =>
+            {
+                Field<RadioButton>(dlg, "radInpatient").Checked = true;
+                Field<CheckBox>(dlg, "chkInpatientCurrent").Checked = true;
+            });
+            Assert.Equal("INPATIENTS", saved.SourceName);
+            Assert.Equal("CURINP=Y", saved.Parameters.BuildRPCString());
+            // Admitted and not discharged: 1013 (1006 and 1007 went home).
+            Assert.Equal(new[] { "1013" }, PanelDefTests.Patients(saved));
+
+            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            {
+                using (var dlg = new DPanelDef(saved, null, false))
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    Field<RadioButton>(dlg, "radEHRPersonalList").Checked = true;
+                    Call(dlg, "ubtnEditEHRPersonalList_Click", dlg, EventArgs.Empty);
+                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                    Call(dlg, "UpdateDefinition2");
+                    dlg.Panel.Save(false, false, false);
+                }
+            }, f => PanelDefTests.Add(f, "2"));
+            Assert.Single(met);
+
+            saved = new PnlDocument(101, saved.PanelIEN, true);
+            Assert.Equal("EHRPLIEN=2", saved.Parameters.BuildRPCString());
+            // The clinic favorites list: 1001, 1005, 1009.
+            Assert.Equal(new[] { "1001", "1005", "1009" }, PanelDefTests.Patients(saved));
+        }
+
+        [Fact]
+        public void PanelOfScheduledAppointmentsOfOneTypeHoldsThoseAppointmentsPatients()
+        {
+            PnlDocument saved = SaveNew("Paneldef Test Follow-up", dlg =>
+            {
+                // Follow-up appointments in the general clinic in the next 60 days.
+                Field<RadioButton>(dlg, "radSchedAppts2").Checked = true;
+                Field<RadioButton>(dlg, "radByClinic2").Checked = true;
+                Call(dlg, "ubtnSchedEdit2_Click", dlg, EventArgs.Empty);
+                Call(dlg, "ubtnApptStatusEdit_Click", dlg, EventArgs.Empty);
+                Field<RadioButton>(dlg, "radApptRangeByDate").Checked = true;
+                Field<UltraDateTimeEditor>(dlg, "udtApptDtFrom2").Value = DateTime.Today;
+                Field<UltraDateTimeEditor>(dlg, "udtApptDtTo2").Value = DateTime.Today.AddDays(60);
+            }, "4", "2");
+
+            Assert.Contains("APTYPE=2", saved.Parameters.BuildRPCString());
+            // In the general clinic: 1001 (a regular visit in 12 days) and 1002 (follow-up in 30).
+            Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
         }
     }
 }

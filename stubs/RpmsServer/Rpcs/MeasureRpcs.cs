@@ -33,7 +33,7 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        private static bool InDenominator(DataRow measure, DataRow patient)
+        internal static bool InDenominator(DataRow measure, DataRow patient)
         {
             if (patient["DOB"] == DBNull.Value)
             {
@@ -44,7 +44,7 @@ namespace RpmsServer.Rpcs
             return age >= (int)measure["MIN_AGE"] && age <= (int)measure["MAX_AGE"] && (sex.Length == 0 || sex == Results.Str(patient, "SEX"));
         }
 
-        private static bool Met(RpcCall call, DataRow measure, string dfn)
+        internal static bool Met(RpcCall call, DataRow measure, string dfn)
         {
             return call.Data.Table("gpra_met").Rows.Cast<DataRow>()
                 .Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MEAS_IEN") == Results.Str(measure, "MEAS_IEN"));

@@ -14,8 +14,12 @@
 //   (data/reminders.txt) of REMCODE (any of them) that is overdue (OVD=Y) or due within
 //   RMDFROM/RMDTHRU or RMDRANGE (FUT=Y; tables/RMDRANGE; a timeframe counts forward from today);
 //   "P" AD HOC SEARCH: every patient, which the filters then narrow.
-// APTYPE (appointment types) is kept with the definition; the site's appointments carry no type, so it
-// narrows nothing.
+// APTYPE (appointment types: IENs of tables/APTYPE) keeps the appointments of those types (APPT_TYPE);
+//   "P" INPATIENTS: the patients with an admission (data/admissions.txt, ADMIT_DAYS_AGO, DISCHARGE_DAYS_AGO, none
+//   while still in): still in with CURINP=Y, or admitted within AFROM/ATHRU or ARANGE and discharged within
+//   DFROM/DTHRU or DRANGE; APROV (attending) and NURSE (DUZ), ATYP, DTYP, WARD, FTSPEC (IENs of tables/ATYP,
+//   DTYP, WARD, FTSPEC, by name) narrow the admissions;
+//   "P" EHR PERSONAL LIST: the patients on the lists EHRPLIEN (IENs of tables/EHRPL; data/ehr_personal_lists.txt).
 // Filters of the ad hoc search's record filters, applied by Population.Apply: PROB (problems), POV
 // (purposes of visit), LAB (lab tests, by code), VACC (immunizations), CPT and ALLERGY (data/allergies.txt,
 // undated), MEAS, EXAM, HFACT and EDUC (pcc_entries.txt: Measurement, Exams, Health Factors, Patient Education;
@@ -31,6 +35,20 @@
 // allergies (data/allergy_assessments.txt, NKA); ALNAS=Y: neither an allergy nor an assessment.
 // TRIBE, RACE, ETHN, BEN: IENs of tables/TRIBE, RACE, ETHN, BEN whose names the patient's TRIBE, RACE,
 // ETHNICITY, BENEFICIARY (data/patients.txt) equal; EMPL=Y: the patients with an EMPLOYER.
+// Entry filters keep the patients with one entry that meets all of the group's values: consults (CD...,
+// data/consults.txt: CDFROM/CDTHRU/CDRANGE, CDTSRV service, CDSTAT status, CDURG urgency), referrals (RF...,
+// data/referrals.txt: RFFROM/RFTHRU/RFRANGE, RFSTAT, RFPRI, RFVEN vendor referred to) and the waitlist (W...,
+// data/waitlist.txt: added WAFROM.., removed WRFROM.., recall WCFROM.. dates; WCLN clinic, WPRI priority,
+// WAREAS/WRREAS reasons, WPROV provider, WAUSR/WRUSR users (DUZ), WNOPROV=Y no provider); a value names a row
+// of the lookup table (tables/<filter name>) by its key, whose name the entry holds. The entries carry no
+// request type, category, place, attention, sending side, SNOMED, visit type, ICD category, payer or type
+// (CDREQT, CDCAT, CDPLAC, CDATTEN, CDCFRM, CDOFAC, CDPFRM, CDSNOM, RFVIS, RFICD, RFPAY, RFTYPE, RFPROV, RFFAC,
+// RFSNOM): those narrow nothing.
+// HRISK and HRIMUNO (IENs of tables/HRISK, HRIMM): the patients with a problem (data/problems.txt, any date)
+// naming one of those conditions (HROP "&": each); HRNUM: the number of conditions of tables/HRISK they have,
+// compared as AGE is. GPMEAS (a CRS measure CODE of data/gpra_measures.txt, then \x19SETGPRA= and the answers
+// joined by \x18): YES = met (gpra_met.txt), NO = of its denominator (age, sex) and not met, N/A = not of its
+// denominator, NDA = no data (none: the site has data for every patient); GPOP "&": each measure, else any.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -54,6 +72,10 @@ namespace RpmsServer.Rpcs
                     return ErVisits(call, parms, patients);
                 case "REMINDERS":
                     return Reminders(call, parms, patients);
+                case "INPATIENTS":
+                    return Inpatients(call, parms, patients);
+                case "EHR PERSONAL LIST":
+                    return PersonalLists(call, parms, patients);
                 default:
                     return patients;
             }
@@ -142,6 +164,44 @@ namespace RpmsServer.Rpcs
             {
                 return DxTags(call, values, all, patients);
             }
+            EntryList group = EntryLists.FirstOrDefault(g => g.Keys.Contains(filter.Key));
+            if (group != null)
+            {
+                // The group is applied once, at its first filter with a value.
+                KeyValuePair<string, string[]> first = all.First(f => group.Keys.Contains(f.Key) && f.Value.Any(v => v.Length > 0));
+                if (first.Key != filter.Key)
+                {
+                    return patients;
+                }
+                List<DataRow> entries = Entries(call, group, all).Where(r => DatesHold(call, group.Dates, all, r)).ToList();
+                return patients.Where(p => entries.Any(r => Results.Str(r, "DFN") == Results.Str(p, "DFN"))).ToList();
+            }
+            if (filter.Key == "HRISK" || filter.Key == "HRIMUNO")
+            {
+                bool each = filter.Key == "HRISK" && all.Any(f => f.Key == "HROP" && f.Value.Contains("&"));
+                List<string[]> conditions = Conditions(call, filter.Key == "HRISK" ? "tables/HRISK" : "tables/HRIMM", values);
+                return patients.Where(p =>
+                {
+                    List<string[]> problems = Problems(call, p);
+                    Func<string[], bool> has = c => problems.Any(t => SameName(c, t));
+                    return each ? conditions.All(has) : conditions.Any(has);
+                }).ToList();
+            }
+            if (filter.Key == "HRNUM")
+            {
+                List<string[]> conditions = Conditions(call, "tables/HRISK", null);
+                bool outOfRange = values.Length == 2 && values.All(v => v[0] == '<' || v[0] == '>');
+                return patients.Where(p =>
+                {
+                    List<string[]> problems = Problems(call, p);
+                    int count = conditions.Count(c => problems.Any(t => SameName(c, t)));
+                    return outOfRange ? values.Any(v => Compare(count, v)) : values.All(v => Compare(count, v));
+                }).ToList();
+            }
+            if (filter.Key == "GPMEAS")
+            {
+                return Measures(call, values, all, patients);
+            }
             if (filter.Key == "LIV" || filter.Key == "DEC")
             {
                 // Living (no date of death) and deceased patients pass when their box is Y; with
@@ -157,6 +217,252 @@ namespace RpmsServer.Rpcs
                 return patients.Where(p => dead.Contains(Results.Str(p, "DFN")) ? deceased : living).ToList();
             }
             return patients;
+        }
+
+        /// <summary>A list of entries a filter group or a source narrows: its data file, the filter names of the
+        /// group, its dates and its fields.</summary>
+        private sealed class EntryList
+        {
+            public string Records;
+            public string[] Keys;
+            public EntryDate[] Dates;
+            public EntryField[] Fields;
+        }
+
+        /// <summary>A date of an entry, as days before today (Sign -1) or ahead (Sign 1), and the names of its
+        /// from, thru and timeframe values.</summary>
+        private sealed class EntryDate
+        {
+            public string From;
+            public string Thru;
+            public string Range;
+            public string Column;
+            public int Sign;
+        }
+
+        /// <summary>A field of an entry that a filter's values name: rows of Lookup by KeyColumn, whose
+        /// NameColumn the entry's Column holds (no NameColumn: the key itself, a DUZ).</summary>
+        private sealed class EntryField
+        {
+            public string Filter;
+            public string Lookup;
+            public string KeyColumn;
+            public string NameColumn;
+            public string Column;
+        }
+
+        private static EntryDate Dated(string prefix, string column, int sign)
+        {
+            return new EntryDate { From = prefix + "FROM", Thru = prefix + "THRU", Range = prefix + "RANGE", Column = column, Sign = sign };
+        }
+
+        private static EntryField Named(string filter, string keyColumn, string nameColumn, string column)
+        {
+            return new EntryField { Filter = filter, Lookup = "tables/" + filter, KeyColumn = keyColumn, NameColumn = nameColumn, Column = column };
+        }
+
+        private static readonly EntryList[] EntryLists =
+        {
+            new EntryList
+            {
+                Records = "consults",
+                Keys = new[] { "CDFROM", "CDTHRU", "CDRANGE", "CDREQT", "CDCAT", "CDTSRV", "CDPLAC", "CDATTEN", "CDCFRM", "CDOFAC", "CDPFRM", "CDSNOM", "CDURG", "CDSTAT" },
+                Dates = new[] { Dated("CD", "DAYS_AGO", -1) },
+                Fields = new[] { Named("CDTSRV", "IEN", "DESC", "SERVICE"), Named("CDSTAT", "IEN", "DESC", "CONS_STATUS"), Named("CDURG", "IEN", "DESC", "URGENCY") },
+            },
+            new EntryList
+            {
+                Records = "referrals",
+                Keys = new[] { "RFFROM", "RFTHRU", "RFRANGE", "RFVIS", "RFPROV", "RFVEN", "RFSTAT", "RFICD", "RFSNOM", "RFPAY", "RFTYPE", "RFPRI", "RFFAC" },
+                Dates = new[] { Dated("RF", "DAYS_AGO", -1) },
+                Fields = new[] { Named("RFSTAT", "CODE", "Column1", "REF_STATUS"), Named("RFPRI", "CODE", "PRIORITY", "REF_PRIORITY"), Named("RFVEN", "IEN", "VENDOR", "REFERRED_TO") },
+            },
+            new EntryList
+            {
+                Records = "waitlist",
+                Keys = new[] { "WCLN", "WAFROM", "WATHRU", "WARANGE", "WRFROM", "WRTHRU", "WRRANGE", "WCFROM", "WCTHRU", "WCRANGE", "WPRI", "WPROV", "WNOPROV", "WAREAS", "WRREAS", "WAUSR", "WRUSR" },
+                Dates = new[]
+                {
+                    new EntryDate { From = "WAFROM", Thru = "WATHRU", Range = "WARANGE", Column = "ADDED_DAYS_AGO", Sign = -1 },
+                    new EntryDate { From = "WRFROM", Thru = "WRTHRU", Range = "WRRANGE", Column = "REMOVED_DAYS_AGO", Sign = -1 },
+                    new EntryDate { From = "WCFROM", Thru = "WCTHRU", Range = "WCRANGE", Column = "RECALL_DAYS_AHEAD", Sign = 1 },
+                },
+                Fields = new[]
+                {
+                    Named("WCLN", "CODE", "Column1", "CLINIC"), Named("WPRI", "IEN", "Column1", "PRIORITY"), Named("WAREAS", "IEN", "Column1", "ADD_REASON"),
+                    Named("WRREAS", "IEN", "Column1", "REMOVE_REASON"), Named("WPROV", "IEN", null, "PROVIDER"), Named("WAUSR", "IEN", null, "ADDED_BY"),
+                    Named("WRUSR", "IEN", null, "REMOVED_BY"),
+                },
+            },
+        };
+
+        private static readonly EntryList Admissions = new EntryList
+        {
+            Records = "admissions",
+            Keys = new string[0],
+            Dates = new[] { Dated("A", "ADMIT_DAYS_AGO", -1), Dated("D", "DISCHARGE_DAYS_AGO", -1) },
+            Fields = new[]
+            {
+                Named("APROV", "IEN", null, "ATTENDING"), Named("NURSE", "IEN", null, "NURSE"), Named("ATYP", "IEN", "Column1", "ADMIT_TYPE"),
+                Named("DTYP", "IEN", "Column1", "DISCHARGE_TYPE"), Named("WARD", "IEN", "Column1", "WARD"), Named("FTSPEC", "IEN", "Column1", "SPECIALTY"),
+            },
+        };
+
+        /// <summary>The entries whose fields hold what the values name (WNOPROV=Y: the waitlist entries of no
+        /// provider); a value that names no row of its lookup table is refused.</summary>
+        private static IEnumerable<DataRow> Entries(RpcCall call, EntryList list, List<KeyValuePair<string, string[]>> all)
+        {
+            IEnumerable<DataRow> rows = call.Data.Table(list.Records).Rows.Cast<DataRow>();
+            foreach (EntryField field in list.Fields)
+            {
+                string[] values = Values(all, field.Filter);
+                if (values.Length == 0)
+                {
+                    continue;
+                }
+                DataTable lookup = call.Data.Table(field.Lookup);
+                HashSet<string> names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                foreach (string value in values)
+                {
+                    DataRow entry = lookup.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, field.KeyColumn) == value);
+                    if (entry == null)
+                    {
+                        throw new RpcException("Invalid parameter: " + value + " is not an entry of " + field.Lookup.Substring(7) + ".");
+                    }
+                    names.Add(field.NameColumn == null ? value : Results.Str(entry, field.NameColumn));
+                }
+                string column = field.Column;
+                rows = rows.Where(r => names.Contains(Results.Str(r, column)));
+            }
+            if (Values(all, "WNOPROV").Contains("Y") && list.Records == "waitlist")
+            {
+                rows = rows.Where(r => Results.Str(r, "PROVIDER").Length == 0);
+            }
+            return rows;
+        }
+
+        /// <summary>Each date of the list that the values give (dates or timeframe) holds for the entry; an
+        /// entry without that date fails it.</summary>
+        private static bool DatesHold(RpcCall call, EntryDate[] dates, List<KeyValuePair<string, string[]>> all, DataRow entry)
+        {
+            DateTime today = DateTime.Today;
+            foreach (EntryDate date in dates)
+            {
+                if (Values(all, date.From).Length == 0 && Values(all, date.Thru).Length == 0 && Values(all, date.Range).Length == 0)
+                {
+                    continue;
+                }
+                DateTime from, thru;
+                Window(call, all, date.From, date.Thru, date.Range, "tables/" + date.Range, out from, out thru);
+                if (entry[date.Column] == DBNull.Value)
+                {
+                    return false;
+                }
+                DateTime day = today.AddDays(date.Sign * (int)entry[date.Column]);
+                if (day < from || day > thru)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private static List<DataRow> Inpatients(RpcCall call, List<KeyValuePair<string, string[]>> parms, List<DataRow> patients)
+        {
+            bool current = Values(parms, "CURINP").Contains("Y");
+            bool ranged = Admissions.Dates.Any(d => Values(parms, d.From).Length + Values(parms, d.Thru).Length + Values(parms, d.Range).Length > 0);
+            if (!current && !ranged)
+            {
+                throw new RpcException("Invalid parameter: the panel's inpatients need the current inpatients, an admit range or a discharge range.");
+            }
+            HashSet<string> dfns = new HashSet<string>(Entries(call, Admissions, parms)
+                .Where(r => (current && r["DISCHARGE_DAYS_AGO"] == DBNull.Value) || (ranged && DatesHold(call, Admissions.Dates, parms, r)))
+                .Select(r => Results.Str(r, "DFN")));
+            return patients.Where(p => dfns.Contains(Results.Str(p, "DFN"))).ToList();
+        }
+
+        private static List<DataRow> PersonalLists(RpcCall call, List<KeyValuePair<string, string[]>> parms, List<DataRow> patients)
+        {
+            string[] lists = Values(parms, "EHRPLIEN");
+            if (lists.Length == 0)
+            {
+                throw new RpcException("Invalid parameter: the panel names no EHR personal list (EHRPLIEN).");
+            }
+            foreach (string list in lists.Where(l => !call.Data.Table("tables/EHRPL").Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == l)))
+            {
+                throw new RpcException("Invalid parameter: " + list + " is not an entry of EHRPL.");
+            }
+            HashSet<string> dfns = new HashSet<string>(call.Data.Table("ehr_personal_lists").Rows.Cast<DataRow>()
+                .Where(r => lists.Contains(Results.Str(r, "LIST_IEN"))).Select(r => Results.Str(r, "DFN")));
+            return patients.Where(p => dfns.Contains(Results.Str(p, "DFN"))).ToList();
+        }
+
+        /// <summary>The words of the conditions of a high risk table (iens: those rows; null: all).</summary>
+        private static List<string[]> Conditions(RpcCall call, string table, string[] iens)
+        {
+            DataTable lookup = call.Data.Table(table);
+            if (iens != null)
+            {
+                foreach (string ien in iens.Where(i => !lookup.Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == i)))
+                {
+                    throw new RpcException("Invalid parameter: " + ien + " is not an entry of " + table.Substring(7) + ".");
+                }
+            }
+            return lookup.Rows.Cast<DataRow>().Where(r => iens == null || iens.Contains(Results.Str(r, "IEN")))
+                .Select(r => Words(Results.Str(r, "Column1"))).ToList();
+        }
+
+        private static List<string[]> Problems(RpcCall call, DataRow patient)
+        {
+            return call.Data.Table("problems").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == Results.Str(patient, "DFN"))
+                .Select(r => Words(Results.Str(r, "ICD") + " " + Results.Str(r, "NARRATIVE"))).ToList();
+        }
+
+        /// <summary>One HRNUM value: operator (&lt;, &gt;, =, '&lt; = at least, '&gt; = at most) and number.</summary>
+        private static bool Compare(int count, string value)
+        {
+            string op = value.StartsWith("'") ? value.Substring(0, Math.Min(2, value.Length)) : value.Substring(0, 1);
+            int number;
+            if (!int.TryParse(value.Substring(op.Length), NumberStyles.None, CultureInfo.InvariantCulture, out number))
+            {
+                throw new RpcException("Invalid parameter: the number of high risk conditions " + value + " is not valid.");
+            }
+            switch (op)
+            {
+                case "<": return count < number;
+                case ">": return count > number;
+                case "=": return count == number;
+                case "'<": return count >= number;
+                case "'>": return count <= number;
+                default: throw new RpcException("Invalid parameter: the number of high risk conditions " + value + " is not valid.");
+            }
+        }
+
+        private static List<DataRow> Measures(RpcCall call, string[] values, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
+        {
+            List<Func<DataRow, bool>> wanted = new List<Func<DataRow, bool>>();
+            foreach (string value in values)
+            {
+                string[] parts = value.Split((char)25);
+                DataRow measure = call.Data.Table("gpra_measures").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CODE") == parts[0]);
+                if (measure == null)
+                {
+                    throw new RpcException("Invalid parameter: " + parts[0] + " is not a CRS measure.");
+                }
+                string[] answers = parts.Length > 1 && parts[1].StartsWith("SETGPRA=", StringComparison.Ordinal)
+                    ? parts[1].Substring(8).Split((char)24) : new string[0];
+                if (answers.Length == 0)
+                {
+                    throw new RpcException("Invalid parameter: CRS measure " + parts[0] + " names no answer (YES, NO, N/A, NDA).");
+                }
+                wanted.Add(p =>
+                {
+                    string answer = !MeasureRpcs.InDenominator(measure, p) ? "N/A" : MeasureRpcs.Met(call, measure, Results.Str(p, "DFN")) ? "YES" : "NO";
+                    return answers.Contains(answer);
+                });
+            }
+            bool each = all.Any(f => f.Key == "GPOP" && f.Value.Contains("&"));
+            return patients.Where(p => each ? wanted.All(w => w(p)) : wanted.Any(w => w(p))).ToList();
         }
 
         /// <summary>DXCAT: tag IEN, optionally followed by \x19DXSTAT= and the tag statuses joined by \x18; a patient
@@ -260,12 +566,20 @@ namespace RpmsServer.Rpcs
             }
             List<string[]> clinics = call.Data.Table(locationTable).Rows.Cast<DataRow>()
                 .Where(r => iens.Contains(Results.Str(r, "IEN"))).Select(r => Words(Results.Str(r, "Column1"))).ToList();
+            string[] typeIens = Values(parms, "APTYPE");
+            foreach (string type in typeIens.Where(t => !call.Data.Table("tables/APTYPE").Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == t)))
+            {
+                throw new RpcException("Invalid parameter: " + type + " is not an entry of APTYPE.");
+            }
+            HashSet<string> types = new HashSet<string>(call.Data.Table("tables/APTYPE").Rows.Cast<DataRow>()
+                .Where(r => typeIens.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "Column1")), StringComparer.OrdinalIgnoreCase);
             DateTime from;
             DateTime thru;
             Window(call, parms, "FROM", "THRU", "APRANGE", "tables/APRANGE", out from, out thru);
             DateTime today = DateTime.Today;
             HashSet<string> dfns = new HashSet<string>(call.Data.Table("appointments").Rows.Cast<DataRow>()
                 .Where(r => clinics.Any(c => SameName(c, Words(Results.Str(r, "CLINIC")))))
+                .Where(r => types.Count == 0 || types.Contains(Results.Str(r, "APPT_TYPE")))
                 .Where(r =>
                 {
                     DateTime day = today.AddDays((int)r["DAYS_AHEAD"]);
