@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GalvoZa.iCare;
+using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.PanelDef;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
@@ -316,6 +317,53 @@ namespace iCare.Tests
             Assert.Equal(new[] { "37;ATXAX(" }, saved.Filters["EDUTX"].FilterValues);
             Assert.Equal(new[] { "1007" }, PanelDefTests.Patients(saved));
             Reopen(ien, dlg => Assert.Equal("DIABETES EDUCATION TOPICS", Chosen(Field<ComboBox>(PanelDefTests.OpenFilter<FilterPatientEd>(dlg, "Patient"), "cboPatientEdTaxonomy"), "TAXONOMY_NAME")));
+        }
+
+        [Fact]
+        public void HealthFactorAndMedicationTaxonomiesThenAProblemTaxonomyAreSavedShownAgainAndNarrowThePatients()
+        {
+            TestSite.LogIn();
+            int ien = SaveNewPanel("Paneldef Test HF Meds", dlg =>
+            {
+                var factors = PanelDefTests.OpenFilter<FilterHealthFactors>(dlg, "Health");
+                LastYear(factors, "radHealthFactorsByTimeframe", "cboHealthFactorsTimeframe");
+                Field<RadioButton>(factors, "radHealthFactorsByTaxonomy").Checked = true;
+                Choose(Field<ComboBox>(factors, "cboHealthFactorsTaxonomy"), "TAXONOMY_NAME", "TOBACCO USE FACTORS");
+                Assert.Equal(new[] { "CURRENT SMOKER, EVERY DAY", "NEVER SMOKER", "FORMER SMOKER" }, Shown(Field<ListBox>(factors, "lstHealthFactorsTaxItems")));
+                var meds = PanelDefTests.OpenFilter<FilterMedications>(dlg, "Medications");
+                var dates = Field<List<FilterDateGroup>>(meds, "_fdgDates")[0];
+                Field<RadioButton>(dates, "radByTimeframe").Checked = true;
+                Choose(Field<ComboBox>(dates, "cboTimeframe"), "Column1", "Last 12 months");
+                Call(Field<FilterListGroup>(meds, "_flgList"), "UbtnEdit_Click", null, EventArgs.Empty);
+            }, f => PanelDefTests.Add(f, "41;ATXAX("), 1);
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "39;ATXAX(" }, saved.Filters["HFTX"].FilterValues);
+            Assert.Equal(new[] { "41;ATXAX(" }, saved.Filters["MEDTAX"].FilterValues);
+            // Tobacco use in the last year: 1005 and 1007 (1003's is older); metformin: 1001 and 1005.
+            Assert.Equal(new[] { "1005" }, PanelDefTests.Patients(saved));
+
+            // Shown again, then the health factors dropped for the diabetes problem taxonomy: 1001.
+            Reopen(ien, dlg =>
+            {
+                var factors = PanelDefTests.OpenFilter<FilterHealthFactors>(dlg, "Health");
+                Assert.Equal("TOBACCO USE FACTORS", Chosen(Field<ComboBox>(factors, "cboHealthFactorsTaxonomy"), "TAXONOMY_NAME"));
+                Assert.Equal(3, Field<ListBox>(factors, "lstHealthFactorsTaxItems").Items.Count);
+                var meds = PanelDefTests.OpenFilter<FilterMedications>(dlg, "Medications");
+                Assert.Equal(new[] { "DIABETES MEDICATIONS" }, Shown(Field<FilterListGroup>(meds, "_flgList").List));
+                Field<ComboBox>(factors, "cboHealthFactorsTimeframe").SelectedIndex = 0;
+
+                var problems = PanelDefTests.OpenFilter<FilterProblems>(dlg, "Problem");
+                LastYear(problems, "radProblemByTimeframe", "cboProblemTimeframe");
+                Field<RadioButton>(problems, "radProblemByTaxonomy").Checked = true;
+                Choose(Field<ComboBox>(problems, "cboProblemTaxonomies"), "TAXONOMY_NAME", "DIABETES DX");
+                Assert.Equal(new[] { "E11.9 TYPE 2 DIABETES WITHOUT COMPLICATIONS" }, Shown(Field<ListBox>(problems, "lstProblemTaxonomyItems")));
+            });
+            saved = new PnlDocument(101, ien, true);
+            Assert.DoesNotContain(saved.Filters, f => f.FilterName == "HFTX");
+            Assert.Equal(new[] { "33;ATXAX(" }, saved.Filters["PROBTX"].FilterValues);
+            Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
+            Reopen(ien, dlg => Assert.Equal("DIABETES DX", Chosen(Field<ComboBox>(PanelDefTests.OpenFilter<FilterProblems>(dlg, "Problem"), "cboProblemTaxonomies"), "TAXONOMY_NAME")));
         }
     }
 }

@@ -334,7 +334,7 @@ namespace GalvoZa.iCare.PanelDef
                 lstHealthFactorsTaxItems.DisplayMember = "ITEM";
                 // DisplayMember is set before DataSource so that the list shows ITEM straight
                 // away, not the row type name.
-                lstHealthFactorsTaxItems.DataSource = _tableCache["SelectedHealthFactorsByTaxonomy"];
+                ValueListBinding.Bind(lstHealthFactorsTaxItems, _tableCache["SelectedHealthFactorsByTaxonomy"]);
                 lstHealthFactorsTaxItems.SelectedItems.Clear();
             }
             else

@@ -4,10 +4,14 @@
 // data/snomed_subset_items.txt, each coded to a POVICD entry), BQI GET PICKLIST ITEMS (the EHR education pick
 // lists of tables/EDPICK; their entries, EDUC IENs, in data/ed_picklist_items.txt) and BQI GET ED TOPIC ITEMS
 // (a topic of tables/EDTOPIC holds the EDUC entries whose subtopic, after the '-', is a word of its name).
-// Filters applied by Population.Apply (PanelPatientRpcs.cs): CPTTX, POVTX, LABTX, VACTX, EDUTX (taxonomy
+// Filters applied by Population.Apply (PanelPatientRpcs.cs): CPTTX, POVTX, LABTX, VACTX, EDUTX, HFTX (taxonomy
 // TAX_IENs), POVSB (a subset), EDUPICK (a pick list), EDUTOP (a topic) keep the patients that the record
-// filter of their entries (CPT, POV, LAB, VACC, EDUC of PanelDef2Rpcs.cs, with its dates, timeframe and NOT)
-// keeps; an empty list keeps no one.
+// filter of their entries (CPT, POV, LAB, VACC, EDUC, HFACT of PanelDef2Rpcs.cs, with its dates, timeframe and
+// NOT) keeps; an empty list keeps no one. MEDTAX (taxonomies of drugs, file 50: drug_file.txt) keeps the
+// patients given one of their drugs (pcc_entries.txt, Medication, ITEM = GENERIC NAME) within MDFROM/MDTHRU or
+// MDRANGE; PROBTX (diagnosis taxonomies, file 80) and PROBSB (a SNOMED subset) the patients with a problem
+// (problems.txt) coded as one of their tables/POVICD entries (the code before the name) within PPFROM/PPTHRU
+// or PRANGE. The problem statuses (PRSTAT) are kept but narrow nothing: the problems carry ACTIVE/INACTIVE.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -82,6 +86,7 @@ namespace RpmsServer.Rpcs
             { "LABTX", new[] { "LAB", "60" } },
             { "VACTX", new[] { "VACC", "9999999.14" } },
             { "EDUTX", new[] { "EDUC", "9999999.09" } },
+            { "HFTX", new[] { "HFACT", "9999999.64" } },
         };
 
         /// <summary>The patients the filter lets pass; the filters of other kinds go to PanelDef2Sources.</summary>
@@ -107,6 +112,27 @@ namespace RpmsServer.Rpcs
                     entries.UnionWith(SubsetConcepts(call, value).Select(r => Results.Str(r, "POVICD")));
                 }
             }
+            else if (filter.Key == "MEDTAX")
+            {
+                foreach (string value in values)
+                {
+                    entries.UnionWith(TaxonomyMembers(call, value, "50"));
+                }
+                HashSet<string> drugs = new HashSet<string>(call.Data.Table("drug_file").Rows.Cast<DataRow>()
+                    .Where(r => entries.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "GENERIC NAME")), StringComparer.OrdinalIgnoreCase);
+                return Given(call, "Medication", drugs, "ITEM", "MDFROM", "MDTHRU", "MDRANGE", all, patients);
+            }
+            else if (filter.Key == "PROBTX" || filter.Key == "PROBSB")
+            {
+                foreach (string value in values)
+                {
+                    entries.UnionWith(filter.Key == "PROBTX" ? TaxonomyMembers(call, value, "80") : SubsetConcepts(call, value).Select(r => Results.Str(r, "POVICD")));
+                }
+                // A diagnosis is named by its code, the first word of its name.
+                HashSet<string> codes = new HashSet<string>(call.Data.Table("tables/POVICD").Rows.Cast<DataRow>()
+                    .Where(r => entries.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "Column1").Split(' ')[0]), StringComparer.OrdinalIgnoreCase);
+                return Given(call, null, codes, "ICD", "PPFROM", "PPTHRU", "PRANGE", all, patients);
+            }
             else if (filter.Key == "EDUPICK" || filter.Key == "EDUTOP")
             {
                 records = "EDUC";
@@ -124,6 +150,22 @@ namespace RpmsServer.Rpcs
                 return new List<DataRow>();
             }
             return PanelDef2Sources.Filter(call, new KeyValuePair<string, string[]>(records, entries.ToArray()), all, patients);
+        }
+
+        /// <summary>The patients with a record (a medication of pcc_entries.txt, or a problem of problems.txt when
+        /// vfile is null) whose column is one of the names, dated within the filter's dates or timeframe.</summary>
+        private static List<DataRow> Given(RpcCall call, string vfile, HashSet<string> names, string column, string fromName, string thruName,
+            string rangeName, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
+        {
+            DateTime from, thru;
+            PanelDef2Sources.Window(call, all, fromName, thruName, rangeName, "tables/" + rangeName, out from, out thru);
+            DateTime today = DateTime.Today;
+            HashSet<string> dfns = new HashSet<string>(call.Data.Table(vfile == null ? "problems" : "pcc_entries").Rows.Cast<DataRow>()
+                .Where(r => vfile == null || Results.Str(r, "VFILE") == vfile)
+                .Where(r => names.Contains(Results.Str(r, column)))
+                .Where(r => today.AddDays(-(int)r["DAYS_AGO"]) >= from && today.AddDays(-(int)r["DAYS_AGO"]) <= thru)
+                .Select(r => Results.Str(r, "DFN")));
+            return patients.Where(p => dfns.Contains(Results.Str(p, "DFN"))).ToList();
         }
 
         /// <summary>The entries of a taxonomy, which must hold entries of the given file.</summary>

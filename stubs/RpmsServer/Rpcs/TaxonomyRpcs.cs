@@ -4,7 +4,8 @@
 // NAME), 50 drugs (drug_file.txt), 9999999.05 communities (community_file.txt), and the files of the panel
 // filters' taxonomies (tables/CPTTAX, PRBTAX, VACTAX, EDTAX name them by TAX_IEN), shown as IVAL_DESC: 81 CPT
 // codes (tables/CPT), 80 diagnoses (tables/POVICD), 9999999.14 immunizations (tables/VAC), 9999999.09
-// education topics (tables/EDUC). Editing needs key BQIZTXED.
+// education topics (tables/EDUC), 9999999.64 health factors (tables/HFACT; tables/HFTAX names them). Editing
+// needs key BQIZTXED.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -61,6 +62,8 @@ namespace RpmsServer.Rpcs
                     return Described(call, "tables/VAC");
                 case "9999999.09":
                     return Described(call, "tables/EDUC");
+                case "9999999.64":
+                    return Described(call, "tables/HFACT");
                 default:
                     throw new RpcException("Taxonomy " + Results.Str(taxonomy, "TAX_NAME") + " has no entry file.");
             }
