@@ -111,7 +111,10 @@ namespace GalvoZa.iCare
 
 				bindingSourceAvailable.DataSource = _available;
 				bindingSourceSelected.DataSource = _selected;
-				bindingSourceAvailable.Sort = bindingSourceSelected.Sort = "SortInd"; // sort
+				// A BindingList sorts nothing: Mono refuses the sort where .NET ignores it.
+				if( bindingSourceAvailable.SupportsSorting ) {
+					bindingSourceAvailable.Sort = bindingSourceSelected.Sort = "SortInd"; // sort
+				}
 				lstAvailable.DisplayMember = lstSelected.DisplayMember = "Value";
 			}
 		}

@@ -272,28 +272,99 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1009" }, PanelDefTests.Patients(saved));
         }
 
-        [Fact]
-        public void AdHocPanelOfAHighRiskConditionNarrowedByACrsMeasureHoldsThePatientsWithBoth()
+        /// <summary>Answers the pickers of a high-risk condition and CRS measure panel: the condition
+        /// picker with heart failure, the measure picker with Controlling High Blood Pressure and the
+        /// measure's answers with this one added.</summary>
+        private static void PickHighRiskAndCrs(Form f, string answer)
         {
-            PnlDocument saved = SaveNew("Paneldef Test High Risk", dlg =>
+            if (f is DValTreeAddRemoveNew)
             {
-                Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
-                var highRisk = PanelDefTests.OpenFilter<FilterHighRisk>(dlg, "High");
-                Field<RadioButton>(highRisk, "radHighRiskByName").Checked = true;
-                Call(highRisk, "ubtnEditHighRisk_Click", highRisk, EventArgs.Empty);
-            }, "1");
-            Assert.Equal(new[] { "1" }, saved.Filters["HRISK"].FilterValues);
-            // Heart failure on the problem list: 1014 and 1016.
-            Assert.Equal(new[] { "1014", "1016" }, PanelDefTests.Patients(saved));
+                var available = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrAvailableCols");
+                Func<IEnumerable<Infragistics.Win.UltraWinTree.UltraTreeNode>, IEnumerable<Infragistics.Win.UltraWinTree.UltraTreeNode>> all = null;
+                all = nodes => nodes.SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+                all(available.Nodes).Single(n => n.DataKey is DataRow r && r["CODE"].ToString() == "G_BPC").Selected = true;
+                Call(f, "ubtnAddtoDisp_Click", f, EventArgs.Empty);
+                FlagsAlertsMeasuresTests.Ok(f);
+                Call(f, "ubtnOK_Click", f, EventArgs.Empty);
+            }
+            else if (f is DValAddRemoveSimple)
+            {
+                var available = Field<ListBox>(f, "lstAvailable");
+                available.ClearSelected();
+                available.SetSelected(available.Items.Cast<DValAddRemoveSimple.SelectableValue>().ToList().FindIndex(v => v.Value == answer), true);
+                Call(f, "ubtnAdd_Click", f, EventArgs.Empty);
+                Call(f, "ubtnOK_Click", f, EventArgs.Empty);
+            }
+            else
+            {
+                PanelDefTests.Add(f, "1");
+            }
+        }
 
-            // Narrowed to those of the denominator of Controlling High Blood Pressure (18 to 85
-            // years old) who do not meet it: 1016 has met it.
-            saved.Filters.AddNew("GPMEAS", "G_BPC\u0019SETGPRA=NO");
-            saved.Filters.AddNew("GPOP", "!");
-            saved.IsDefDirty = true;
-            saved.NeedsPopulate = true;
-            saved.Save(false, false, false);
-            Assert.Equal(new[] { "1014" }, PanelDefTests.Patients(new PnlDocument(101, saved.PanelIEN, true)));
+        /// <summary>Opens the answers of the CRS filter's first measure for editing.</summary>
+        private static void EditCrsAnswers(FilterCRS crs)
+        {
+            var answers = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(crs, "ugdMeasureValueRanges");
+            answers.Rows[0].Selected = true;
+            Call(crs, "ubtnMeasureValueEdit_Click", crs, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void AdHocPanelOfAHighRiskConditionNarrowedByACrsMeasureHoldsThePatientsWithBothAndKeepsTheMeasureWhenEdited()
+        {
+            TestSite.LogIn();
+            int ien = 0;
+            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            {
+                using (var dlg = new DPanelDef())
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    Field<TextBox>(dlg, "txtPanelName2").Text = "Paneldef Test High Risk";
+                    Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+                    var highRisk = PanelDefTests.OpenFilter<FilterHighRisk>(dlg, "High");
+                    Field<RadioButton>(highRisk, "radHighRiskByName").Checked = true;
+                    Call(highRisk, "ubtnEditHighRisk_Click", highRisk, EventArgs.Empty);
+                    // Narrowed to those of the denominator of Controlling High Blood Pressure (18
+                    // to 85 years old) who do not meet it.
+                    var crs = PanelDefTests.OpenFilter<FilterCRS>(dlg, "CRS");
+                    Call(Field<FilterTreeGroup>(crs, "ftgMeasures"), "ubtnEdit_Click", crs, EventArgs.Empty);
+                    EditCrsAnswers(crs);
+                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                    Call(dlg, "UpdateDefinition2");
+                    dlg.Panel.Save(false, false, false);
+                    ien = dlg.Panel.PanelIEN;
+                }
+            }, f => PickHighRiskAndCrs(f, "NO"));
+            Assert.Equal(new[] { "DValAddRemove", "DValTreeAddRemoveNew", "DValAddRemoveSimple" }, met.Select(m => m.Split(':')[0]));
+
+            PnlDocument saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "1" }, saved.Filters["HRISK"].FilterValues);
+            Assert.Equal(new[] { "G_BPC\u0019SETGPRA=NO" }, saved.Filters["GPMEAS"].FilterValues);
+            Assert.Equal(new[] { "!" }, saved.Filters["GPOP"].FilterValues);
+            // Heart failure on the problem list: 1014 and 1016, of whom 1016 has met the measure.
+            Assert.Equal(new[] { "1014" }, PanelDefTests.Patients(saved));
+
+            // Reopened, the measure shows with its answer; those who meet it are let in too.
+            met = FlagsAlertsMeasuresTests.Answering(() =>
+            {
+                using (var dlg = new DPanelDef(saved, null, false))
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    var crs = PanelDefTests.OpenFilter<FilterCRS>(dlg, "CRS");
+                    var shown = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(crs, "ugdMeasureValueRanges").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>();
+                    Assert.Equal(new[] { "Controlling High Blood Pressure: NO" }, shown.Select(r => r.Cells["Measure"].Value + ": " + r.Cells["Value"].Value));
+                    EditCrsAnswers(crs);
+                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
+                    Call(dlg, "UpdateDefinition2");
+                    dlg.Panel.Save(false, false, false);
+                }
+            }, f => PickHighRiskAndCrs(f, "YES"));
+            Assert.Equal(new[] { "DValAddRemoveSimple" }, met.Select(m => m.Split(':')[0]));
+
+            saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "G_BPC\u0019SETGPRA=NO\u0018YES" }, saved.Filters["GPMEAS"].FilterValues);
+            Assert.Equal(new[] { "!" }, saved.Filters["GPOP"].FilterValues);
+            Assert.Equal(new[] { "1014", "1016" }, PanelDefTests.Patients(saved));
         }
 
         [Fact]

@@ -178,7 +178,7 @@ namespace GalvoZa.iCare.Controls
                 map = new TreeColumnNameMap("IEN", "Column1");
             }
 
-            DataTablePair couple = DataHelper.LoadDTAndSelected(_tc, tableName, columnNameMap: map);
+            DataTablePair couple = DataHelper.LoadDTAndSelected(_tc, tableName, clearSelection: false, columnNameMap: map);
             TreeNode<DataRow> root = TreeNode<DataRow>.FromMappedTable(couple.Selected, map);
             // Flattening drops the category branches and keeps only the terminal row nodes under a
             // new root.
