@@ -5321,6 +5321,8 @@ namespace GalvoZa.iCare
                         // processes the same event again.
                         if (dtResult.Rows.Count > 0)
                         {
+                            // The event is done with: its lock is released as its update returns.
+                            iCareDocumentManager.Current.UnLockPatient("BTPW UNLOCK CMET RECORD", strDFN, strLockType, strIEN);
                             if (iCareUtilities.RowToValStr(dtResult.Rows[0], "RESULT") != "1")
                             {
                                 alFailed.Add(strIEN);
@@ -5328,9 +5330,6 @@ namespace GalvoZa.iCare
                             }
                             else
                             {
-                                // Event locks are removed from the list as each update returns.
-                                // They are not released on the server here, so only the cancel
-                                // path unlocks.
                                 alSucceeded.Add(strIEN + "^" + strDFN);
                                 alLockedRows.RemoveAt(0);
                             }
@@ -5459,7 +5458,7 @@ namespace GalvoZa.iCare
                 }
             }
 
-            // Locks are released only on cancel or a failed signing. After a successful batch,
+            // Locks left are released on cancel or a failed signing. After a successful batch,
             // alLockedRows has already been emptied.
             if (blnOkBoxCancel || !blnSaved)
             {

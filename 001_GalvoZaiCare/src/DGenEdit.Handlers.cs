@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
@@ -6,6 +8,35 @@ namespace GalvoZa.iCare
 {
     public partial class DGenEdit
     {
+        /// <summary>
+        /// Under Mono a combo box placed on a layout control takes its list after its bound value
+        /// has been read, so it shows no choice and gives an empty value back when validated: the
+        /// bound values of the combo boxes are read again once the edit control is shown.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                ReadComboBoxBindings(this);
+            }
+        }
+
+        private static void ReadComboBoxBindings(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ComboBox)
+                {
+                    foreach (Binding b in c.DataBindings)
+                    {
+                        b.ReadValue();
+                    }
+                }
+                ReadComboBoxBindings(c);
+            }
+        }
+
         /// <summary>
         /// A table lookup column of a multiple item field has no list until its search button has
         /// found a value, so its empty list is not dropped down.

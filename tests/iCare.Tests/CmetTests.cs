@@ -62,8 +62,8 @@ namespace iCare.Tests
                 tab.GetTrackedEventsAsync(false);
                 UltraGrid grid = WaitLoaded(tab.ugdTrackedEvents);
 
-                Assert.Contains("3", Column(grid, "HIDE_CMET_IEN"));
-                Assert.DoesNotContain("1", Column(grid, "HIDE_CMET_IEN")); // pending, not tracked
+                // The saved filter: open events of the last 3 months (not 5, closed; not 8, older; not 1, pending).
+                Assert.Equal(new[] { "3", "4" }, Column(grid, "HIDE_CMET_IEN").OrderBy(i => i));
             }
         }
 
@@ -76,7 +76,7 @@ namespace iCare.Tests
                 tab.GetPlannedEventsAsync(false);
                 UltraGrid grid = WaitLoaded(tab.ugdPlannedEvents);
 
-                Assert.NotEmpty(Column(grid, "PLANNED_EVENT"));
+                Assert.Equal(new[] { "BONE DENSITY SCAN", "BREAST ULTRASOUND", "COLONOSCOPY", "PAP SMEAR" }, Column(grid, "PLANNED_EVENT").OrderBy(n => n));
             }
         }
     
@@ -385,10 +385,18 @@ namespace iCare.Tests
                 Assert.Equal("DGenEditForm: Create/Update Community Taxonomy", met[0]);
                 Assert.StartsWith("MessageBox: Community Taxonomy, RIVER TOWNS, successfully created.", met.Last());
                 DataTable taxonomies = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET TABLE^COMMTX");
-                Assert.Equal(new[] { "PINE HOLLOW", "RIVERBEND" }, taxonomies.Rows.Cast<DataRow>()
-                    .Where(r => r["COMM_TAX_NAME"].ToString() == "RIVER TOWNS").Select(r => r["Column1"].ToString()).OrderBy(n => n));
+                string taxonomy = taxonomies.Rows.Cast<DataRow>().Single(r => r["COMM_TAX_NAME"].ToString() == "RIVER TOWNS")["IEN"].ToString();
                 Assert.True(Field<RadioButton>(tab, "radQueuedCommunityByTaxonomy").Checked);
-                Assert.Equal("RIVER TOWNS", ((DataRowView)communities.Items[0])["COMM_TAX_NAME"]);
+                Assert.Equal("RIVER TOWNS", ((DataRowView)communities.Items.Cast<object>().Single())["COMM_TAX_NAME"]);
+
+                // The filter keeps the taxonomy's events only, and a saved taxonomy filter comes back.
+                Field<ComboBox>(tab, "cboQueuedEventsStatus").SelectedValue = "T";
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Assert.Equal(new[] { "PINE HOLLOW", "RIVERBEND" }, Column(queued, "COMMUNITY").Distinct().OrderBy(n => n));
+                Answering(() => Click(tab, "ubtnSaveQueuedPreferences_Click"), f => Ok(f));
+                Field<RadioButton>(tab, "radQueuedCommunitybyName").Checked = true;
+                Click(tab, "ubtnRestoreQueued_Click");
+                Assert.Equal(taxonomy, ((DataRowView)communities.Items.Cast<object>().Single())["IEN"]);
             }
         }
 
@@ -443,6 +451,95 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void TheWorksheetClosesTheEventOnlyWithAReasonAndKeepsTheFollowUpChoice()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+                Select(tracked, "3");
+                var shown = new List<Form>();
+                string stageShown = null;
+                List<string> met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f =>
+                {
+                    if (!(f is DGenEditForm))
+                    {
+                        f.DialogResult = DialogResult.Yes; // save to RPMS; the refusal: OK
+                        return;
+                    }
+                    shown.Add(f);
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    ComboBox stage = (ComboBox)edit.GetControl("BTPWSTGE");
+                    stageShown = stage.Text;
+                    ((ComboBox)edit.GetControl("BTPWFLUN")).SelectedValue = "N";
+                    stage.SelectedValue = "C";
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty); // no close reason
+                        ((ComboBox)edit.GetControl("BTPCLREA")).SelectedValue = "ELSEW";
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                    }));
+                });
+
+                shown.ForEach(f => f.Dispose());
+                Assert.Equal("OPEN", stageShown);
+                Assert.Equal(new[] { "DGenEditForm: CMET Worksheet", "MessageBox: This data will be saved to the RPMS server.\n\nDo you want to continue?",
+                    "MessageBox: Unable to save the record successfully to RPMS.", "MessageBox: This data will be saved to the RPMS server.\n\nDo you want to continue?" }, met);
+                DataRow sheet = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET EVENT^3").Rows[0];
+                Assert.Equal(new object[] { "C", "ELSEW", "N" }, new[] { sheet["BTPWSTGE"], sheet["BTPCLREA"], sheet["BTPWFLUN"] });
+                DataRow closed = Server("TRACKED", "STATE=C")["3"];
+                Assert.Equal("N/A", closed["FOLLOW_UPS"]);
+            }
+        }
+
+        [Fact]
+        public void AWorksheetWithEveryStepDoneOffersToCloseTheEventWithAReason()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                var messages = new MessageRecorder();
+                MessageService.RegisterProvider(messages);
+                try
+                {
+                    // Event 4 has its finding and follow-up; its patient is told by phone.
+                    iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW UPDATE CMET SUB WRKSHT^Notifications^A^4^BTPNDTM=12/10/2026\u001CBTPWPNOT=PHONE CALL");
+                    UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+                    Select(tracked, "4");
+                    var shown = new List<Form>();
+                    List<string> met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f =>
+                    {
+                        if (f is DTrackedEventClose)
+                        {
+                            Click(f, "btnOK_Click");
+                            Field<ComboBox>(f, "cboReason").SelectedValue = "NORM";
+                            Click(f, "btnOK_Click");
+                            return;
+                        }
+                        if (!(f is DGenEditForm))
+                        {
+                            f.DialogResult = DialogResult.Yes;
+                            return;
+                        }
+                        shown.Add(f);
+                        DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                        edit.GetControl("BTPEVCOM").Text = "colonoscopy booked";
+                        f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
+                    });
+
+                    shown.ForEach(f => f.Dispose());
+                    Assert.Equal(new[] { "DGenEditForm: CMET Worksheet", "MessageBox: This data will be saved to the RPMS server.\n\nDo you want to continue?",
+                        "MessageBox: All steps for this Event are completed.\nDo you want to Close this Event?", "DTrackedEventClose: RPMS iCare - Close Tracked Event" }, met);
+                    Assert.Equal(new[] { "Please select a close reason." }, messages.Messages);
+                    DataRow sheet = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET EVENT^4").Rows[0];
+                    Assert.Equal(new object[] { "C", "NORM", "colonoscopy booked" }, new[] { sheet["BTPWSTGE"], sheet["BTPCLREA"], sheet["BTPEVCOM"] });
+                }
+                finally
+                {
+                    MessageService.RegisterProvider(new MessageBoxProvider());
+                }
+            }
+        }
+
+        [Fact]
         public void ABatchOfNormalMammogramsIsTrackedWithTheirFindings()
         {
             using (mdiEventTracking tab = Open())
@@ -474,6 +571,9 @@ namespace iCare.Tests
                     DataTable findings = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FINDINGS^" + ien);
                     Assert.Equal("BI-RADS 1 NEGATIVE", findings.Rows.Cast<DataRow>().Single()["BTPWFNDG"]);
                 }
+                // The batch let go of its events: another workstation can open them.
+                var other = BrokerTestSite.Session(iCareDocumentManager.Current.Framework.Login.ConnectionSpec.Port, "ICMGR1", "ICMGR1!");
+                Assert.Equal(1, other.TableFromCommand("BTPW LOCK CMET RECORD^1017^T^7").Rows[0]["RESULT"]);
             }
         }
     }

@@ -1,10 +1,13 @@
 // Stand-in RPMS server: more care management event tracking (CMET) calls, on the events of CmetRpcs
 // (data/cmet_events.txt). An open tracked event may be closed once its findings are entered (FINDINGS is
 // neither empty nor TICKLER, i.e. not still due). Community taxonomies of the CMET filters are tables/COMMTX
-// (one row per community: IEN, COMM_TAX_NAME, Column1 = community name of tables/ALLCOMM).
-// The CMET worksheet of an event: its comment (data/cmet_worksheet.txt) and its findings, follow-ups and
+// (one row per taxonomy: IEN, COMM_TAX_NAME) with their communities in comm_taxonomy_members.txt (IEN,
+// COMMUNITY = community name of tables/ALLCOMM).
+// The CMET worksheet of an event: its comment and whether a follow-up is recommended (data/cmet_worksheet.txt),
+// the event's state (O/C), close reason and state comment (on the event), and its findings, follow-ups and
 // notifications (data/cmet_findings.txt, cmet_followups.txt, cmet_notifications.txt, keyed by CMIEN); an
-// entry saved marks the event's FINDINGS / FOLLOW_UPS / NOTIFICATIONS column CHECK (entered).
+// entry saved (not marked in error) marks the event's FINDINGS / FOLLOW_UPS / NOTIFICATIONS column CHECK (entered).
+// Follow-up not recommended marks FOLLOW_UPS N/A; recommended, TICKLER until a follow-up is entered.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -98,15 +101,16 @@ namespace RpmsServer.Rpcs
             return entry;
         }
 
-        /// <summary>Sub-list (VFILE_NAME of its form) -> data table, key column, event column set when an entry is saved.</summary>
+        /// <summary>Sub-list (VFILE_NAME of its form) -> data table, key column, event column set when an entry is saved,
+        /// entered-in-error column.</summary>
         private static readonly Dictionary<string, string[]> SubLists = new Dictionary<string, string[]>
         {
-            { "Findings", new[] { "cmet_findings", "BTPFIEN", "FINDINGS" } },
-            { "Follow-Ups", new[] { "cmet_followups", "BTPFLIEN", "FOLLOW_UPS" } },
-            { "Notifications", new[] { "cmet_notifications", "BTPNIEN", "NOTIFICATIONS" } },
+            { "Findings", new[] { "cmet_findings", "BTPFIEN", "FINDINGS", "BTPWFNER" } },
+            { "Follow-Ups", new[] { "cmet_followups", "BTPFLIEN", "FOLLOW_UPS", "BTPWFLER" } },
+            { "Notifications", new[] { "cmet_notifications", "BTPNIEN", "NOTIFICATIONS", "BTPWNTER" } },
         };
 
-        /// <summary>^CMET IEN: the worksheet's one row (patient, event, comment).</summary>
+        /// <summary>^CMET IEN: the worksheet's one row (patient, event, comment, state, close reason, follow-up recommended).</summary>
         private static DataTable GetEvent(RpcCall call)
         {
             string ien = call.RequiredPiece(1, "the event");
@@ -116,37 +120,114 @@ namespace RpmsServer.Rpcs
             DataRow sheet = call.Data.Table("cmet_worksheet").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien);
             DateTime dob = (DateTime)patient["DOB"];
             int age = DateTime.Today.Year - dob.Year - (DateTime.Today.DayOfYear < dob.DayOfYear ? 1 : 0);
-            DataTable result = Results.Table("CMIEN", "PN", "HRN", "DOB", "SX", "AGE", "BTPWCAT", "BTPWPRC", "BTPWPDT", "BTPEVCOM");
+            DataTable result = Results.Table("CMIEN", "PN", "HRN", "DOB", "SX", "AGE", "BTPWCAT", "BTPWPRC", "BTPWPDT", "BTPEVCOM",
+                "BTPWSTGE", "BTPCLREA", "BTPOTCOM", "BTPWFLUN");
             result.Rows.Add(ien, patient["NAME"], patient["HRN"], dob.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), patient["SEX"],
                 age.ToString(CultureInfo.InvariantCulture), type["CATEGORY"], type["Column1"],
-                CmetRpcs.EventDate(e).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), sheet == null ? "" : sheet["BTPEVCOM"]);
+                CmetRpcs.EventDate(e).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), sheet == null ? "" : sheet["BTPEVCOM"],
+                e["STATE"], e["CLOSE_REASON"], e["STATUS_COMMENT"], sheet == null ? "" : sheet["BTPWFLUN"]);
             return result;
         }
 
-        /// <summary>^form^A|E^CMET IEN^BTPEVCOM=comment: keeps the worksheet's comment. RESULT 1.</summary>
+        /// <summary>^form^A|E^CMET IEN^BTPEVCOM=comment FS BTPWFLUN=Y|N FS BTPWSTGE=O|C FS BTPCLREA=close reason FS
+        /// BTPOTCOM=state comment: keeps the worksheet; state C closes the tracked event (with its reason), O opens a
+        /// closed one again. RESULT 1, or 0 with MSG when the change is refused (a close without a reason).</summary>
         private static DataTable UpdateWorksheet(RpcCall call)
         {
             string ien = call.RequiredPiece(3, "the event");
-            CmetRpcs.Event(call, ien);
+            DataRow e = CmetRpcs.Event(call, ien);
+            Dictionary<string, string> pairs = call.Pairs(4).ToDictionary(p => p.Key, p => p.Value);
+            Func<string, string> value = name =>
+            {
+                string v;
+                return pairs.TryGetValue(name, out v) ? v : null;
+            };
+            string stage = value("BTPWSTGE") ?? "";
+            string reason = value("BTPCLREA") ?? "";
+            string followUp = value("BTPWFLUN") ?? "";
+            string refused = null;
+            if (stage.Length > 0 && stage != Results.Str(e, "STATE"))
+            {
+                if (stage != "O" && stage != "C")
+                {
+                    throw new RpcException("Invalid parameter: event state " + stage + ".");
+                }
+                if (Results.Str(e, "STATUS") != "T")
+                {
+                    refused = "Event " + ien + " is not tracked.";
+                }
+                else if (stage == "C" && reason.Length == 0)
+                {
+                    refused = "A close reason is required to close the event.";
+                }
+            }
+            if (reason.Length > 0 && !call.Data.Table("cmet_close_reasons").Rows.Cast<DataRow>().Any(r => Results.Str(r, "CODE") == reason))
+            {
+                throw new RpcException("Invalid parameter: close reason " + reason + ".");
+            }
+            if (followUp != "" && followUp != "Y" && followUp != "N")
+            {
+                throw new RpcException("Invalid parameter: follow-up recommended must be Y or N.");
+            }
+            if (refused != null)
+            {
+                DataTable result = Results.Table("RESULT:I", "MSG");
+                result.Rows.Add(0, refused);
+                return result;
+            }
+
             DataTable sheets = call.Data.Table("cmet_worksheet");
             DataRow sheet = sheets.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien);
             if (sheet == null)
             {
-                sheet = sheets.Rows.Add(ien, "");
+                sheet = sheets.NewRow();
+                sheet["CMIEN"] = ien;
+                sheets.Rows.Add(sheet);
             }
-            foreach (KeyValuePair<string, string> pair in call.Pairs(4).Where(p => sheets.Columns.Contains(p.Key) && p.Key != "CMIEN"))
+            foreach (KeyValuePair<string, string> pair in pairs.Where(p => sheets.Columns.Contains(p.Key) && p.Key != "CMIEN"))
             {
                 sheet[pair.Key] = pair.Value;
             }
             call.Data.Save("cmet_worksheet");
+
+            if (stage.Length > 0 && stage != Results.Str(e, "STATE"))
+            {
+                e["STATE"] = stage;
+                e["CLOSE_REASON"] = stage == "C" ? reason : "";
+            }
+            if (value("BTPOTCOM") != null)
+            {
+                e["STATUS_COMMENT"] = value("BTPOTCOM");
+            }
+            if (followUp == "N")
+            {
+                e["FOLLOW_UPS"] = "N/A";
+            }
+            else if (followUp == "Y")
+            {
+                bool entered = call.Data.Table("cmet_followups").Rows.Cast<DataRow>().Any(r => Results.Str(r, "CMIEN") == ien && Results.Str(r, "BTPWFLER") != "Y");
+                e["FOLLOW_UPS"] = entered ? "CHECK" : "TICKLER";
+            }
+            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            call.Data.Save("cmet_events");
             return Results.Result(1);
         }
 
-        /// <summary>^CMET IEN: the event's entries of one sub-list (an unknown event: none, the columns only).</summary>
+        /// <summary>^CMET IEN: the event's entries of one sub-list (an unknown event: none, the columns only). A list
+        /// with an EVIEN column (notifications) gives each entry its event there: the worksheet reads it as saved (its
+        /// signed letter is not signed again, and it is marked in error rather than deleted).</summary>
         private static DataTable SubList(RpcCall call, string form)
         {
             string ien = call.Piece(1);
-            return Results.Select(call.Data.Table(SubLists[form][0]), r => Results.Str(r, "CMIEN") == ien);
+            DataTable result = Results.Select(call.Data.Table(SubLists[form][0]), r => Results.Str(r, "CMIEN") == ien);
+            if (result.Columns.Contains("EVIEN"))
+            {
+                foreach (DataRow row in result.Rows)
+                {
+                    row["EVIEN"] = ien;
+                }
+            }
+            return result;
         }
 
         /// <summary>^Findings|Follow-Ups|Notifications^A|E|D^CMET IEN^NAME=value pairs of the entry (its IEN for E and D):
@@ -203,8 +284,11 @@ namespace RpmsServer.Rpcs
                 }
             }
             call.Data.Save(list[0]);
-            e[list[2]] = "CHECK";
-            call.Data.Save("cmet_events");
+            if (Results.Str(entry, list[3]) != "Y")
+            {
+                e[list[2]] = "CHECK";
+                call.Data.Save("cmet_events");
+            }
             return Results.Result(1);
         }
 
@@ -250,15 +334,21 @@ namespace RpmsServer.Rpcs
             DataRow same = rows.FirstOrDefault(r => Results.Str(r, "COMM_TAX_NAME") == name);
             string taxonomy = same != null ? Results.Str(same, "IEN")
                 : (rows.Select(r => int.Parse(Results.Str(r, "IEN"), CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
-            foreach (DataRow old in rows.Where(r => Results.Str(r, "IEN") == taxonomy))
+            if (same == null)
             {
-                taxonomies.Rows.Remove(old);
+                taxonomies.Rows.Add(taxonomy, name);
+                call.Data.Save("tables/COMMTX");
+            }
+            DataTable members = call.Data.Table("comm_taxonomy_members");
+            foreach (DataRow old in members.Rows.Cast<DataRow>().Where(r => Results.Str(r, "IEN") == taxonomy).ToList())
+            {
+                members.Rows.Remove(old);
             }
             foreach (string community in names)
             {
-                taxonomies.Rows.Add(taxonomy, name, community);
+                members.Rows.Add(taxonomy, community);
             }
-            call.Data.Save("tables/COMMTX");
+            call.Data.Save("comm_taxonomy_members");
             return Results.Result(1);
         }
     }

@@ -4,7 +4,8 @@
 // types tables/BTPWPRC (CATEGORY = name of a tables/BTPWCAT row), close reasons cmet_close_reasons.txt; an event's
 // result links to its visit (VISIT_IEN of visits.txt). Events are locked per session while one is changed.
 // The lists (filters in piece 3, after "^^^"; the panel view's list: piece 4) take NAME=value filters joined by FS (several values joined by GS): STATUS, STATE, TMFRAME,
-// CAT (category IENs), COMM (community IENs) or COMMTX (community taxonomy IENs), CMIEN (one event).
+// CAT (category IENs), COMM (community IENs) or COMMTX (community taxonomy IENs of tables/COMMTX; their
+// communities in comm_taxonomy_members.txt), CMIEN (one event).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -218,8 +219,8 @@ namespace RpmsServer.Rpcs
             }
             if (filters.TryGetValue("COMMTX", out values) && values.Length > 0)
             {
-                HashSet<string> names = new HashSet<string>(call.Data.Table("tables/COMMTX").Rows.Cast<DataRow>()
-                    .Where(r => values.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "Column1")));
+                HashSet<string> names = new HashSet<string>(call.Data.Table("comm_taxonomy_members").Rows.Cast<DataRow>()
+                    .Where(r => values.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "COMMUNITY")));
                 if (!names.Contains(community))
                 {
                     return false;
