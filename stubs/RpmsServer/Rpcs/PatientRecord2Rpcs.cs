@@ -47,7 +47,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BTPW GET TIU TEMP TOP", c => Templates(c, ""));
             registry.Add("BTPW GET TIU TEMP CHILD", c => Templates(c, c.RequiredPiece(1, "the template")));
             registry.Add("BTPW SET NOTE", SetNote);
-            registry.Add("BTPW GET NOTE TEXT", c => NoteText(c, Note(c, c.RequiredPiece(1, "the document"))));
+            registry.Add("BTPW GET NOTE TEXT", c => NoteText(c, c.RequiredPiece(1, "the document").Split(RpcCall.FS).Select(t => Note(c, t)).ToArray()));
             registry.Add("BTPW TIU SIG VALIDATE", c => Results.Result(ValidESig(c, c.Piece(1)) ? 1 : 0));
             registry.Add("BTPW SIGN TIU DOCUMENT", SignNote);
             registry.Add("BTPW DELETE TIU DOCUMENT", DeleteNote);
@@ -540,10 +540,14 @@ namespace RpmsServer.Rpcs
             return note;
         }
 
-        private static DataTable NoteText(RpcCall call, DataRow note)
+        /// <summary>REPORT_TEXT, one row per document (several TIUDAs joined by FS when letters are printed).</summary>
+        private static DataTable NoteText(RpcCall call, DataRow[] notes)
         {
             DataTable result = Results.Table("REPORT_TEXT");
-            result.Rows.Add(Results.Str(note, "TEXT"));
+            foreach (DataRow note in notes)
+            {
+                result.Rows.Add(Results.Str(note, "TEXT"));
+            }
             return result;
         }
 

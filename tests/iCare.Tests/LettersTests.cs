@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalvoZa.iCare;
+using GalvoZa.iCare.Controls;
+using GalvoZa.iCare.Model;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+using static iCare.Tests.FlagsAlertsMeasuresTests;
+
+namespace iCare.Tests
+{
+    /// <summary>
+    /// Letters, templates and signing (R26, E6): a template chosen in the letter view (DLetterView, DTemplate) and a
+    /// CMET notification letter made and signed from the event's worksheet (CMETUtilities), on the stand-in server.
+    /// </summary>
+    public class LettersTests
+    {
+        private static DataTable Server(string rpc)
+        {
+            return iCareDocumentManager.Current.RemoteSession.TableFromCommand(rpc);
+        }
+
+        private static string Message(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? null : text.GetValue(f).ToString();
+        }
+
+        /// <summary>Double-clicks the tree's node as the user does: the press and click on the drawn node (which selects
+        /// it), then the double-click.</summary>
+        private static void DoubleClick(UltraTree tree, UltraTreeNode node)
+        {
+            var view = (TreeView)tree.Controls[0];
+            TreeNode drawn = view.Nodes.Find(node.Key, true).Single();
+            var press = new MouseEventArgs(MouseButtons.Left, 1, drawn.Bounds.Left + 2, drawn.Bounds.Top + drawn.Bounds.Height / 2, 0);
+            Call(view, "OnMouseDown", press);
+            Call(view, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(drawn, MouseButtons.Left, 1, press.X, press.Y));
+            Call(view, "OnDoubleClick", (EventArgs)press);
+        }
+
+        [Fact]
+        public void ATemplateChosenInTheLetterViewFillsTheLetter()
+        {
+            TestSite.LogIn();
+            var patient = new PtDocument(1001);
+            patient.Load(1001);
+            string tiuda = null;
+            string[] choices = null;
+            var shown = new List<Form>();
+            List<string> met;
+            // As the CMET notification opens it for a letter type.
+            using (var letter = new DLetterView(patient, true, "LETTER"))
+            {
+                met = Answering(() => letter.ShowDialog(), f =>
+                {
+                    if (f is DTemplate)
+                    {
+                        shown.Add(f);
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            var screening = AllControls(f).OfType<ComboBox>().Single();
+                            choices = screening.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                            screening.SelectedIndex = 1;
+                            Call(f, "ubtnOK_Click", null, EventArgs.Empty);
+                        }));
+                        return;
+                    }
+                    if (f != letter)
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = "72";
+                        Field<TextBox>(letter, "txtSubject").Text = "Screening reminder";
+                        Field<CheckBox>(letter, "chkShowTemplates").Checked = true;
+                        UltraTree tree = Field<UltraTree>(letter, "utrTemplate");
+                        UltraTreeNode shared = tree.Nodes["301"];
+                        shared.Expanded = true;
+                        Application.DoEvents();
+                        // The container at the top is refused; the template under it opens.
+                        DoubleClick(tree, shared);
+                        DoubleClick(tree, shared.Nodes.Single());
+                        Call(letter, "SaveNote");
+                        tiuda = letter.DocumentIEN;
+                        letter.Close();
+                    }));
+                });
+            }
+
+            // The code leaves the template dialog to the finalizer, which Mono's forms do not survive.
+            shown.ForEach(f => f.Dispose());
+            Assert.Equal(new[] { "DLetterView: Add TIU Note - ARBOR,ANNA", "MessageBox: This item is a root level node and is not a template.  Please try another item.", "DTemplate: Template:  Reminder Letter" }, met);
+            Assert.Equal(new[] { "mammogram", "Pap smear", "colonoscopy" }, choices);
+            DataRow note = Server("BQI PATIENT DOCUMENTS^1001^ALL").Select("TIUDA = '" + tiuda + "'").Single();
+            Assert.Equal("PATIENT LETTER", note["TITLE"]);
+            Assert.Equal("Dear ARBOR,ANNA,\nOur records show that your Pap smear is due.\nPlease call the clinic to book it.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
+        }
+
+        /// <summary>The CMET tab of the logged-in manager with its tracked events loaded and the one event selected.</summary>
+        private static mdiEventTracking TrackedEvent(string ien)
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var tab = new mdiEventTracking();
+            tab.Show();
+            Application.DoEvents();
+            tab.InitializeForm();
+            tab.ugdTrackedEvents.Tag = null;
+            tab.GetTrackedEventsAsync(false);
+            WaitUntil(() => "Loaded".Equals(tab.ugdTrackedEvents.Tag));
+            foreach (UltraGridRow row in tab.ugdTrackedEvents.Rows)
+            {
+                row.Selected = Convert.ToString(row.Cells["HIDE_CMET_IEN"].Value) == ien;
+            }
+            Assert.Equal(1, tab.ugdTrackedEvents.Selected.Rows.Count);
+            return tab;
+        }
+
+        [Fact]
+        public void ANotificationLetterIsMadeAndSignedFromTheEventsWorksheet()
+        {
+            TestSite.LogIn();
+            Server("BQI SET USER PREFS^P^FLLOC=1");
+            var shown = new List<Form>();
+            string tiuda = null;
+            List<string> met;
+            using (mdiEventTracking tab = TrackedEvent("3"))
+            {
+                met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f =>
+                {
+                    if (f is DLetterView letter)
+                    {
+                        shown.Add(f);
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = "72";
+                            Field<TextBox>(letter, "txtSubject").Text = "Mammogram result";
+                            Field<RichTextBox>(letter, "rtbpLetter").Text = "Your mammogram needs more views: please call the clinic.";
+                            Call(letter, "SaveNote");
+                            letter.Close();
+                        }));
+                        return;
+                    }
+                    if (f is DInputBox)
+                    {
+                        shown.Add(f);
+                        Ok(f, "MARSH123");
+                        return;
+                    }
+                    var form = f as DGenEditForm;
+                    if (form == null)
+                    {
+                        // The signed letter is not printed now and the event stays open; the save goes ahead.
+                        string text = Message(f) ?? "";
+                        f.DialogResult = text.Contains("print") || text.Contains("Close this Event") || text.Contains("add a comment") ? DialogResult.No : DialogResult.Yes;
+                        return;
+                    }
+                    shown.Add(f);
+                    DGenEdit edit = form.GenEditControl;
+                    if (f.Text == "Notifications")
+                    {
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            ((ComboBox)edit.GetControl("BTPWPNOT")).SelectedValue = "LETTER";
+                            // A letter type is not saved before its letter is made.
+                            Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                            ((Button)edit.GetControl("BTPWLNK")).PerformClick();
+                            tiuda = ((DataRowView)edit.bsGenEdit.Current).Row["TIUDA"].ToString();
+                            Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                        }));
+                        return;
+                    }
+                    var notifications = (MultipleItemEditor)edit.GetControl("BTPWNTY");
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        typeof(CMETUtilities).GetMethod("UltraToolBarManager_ToolClick", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[]
+                        {
+                            notifications.UltraToolBarManager, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(notifications.UltraToolBarManager.Tools["Add"], null)
+                        });
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                    }));
+                });
+            }
+
+            // The code leaves these forms to the finalizer, which Mono's forms do not survive.
+            shown.ForEach(f => f.Dispose());
+            shown.Clear();
+            Assert.Equal(new[] { "DGenEditForm: CMET Worksheet", "DGenEditForm: Notifications",
+                "MessageBox: The Notification Type selected requires that a note be created in TIU to continue.\nPlease switch to another Notification Type or click the Create button to create the note.\n" }, met.Take(3));
+            Assert.StartsWith("DLetterView: Add TIU Note", met[3]);
+            Assert.Contains("DInputBox: Enter Electronic Signature", met);
+            DataRow entry = Server("BTPW GET NOTIFICATIONS^3").Rows.Cast<DataRow>().Single();
+            Assert.Equal("LETTER", entry["BTPWPNOT"]);
+            Assert.Equal(tiuda, entry["TIUDA"]);
+            DataRow note = Server("BQI PATIENT DOCUMENTS^1009^ALL").Select("TIUDA = '" + tiuda + "'").Single();
+            Assert.Equal("PATIENT LETTER", note["TITLE"]);
+            Assert.Equal("COMPLETED", note["STATUS"]);
+            Assert.Equal("Your mammogram needs more views: please call the clinic.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
+
+            // Opened again, the worksheet holds the letter as saved and signed: marked entered in error, it gets a
+            // signed addendum (the letter itself is not signed again).
+            using (mdiEventTracking tab = TrackedEvent("3"))
+            {
+                met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f =>
+                {
+                    if (f is DInputBox)
+                    {
+                        shown.Add(f);
+                        Ok(f, "MARSH123");
+                        return;
+                    }
+                    if (!(f is DGenEditForm form))
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                    shown.Add(f);
+                    var notifications = (MultipleItemEditor)form.GenEditControl.GetControl("BTPWNTY");
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        typeof(CMETUtilities).GetMethod("UltraToolBarManager_ToolClick", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[]
+                        {
+                            notifications.UltraToolBarManager, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(notifications.UltraToolBarManager.Tools["Error"], null)
+                        });
+                        Call(form.GenEditControl, "ubtnApply_Click", null, EventArgs.Empty);
+                    }));
+                });
+            }
+            shown.ForEach(f => f.Dispose());
+            Assert.Equal(new[] { "DGenEditForm: CMET Worksheet", "MessageBox: This data will be saved to the RPMS server.\n\nDo you want to continue?",
+                "DInputBox: Enter Electronic Signature" }, met);
+            entry = Server("BTPW GET NOTIFICATIONS^3").Rows.Cast<DataRow>().Single();
+            Assert.Equal("Y", entry["BTPWNTER"]);
+            DataRow addendum = Server("BQI PATIENT DOCUMENTS^1009^ALL").Select("TIUDA = '" + entry["ADIEN"] + "'").Single();
+            Assert.Equal("ADDENDUM", addendum["TITLE"]);
+            Assert.Equal("COMPLETED", addendum["STATUS"]);
+            Assert.Equal("COMPLETED", Server("BQI PATIENT DOCUMENTS^1009^ALL").Select("TIUDA = '" + tiuda + "'").Single()["STATUS"]);
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c))
+                {
+                    yield return d;
+                }
+            }
+        }
+    }
+}
