@@ -8,6 +8,7 @@ using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.Model;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
 using static iCare.Tests.FlagsAlertsMeasuresTests;
@@ -51,6 +52,7 @@ namespace iCare.Tests
             patient.Load(1001);
             string tiuda = null;
             string[] choices = null;
+            string printed = null;
             var shown = new List<Form>();
             List<string> met;
             // As the CMET notification opens it for a letter type.
@@ -72,7 +74,7 @@ namespace iCare.Tests
                     }
                     if (f != letter)
                     {
-                        Ok(f);
+                        Ok(f, "MARSH123");
                         return;
                     }
                     f.BeginInvoke((Action)(() =>
@@ -89,6 +91,10 @@ namespace iCare.Tests
                         DoubleClick(tree, shared.Nodes.Single());
                         Call(letter, "SaveNote");
                         tiuda = letter.DocumentIEN;
+                        // Signed from the letter view's own Sign button, it shows the printed note.
+                        var sign = Field<UltraToolbarsManager>(letter, "utbmTextViewButtonMenu").Tools["Sign"];
+                        Call(letter, "utbm_ToolClick", null, new ToolClickEventArgs(sign, null));
+                        printed = Field<RichTextBox>(letter, "rtbpLetter").Text;
                         letter.Close();
                     }));
                 });
@@ -96,10 +102,12 @@ namespace iCare.Tests
 
             // The code leaves the template dialog to the finalizer, which Mono's forms do not survive.
             shown.ForEach(f => f.Dispose());
-            Assert.Equal(new[] { "DLetterView: Add TIU Note - ARBOR,ANNA", "MessageBox: This item is a root level node and is not a template.  Please try another item.", "DTemplate: Template:  Reminder Letter" }, met);
+            Assert.Equal(new[] { "DLetterView: Add TIU Note - ARBOR,ANNA", "MessageBox: This item is a root level node and is not a template.  Please try another item.", "DTemplate: Template:  Reminder Letter", "DInputBox: Enter Electronic Signature" }, met);
             Assert.Equal(new[] { "mammogram", "Pap smear", "colonoscopy" }, choices);
             DataRow note = Server("BQI PATIENT DOCUMENTS^1001^ALL").Select("TIUDA = '" + tiuda + "'").Single();
             Assert.Equal("PATIENT LETTER", note["TITLE"]);
+            Assert.Equal("COMPLETED", note["STATUS"]);
+            Assert.EndsWith("Our records show that your Pap smear is due.\nPlease call the clinic to book it.\n\n/es/ MARSH,ELENA", printed);
             Assert.Equal("Dear ARBOR,ANNA,\nOur records show that your Pap smear is due.\nPlease call the clinic to book it.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 

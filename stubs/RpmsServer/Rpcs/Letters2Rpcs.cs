@@ -23,6 +23,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BTPW GET TIU OBJECT DEF", GetObjectDefinition);
             registry.Add("BTPW NOTIFICATION TYPE TRIGGER", NotificationTypeTrigger);
             registry.Add("BTPW TIU ADDENDUM", AddAddendum);
+            registry.Add("BTPW PRINT CMET TIU", PrintNote);
         }
 
         private static DataRow Template(RpcCall call, string ien)
@@ -146,11 +147,7 @@ namespace RpmsServer.Rpcs
         {
             string tiuda = call.RequiredPiece(1, "the document");
             DataTable documents = call.Data.Table("documents");
-            DataRow note = documents.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "TIUDA") == tiuda);
-            if (note == null)
-            {
-                throw new RpcException("Invalid parameter: document " + tiuda + " does not exist.");
-            }
+            DataRow note = PatientRecord2Rpcs.Note(call, tiuda);
             if (Results.Str(note, "STATUS") != "COMPLETED")
             {
                 DataTable refused = Results.Table("RESULT:I", "MSG");
@@ -172,6 +169,31 @@ namespace RpmsServer.Rpcs
             call.Data.Save("documents");
             DataTable result = Results.Table("ADIEN");
             result.Rows.Add(ien);
+            return result;
+        }
+
+        /// <summary>^3^^1^TIUDA: REPORT_TEXT, the note as printed: title, subject, patient and date, its text, and the
+        /// author's signature once signed.</summary>
+        private static DataTable PrintNote(RpcCall call)
+        {
+            DataRow note = PatientRecord2Rpcs.Note(call, call.RequiredPiece(4, "the document"));
+            DataRow author = call.Site.User(Results.Str(note, "AUTHOR"));
+            string date = DateTime.Today.AddDays(-Convert.ToInt32(note["DAYS_AGO"], CultureInfo.InvariantCulture)).ToString("MMM dd, yyyy", CultureInfo.InvariantCulture);
+            var lines = new List<string>
+            {
+                Results.Str(note, "TITLE") + "    " + date,
+                "Subject: " + Results.Str(note, "SUBJECT"),
+                "Patient: " + Results.Str(Population.Patient(call, Results.Str(note, "DFN")), "NAME"),
+                "",
+                Results.Str(note, "TEXT"),
+            };
+            if (Results.Str(note, "STATUS") == "COMPLETED" && author != null)
+            {
+                lines.Add("");
+                lines.Add("/es/ " + Results.Str(author, "NAME"));
+            }
+            DataTable result = Results.Table("REPORT_TEXT");
+            result.Rows.Add(string.Join("\n", lines));
             return result;
         }
     }

@@ -530,7 +530,7 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        private static DataRow Note(RpcCall call, string tiuda)
+        internal static DataRow Note(RpcCall call, string tiuda)
         {
             DataRow note = call.Data.Table("documents").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "TIUDA") == tiuda);
             if (note == null)
