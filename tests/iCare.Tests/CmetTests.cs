@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
 using iCareCore.Message;
@@ -574,6 +575,78 @@ namespace iCare.Tests
                 // The batch let go of its events: another workstation can open them.
                 var other = BrokerTestSite.Session(iCareDocumentManager.Current.Framework.Login.ConnectionSpec.Port, "ICMGR1", "ICMGR1!");
                 Assert.Equal(1, other.TableFromCommand("BTPW LOCK CMET RECORD^1017^T^7").Rows[0]["RESULT"]);
+            }
+        }
+
+        [Fact]
+        public void ABatchWithALetterTypeMakesAndSignsALetterForEachPatient()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI SET USER PREFS^P^FLLOC=1");
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "1", "7"); // two pending mammograms, of patients 1001 and 1017
+                var shown = new List<Form>();
+                bool[] createOffered = null;
+
+                List<string> met = Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f =>
+                {
+                    if (f is DLetterView letter)
+                    {
+                        shown.Add(f);
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = "72";
+                            Field<TextBox>(letter, "txtSubject").Text = "Mammogram result";
+                            Field<RichTextBox>(letter, "rtbpLetter").Text = "Your mammogram is normal.";
+                            Call(letter, "SaveNote");
+                            letter.Close();
+                        }));
+                        return;
+                    }
+                    if (f is DInputBox)
+                    {
+                        shown.Add(f);
+                        Ok(f, "MARSH123");
+                        return;
+                    }
+                    if (!(f is DGenEditForm))
+                    {
+                        // The signed letters are not printed now.
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        f.DialogResult = text != null && text.GetValue(f).ToString().Contains("print") ? DialogResult.No : DialogResult.OK;
+                        return;
+                    }
+                    shown.Add(f);
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    // Create is offered for a letter type only (the form opens on a phone call).
+                    var create = (Button)edit.GetControl("BTPWLNK");
+                    bool offered = create.Enabled;
+                    ((ComboBox)edit.GetControl("BTPWPNOT")).SelectedValue = "LETTER";
+                    createOffered = new[] { offered, create.Enabled };
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        // Saved before the letters are made: refused, the form stays open.
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                        create.PerformClick();
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                    }));
+                });
+
+                shown.ForEach(f => f.Dispose());
+                Assert.Equal(new[] { false, true }, createOffered);
+                Assert.Equal(new[] { "DGenEditForm: MAMMOGRAM",
+                    "MessageBox: The Notification Type selected requires that a note be created in TIU to continue.\nPlease switch to another Notification Type or click the Create button to create the note" }, met.Take(2));
+                Assert.StartsWith("DLetterView: Add TIU Note", met[2]);
+                Assert.Equal(new[] { "MessageBox: This data will be saved for all selected records. Do you want to proceed?", "DInputBox: Enter Electronic Signature" }, met.Skip(3).Take(2));
+                foreach (var ev in new[] { new { Ien = "1", Dfn = "1001" }, new { Ien = "7", Dfn = "1017" } })
+                {
+                    DataRow entry = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET NOTIFICATIONS^" + ev.Ien).Rows.Cast<DataRow>().Single();
+                    Assert.Equal("LETTER", entry["BTPWPNOT"]);
+                    DataRow note = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI PATIENT DOCUMENTS^" + ev.Dfn + "^ALL")
+                        .Select("TIUDA = '" + entry["TIUDA"] + "'").Single();
+                    Assert.Equal(new object[] { "PATIENT LETTER", "Mammogram result", "COMPLETED" }, new[] { note["TITLE"], note["SUBJECT"], note["STATUS"] });
+                }
             }
         }
     }

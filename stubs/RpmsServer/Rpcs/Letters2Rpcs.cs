@@ -1,8 +1,9 @@
 // Stand-in RPMS server: note templates and the CMET notification letter. A template's text is the TEXT of its row of
 // tiu_templates.txt: |NAME| is a patient data object filled in for the patient, {NAME} a field the user fills in,
 // defined by its row of tiu_objects.txt (OBJECT = {NAME}; ITEMS joined by ';' in the file, by GS on the wire).
-// The notification type of a CMET worksheet entry turns its Create (letter) button on for a letter type: the
-// trigger of the type field (TRIG_RPC of the field's row of vfile_display.txt). An addendum to a signed note (as when a
+// The notification type of a CMET worksheet entry, or of a CMET batch form (MAMMOGRAM, PAP, FOBT: the same type
+// codes), turns its Create (letter) button on for a letter type: the trigger of the type field (TRIG_RPC of the
+// field's row of vfile_display.txt). An addendum to a signed note (as when a
 // notification's letter is marked entered in error) is a new unsigned document of documents.txt.
 using System;
 using System.Collections.Generic;
