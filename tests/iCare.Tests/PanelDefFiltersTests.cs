@@ -365,5 +365,54 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
             Reopen(ien, dlg => Assert.Equal("DIABETES DX", Chosen(Field<ComboBox>(PanelDefTests.OpenFilter<FilterProblems>(dlg, "Problem"), "cboProblemTaxonomies"), "TAXONOMY_NAME")));
         }
+
+        [Fact]
+        public void CommunityTaxonomyCreatedFromTheFilterIsSavedShownAgainAndNarrowsThePatients()
+        {
+            TestSite.LogIn();
+            // Cedar Flats and Stonebridge picked, then made a taxonomy with the filter's Create Taxonomy button
+            // (the picker, the taxonomy form, its save confirmation, the created message).
+            var shown = new List<Form>();
+            int ien = SaveNewPanel("Paneldef Test Community Taxonomy", dlg =>
+            {
+                var community = PanelDefTests.OpenFilter<FilterCommunity>(dlg, "Community");
+                Field<RadioButton>(community, "radCommBySelection").Checked = true;
+                Call(community, "ubtnCommEdit2_Click", null, EventArgs.Empty);
+                Call(community, "ubtnCommTax_Click", null, EventArgs.Empty);
+                Assert.True(Field<RadioButton>(community, "radCommByTax").Checked);
+                Assert.Equal("CEDAR STONE", Chosen(Field<ComboBox>(community, "cboCommTax2"), "COMM_TAX_NAME"));
+                Assert.Equal(new[] { "CEDAR FLATS", "STONEBRIDGE" }, Shown(Field<ListBox>(community, "lstCommTaxList")));
+            }, f =>
+            {
+                shown.Add(f);
+                if (f is DValAddRemove)
+                {
+                    PanelDefTests.Add(f, "3", "4");
+                }
+                else if (f is DGenEditForm)
+                {
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    edit.GetControl("AMQQTNAR").Text = "CEDAR STONE";
+                    f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
+                }
+                else
+                {
+                    Ok(f);
+                }
+            }, 4);
+            // The dialogs the code leaves undisposed are disposed here, not by the finalizer.
+            shown.ForEach(f => f.Dispose());
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "42" }, saved.Filters["COMMTX"].FilterValues);
+            Assert.Equal(new[] { "1003", "1004", "1007", "1008", "1011", "1012", "1015", "1016", "1019", "1020", "1023", "1024", "1027", "1028" },
+                PanelDefTests.Patients(saved));
+            Reopen(ien, dlg =>
+            {
+                var community = PanelDefTests.OpenFilter<FilterCommunity>(dlg, "Community");
+                Assert.Equal("CEDAR STONE", Chosen(Field<ComboBox>(community, "cboCommTax2"), "COMM_TAX_NAME"));
+                Assert.Equal(new[] { "CEDAR FLATS", "STONEBRIDGE" }, Shown(Field<ListBox>(community, "lstCommTaxList")));
+            });
+        }
     }
 }

@@ -454,7 +454,7 @@ namespace GalvoZa.iCare.PanelDef
                     _tableCache["Comm_Tax_Items"].AcceptChanges();
                 }
                 this.lstCommTaxList.DisplayMember = "IVAL_DESC"; ;
-                this.lstCommTaxList.DataSource = _tableCache["Comm_Tax_Items"];                
+                ValueListBinding.Bind(this.lstCommTaxList, _tableCache["Comm_Tax_Items"]);
                 this.lstCommTaxList.SelectedItems.Clear();
                 
             }

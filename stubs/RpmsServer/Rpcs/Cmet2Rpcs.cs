@@ -332,8 +332,11 @@ namespace RpmsServer.Rpcs
             DataTable taxonomies = call.Data.Table("tables/COMMTX");
             List<DataRow> rows = taxonomies.Rows.Cast<DataRow>().ToList();
             DataRow same = rows.FirstOrDefault(r => Results.Str(r, "COMM_TAX_NAME") == name);
+            // Numbered past the other taxonomies too: the client asks for its items as "n;ATXAX(" like theirs.
+            IEnumerable<string> used = rows.Select(r => Results.Str(r, "IEN"))
+                .Concat(call.Data.Table("taxonomies").Rows.Cast<DataRow>().Select(r => Results.Str(r, "TAX_IEN").Split(';')[0]));
             string taxonomy = same != null ? Results.Str(same, "IEN")
-                : (rows.Select(r => int.Parse(Results.Str(r, "IEN"), CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
+                : (used.Select(i => int.Parse(i, CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
             if (same == null)
             {
                 taxonomies.Rows.Add(taxonomy, name);

@@ -219,9 +219,7 @@ namespace RpmsServer.Rpcs
             }
             if (filters.TryGetValue("COMMTX", out values) && values.Length > 0)
             {
-                HashSet<string> names = new HashSet<string>(call.Data.Table("comm_taxonomy_members").Rows.Cast<DataRow>()
-                    .Where(r => values.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "COMMUNITY")));
-                if (!names.Contains(community))
+                if (!values.Any(v => TaxonomyRpcs.CommunityTaxonomyMembers(call, v).Contains(community)))
                 {
                     return false;
                 }

@@ -12,6 +12,8 @@
 // MDRANGE; PROBTX (diagnosis taxonomies, file 80) and PROBSB (a SNOMED subset) the patients with a problem
 // (problems.txt) coded as one of their tables/POVICD entries (the code before the name) within PPFROM/PPTHRU
 // or PRANGE. The problem statuses (PRSTAT) are kept but narrow nothing: the problems carry ACTIVE/INACTIVE.
+// COMMTX (a community taxonomy IEN of tables/COMMTX) keeps the patients living in one of its communities
+// (comm_taxonomy_members.txt, TaxonomyRpcs.cs).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -132,6 +134,11 @@ namespace RpmsServer.Rpcs
                 HashSet<string> codes = new HashSet<string>(call.Data.Table("tables/POVICD").Rows.Cast<DataRow>()
                     .Where(r => entries.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "Column1").Split(' ')[0]), StringComparer.OrdinalIgnoreCase);
                 return Given(call, null, codes, "ICD", "PPFROM", "PPTHRU", "PRANGE", all, patients);
+            }
+            else if (filter.Key == "COMMTX")
+            {
+                HashSet<string> communities = new HashSet<string>(values.SelectMany(v => TaxonomyRpcs.CommunityTaxonomyMembers(call, v)), StringComparer.OrdinalIgnoreCase);
+                return patients.Where(p => communities.Contains(Results.Str(p, "COMMUNITY"))).ToList();
             }
             else if (filter.Key == "EDUPICK" || filter.Key == "EDUTOP")
             {

@@ -5,7 +5,9 @@
 // filters' taxonomies (tables/CPTTAX, PRBTAX, VACTAX, EDTAX name them by TAX_IEN), shown as IVAL_DESC: 81 CPT
 // codes (tables/CPT), 80 diagnoses (tables/POVICD), 9999999.14 immunizations (tables/VAC), 9999999.09
 // education topics (tables/EDUC), 9999999.64 health factors (tables/HFACT; tables/HFTAX names them). Editing
-// needs key BQIZTXED.
+// needs key BQIZTXED. BQI GET TAXONOMY ITEMS also answers "n;ATXAX(" naming no row of taxonomies.txt with the
+// communities (IEN and IVAL_DESC of tables/ALLCOMM) of community taxonomy n of tables/COMMTX, kept in
+// comm_taxonomy_members.txt (the CMET and panel definition community filters' taxonomies).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -86,12 +88,30 @@ namespace RpmsServer.Rpcs
                 .Where(r => Results.Str(r, "TAX_IEN") == Results.Str(taxonomy, "TAX_IEN")).Select(r => Results.Str(r, "ITEM_IEN")));
         }
 
-        /// <summary>^TAX_IEN: the taxonomy's entries.</summary>
+        /// <summary>^TAX_IEN: the taxonomy's entries (a community taxonomy's: its communities).</summary>
         private static DataTable GetItems(RpcCall call)
         {
-            DataRow taxonomy = Taxonomy(call);
+            string ien = call.RequiredPiece(1, "the taxonomy");
+            const string Root = ";ATXAX(";
+            if (ien.EndsWith(Root) && !call.Data.Table("taxonomies").Rows.Cast<DataRow>().Any(r => Results.Str(r, "TAX_IEN") == ien))
+            {
+                HashSet<string> communities = CommunityTaxonomyMembers(call, ien.Substring(0, ien.Length - Root.Length));
+                return Results.Select(Described(call, "tables/ALLCOMM"), r => communities.Contains(Results.Str(r, "IVAL_DESC")));
+            }
+            DataRow taxonomy = Taxonomy(call, ien);
             HashSet<string> members = Members(call, taxonomy);
             return Results.Select(File(call, taxonomy), r => members.Contains(Results.Str(r, "IEN")));
+        }
+
+        /// <summary>The names of the communities of community taxonomy ien of tables/COMMTX.</summary>
+        internal static HashSet<string> CommunityTaxonomyMembers(RpcCall call, string ien)
+        {
+            if (!call.Data.Table("tables/COMMTX").Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == ien))
+            {
+                throw new RpcException("Invalid parameter: community taxonomy " + ien + " does not exist.");
+            }
+            return new HashSet<string>(call.Data.Table("comm_taxonomy_members").Rows.Cast<DataRow>()
+                .Where(r => Results.Str(r, "IEN") == ien).Select(r => Results.Str(r, "COMMUNITY")), StringComparer.OrdinalIgnoreCase);
         }
 
         /// <summary>^TAX_IEN^^text: the entries of the taxonomy's file whose shown columns contain the text.</summary>
