@@ -183,12 +183,19 @@ namespace iCare.Tests
             // Hemoglobin A1c in the last year: 1001 only.
             Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
 
-            using (var dlg = new DPanelDef(saved, null, false))
+            Reopen(ien, dlg =>
             {
-                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
-                var tree = Field<UltraTree>(PanelDefTests.OpenFilter<FilterLabs>(dlg, "Lab"), "utrLabTestTree");
+                var labs = PanelDefTests.OpenFilter<FilterLabs>(dlg, "Lab");
+                var tree = Field<UltraTree>(labs, "utrLabTestTree");
                 Assert.Equal(new[] { "HEMOGLOBIN A1C" }, tree.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
-            }
+                Field<CheckBox>(labs, "chkLabNOTOperator").Checked = true;
+            });
+            // With NOT: every patient but the one with that lab.
+            saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "Y" }, saved.Filters["LNOT"].FilterValues);
+            List<string> patients = PanelDefTests.Patients(saved).ToList();
+            Assert.DoesNotContain("1001", patients);
+            Assert.Contains("1002", patients);
         }
 
         [Fact]

@@ -24,7 +24,7 @@
 // (purposes of visit), LAB (lab tests, by code), VACC (immunizations), CPT and ALLERGY (data/allergies.txt,
 // undated), MEAS, EXAM, HFACT and EDUC (pcc_entries.txt: Measurement, Exams, Health Factors, Patient Education;
 // MSFROM/MSTHRU/MSRANGE, EXFROM.., HFFROM.., EDUFROM..; MSOP, EXOP, HFOP, EDUOP; NOT = MSNOT, EXNOT, HFNOT,
-// EDUNOT keeps the patients without them) keep entries of a lookup table (a record may name an entry by
+// EDUNOT, LNOT, VACNOT, CNOT keeps the patients without them) keep entries of a lookup table (a record may name an entry by
 // the table's CODE, as measurements are entered BP, WT); a patient passes who has a record within the filter's dates or
 // timeframe (PPFROM/PPTHRU/PRANGE,
 // PVFROM/PVTHRU/PVRANGE, LFROM/LTHRU/LRANGE, VACFROM/VACTHRU/VACRANGE, CFROM/CTHRU/CRANGE) whose text holds
@@ -100,10 +100,10 @@ namespace RpmsServer.Rpcs
         {
             { "PROB", new RecordFilter { Lookup = "tables/PROB", Records = "problems", TextColumns = new[] { "ICD", "NARRATIVE" }, From = "PPFROM", Thru = "PPTHRU", Range = "PRANGE", Operator = "PROP" } },
             { "POV", new RecordFilter { Lookup = "tables/POVICD", Records = "visits", TextColumns = new[] { "ICD", "POV" }, From = "PVFROM", Thru = "PVTHRU", Range = "PVRANGE", Operator = "PVOP" } },
-            { "LAB", new RecordFilter { Lookup = "tables/LABTEST", Records = "pcc_entries", VFile = "Lab", TextColumns = new[] { "ITEM" }, From = "LFROM", Thru = "LTHRU", Range = "LRANGE", Operator = "LBOP" } },
-            { "VACC", new RecordFilter { Lookup = "tables/VAC", Records = "pcc_entries", VFile = "Immunizations", TextColumns = new[] { "ITEM" }, From = "VACFROM", Thru = "VACTHRU", Range = "VACRANGE", Operator = "VACOP" } },
+            { "LAB", new RecordFilter { Lookup = "tables/LABTEST", Records = "pcc_entries", VFile = "Lab", TextColumns = new[] { "ITEM" }, From = "LFROM", Thru = "LTHRU", Range = "LRANGE", Operator = "LBOP", Not = "LNOT" } },
+            { "VACC", new RecordFilter { Lookup = "tables/VAC", Records = "pcc_entries", VFile = "Immunizations", TextColumns = new[] { "ITEM" }, From = "VACFROM", Thru = "VACTHRU", Range = "VACRANGE", Operator = "VACOP", Not = "VACNOT" } },
             { "ALLERGY", new RecordFilter { Lookup = "tables/ALLERGY", Records = "allergies", TextColumns = new[] { "AGENT" }, Operator = "ALLOP" } },
-            { "CPT", new RecordFilter { Lookup = "tables/CPT", Records = "pcc_entries", VFile = "CPT", TextColumns = new[] { "ITEM", "VALUE" }, From = "CFROM", Thru = "CTHRU", Range = "CRANGE", Operator = "" } },
+            { "CPT", new RecordFilter { Lookup = "tables/CPT", Records = "pcc_entries", VFile = "CPT", TextColumns = new[] { "ITEM", "VALUE" }, From = "CFROM", Thru = "CTHRU", Range = "CRANGE", Operator = "", Not = "CNOT" } },
             { "MEAS", new RecordFilter { Lookup = "tables/MEAS", Records = "pcc_entries", VFile = "Measurement", TextColumns = new[] { "ITEM" }, From = "MSFROM", Thru = "MSTHRU", Range = "MSRANGE", Operator = "MSOP", Not = "MSNOT" } },
             { "EXAM", new RecordFilter { Lookup = "tables/EXAM", Records = "pcc_entries", VFile = "Exams", TextColumns = new[] { "ITEM" }, From = "EXFROM", Thru = "EXTHRU", Range = "EXRANGE", Operator = "EXOP", Not = "EXNOT" } },
             { "HFACT", new RecordFilter { Lookup = "tables/HFACT", Records = "pcc_entries", VFile = "Health Factors", TextColumns = new[] { "ITEM" }, From = "HFFROM", Thru = "HFTHRU", Range = "HFRANGE", Operator = "HFOP", Not = "HFNOT" } },
