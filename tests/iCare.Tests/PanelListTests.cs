@@ -326,6 +326,34 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void APanelLockedElsewhereIsNotEditedAndOpensReadOnlyOnRequest()
+        {
+            Start();
+            RemoteSession elsewhere = BrokerTestSite.Session(Port, "ICMGR1", "ICMGR1!");
+            elsewhere.TableFromCommand("BQI LOCK PANEL^101^1");
+            try
+            {
+                Select("MY PATIENTS");
+                using (var modals = new Modals(Reply(DialogResult.OK)))
+                {
+                    Click("Edit Panel Properties");
+                    Assert.Equal(new[] { "Panel \"MY PATIENTS\" is currently being edited by MARSH,ELENA. \n\nPlease try again after this user has finished editing the panel." }, modals.Texts);
+                }
+                using (var modals = new Modals(Reply(DialogResult.Yes)))
+                {
+                    Click("Open Selected Panels");
+                    Assert.EndsWith("Would you like to open the panel in read-only mode?", modals.Texts.Single());
+                }
+                Assert.Equal("R", iCareDocumentManager.Current.GetPanelViewByPanelID("1010001").ShareAccessLevel);
+            }
+            finally
+            {
+                // The other session lets go before the read-only view closes (which asks to unlock too).
+                elsewhere.TableFromCommand("BQI UNLOCK PANEL^101^1");
+            }
+        }
+
+        [Fact]
         public void PanelSharedForAPeriodShowsInTheOtherUsersList()
         {
             Start();
