@@ -594,14 +594,7 @@ namespace iCare.Tests
                     if (f is DLetterView letter)
                     {
                         shown.Add(f);
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = "72";
-                            Field<TextBox>(letter, "txtSubject").Text = "Mammogram result";
-                            Field<RichTextBox>(letter, "rtbpLetter").Text = "Your mammogram is normal.";
-                            Call(letter, "SaveNote");
-                            letter.Close();
-                        }));
+                        f.BeginInvoke(new Action(() => LettersTests.WriteLetter(letter, "Mammogram result", "Your mammogram is normal.")));
                         return;
                     }
                     if (f is DInputBox)

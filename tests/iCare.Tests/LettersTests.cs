@@ -111,6 +111,16 @@ namespace iCare.Tests
             Assert.Equal("Dear ARBOR,ANNA,\nOur records show that your Pap smear is due.\nPlease call the clinic to book it.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 
+        /// <summary>Writes the letter as the user does (title, subject, text), saves it and closes the view.</summary>
+        internal static void WriteLetter(DLetterView letter, string subject, string text)
+        {
+            Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = "72";
+            Field<TextBox>(letter, "txtSubject").Text = subject;
+            Field<RichTextBox>(letter, "rtbpLetter").Text = text;
+            Call(letter, "SaveNote");
+            letter.Close();
+        }
+
         /// <summary>The CMET tab of the logged-in manager with its tracked events loaded and the one event selected.</summary>
         private static mdiEventTracking TrackedEvent(string ien)
         {
@@ -145,14 +155,7 @@ namespace iCare.Tests
                     if (f is DLetterView letter)
                     {
                         shown.Add(f);
-                        f.BeginInvoke((Action)(() =>
-                        {
-                            Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = "72";
-                            Field<TextBox>(letter, "txtSubject").Text = "Mammogram result";
-                            Field<RichTextBox>(letter, "rtbpLetter").Text = "Your mammogram needs more views: please call the clinic.";
-                            Call(letter, "SaveNote");
-                            letter.Close();
-                        }));
+                        f.BeginInvoke((Action)(() => WriteLetter(letter, "Mammogram result", "Your mammogram needs more views: please call the clinic.")));
                         return;
                     }
                     if (f is DInputBox)
