@@ -353,7 +353,7 @@ namespace RpmsServer.Rpcs
                     continue;
                 }
                 DateTime from, thru;
-                Window(call, all, date.From, date.Thru, date.Range, "tables/" + date.Range, out from, out thru);
+                Window(call, all, date.From, date.Thru, date.Range, out from, out thru);
                 if (entry[date.Column] == DBNull.Value)
                 {
                     return false;
@@ -388,10 +388,7 @@ namespace RpmsServer.Rpcs
             {
                 throw new RpcException("Invalid parameter: the panel names no EHR personal list (EHRPLIEN).");
             }
-            foreach (string list in lists.Where(l => !call.Data.Table("tables/EHRPL").Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == l)))
-            {
-                throw new RpcException("Invalid parameter: " + list + " is not an entry of EHRPL.");
-            }
+            RequireEntries(call, "tables/EHRPL", lists);
             HashSet<string> dfns = new HashSet<string>(call.Data.Table("ehr_personal_lists").Rows.Cast<DataRow>()
                 .Where(r => lists.Contains(Results.Str(r, "LIST_IEN"))).Select(r => Results.Str(r, "DFN")));
             return patients.Where(p => dfns.Contains(Results.Str(p, "DFN"))).ToList();
@@ -400,16 +397,22 @@ namespace RpmsServer.Rpcs
         /// <summary>The words of the conditions of a high risk table (iens: those rows; null: all).</summary>
         private static List<string[]> Conditions(RpcCall call, string table, string[] iens)
         {
-            DataTable lookup = call.Data.Table(table);
             if (iens != null)
             {
-                foreach (string ien in iens.Where(i => !lookup.Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == i)))
-                {
-                    throw new RpcException("Invalid parameter: " + ien + " is not an entry of " + table.Substring(7) + ".");
-                }
+                RequireEntries(call, table, iens);
             }
-            return lookup.Rows.Cast<DataRow>().Where(r => iens == null || iens.Contains(Results.Str(r, "IEN")))
+            return call.Data.Table(table).Rows.Cast<DataRow>().Where(r => iens == null || iens.Contains(Results.Str(r, "IEN")))
                 .Select(r => Words(Results.Str(r, "Column1"))).ToList();
+        }
+
+        /// <summary>Refuses an IEN that names no row of the lookup table.</summary>
+        private static void RequireEntries(RpcCall call, string table, string[] iens)
+        {
+            DataTable lookup = call.Data.Table(table);
+            foreach (string ien in iens.Where(i => !lookup.Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == i)))
+            {
+                throw new RpcException("Invalid parameter: " + ien + " is not an entry of " + table.Substring(7) + ".");
+            }
         }
 
         private static List<string[]> Problems(RpcCall call, DataRow patient)
@@ -487,8 +490,9 @@ namespace RpmsServer.Rpcs
         private static List<DataRow> Records(RpcCall call, RecordFilter kind, string[] values, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
         {
             DataTable lookup = call.Data.Table(kind.Lookup);
-            List<string[]> entries = new List<string[]>();
-            Dictionary<int, int> codes = new Dictionary<int, int>();
+            // The words of each entry's names: its name and, when it has one, its code, by which the records
+            // may name it (a measurement BP for BLOOD PRESSURE).
+            List<string[][]> entries = new List<string[][]>();
             foreach (string value in values)
             {
                 // A lab value may carry its result ranges after a \x19.
@@ -499,13 +503,9 @@ namespace RpmsServer.Rpcs
                 {
                     throw new RpcException("Invalid parameter: " + key + " is not an entry of " + kind.Lookup.Substring(7) + ".");
                 }
-                entries.Add(Words(Results.Str(entry, "Column1")));
-                if (lookup.Columns.Contains("CODE") && Results.Str(entry, "CODE").Length > 0)
-                {
-                    // The records may name the entry by its code (a measurement BP for BLOOD PRESSURE).
-                    entries.Add(Words(Results.Str(entry, "CODE")));
-                    codes[entries.Count - 2] = entries.Count - 1;
-                }
+                entries.Add(lookup.Columns.Contains("CODE") && Results.Str(entry, "CODE").Length > 0
+                    ? new[] { Words(Results.Str(entry, "Column1")), Words(Results.Str(entry, "CODE")) }
+                    : new[] { Words(Results.Str(entry, "Column1")) });
             }
             if (entries.Count == 0)
             {
@@ -515,7 +515,7 @@ namespace RpmsServer.Rpcs
             DateTime thru = DateTime.MaxValue;
             if (kind.Range != null)
             {
-                Window(call, all, kind.From, kind.Thru, kind.Range, "tables/" + kind.Range, out from, out thru);
+                Window(call, all, kind.From, kind.Thru, kind.Range, out from, out thru);
             }
             DateTime today = DateTime.Today;
             List<DataRow> records = call.Data.Table(kind.Records).Rows.Cast<DataRow>()
@@ -531,15 +531,13 @@ namespace RpmsServer.Rpcs
                 }).ToList();
             bool both = kind.Operator.Length > 0 && all.Any(f => f.Key == kind.Operator && f.Value.Contains("&"));
             bool not = kind.Not != null && all.Any(f => f.Key == kind.Not && f.Value.Contains("Y"));
-            HashSet<int> alternates = new HashSet<int>(codes.Values);
             return patients.Where(p =>
             {
                 List<string[]> texts = records.Where(r => Results.Str(r, "DFN") == Results.Str(p, "DFN"))
                     .Select(r => Words(string.Join(" ", kind.TextColumns.Select(c => Results.Str(r, c))))).ToList();
                 // An entry is found by its name or its code.
-                Func<int, bool> found = i => texts.Any(t => SameName(entries[i], t)) || (codes.ContainsKey(i) && texts.Any(t => SameName(entries[codes[i]], t)));
-                IEnumerable<int> named = Enumerable.Range(0, entries.Count).Where(i => !alternates.Contains(i));
-                bool has = both ? named.All(found) : named.Any(found);
+                Func<string[][], bool> found = names => names.Any(n => texts.Any(t => SameName(n, t)));
+                bool has = both ? entries.All(found) : entries.Any(found);
                 // With NOT, the patients without such records pass.
                 return has != not;
             }).ToList();
@@ -567,15 +565,12 @@ namespace RpmsServer.Rpcs
             List<string[]> clinics = call.Data.Table(locationTable).Rows.Cast<DataRow>()
                 .Where(r => iens.Contains(Results.Str(r, "IEN"))).Select(r => Words(Results.Str(r, "Column1"))).ToList();
             string[] typeIens = Values(parms, "APTYPE");
-            foreach (string type in typeIens.Where(t => !call.Data.Table("tables/APTYPE").Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == t)))
-            {
-                throw new RpcException("Invalid parameter: " + type + " is not an entry of APTYPE.");
-            }
+            RequireEntries(call, "tables/APTYPE", typeIens);
             HashSet<string> types = new HashSet<string>(call.Data.Table("tables/APTYPE").Rows.Cast<DataRow>()
                 .Where(r => typeIens.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, "Column1")), StringComparer.OrdinalIgnoreCase);
             DateTime from;
             DateTime thru;
-            Window(call, parms, "FROM", "THRU", "APRANGE", "tables/APRANGE", out from, out thru);
+            Window(call, parms, "FROM", "THRU", "APRANGE", out from, out thru);
             DateTime today = DateTime.Today;
             HashSet<string> dfns = new HashSet<string>(call.Data.Table("appointments").Rows.Cast<DataRow>()
                 .Where(r => clinics.Any(c => SameName(c, Words(Results.Str(r, "CLINIC")))))
@@ -599,8 +594,8 @@ namespace RpmsServer.Rpcs
                 throw new RpcException("Invalid parameter: the panel's ER visits need the current visit, an admit range or a discharge range.");
             }
             DateTime admitFrom, admitThru, dischargeFrom, dischargeThru;
-            Window(call, parms, "EAFROM", "EATHRU", "EARANGE", "tables/EARANGE", out admitFrom, out admitThru);
-            Window(call, parms, "EDFROM", "EDTHRU", "EDRANGE", "tables/EDRANGE", out dischargeFrom, out dischargeThru);
+            Window(call, parms, "EAFROM", "EATHRU", "EARANGE", out admitFrom, out admitThru);
+            Window(call, parms, "EDFROM", "EDTHRU", "EDRANGE", out dischargeFrom, out dischargeThru);
             DateTime today = DateTime.Today;
             HashSet<string> dfns = new HashSet<string>(call.Data.Table("visits").Rows.Cast<DataRow>()
                 .Where(r => string.Equals(Results.Str(r, "CLINIC"), "EMERGENCY", StringComparison.OrdinalIgnoreCase))
@@ -624,7 +619,7 @@ namespace RpmsServer.Rpcs
                 throw new RpcException("Invalid parameter: PVISITS " + visitCount[0] + " is not a number of visits.");
             }
             DateTime visitFrom, visitThru;
-            Window(call, parms, "PFROM", "PTHRU", "PTMFRAME", "tables/PTMFRAME", out visitFrom, out visitThru);
+            Window(call, parms, "PFROM", "PTHRU", "PTMFRAME", out visitFrom, out visitThru);
             List<DataRow> visits = call.Data.Table("visits").Rows.Cast<DataRow>().Where(r =>
             {
                 DateTime day = today.AddDays(-(int)r["DAYS_AGO"]);
@@ -635,7 +630,7 @@ namespace RpmsServer.Rpcs
             bool overdue = Values(parms, "OVD").Contains("Y");
             bool due = Values(parms, "FUT").Contains("Y");
             DateTime dueFrom, dueThru;
-            Window(call, parms, "RMDFROM", "RMDTHRU", "RMDRANGE", "tables/RMDRANGE", out dueFrom, out dueThru);
+            Window(call, parms, "RMDFROM", "RMDTHRU", "RMDRANGE", out dueFrom, out dueThru);
             if (Values(parms, "RMDRANGE").Length > 0)
             {
                 // A due timeframe looks ahead: "Last month" is read as the month to come.
@@ -671,9 +666,9 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>The days a definition covers: its from and thru dates (either may be left open), or its
-        /// timeframe, named by a row of rangeTable; neither = all days.</summary>
+        /// timeframe, named by a row of tables/rangeName; neither = all days.</summary>
         public static void Window(RpcCall call, List<KeyValuePair<string, string[]>> list, string fromName, string thruName, string rangeName,
-            string rangeTable, out DateTime from, out DateTime thru)
+            out DateTime from, out DateTime thru)
         {
             from = DateTime.MinValue;
             thru = DateTime.MaxValue;
@@ -700,7 +695,7 @@ namespace RpmsServer.Rpcs
             {
                 return;
             }
-            DataRow row = call.Data.Table(rangeTable).Rows.Cast<DataRow>().FirstOrDefault(r =>
+            DataRow row = call.Data.Table("tables/" + rangeName).Rows.Cast<DataRow>().FirstOrDefault(r =>
                 Results.Str(r, "Column1") == range[0] || Results.Str(r, "IEN") == range[0]);
             if (row == null)
             {

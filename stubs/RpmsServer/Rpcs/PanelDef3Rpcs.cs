@@ -165,7 +165,7 @@ namespace RpmsServer.Rpcs
             string rangeName, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
         {
             DateTime from, thru;
-            PanelDef2Sources.Window(call, all, fromName, thruName, rangeName, "tables/" + rangeName, out from, out thru);
+            PanelDef2Sources.Window(call, all, fromName, thruName, rangeName, out from, out thru);
             DateTime today = DateTime.Today;
             HashSet<string> dfns = new HashSet<string>(call.Data.Table(vfile == null ? "problems" : "pcc_entries").Rows.Cast<DataRow>()
                 .Where(r => vfile == null || Results.Str(r, "VFILE") == vfile)
