@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -69,16 +70,9 @@ namespace GalvoZa.iCare
                 }
 
                 string strIEN = iCareUtilities.RowToValStr(drTab, "IEN");
-                bool bHidden = false;
-                foreach (DataRow drHidden in dtHidden.Rows)
-                {
-                    // Tabs the server marks as not deselectable stay visible.
-                    if (iCareUtilities.RowToValStr(drHidden, "IEN") == strIEN && iCareUtilities.RowToValStr(drTab, "DESELECT") != "NO")
-                    {
-                        bHidden = true;
-                        break;
-                    }
-                }
+                // Tabs the server marks as not deselectable stay visible.
+                bool bHidden = iCareUtilities.RowToValStr(drTab, "DESELECT") != "NO"
+                    && dtHidden.Rows.Cast<DataRow>().Any(drHidden => iCareUtilities.RowToValStr(drHidden, "IEN") == strIEN);
 
                 if (!bHidden)
                 {

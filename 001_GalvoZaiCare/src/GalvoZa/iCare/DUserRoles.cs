@@ -101,6 +101,7 @@ namespace GalvoZa.iCare
             dgvUsers.EndEdit();
             bool bAllSaved = true;
             List<string> failed = new List<string>();
+            string strDuz = iCareDocumentManager.Current.RemoteSession.User.Duz.ToString();
             foreach (DataRow dr in dtRoles.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Modified))
             {
                 string strKeys = string.Join("\u001C", securityKeys.Select(k => k + "=" + ((bool)dr[k] ? "Y" : "N")));
@@ -110,13 +111,12 @@ namespace GalvoZa.iCare
                     failed.Add(dr["USER_NAME"].ToString());
                     bAllSaved = false;
                 }
-            }
-            // The logged-in user's own keys are read again at their next check, so the menus
-            // rebuilt after this dialog follow the change at once.
-            string strDuz = iCareDocumentManager.Current.RemoteSession.User.Duz.ToString();
-            if (dtRoles.Rows.Cast<DataRow>().Any(r => r.RowState == DataRowState.Modified && r["USER_IEN"].ToString() == strDuz))
-            {
-                Authorization.AuthService.Instance = null;
+                // The logged-in user's own keys are read again at their next check, so the menus
+                // rebuilt after this dialog follow the change at once.
+                if (dr["USER_IEN"].ToString() == strDuz)
+                {
+                    Authorization.AuthService.Instance = null;
+                }
             }
             if (!bAllSaved)
             {
