@@ -25,6 +25,12 @@ namespace iCare.Tests
         private static mdiEventTracking Open()
         {
             TestSite.LogIn("ICMGR1", "ICMGR1!");
+            return Tab();
+        }
+
+        /// <summary>The CMET tab of the user logged in, shown and set up as the main window does.</summary>
+        internal static mdiEventTracking Tab()
+        {
             // Completions come back through the context of the thread that starts the load (xunit
             // may run each test on another thread than the one whose context is current).
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -92,14 +98,14 @@ namespace iCare.Tests
             }
         }
 
-        private static UltraGrid Load(UltraGrid grid, Action load)
+        internal static UltraGrid Load(UltraGrid grid, Action load)
         {
             grid.Tag = null;
             load();
             return WaitLoaded(grid);
         }
 
-        private static void Select(UltraGrid grid, params string[] iens)
+        internal static void Select(UltraGrid grid, params string[] iens)
         {
             grid.Selected.Rows.Clear();
             foreach (UltraGridRow row in grid.Rows)
@@ -594,7 +600,7 @@ namespace iCare.Tests
                     if (f is DLetterView letter)
                     {
                         shown.Add(f);
-                        f.BeginInvoke(new Action(() => LettersTests.WriteLetter(letter, "Mammogram result", "Your mammogram is normal.")));
+                        f.BeginInvoke(new Action(() => LettersTests.WriteLetter(letter, "72", "Mammogram result", "Your mammogram is normal.")));
                         return;
                     }
                     if (f is DInputBox)
@@ -606,8 +612,7 @@ namespace iCare.Tests
                     if (!(f is DGenEditForm))
                     {
                         // The signed letters are not printed now.
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        f.DialogResult = text != null && text.GetValue(f).ToString().Contains("print") ? DialogResult.No : DialogResult.OK;
+                        f.DialogResult = (Message(f) ?? "").Contains("print") ? DialogResult.No : DialogResult.OK;
                         return;
                     }
                     shown.Add(f);

@@ -20,11 +20,6 @@ namespace iCare.Tests
     /// </summary>
     public class DialogsFromCallersTests
     {
-        private static DataTable Server(string rpc)
-        {
-            return iCareDocumentManager.Current.RPMSDataTable(rpc, "tmp_Check");
-        }
-
         [Fact]
         public void NewVersionOkOpensPreferencesAndSavesTheVersionSoItIsNotAskedAgain()
         {
@@ -68,14 +63,8 @@ namespace iCare.Tests
         [Fact]
         public void ReassignConditionsMovesTheSelectedConditionToTheChosenRelative()
         {
-            TestSite.LogIn();
-            var patient = new PtDocument(1001);
-            patient.Load(1001);
-            using (var view = new DPatientView(iCareDocumentManager.Current, patient, "", false))
+            using (DPatientView view = PatientRecordTests.OpenOn(1001, "Family History"))
             {
-                Answering(() => { view.InitializeForm(); Application.DoEvents(); }, f => Ok(f));
-                var tabs = Field<UltraTabControl>(view, "utcPatientView");
-                Answering(() => { tabs.SelectedTab = tabs.Tabs["Family History"]; Application.DoEvents(); }, f => Ok(f));
                 var grid = Field<UltraGrid>(view, "ugdFamilyHistoryTab");
                 // The brother's hypertension (condition 3) moves to the mother (relative 1).
                 grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["FHCIEN"].Value.ToString() == "3").Selected = true;

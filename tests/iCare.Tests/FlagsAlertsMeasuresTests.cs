@@ -37,6 +37,18 @@ namespace iCare.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
         }
 
+        /// <summary>The message of a message box (Mono's is a Form with field msgbox_text); null for another window.</summary>
+        internal static string Message(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? null : text.GetValue(f).ToString();
+        }
+
+        internal static DataTable Server(string rpc)
+        {
+            return iCareDocumentManager.Current.RemoteSession.TableFromCommand(rpc);
+        }
+
         internal static void WaitUntil(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(30);
@@ -78,8 +90,8 @@ namespace iCare.Tests
                         if (f.Modal && f.Visible && !answered.ContainsKey(f))
                         {
                             answered[f] = DateTime.Now;
-                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                            met.Add(text != null ? "MessageBox: " + text.GetValue(f) : f.GetType().Name + ": " + f.Text);
+                            string message = Message(f);
+                            met.Add(message != null ? "MessageBox: " + message : f.GetType().Name + ": " + f.Text);
                             answer(f);
                         }
                     }

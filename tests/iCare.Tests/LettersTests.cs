@@ -21,17 +21,6 @@ namespace iCare.Tests
     /// </summary>
     public class LettersTests
     {
-        private static DataTable Server(string rpc)
-        {
-            return iCareDocumentManager.Current.RemoteSession.TableFromCommand(rpc);
-        }
-
-        private static string Message(Form f)
-        {
-            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return text == null ? null : text.GetValue(f).ToString();
-        }
-
         /// <summary>Double-clicks the tree's node as the user does: the press and click on the drawn node (which selects
         /// it), then the double-click.</summary>
         private static void DoubleClick(UltraTree tree, UltraTreeNode node)
@@ -65,7 +54,7 @@ namespace iCare.Tests
                         shown.Add(f);
                         f.BeginInvoke((Action)(() =>
                         {
-                            var screening = AllControls(f).OfType<ComboBox>().Single();
+                            var screening = PanelDefJobsTests.All(f).OfType<ComboBox>().Single();
                             choices = screening.Items.Cast<object>().Select(i => i.ToString()).ToArray();
                             screening.SelectedIndex = 1;
                             Call(f, "ubtnOK_Click", null, EventArgs.Empty);
@@ -111,10 +100,10 @@ namespace iCare.Tests
             Assert.Equal("Dear ARBOR,ANNA,\nOur records show that your Pap smear is due.\nPlease call the clinic to book it.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 
-        /// <summary>Writes the letter as the user does (title, subject, text), saves it and closes the view.</summary>
-        internal static void WriteLetter(DLetterView letter, string subject, string text)
+        /// <summary>Writes the letter as the user does (title by its TIEN, subject, text), saves it and closes the view.</summary>
+        internal static void WriteLetter(DLetterView letter, string title, string subject, string text)
         {
-            Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = "72";
+            Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = title;
             Field<TextBox>(letter, "txtSubject").Text = subject;
             Field<RichTextBox>(letter, "rtbpLetter").Text = text;
             Call(letter, "SaveNote");
@@ -124,19 +113,9 @@ namespace iCare.Tests
         /// <summary>The CMET tab of the logged-in manager with its tracked events loaded and the one event selected.</summary>
         private static mdiEventTracking TrackedEvent(string ien)
         {
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            var tab = new mdiEventTracking();
-            tab.Show();
-            Application.DoEvents();
-            tab.InitializeForm();
-            tab.ugdTrackedEvents.Tag = null;
-            tab.GetTrackedEventsAsync(false);
-            WaitUntil(() => "Loaded".Equals(tab.ugdTrackedEvents.Tag));
-            foreach (UltraGridRow row in tab.ugdTrackedEvents.Rows)
-            {
-                row.Selected = Convert.ToString(row.Cells["HIDE_CMET_IEN"].Value) == ien;
-            }
-            Assert.Equal(1, tab.ugdTrackedEvents.Selected.Rows.Count);
+            mdiEventTracking tab = CmetTests.Tab();
+            CmetTests.Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+            CmetTests.Select(tab.ugdTrackedEvents, ien);
             return tab;
         }
 
@@ -155,7 +134,7 @@ namespace iCare.Tests
                     if (f is DLetterView letter)
                     {
                         shown.Add(f);
-                        f.BeginInvoke((Action)(() => WriteLetter(letter, "Mammogram result", "Your mammogram needs more views: please call the clinic.")));
+                        f.BeginInvoke((Action)(() => WriteLetter(letter, "72", "Mammogram result", "Your mammogram needs more views: please call the clinic.")));
                         return;
                     }
                     if (f is DInputBox)
@@ -252,18 +231,6 @@ namespace iCare.Tests
             Assert.Equal("ADDENDUM", addendum["TITLE"]);
             Assert.Equal("COMPLETED", addendum["STATUS"]);
             Assert.Equal("COMPLETED", Server("BQI PATIENT DOCUMENTS^1009^ALL").Select("TIUDA = '" + tiuda + "'").Single()["STATUS"]);
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in AllControls(c))
-                {
-                    yield return d;
-                }
-            }
         }
     }
 }

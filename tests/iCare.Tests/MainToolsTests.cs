@@ -46,11 +46,6 @@ namespace iCare.Tests
             return Field<UltraToolbarsManager>(main, "utbmDiCareMain");
         }
 
-        private static bool IsMessageBox(Form f)
-        {
-            return f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null;
-        }
-
         private static void Close(Form f, DialogResult result)
         {
             f.DialogResult = DialogResult.None;
@@ -68,7 +63,7 @@ namespace iCare.Tests
             Exception failed = null;
             List<string> met = Answering(() => Call(main, "utbmDiCareMain_ToolClick", tools, new ToolClickEventArgs(tool, null)), f =>
             {
-                if (IsMessageBox(f))
+                if (Message(f) != null)
                 {
                     // A question is answered Yes, a notice OK.
                     var buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
@@ -126,11 +121,6 @@ namespace iCare.Tests
                 }
             }
             throw new MissingMethodException(form.GetType().Name, handler);
-        }
-
-        private static DataTable Rpc(string text)
-        {
-            return iCareDocumentManager.Current.RPMSDataTable(text, "tmp_MainToolsTests");
         }
 
         private static void Select(DataGridView grid, string column, string value)
@@ -200,7 +190,7 @@ namespace iCare.Tests
                 Press(roles, "btnSave_Click");
             });
             Assert.Single(met);
-            DataRow saved = Rpc("BQI GET USER ROLES").Rows.Cast<DataRow>().Single(r => r["BQIUSER"].ToString().StartsWith("102\u001C"));
+            DataRow saved = Server("BQI GET USER ROLES").Rows.Cast<DataRow>().Single(r => r["BQIUSER"].ToString().StartsWith("102\u001C"));
             Assert.Equal("Y", saved[key]);
         }
 
@@ -224,7 +214,7 @@ namespace iCare.Tests
         public void ManageTemplatesMakesADefaultAndDeletes()
         {
             DiCareMain main = LogIn();
-            Assert.Equal(1, Rpc("BQI SAVE LAYOUTS^101^^Second list^D^NEW^PATIENT_NAME^A^PATIENT_NAMEHRN").Rows[0]["RESULT"]);
+            Assert.Equal(1, Server("BQI SAVE LAYOUTS^101^^Second list^D^NEW^PATIENT_NAME^A^PATIENT_NAMEHRN").Rows[0]["RESULT"]);
             List<string> met = Click(main, "Manage Templates", f =>
             {
                 var dlg = (DManageTemplates)f;
@@ -236,7 +226,7 @@ namespace iCare.Tests
                 Close(f, DialogResult.OK);
             });
             Assert.Equal(new[] { "DManageTemplates: RPMS iCare - Manage Templates", "MessageBox: Delete template \"Second list\"?" }, met);
-            DataRow[] templates = Rpc("BQI GET LAYOUTS^101").Select();
+            DataRow[] templates = Server("BQI GET LAYOUTS^101").Select();
             Assert.Equal("Y", Assert.Single(templates, r => (string)r["TEMPLATE_NAME"] == "Adults by community")["DEFAULT"]);
             Assert.DoesNotContain(templates, r => (string)r["TEMPLATE_NAME"] == "Second list");
         }
@@ -265,7 +255,7 @@ namespace iCare.Tests
                 Close(f, DialogResult.OK);
             });
             Assert.Contains("MessageBox: Please enter search text, before clicking the Find button.", met);
-            Assert.Contains(Rpc("BQI GET TAXONOMY ITEMS^12;ATXLAB(").Rows.Cast<DataRow>(), r => r["IEN"].ToString() == "2");
+            Assert.Contains(Server("BQI GET TAXONOMY ITEMS^12;ATXLAB(").Rows.Cast<DataRow>(), r => r["IEN"].ToString() == "2");
 
             // Without the taxonomy editor key the entries are shown but cannot be changed.
             main = LogIn("ICUSER2", "ICUSER2!");
@@ -300,7 +290,7 @@ namespace iCare.Tests
             });
             GC.KeepAlive(other);
             Assert.Equal(2, met.Count);
-            Assert.Empty(Rpc("BQI GET LOCKED PANELS").Rows);
+            Assert.Empty(Server("BQI GET LOCKED PANELS").Rows);
         }
 
         [Fact]
@@ -335,8 +325,8 @@ namespace iCare.Tests
             main.LastRefresh = lastRefresh;
             Assert.Empty(messages.Messages);
             Assert.Equal(2, met.Count);
-            Assert.DoesNotContain(Rpc("BQI GET PANEL LIST^101").Rows.Cast<DataRow>(), r => r["PANEL_NAME"].ToString() == "YOUNG WOMEN OUTREACH");
-            Assert.Contains(Rpc("BQI GET PANEL LIST^102").Rows.Cast<DataRow>(), r => r["PANEL_NAME"].ToString() == "YOUNG WOMEN OUTREACH");
+            Assert.DoesNotContain(Server("BQI GET PANEL LIST^101").Rows.Cast<DataRow>(), r => r["PANEL_NAME"].ToString() == "YOUNG WOMEN OUTREACH");
+            Assert.Contains(Server("BQI GET PANEL LIST^102").Rows.Cast<DataRow>(), r => r["PANEL_NAME"].ToString() == "YOUNG WOMEN OUTREACH");
         }
 
         [Theory]
@@ -351,12 +341,12 @@ namespace iCare.Tests
             List<string> met = Click(main, tool, f =>
             {
                 var form = (DSiteParametersForm)f;
-                Assert.Equal(Rpc(getRpc).Rows[0][field].ToString(), form.Values[field]);
+                Assert.Equal(Server(getRpc).Rows[0][field].ToString(), form.Values[field]);
                 Fields(form)[field].Text = value;
                 Press(form, "btnSave_Click");
             });
             Assert.Single(met);
-            Assert.Equal(value, Rpc(getRpc).Rows[0][field].ToString());
+            Assert.Equal(value, Server(getRpc).Rows[0][field].ToString());
         }
 
         [Fact]
@@ -371,7 +361,7 @@ namespace iCare.Tests
                 Close(f, DialogResult.Cancel);
             });
             Assert.Equal("MessageBox: The \"^\" character is not allowed in a parameter value.", met.Last());
-            Assert.Equal("DIABETES", Rpc("BQI GET DM AUDIT PARAMETERS").Rows[0]["DM_AUDIT_REGISTER"]);
+            Assert.Equal("DIABETES", Server("BQI GET DM AUDIT PARAMETERS").Rows[0]["DM_AUDIT_REGISTER"]);
         }
 
         [Fact]
@@ -382,7 +372,7 @@ namespace iCare.Tests
             {
                 var form = (DSiteParametersPregnancy)f;
                 var consults = (CheckedListBox)Fields(form)["PREN_CONS"];
-                Assert.Equal(Rpc("BQI GET PREGNANCY PARAMETERS").Rows[0]["PREN_CONS"].ToString().Split('\u001D'),
+                Assert.Equal(Server("BQI GET PREGNANCY PARAMETERS").Rows[0]["PREN_CONS"].ToString().Split('\u001D'),
                     consults.CheckedItems.Cast<KeyValuePair<string, string>>().Select(kv => kv.Key));
                 for (int i = 0; i < consults.Items.Count; i++)
                 {
@@ -390,15 +380,15 @@ namespace iCare.Tests
                 }
                 Press(form, "btnSave_Click");
             });
-            string saved = Rpc("BQI GET PREGNANCY PARAMETERS").Rows[0]["PREN_CONS"].ToString();
-            Assert.Equal(Rpc("BQI GET TABLE^CONS").Rows.Cast<DataRow>().Select(r => r["IEN"].ToString()).OrderBy(s => s), saved.Split('\u001D').OrderBy(s => s));
+            string saved = Server("BQI GET PREGNANCY PARAMETERS").Rows[0]["PREN_CONS"].ToString();
+            Assert.Equal(Server("BQI GET TABLE^CONS").Rows.Cast<DataRow>().Select(r => r["IEN"].ToString()).OrderBy(s => s), saved.Split('\u001D').OrderBy(s => s));
         }
 
         [Fact]
         public void DivisionsParameterSavesThePickedDivisions()
         {
             DiCareMain main = LogIn();
-            Assert.Equal(new[] { "1" }, Rpc("BQI GET SITE DIVISIONS").Rows.Cast<DataRow>().Select(r => r["IEN"].ToString()));
+            Assert.Equal(new[] { "1" }, Server("BQI GET SITE DIVISIONS").Rows.Cast<DataRow>().Select(r => r["IEN"].ToString()));
             Click(main, "Divisions", f =>
             {
                 if (f is DValAddRemove picker)
@@ -412,7 +402,7 @@ namespace iCare.Tests
                 Assert.Equal(2, Field<ListBox>(f, "lbDivisions").Items.Count);
                 Press(f, "ubtnSave_Click");
             });
-            Assert.Equal(new[] { "1", "2" }, Rpc("BQI GET SITE DIVISIONS").Rows.Cast<DataRow>().Select(r => r["IEN"].ToString()).OrderBy(s => s));
+            Assert.Equal(new[] { "1", "2" }, Server("BQI GET SITE DIVISIONS").Rows.Cast<DataRow>().Select(r => r["IEN"].ToString()).OrderBy(s => s));
         }
 
         [Fact]
@@ -438,11 +428,11 @@ namespace iCare.Tests
                 defaults.SelectedValue = "22";
                 Press(form, "ubtnOK_Click");
             });
-            Assert.Equal("60D", Rpc("BTPW GET EVENT DUE PARAMS").Rows[0]["BTPWERDU"]);
-            DataRow mammogram = Rpc("BTPW GET FOLLOWUP PARAMETERS").Rows.Cast<DataRow>().Single(r => r["EVIEN"].ToString() == "24");
+            Assert.Equal("60D", Server("BTPW GET EVENT DUE PARAMS").Rows[0]["BTPWERDU"]);
+            DataRow mammogram = Server("BTPW GET FOLLOWUP PARAMETERS").Rows.Cast<DataRow>().Single(r => r["EVIEN"].ToString() == "24");
             Assert.Equal("2Y", mammogram["BTPWPFRQ"]);
             Assert.Equal("MARSH,ELENA", mammogram["EVWHOM"]);
-            DataRow papDefinition = Rpc("BTPW DISPLAY EVENT DEF").Rows.Cast<DataRow>().Single(r => r["EVIEN"].ToString() == "29");
+            DataRow papDefinition = Server("BTPW DISPLAY EVENT DEF").Rows.Cast<DataRow>().Single(r => r["EVIEN"].ToString() == "29");
             Assert.Equal("THINPREP PAP", papDefinition["IVALDESC"]);
         }
 
@@ -545,7 +535,7 @@ namespace iCare.Tests
                 about = TextOf(f);
                 Close(f, DialogResult.OK);
             });
-            DataRow version = Rpc("BQI GET VERSION INFO^BQI").Rows[0];
+            DataRow version = Server("BQI GET VERSION INFO^BQI").Rows[0];
             Assert.Contains("RPMS Server iCare Installation Version " + version["MAJ_VER"], about);
 
             Click(main, "What's New?");

@@ -81,7 +81,7 @@ namespace iCare.Tests
 
         private static bool IsConfidentialityWarning(Form f)
         {
-            return f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f).ToString().Contains("Do you wish to continue?") == true;
+            return Message(f)?.Contains("Do you wish to continue?") == true;
         }
 
         /// <summary>Answers a message box that asks Yes/No with Yes, any other window with OK.</summary>

@@ -19,13 +19,8 @@ namespace iCare.Tests
     /// </summary>
     public class PanelDefFiltersTests
     {
-        private static string[] Iens(ListBox lst)
-        {
-            return lst.Items.Cast<DataRowView>().Select(r => r["IEN"].ToString()).ToArray();
-        }
-
         /// <summary>Sets a record filter's timeframe to the last 12 months, which enables its Edit button.</summary>
-        private static void LastYear(Control filter, string radio, string combo)
+        internal static void LastYear(Control filter, string radio, string combo)
         {
             Field<RadioButton>(filter, radio).Checked = true;
             var timeframe = Field<ComboBox>(filter, combo);
@@ -110,8 +105,8 @@ namespace iCare.Tests
             using (var dlg = new DPanelDef(saved, null, false))
             {
                 Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
-                Assert.Equal(new[] { "1" }, Iens(Field<ListBox>(PanelDefTests.OpenFilter<FilterEthnicity>(dlg, "Ethnicity"), "lstEthnicities")));
-                Assert.Equal(new[] { "1" }, Iens(Field<ListBox>(PanelDefTests.OpenFilter<FilterBeneficiary>(dlg, "Beneficiary"), "lstBeneficiaries")));
+                Assert.Equal(new[] { "1" }, PanelDefTests.Iens(Field<ListBox>(PanelDefTests.OpenFilter<FilterEthnicity>(dlg, "Ethnicity"), "lstEthnicities")));
+                Assert.Equal(new[] { "1" }, PanelDefTests.Iens(Field<ListBox>(PanelDefTests.OpenFilter<FilterBeneficiary>(dlg, "Beneficiary"), "lstBeneficiaries")));
             }
         }
 
@@ -142,9 +137,9 @@ namespace iCare.Tests
             using (var dlg = new DPanelDef(saved, null, false))
             {
                 Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
-                Assert.Equal(new[] { "1", "3" }, Iens(Field<ListBox>(PanelDefTests.OpenFilter<FilterPOV>(dlg, "POV"), "lstSelectedPOVICDs")));
+                Assert.Equal(new[] { "1", "3" }, PanelDefTests.Iens(Field<ListBox>(PanelDefTests.OpenFilter<FilterPOV>(dlg, "POV"), "lstSelectedPOVICDs")));
                 var shots = PanelDefTests.OpenFilter<FilterImmunizations>(dlg, "Immunizations");
-                Assert.Equal(new[] { "1" }, Iens(Field<ListBox>(shots, "lstSelectedImmunizations")));
+                Assert.Equal(new[] { "1" }, PanelDefTests.Iens(Field<ListBox>(shots, "lstSelectedImmunizations")));
                 Assert.Equal("Last 12 months", ((DataRowView)Field<ComboBox>(shots, "cboImmunizationsTimeframe").SelectedItem)["Column1"]);
             }
         }

@@ -30,7 +30,7 @@ namespace iCare.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
@@ -172,15 +172,6 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>Sets a record filter's timeframe to the last 12 months, which enables its list.</summary>
-        private static void LastYear(Control filter, string radio, string combo)
-        {
-            Field<RadioButton>(filter, radio).Checked = true;
-            var timeframe = Field<ComboBox>(filter, combo);
-            Call(filter, combo + "_DropDown", timeframe, EventArgs.Empty);
-            timeframe.SelectedIndex = timeframe.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Column1"].ToString() == "Last 12 months");
-        }
-
         [Fact]
         public void AdHocPanelFilteredByRaceMeasurementAndExamHoldsThePatientsWithAllThree()
         {
@@ -196,10 +187,10 @@ namespace iCare.Tests
                     // American Indian or Alaska Native, blood pressure, diabetic eye exam: IEN 1 of each picker.
                     Call(PanelDefTests.OpenFilter<FilterRace>(dlg, "Race"), "ubtnEditRace_Click", null, EventArgs.Empty);
                     var measurements = PanelDefTests.OpenFilter<FilterMeasurements>(dlg, "Measurements");
-                    LastYear(measurements, "radMeasurementByTimeframe", "cboMeasurementTimeframe");
+                    PanelDefFiltersTests.LastYear(measurements, "radMeasurementByTimeframe", "cboMeasurementTimeframe");
                     Call(measurements, "ubtnEditMeasurements_Click", null, EventArgs.Empty);
                     var exams = PanelDefTests.OpenFilter<FilterExams>(dlg, "Exams");
-                    LastYear(exams, "radExamsByTimeframe", "cboExamsTimeframe");
+                    PanelDefFiltersTests.LastYear(exams, "radExamsByTimeframe", "cboExamsTimeframe");
                     Call(exams, "ubtnEditExams_Click", null, EventArgs.Empty);
                     Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
                     Call(dlg, "UpdateDefinition2");

@@ -131,7 +131,7 @@ namespace iCare.Tests
             Call(f, "ubtnOK_Click", f, EventArgs.Empty);
         }
 
-        private static string[] Iens(ListBox lst)
+        internal static string[] Iens(ListBox lst)
         {
             return lst.Items.Cast<DataRowView>().Select(r => r["IEN"].ToString()).ToArray();
         }

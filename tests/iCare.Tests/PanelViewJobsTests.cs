@@ -661,15 +661,8 @@ namespace iCare.Tests
                 {
                     if (f is DLetterView letter)
                     {
-                        // One letter for every listed patient, saved as a batch.
-                        f.BeginInvoke((Action)(() =>
-                        {
-                            Field<ComboBox>(letter, "cboNoteTitles").SelectedIndex = 0;
-                            Field<TextBox>(letter, "txtSubject").Text = "Overdue screening";
-                            Field<RichTextBox>(letter, "rtbpLetter").Text = "Please call the clinic.";
-                            Call(letter, "SaveNote");
-                            letter.Close();
-                        }));
+                        // One letter for every listed patient, saved as a batch, under the first title (CHART REVIEW NOTE).
+                        f.BeginInvoke((Action)(() => LettersTests.WriteLetter(letter, "71", "Overdue screening", "Please call the clinic.")));
                         return;
                     }
                     if (f is GalvoZa.iCare.Controls.DInputBox)

@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static iCare.Tests.FlagsAlertsMeasuresTests;
 
 namespace iCare.Tests
 {
@@ -75,16 +76,6 @@ namespace iCare.Tests
             m.Invoke(target, args);
         }
 
-        private static T FormField<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
-        }
-
-        private static DataTable Server(string rpc)
-        {
-            return iCareDocumentManager.Current.RPMSDataTable(rpc, "tmp_Check");
-        }
-
         /// <summary>
         /// Answers the generic edit form (DGenEdit) with the field values given, pressing its Apply
         /// (the save asks to confirm: OK goes on); other windows are answered OK. A form left open
@@ -99,8 +90,7 @@ namespace iCare.Tests
                 if (form == null)
                 {
                     // Closing a form whose edits were not saved asks to commit or save them: no.
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null && text.GetValue(f).ToString().Contains("now?"))
+                    if ((Message(f) ?? "").Contains("now?"))
                     {
                         f.DialogResult = DialogResult.No;
                         return;
@@ -145,7 +135,7 @@ namespace iCare.Tests
         }
 
         /// <summary>Opens the patient's record on the tab, as DiCareMain.OpenPatient does (the tab switch loads it).</summary>
-        private static DPatientView OpenOn(int dfn, string tab)
+        internal static DPatientView OpenOn(int dfn, string tab)
         {
             TestSite.LogIn();
             DPatientView view = Open(dfn);
@@ -314,20 +304,19 @@ namespace iCare.Tests
                         if (!(f is DPccEdit))
                         {
                             // The save asks to go on (yes); the chart review offered after it is declined.
-                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                            f.DialogResult = text != null && text.GetValue(f).ToString().Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
+                            f.DialogResult = (Message(f) ?? "").Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
                             return;
                         }
                         f.BeginInvoke((MethodInvoker)(() =>
                         {
                             try
                             {
-                                Control panel = FormField<Control>(f, "tblpPCCPanel");
+                                Control panel = FlagsAlertsMeasuresTests.Field<Control>(f, "tblpPCCPanel");
                                 Control item = panel.Controls["ITEM"], value = panel.Controls["VALUE"];
                                 item.Text = "WT";
                                 value.Text = "";
                                 Call(f, "ubtnApply_Click", null, EventArgs.Empty);
-                                refused = FormField<ErrorProvider>(f, "errorProvider1").GetError(value);
+                                refused = FlagsAlertsMeasuresTests.Field<ErrorProvider>(f, "errorProvider1").GetError(value);
                                 value.Text = p.Item2;
                                 Call(f, "ubtnApply_Click", null, EventArgs.Empty);
                                 Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
@@ -492,7 +481,7 @@ namespace iCare.Tests
                     string shown = null;
                     List<string> met = Run(() => show.Invoke(view, null), f =>
                     {
-                        shown = FormField<Control>(f, "rtbpTextView").Text;
+                        shown = FlagsAlertsMeasuresTests.Field<Control>(f, "rtbpTextView").Text;
                         f.Close();
                     });
                     Assert.StartsWith("DTextView", met.Single());
@@ -566,7 +555,7 @@ namespace iCare.Tests
                 iCareDocumentManager.DiCareMain.LastRefresh = DateTime.MaxValue;
                 List<string> met = Run(() => Call(view, "ubtnAddToPanel_Click", null, EventArgs.Empty), f =>
                 {
-                    var available = FormField<UltraGrid>(f, "ugdAvailable");
+                    var available = FlagsAlertsMeasuresTests.Field<UltraGrid>(f, "ugdAvailable");
                     available.Selected.Rows.Clear();
                     available.Selected.Rows.Add(available.Rows[0]);
                     added = available.Rows[0].Cells["PANEL_ID"].Value.ToString();
@@ -803,20 +792,14 @@ namespace iCare.Tests
                         }
                         else if (f is DLetterView letter)
                         {
-                            f.BeginInvoke((MethodInvoker)(() =>
-                            {
-                                FormField<ComboBox>(letter, "cboNoteTitles").SelectedIndex = 0;
-                                FormField<TextBox>(letter, "txtSubject").Text = "Mammogram reminder";
-                                FormField<RichTextBox>(letter, "rtbpLetter").Text = "Please book your mammogram.";
-                                letter.GetType().GetMethod("SaveNote", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(letter, null);
-                                letter.Close();
-                            }));
+                            // The first title: CHART REVIEW NOTE.
+                            f.BeginInvoke((MethodInvoker)(() => LettersTests.WriteLetter(letter, "71", "Mammogram reminder", "Please book your mammogram.")));
                         }
                         else if (f is GalvoZa.iCare.Controls.DInputBox)
                         {
                             FlagsAlertsMeasuresTests.Ok(f, codes.Dequeue());
                         }
-                        else if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f).ToString().Contains("Try again?") == true)
+                        else if (Message(f)?.Contains("Try again?") == true)
                         {
                             f.DialogResult = DialogResult.Retry;
                         }
