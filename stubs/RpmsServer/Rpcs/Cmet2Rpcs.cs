@@ -67,14 +67,14 @@ namespace RpmsServer.Rpcs
             {
                 throw new RpcException("Invalid parameter: the finding is required.");
             }
-            AddEntry(call, "Findings", ien, "BTPFNDTM", "BTPWFNDG", value("BTPWFNDG"));
+            AddEntry(call, "Findings", e, "BTPFNDTM", "BTPWFNDG", value("BTPWFNDG"));
             if (value("BTPWFLUP").Length > 0)
             {
-                AddEntry(call, "Follow-Ups", ien, "BTPFLDTM", "BTPWFLUP", value("BTPWFLUP"));
+                AddEntry(call, "Follow-Ups", e, "BTPFLDTM", "BTPWFLUP", value("BTPWFLUP"));
             }
             if (value("BTPWPNOT").Length > 0)
             {
-                DataRow note = AddEntry(call, "Notifications", ien, "BTPNDTM", "BTPWPNOT", value("BTPWPNOT"));
+                DataRow note = AddEntry(call, "Notifications", e, "BTPNDTM", "BTPWPNOT", value("BTPWPNOT"));
                 note["TIUDA"] = value("TIUDA");
                 note["BTPWVIEN"] = value("BTPWVIEN");
                 note["BTPWSIGN"] = value("TIUDA").Length > 0 ? "Y" : "";
@@ -86,18 +86,24 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>Adds today's entry of a sub-list to the event and marks the event's column CHECK.</summary>
-        private static DataRow AddEntry(RpcCall call, string form, string ien, string dateColumn, string textColumn, string text)
+        private static DataRow AddEntry(RpcCall call, string form, DataRow e, string dateColumn, string textColumn, string text)
         {
             string[] list = SubLists[form];
-            DataTable entries = call.Data.Table(list[0]);
-            DataRow entry = entries.NewRow();
-            entry["CMIEN"] = ien;
-            entry[list[1]] = (entries.Rows.Cast<DataRow>().Select(r => int.Parse(Results.Str(r, list[1]), CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
+            DataRow entry = NewEntry(call.Data.Table(list[0]), list, Results.Str(e, "CMET_IEN"));
             entry[dateColumn] = DateTime.Today;
             entry[textColumn] = text;
-            entries.Rows.Add(entry);
             call.Data.Save(list[0]);
-            CmetRpcs.Event(call, ien)[list[2]] = "CHECK";
+            e[list[2]] = "CHECK";
+            return entry;
+        }
+
+        /// <summary>A new entry of the event's sub-list, numbered past the list's others.</summary>
+        private static DataRow NewEntry(DataTable entries, string[] list, string ien)
+        {
+            DataRow entry = entries.NewRow();
+            entry["CMIEN"] = ien;
+            entry[list[1]] = PatientRecord2Rpcs.NextIen(entries, list[1]).ToString(CultureInfo.InvariantCulture);
+            entries.Rows.Add(entry);
             return entry;
         }
 
@@ -171,9 +177,7 @@ namespace RpmsServer.Rpcs
             }
             if (refused != null)
             {
-                DataTable result = Results.Table("RESULT:I", "MSG");
-                result.Rows.Add(0, refused);
-                return result;
+                return PatientRecord2Rpcs.Refused(refused);
             }
 
             DataTable sheets = call.Data.Table("cmet_worksheet");
@@ -250,10 +254,7 @@ namespace RpmsServer.Rpcs
             switch (call.Piece(2))
             {
                 case "A":
-                    entry = entries.NewRow();
-                    entry["CMIEN"] = ien;
-                    entry[list[1]] = (entries.Rows.Cast<DataRow>().Select(r => int.Parse(Results.Str(r, list[1]), CultureInfo.InvariantCulture)).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
-                    entries.Rows.Add(entry);
+                    entry = NewEntry(entries, list, ien);
                     break;
                 case "E":
                 case "D":

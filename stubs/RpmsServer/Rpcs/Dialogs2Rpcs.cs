@@ -36,8 +36,7 @@ namespace RpmsServer.Rpcs
         /// deletes it. RESULT 1, MSG, FHCIEN.</summary>
         private static DataTable UpdateCondition(RpcCall call)
         {
-            string dfn = call.RequiredPiece(1, "the patient");
-            Population.Patient(call, dfn);
+            string dfn = PatientRecordRpcs.Dfn(call);
             string action = call.RequiredPiece(2, "the action");
             if (action != "E" && action != "D")
             {
@@ -77,9 +76,7 @@ namespace RpmsServer.Rpcs
                 }
             }
             call.Data.Save("family_history");
-            DataTable result = Results.Table("RESULT:I", "MSG", "FHCIEN");
-            result.Rows.Add(1, "", condition);
-            return result;
+            return PatientRecord2Rpcs.Saved("FHCIEN", condition);
         }
     }
 }

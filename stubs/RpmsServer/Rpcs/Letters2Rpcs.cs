@@ -151,11 +151,9 @@ namespace RpmsServer.Rpcs
             DataRow note = PatientRecord2Rpcs.Note(call, tiuda);
             if (Results.Str(note, "STATUS") != "COMPLETED")
             {
-                DataTable refused = Results.Table("RESULT:I", "MSG");
-                refused.Rows.Add(0, "Only a signed document takes an addendum.");
-                return refused;
+                return PatientRecord2Rpcs.Refused("Only a signed document takes an addendum.");
             }
-            string ien = (documents.Rows.Cast<DataRow>().Select(r => int.Parse(Results.Str(r, "TIUDA"), CultureInfo.InvariantCulture)).Max() + 1).ToString(CultureInfo.InvariantCulture);
+            string ien = PatientRecord2Rpcs.NextIen(documents, "TIUDA").ToString(CultureInfo.InvariantCulture);
             DataRow addendum = documents.NewRow();
             addendum["TIUDA"] = ien;
             addendum["DFN"] = note["DFN"];

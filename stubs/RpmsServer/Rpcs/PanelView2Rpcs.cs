@@ -24,6 +24,17 @@ namespace RpmsServer.Rpcs
                 string.Equals(Results.Str(r, "REG_NAME"), name, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>The register of that name (refused when there is none).</summary>
+        internal static DataRow RegisterNamed(RpcCall call, string name)
+        {
+            DataRow register = RegisterOrNull(call, name);
+            if (register == null)
+            {
+                throw new RpcException("Invalid parameter: register " + name + " does not exist.");
+            }
+            return register;
+        }
+
         /// <summary>^form^field CODE: CHOICE_CODE, CHOICE_TEXT, CHOICE_HELP (the help shown beside the field named by
         /// HELP_ASSOC while the choice is made) of a choice field.</summary>
         private static DataTable GetChoices(RpcCall call)
@@ -62,11 +73,7 @@ namespace RpmsServer.Rpcs
         private static DataTable SaveRegisterData(RpcCall call)
         {
             string name = call.RequiredPiece(1, "the register");
-            DataRow register = RegisterOrNull(call, name);
-            if (register == null)
-            {
-                throw new RpcException("Invalid parameter: register " + name + " does not exist.");
-            }
+            DataRow register = RegisterNamed(call, name);
             string ien = Results.Str(register, "REG_IEN");
             string dfn = call.RequiredPiece(2, "the patient");
             Population.Patient(call, dfn);

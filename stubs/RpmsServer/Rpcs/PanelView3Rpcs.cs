@@ -1,7 +1,6 @@
 // Stand-in RPMS server: the panel view's Note Process (notes for the selected patients): one letter a patient
 // (BTPW BATCH NOTES) in documents.txt, an unsigned note of the user, signed afterwards with BTPW SIGN TIU DOCUMENT.
 using System.Data;
-using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
@@ -16,16 +15,11 @@ namespace RpmsServer.Rpcs
         /// with no visit. TIUDA, BTPWVIEN (empty).</summary>
         private static DataTable BatchNote(RpcCall call)
         {
-            string dfn = call.RequiredPiece(1, "the patient");
-            Population.Patient(call, dfn);
-            DataRow title = call.Data.Table("tiu_titles").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "TIEN") == call.Piece(3));
-            if (title == null)
-            {
-                throw new RpcException("Invalid parameter: a note title is required for " + call.Name + ".");
-            }
-            string text = string.Join("^", Enumerable.Range(7, 200).Select(call.Piece)).TrimEnd('^').TrimEnd('\n');
+            string dfn = PatientRecordRpcs.Dfn(call);
+            DataRow title = PatientRecord2Rpcs.Title(call);
+            string text = PatientRecord2Rpcs.NoteBody(call, 7);
             DataTable documents = call.Data.Table("documents");
-            string tiuda = (documents.Rows.Cast<DataRow>().Select(r => int.Parse(Results.Str(r, "TIUDA"))).DefaultIfEmpty(0).Max() + 1).ToString();
+            string tiuda = PatientRecord2Rpcs.NextIen(documents, "TIUDA").ToString();
             documents.Rows.Add(tiuda, dfn, 0, title["CLASS"], title["TITLE"], call.Piece(4), "UNSIGNED", call.Duz, text);
             call.Data.Save("documents");
             DataTable result = Results.Table("TIUDA", "BTPWVIEN");

@@ -60,7 +60,7 @@ namespace RpmsServer.Rpcs
         /// FHRIEN.</summary>
         private static DataTable UpdateFamilyRelation(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string dfn = PatientRecordRpcs.Dfn(call);
             string action = call.RequiredPiece(2, "the action");
             DataTable history = call.Data.Table("family_history");
             List<DataRow> rows = new List<DataRow>();
@@ -113,23 +113,24 @@ namespace RpmsServer.Rpcs
             return Saved("FHRIEN", ien);
         }
 
-        private static DataTable Saved(string column, string value)
+        internal static DataTable Saved(string column, string value)
         {
             DataTable result = Results.Table("RESULT:I", "MSG", column);
             result.Rows.Add(1, "", value);
             return result;
         }
 
-        private static DataTable Refused(string message)
+        internal static DataTable Refused(string message)
         {
             DataTable result = Results.Table("RESULT:I", "MSG");
             result.Rows.Add(0, message);
             return result;
         }
 
-        private static int NextIen(DataTable table, string column)
+        /// <summary>One past the highest IEN of the column (rows deleted but not yet accepted left out).</summary>
+        internal static int NextIen(DataTable table, string column)
         {
-            return table.Rows.Cast<DataRow>().Select(r => int.Parse(Results.Str(r, column))).DefaultIfEmpty(0).Max() + 1;
+            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => int.Parse(Results.Str(r, column))).DefaultIfEmpty(0).Max() + 1;
         }
 
         /// <summary>^dfn^A|E|D^PBLIEN^ICD=..FS NARRATIVE=..FS APCDSTAT=ACTIVE|INACTIVE FS ONSET=..: adds (a new
@@ -137,7 +138,7 @@ namespace RpmsServer.Rpcs
         /// left empty or another status is refused (RESULT 0, MSG). RESULT 1, MSG, PBLIEN.</summary>
         private static DataTable UpdateProblem(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string dfn = PatientRecordRpcs.Dfn(call);
             string action = call.RequiredPiece(2, "the action");
             DataTable problems = call.Data.Table("problems");
             DataRow problem = null;
@@ -252,7 +253,7 @@ namespace RpmsServer.Rpcs
         /// <summary>Piece 1: a woman's DFN (the factors are kept for women only).</summary>
         private static string Woman(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string dfn = PatientRecordRpcs.Dfn(call);
             if (Results.Str(Population.Patient(call, dfn), "SEX") != "F")
             {
                 throw new RpcException("Patient is not Female");
@@ -309,8 +310,7 @@ namespace RpmsServer.Rpcs
                 }
                 if (entry == null)
                 {
-                    int next = entries.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => int.Parse(Results.Str(r, "ENTRY_IEN"))).DefaultIfEmpty(0).Max() + 1;
-                    entry = entries.Rows.Add(next.ToString(), dfn, "Reproductive", 0, pair.Key, "", call.Duz);
+                    entry = entries.Rows.Add(NextIen(entries, "ENTRY_IEN").ToString(), dfn, "Reproductive", 0, pair.Key, "", call.Duz);
                 }
                 entry["DAYS_AGO"] = 0;
                 entry["VALUE"] = pair.Value;
@@ -329,7 +329,7 @@ namespace RpmsServer.Rpcs
         /// refused (RESULT 0, MSG). RESULT 1, MSG, ENTRY_IEN.</summary>
         private static DataTable AddVFileEntry(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string dfn = PatientRecordRpcs.Dfn(call);
             string number = call.RequiredPiece(2, "the V file");
             DataRow vfile = call.Data.Table("tables/VFILE").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == number);
             if (vfile == null || Results.Str(vfile, "VIEW_ONLY") == "Y")
@@ -369,14 +369,9 @@ namespace RpmsServer.Rpcs
         /// <summary>^dfn^register: the register's row of registers.txt (refused when there is none).</summary>
         private static DataRow RegisterOf(RpcCall call)
         {
-            Dfn(call);
+            PatientRecordRpcs.Dfn(call);
             string name = call.RequiredPiece(2, "the register");
-            DataRow register = call.Data.Table("registers").Rows.Cast<DataRow>().FirstOrDefault(r => string.Equals(Results.Str(r, "REG_NAME"), name, StringComparison.OrdinalIgnoreCase));
-            if (register == null)
-            {
-                throw new RpcException("Invalid parameter: register " + name + " does not exist.");
-            }
-            return register;
+            return PanelView2Rpcs.RegisterNamed(call, name);
         }
 
         /// <summary>^dfn^register: one row, the patient's record on the register (register_patients.txt): REGISTER,
@@ -400,13 +395,6 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        private static string Dfn(RpcCall call)
-        {
-            string dfn = call.RequiredPiece(1, "the patient");
-            Population.Patient(call, dfn);
-            return dfn;
-        }
-
         /// <summary>The patient's row of a per-patient file, added (empty) when it has none.</summary>
         private static DataRow PatientRow(RpcCall call, string file, string dfn)
         {
@@ -424,7 +412,7 @@ namespace RpmsServer.Rpcs
         /// <summary>^dfn: one row DFN and the edit fields (STREET, CITY, STATE, ZIP, HOME_PHONE, WORK_PHONE, EMAIL).</summary>
         private static DataTable GetEditData(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string dfn = PatientRecordRpcs.Dfn(call);
             DataTable result = Results.Table(new[] { "DFN" }.Concat(EditFields.Select(f => f[0])).ToArray());
             DataRow row = result.NewRow();
             row["DFN"] = dfn;
@@ -441,7 +429,7 @@ namespace RpmsServer.Rpcs
         /// empty or an unknown field is refused. RESULT 1, MSG.</summary>
         private static DataTable UpdatePatient(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string dfn = PatientRecordRpcs.Dfn(call);
             List<KeyValuePair<string, string>> pairs = call.Pairs(2);
             foreach (KeyValuePair<string, string> pair in pairs)
             {
@@ -473,7 +461,7 @@ namespace RpmsServer.Rpcs
         /// refused (RESULT 0, MSG). RESULT 1, MSG, VISIT_IEN.</summary>
         private static DataTable CreateChartReview(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string dfn = PatientRecordRpcs.Dfn(call);
             Dictionary<string, string> values = call.Pairs(2).ToDictionary(p => p.Key, p => p.Value);
             string clinic = new[] { "CHRT_LOC", "FOL_LOC", "TEL_LOC" }.Select(c => PrefsRpcs.Pref(call, c)).FirstOrDefault(c => c.Length > 0);
             if (clinic == null)
@@ -551,18 +539,31 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn^BTPWVIEN^TIEN^subject^^TIUDA^^text: a new unsigned note of the title by the user (or, with
-        /// TIUDA, the user's unsigned note rewritten), tied to the chart review BTPWVIEN when given. TIUDA, BTPWVIEN.</summary>
-        private static DataTable SetNote(RpcCall call)
+        /// <summary>Piece 3: the note title (a row of tiu_titles.txt).</summary>
+        internal static DataRow Title(RpcCall call)
         {
-            string dfn = Dfn(call);
-            string vien = call.Piece(2);
             DataRow title = call.Data.Table("tiu_titles").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "TIEN") == call.Piece(3));
             if (title == null)
             {
                 throw new RpcException("Invalid parameter: a note title is required for " + call.Name + ".");
             }
-            string text = string.Join("^", Enumerable.Range(8, 200).Select(call.Piece)).TrimEnd('^').TrimEnd('\n');
+            return title;
+        }
+
+        /// <summary>The note's text: the pieces from the first given on (the text may hold ^).</summary>
+        internal static string NoteBody(RpcCall call, int first)
+        {
+            return string.Join("^", Enumerable.Range(first, 200).Select(call.Piece)).TrimEnd('^').TrimEnd('\n');
+        }
+
+        /// <summary>^dfn^BTPWVIEN^TIEN^subject^^TIUDA^^text: a new unsigned note of the title by the user (or, with
+        /// TIUDA, the user's unsigned note rewritten), tied to the chart review BTPWVIEN when given. TIUDA, BTPWVIEN.</summary>
+        private static DataTable SetNote(RpcCall call)
+        {
+            string dfn = PatientRecordRpcs.Dfn(call);
+            string vien = call.Piece(2);
+            DataRow title = Title(call);
+            string text = NoteBody(call, 8);
             DataTable documents = call.Data.Table("documents");
             string tiuda = call.Piece(6);
             DataRow note;

@@ -46,7 +46,7 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>Piece 1: a patient of the site.</summary>
-        private static string Dfn(RpcCall call)
+        internal static string Dfn(RpcCall call)
         {
             string dfn = call.RequiredPiece(1, "the patient");
             Population.Patient(call, dfn);
