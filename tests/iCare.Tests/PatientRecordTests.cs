@@ -630,6 +630,13 @@ namespace iCare.Tests
                     Assert.Equal("3", saved["GRAVIDA"]);
                     Assert.Equal("1", saved["PARA"]);
                     Assert.Equal(2, Rows(view, "ugdReproductiveFactors"));
+
+                    // A factor cleared while another changes: the one goes, the other is saved.
+                    Run(() => Call(view, "ubtnEditReproductiveFactors_Click", null, EventArgs.Empty), Edit(errors, Tuple.Create("GRAVIDA", ""), Tuple.Create("PARA", "2")));
+                    Assert.Empty(errors);
+                    saved = Server("BQI REPRODUCTIVE FACTORS GRID^" + dfn).Rows[0];
+                    Assert.Equal("", saved["GRAVIDA"].ToString());
+                    Assert.Equal("2", saved["PARA"]);
                 }
             }
         }

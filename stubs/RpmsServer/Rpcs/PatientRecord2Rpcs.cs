@@ -263,7 +263,8 @@ namespace RpmsServer.Rpcs
 
         private static IEnumerable<DataRow> ReproductiveRows(RpcCall call, string dfn)
         {
-            return call.Data.Table("pcc_entries").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == "Reproductive");
+            // A factor removed earlier in the same call is left out.
+            return call.Data.Table("pcc_entries").Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == "Reproductive");
         }
 
         /// <summary>^dfn: one row DFN, GRAVIDA, PARA, ABORTIONS (empty when never entered).</summary>
