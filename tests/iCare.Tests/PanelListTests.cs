@@ -354,6 +354,19 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void APanelSharedReadOnlyCannotBeModified()
+        {
+            Start();
+            Select("CEDAR FLATS CHILDREN");
+            Call(list, "mdiPanelList_Enter", list, EventArgs.Empty);
+            Assert.False(list.utbmPanelList.Tools["Edit Panel Properties"].SharedProps.Enabled);
+            Assert.False(Field<UltraToolbarsManager>(list, "utbmMainMenu").Tools["Edit Panel Properties"].SharedProps.Enabled);
+            Select("DIABETES FOLLOW-UP");
+            Call(list, "mdiPanelList_Enter", list, EventArgs.Empty);
+            Assert.True(list.utbmPanelList.Tools["Edit Panel Properties"].SharedProps.Enabled);
+        }
+
+        [Fact]
         public void PanelSharedForAPeriodShowsInTheOtherUsersList()
         {
             Start();

@@ -370,8 +370,8 @@ namespace GalvoZa.iCare
 
         /// <summary>
         /// The panel list's tools follow the selection: opening, deleting and filing in a
-        /// category need a selected panel; editing, copying and the properties need exactly one;
-        /// sharing and repopulating need one of the user's own panels.
+        /// category need a selected panel; copying and the properties need exactly one, editing
+        /// one not shared with the user read only; sharing and repopulating one of the user's own.
         /// </summary>
         public static void EnablePanelActions(UltraGrid grid, UltraToolbarsManager toolbars)
         {
@@ -382,7 +382,7 @@ namespace GalvoZa.iCare
             SetToolEnabled(toolbars, "Delete Selected Panels", count > 0);
             SetToolEnabled(toolbars, "Category", count > 0);
             SetToolEnabled(toolbars, "Clear Category", count > 0);
-            SetToolEnabled(toolbars, "Edit Panel Properties", count == 1);
+            SetToolEnabled(toolbars, "Edit Panel Properties", count == 1 && UGCToStr(grid.Selected.Rows[0], "SHARE_ACCESS") != "R");
             SetToolEnabled(toolbars, "Copy Panel", count == 1);
             SetToolEnabled(toolbars, "Properties", count == 1);
             SetToolEnabled(toolbars, "Share Panel", own);
