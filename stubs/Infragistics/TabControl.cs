@@ -203,7 +203,9 @@ namespace Infragistics.Win.UltraWinTabControl
         public void RestoreTabOrder()
         {
             if (initialOrder == null) return;
+            var keep = selected;
             foreach (var t in Tabs.ToList()) Tabs.Remove(t);
+            selected = keep; // the selected tab stays selected
             Tabs.AddRange(initialOrder.ToArray());
         }
 
