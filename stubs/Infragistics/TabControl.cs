@@ -82,7 +82,8 @@ namespace Infragistics.Win.UltraWinTabControl
         public bool Visible
         {
             get => visible;
-            set { visible = value; Control?.RefreshHeaders(); }
+            // A hidden selected tab hands the selection to the first tab still shown.
+            set { visible = value; if (!value && Selected) Control.SelectedTab = Control.Tabs.FirstOrDefault(t => t.Visible) ?? this; Control?.RefreshHeaders(); }
         }
 
         public bool Enabled
