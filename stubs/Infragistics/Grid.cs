@@ -346,7 +346,7 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 Control ec = view.EditingControl;
-                return ec == null ? null : ec.Text;
+                return ec != null ? ec.Text : view.CurrentCell is DataGridViewCheckBoxCell check ? check.EditedFormattedValue.ToString() : null;
             }
         }
 
@@ -1216,6 +1216,8 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 else
                 {
+                    // As the user clicks: the cell's Text is the new state, its Value the old one until committed.
+                    OnCellChange(new CellEventArgs(cell));
                     view.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             }

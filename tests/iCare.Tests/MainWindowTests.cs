@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -493,6 +494,43 @@ namespace iCare.Tests
             DataTable prefs = Rpc("BQI GET USER PREFS");
             Assert.Equal("NAT", prefs.Rows[0]["DEFAULT_VIEW"]);
             Assert.Equal(1, Rpc("BQI LOCK ICARE USER^101").Rows[0]["RESULT"]);
+        }
+
+        /// <summary>M17: a click on another tab's starting tick in the Panel View page moves the panel view's start there, and OK saves it.</summary>
+        [Fact]
+        public void UserPreferencesSaveTheStartingTabTickedByAClick()
+        {
+            Open();
+            IEnumerable<string> ticked = null;
+            Click("User Preferences...", f =>
+            {
+                if (!(f is DUserAppPrefs))
+                {
+                    Ok(f);
+                    return;
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "utbcUserPrefs");
+                    tabs.SelectedTab = tabs.Tabs["Panel View"];
+                    UltraGrid grid = Field<UltraGrid>(f, "ugdPanelTabs");
+                    UltraGridRow orders = grid.Rows.Single(r => r.Cells["TAB_NAME"].Text == "Orders");
+                    // The mouse goes down and up on the tick, as a user clicks it.
+                    DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                    view.FirstDisplayedScrollingColumnIndex = view.Columns["STARTUP"].Index;
+                    Application.DoEvents();
+                    Rectangle box = view.GetCellDisplayRectangle(view.Columns["STARTUP"].Index, orders.VisibleIndex, false);
+                    var at = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                    Call(view, "OnMouseDown", at);
+                    Call(view, "OnMouseUp", at);
+                    Call(view, "OnMouseClick", at);
+                    ticked = grid.Rows.Where(r => r.Cells["STARTUP"].Text == "True").Select(r => r.Cells["TAB_NAME"].Text).ToList();
+                    Call(f, "ubtnOK_Click", null, EventArgs.Empty);
+                }));
+            });
+
+            Assert.Equal(new[] { "Orders" }, ticked);
+            Assert.Equal("37", Rpc("BQI GET USER PREFS").Rows[0]["PANEL_VIEW"].ToString());
         }
 
         /// <summary>M17: preferences being edited in another session are refused with their message.</summary>
