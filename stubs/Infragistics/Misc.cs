@@ -179,7 +179,8 @@ namespace Infragistics.Win.Misc
         void ISupportInitialize.EndInit() { }
 
         private const int HeaderExtent = 20;
-        private readonly Button header = new Button { FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft, TabStop = false };
+        // A label, not a button: Mono draws no text on a button under 22 px high.
+        private readonly Label header = new Label { TextAlign = ContentAlignment.MiddleLeft };
         private bool expanded = true;
         private Size expandedSize;
         private UltraExpandableGroupBoxPanel panel;
@@ -190,7 +191,6 @@ namespace Infragistics.Win.Misc
 
         public UltraExpandableGroupBox()
         {
-            header.FlatAppearance.BorderSize = 0;
             header.Click += (s, e) => { if (HeaderClickAction != GroupBoxHeaderClickAction.None) Expanded = !Expanded; };
             Controls.Add(header);
             LayoutHeader();
@@ -312,6 +312,7 @@ namespace Infragistics.Win.Misc
             if (e.Control is UltraExpandableGroupBoxPanel p && p != panel)
             {
                 panel = p;
+                p.Dock = DockStyle.Fill; // the designer parks a collapsed group's panel at (-10000, -10000)
                 p.Visible = expanded;
             }
             // The header docks outermost, the panel fills the rest.

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using GalvoZa.iCare;
+using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
@@ -30,6 +31,23 @@ namespace iCare.Tests
 
                 Assert.Equal("Orders", tabs.SelectedTab.Key);
                 Assert.Equal(4, Field<UltraGrid>(view, "ugdOrders").Rows.Count);
+            }
+        }
+
+        /// <summary>P4: the panel definition's Community filter, expanded by its header, shows its content inside the group.</summary>
+        [Fact]
+        public void PanelDefinitionFilterGroupShowsItsContentWhenExpanded()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef())
+            {
+                Call(dlg, "DPanelDef_Load", dlg, System.EventArgs.Empty);
+                var community = Field<UltraExpandableGroupBox>(dlg, "uegbCommunity");
+
+                community.Expanded = true;
+
+                Assert.True(community.Panel.Bounds.IntersectsWith(community.ClientRectangle));
+                Assert.True(community.Panel.Height > 100);
             }
         }
     }
