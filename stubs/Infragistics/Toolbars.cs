@@ -83,6 +83,12 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolSeparatorUIElement(UIElement parent) : base(parent) { }
     }
 
+    /// <summary>A text box item as wide as its box (Mono sizes a strip's text box by its text: an empty one is 1 px).</summary>
+    internal sealed class SizedTextBox : ToolStripTextBox
+    {
+        public override Size GetPreferredSize(Size constrainingSize) => new Size(TextBox.Width, base.GetPreferredSize(constrainingSize).Height);
+    }
+
     /// <summary>A separator that lets the manager's DrawFilter paint it.</summary>
     internal sealed class FilteredSeparator : ToolStripSeparator
     {
@@ -1226,11 +1232,13 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
                 case TextBoxTool textTool:
                 {
-                    var tb = new ToolStripTextBox { MaxLength = textTool.MaxLength, Text = textTool.Text };
-                    if (!inMenu) tb.AutoSize = false;
+                    var tb = new SizedTextBox { MaxLength = textTool.MaxLength, Text = textTool.Text };
                     tb.TextChanged += (s, e) => textTool.Text = tb.Text;
+                    // Enter reaches the tool before the form's key preview, which may take it (the patient window's does).
+                    tb.TextBox.PreviewKeyDown += (s, e) => { if (e.KeyCode == Keys.Return) ToolKeyPress?.Invoke(this, new ToolKeyPressEventArgs(tool, '\r')); };
                     tb.KeyPress += (s, e) =>
                     {
+                        if (e.KeyChar == '\r') return;
                         var args = new ToolKeyPressEventArgs(tool, e.KeyChar);
                         ToolKeyPress?.Invoke(this, args);
                         e.Handled = args.Handled;
@@ -1315,7 +1323,7 @@ namespace Infragistics.Win.UltraWinToolbars
             switch (item)
             {
                 case ToolStripTextBox tb:
-                    if (width > 0) tb.Width = width;
+                    if (width > 0) tb.TextBox.Width = width;
                     if (tb.Text != ((TextBoxTool)root).Text) tb.Text = ((TextBoxTool)root).Text;
                     return;
                 case ToolStripComboBox cb:
