@@ -123,6 +123,19 @@ namespace iCare.Tests
             throw new MissingMethodException(form.GetType().Name, handler);
         }
 
+        /// <summary>
+        /// Clicks the dialog's button as a user does: it must lie inside the dialog, where it is seen.
+        /// </summary>
+        private static void Push(Form f, string button)
+        {
+            Button btn = f.Controls.Find(button, true).OfType<Button>().Single();
+            for (Control c = btn; c != f; c = c.Parent)
+            {
+                Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), button + " lies outside its " + c.Parent.GetType().Name);
+            }
+            btn.PerformClick();
+        }
+
         private static void Select(DataGridView grid, string column, string value)
         {
             grid.ClearSelection();
@@ -187,7 +200,7 @@ namespace iCare.Tests
                 DataRow tallis = roles.RolesTable.Rows.Cast<DataRow>().Single(r => (string)r["USER_NAME"] == "TALLIS,OWEN");
                 Assert.False((bool)tallis[key]);
                 tallis[key] = true;
-                Press(roles, "btnSave_Click");
+                Push(roles, "btnSave");
             });
             Assert.Single(met);
             DataRow saved = Server("BQI GET USER ROLES").Rows.Cast<DataRow>().Single(r => r["BQIUSER"].ToString().StartsWith("102\u001C"));
@@ -204,7 +217,7 @@ namespace iCare.Tests
             {
                 var roles = (DUserRoles)f;
                 roles.RolesTable.Rows.Cast<DataRow>().Single(r => (string)r["USER_NAME"] == "MARSH,ELENA")["BQIZMGR"] = false;
-                Press(roles, "btnSave_Click");
+                Push(roles, "btnSave");
             });
             Assert.False(Tools(main).Tools["Package Manager"].SharedProps.Enabled);
             Assert.False(Tools(main).Tools["iCare User Access"].SharedProps.Enabled);
@@ -220,10 +233,11 @@ namespace iCare.Tests
                 var dlg = (DManageTemplates)f;
                 DataGridView grid = Field<DataGridView>(dlg, "dgvTemplates");
                 Select(grid, "TEMPLATE_NAME", "Adults by community");
-                Press(dlg, "btnDefault_Click");
+                Push(dlg, "btnDefault");
                 Select(grid, "TEMPLATE_NAME", "Second list");
-                Press(dlg, "btnDelete_Click");
-                Close(f, DialogResult.OK);
+                Push(dlg, "btnDelete");
+                // Left after the question, by its Close button.
+                Push(dlg, "btnClose");
             });
             Assert.Equal(new[] { "DManageTemplates: RPMS iCare - Manage Templates", "MessageBox: Delete template \"Second list\"?" }, met);
             DataRow[] templates = Server("BQI GET LAYOUTS^101").Select();
@@ -250,9 +264,9 @@ namespace iCare.Tests
                 UltraGrid grid = Field<UltraGrid>(maint, "ugdTaxonomies");
                 grid.ActiveRow = grid.Rows.Single(r => iCareUtilities.UGCToStr(r, "TAX_IEN") == "12;ATXLAB(");
                 maint.RefreshItems();
-                Press(maint, "btnAdd_Click");
+                Push(maint, "btnAdd");
                 Assert.Contains(maint.ItemsTable.Rows.Cast<DataRow>(), r => r["IEN"].ToString() == "2");
-                Close(f, DialogResult.OK);
+                Push(maint, "btnClose");
             });
             Assert.Contains("MessageBox: Please enter search text, before clicking the Find button.", met);
             Assert.Contains(Server("BQI GET TAXONOMY ITEMS^12;ATXLAB(").Rows.Cast<DataRow>(), r => r["IEN"].ToString() == "2");
@@ -284,9 +298,9 @@ namespace iCare.Tests
                 DataGridView grid = Field<DataGridView>(dlg, "dgvPanels");
                 Select(grid, "PANEL_NAME", "CEDAR FLATS CHILDREN");
                 Assert.Equal("TALLIS,OWEN", dlg.LockedPanels.Rows[0]["LOCKED_BY"]);
-                Press(dlg, "btnUnlock_Click");
+                Push(dlg, "btnUnlock");
                 Assert.Empty(dlg.LockedPanels.Rows);
-                Close(f, DialogResult.OK);
+                Push(dlg, "btnClose");
             });
             GC.KeepAlive(other);
             Assert.Equal(2, met.Count);
@@ -343,7 +357,7 @@ namespace iCare.Tests
                 var form = (DSiteParametersForm)f;
                 Assert.Equal(Server(getRpc).Rows[0][field].ToString(), form.Values[field]);
                 Fields(form)[field].Text = value;
-                Press(form, "btnSave_Click");
+                Push(form, "btnSave");
             });
             Assert.Single(met);
             Assert.Equal(value, Server(getRpc).Rows[0][field].ToString());

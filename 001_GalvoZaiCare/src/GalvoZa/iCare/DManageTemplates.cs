@@ -122,7 +122,7 @@ namespace GalvoZa.iCare
             this.dgvTemplates.RowHeadersVisible = false;
             this.dgvTemplates.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             pnlButtons.Dock = DockStyle.Bottom;
-            pnlButtons.Height = 40;
+            pnlButtons.Size = new Size(524, 40);
             this.btnDefault.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnDefault.Location = new Point(250, 8);
             this.btnDefault.Name = "btnDefault";

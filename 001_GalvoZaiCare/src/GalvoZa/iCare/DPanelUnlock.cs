@@ -97,7 +97,7 @@ namespace GalvoZa.iCare
             this.dgvPanels.RowHeadersVisible = false;
             this.dgvPanels.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             pnlButtons.Dock = DockStyle.Bottom;
-            pnlButtons.Height = 40;
+            pnlButtons.Size = new Size(600, 40);
             this.btnUnlock.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnUnlock.Location = new Point(432, 8);
             this.btnUnlock.Name = "btnUnlock";

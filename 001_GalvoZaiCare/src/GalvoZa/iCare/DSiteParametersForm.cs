@@ -190,7 +190,7 @@ namespace GalvoZa.iCare
             this.tlpFields.Name = "tlpFields";
             this.tlpFields.Padding = new Padding(6);
             pnlButtons.Dock = DockStyle.Bottom;
-            pnlButtons.Height = 40;
+            pnlButtons.Size = new Size(460, 40);
             this.btnSave.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnSave.Location = new Point(292, 8);
             this.btnSave.Name = "btnSave";

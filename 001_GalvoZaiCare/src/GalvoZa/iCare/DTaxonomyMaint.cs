@@ -170,7 +170,7 @@ namespace GalvoZa.iCare
             scMain.Panel1.Controls.Add(this.ugdTaxonomies);
             scMain.Panel2.Controls.Add(this.dgvItems);
             pnlButtons.Dock = DockStyle.Bottom;
-            pnlButtons.Height = 40;
+            pnlButtons.Size = new Size(720, 40);
             this.btnAdd.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnAdd.Location = new Point(470, 8);
             this.btnAdd.Name = "btnAdd";

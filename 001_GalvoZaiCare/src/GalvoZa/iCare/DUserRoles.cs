@@ -154,7 +154,7 @@ namespace GalvoZa.iCare
             this.dgvUsers.Name = "dgvUsers";
             this.dgvUsers.RowHeadersVisible = false;
             pnlButtons.Dock = DockStyle.Bottom;
-            pnlButtons.Height = 40;
+            pnlButtons.Size = new Size(620, 40);
             this.btnSave.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnSave.Location = new Point(452, 8);
             this.btnSave.Name = "btnSave";
