@@ -196,14 +196,18 @@ namespace iCare.Tests
             DiCareMain main = LogIn();
             List<string> met = Click(main, tool, f =>
             {
-                var roles = (DUserRoles)f;
-                DataRow tallis = roles.RolesTable.Rows.Cast<DataRow>().Single(r => (string)r["USER_NAME"] == "TALLIS,OWEN");
-                Assert.False((bool)tallis[key]);
-                tallis[key] = true;
-                Push(roles, "btnSave");
+                // The key is ticked in the row the dialog opens on and saved at once, without leaving the row.
+                DataGridView grid = Field<DataGridView>(f, "dgvUsers");
+                Assert.Equal("FENWICK,RUTH", grid.CurrentRow.Cells["USER_NAME"].Value);
+                grid.CurrentCell = grid.CurrentRow.Cells[key];
+                Assert.False((bool)grid.CurrentCell.Value);
+                grid.BeginEdit(false);
+                ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
+                grid.NotifyCurrentCellDirty(true);
+                Push(f, "btnSave");
             });
             Assert.Single(met);
-            DataRow saved = Server("BQI GET USER ROLES").Rows.Cast<DataRow>().Single(r => r["BQIUSER"].ToString().StartsWith("102\u001C"));
+            DataRow saved = Server("BQI GET USER ROLES").Rows.Cast<DataRow>().Single(r => r["BQIUSER"].ToString().StartsWith("103\u001C"));
             Assert.Equal("Y", saved[key]);
         }
 

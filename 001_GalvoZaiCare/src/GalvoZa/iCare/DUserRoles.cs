@@ -99,6 +99,8 @@ namespace GalvoZa.iCare
         public bool Save()
         {
             dgvUsers.EndEdit();
+            // The edited row keeps its change proposed until its edit ends: ended here, it counts as modified.
+            BindingContext[dgvUsers.DataSource].EndCurrentEdit();
             bool bAllSaved = true;
             List<string> failed = new List<string>();
             string strDuz = iCareDocumentManager.Current.RemoteSession.User.Duz.ToString();
