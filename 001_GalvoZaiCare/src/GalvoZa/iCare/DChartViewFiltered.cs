@@ -168,7 +168,7 @@ namespace GalvoZa.iCare
             this.scMain.SuspendLayout();
             this.SuspendLayout();
             pnlOptions.Dock = DockStyle.Left;
-            pnlOptions.Width = 220;
+            pnlOptions.Size = new Size(220, 560);
             this.lblCombo.AutoSize = true;
             this.lblCombo.Location = new Point(6, 8);
             this.cboSelect.DropDownStyle = ComboBoxStyle.DropDownList;
