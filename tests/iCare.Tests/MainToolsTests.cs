@@ -512,7 +512,8 @@ namespace iCare.Tests
             var keys = glossaries.Keys;
             try
             {
-                foreach (string key in keys.Concat(new[] { "Treatment Prompts Glossary" }))
+                // The treatment prompts twice: the open window is brought forward, not opened again.
+                foreach (string key in keys.Concat(new[] { "Treatment Prompts Glossary", "Treatment Prompts Glossary" }))
                 {
                     Click(main, key);
                 }

@@ -310,6 +310,13 @@ namespace GalvoZa.iCare
 
         private static void ShowGlossary(string title, DataTable table, string headingColumn, string textColumn)
         {
+            // Like the program's other glossaries: an open one is brought forward, a new one is
+            // registered, so the Window list and the exit find it.
+            if (iCareDocumentManager.Current.CheckGlossaryViewRegistered(title))
+            {
+                iCareDocumentManager.Current.OpenFromWindowList("GLO" + title);
+                return;
+            }
             var sb = new StringBuilder();
             foreach (DataRow row in table.Rows)
             {
@@ -322,6 +329,7 @@ namespace GalvoZa.iCare
                 sb.AppendLine();
             }
             var view = new DTextView(title, sb.ToString(), false);
+            iCareDocumentManager.Current.RegisterGlossaryView(view);
             view.Show();
         }
 
