@@ -99,6 +99,8 @@ namespace GalvoZa.iCare
         public bool Save()
         {
             dgvUsers.EndEdit();
+            // The edited row keeps its change proposed until its edit ends: ended here, it counts as modified.
+            BindingContext[dgvUsers.DataSource].EndCurrentEdit();
             bool bAllSaved = true;
             List<string> failed = new List<string>();
             string strDuz = iCareDocumentManager.Current.RemoteSession.User.Duz.ToString();
@@ -154,7 +156,7 @@ namespace GalvoZa.iCare
             this.dgvUsers.Name = "dgvUsers";
             this.dgvUsers.RowHeadersVisible = false;
             pnlButtons.Dock = DockStyle.Bottom;
-            pnlButtons.Height = 40;
+            pnlButtons.Size = new Size(620, 40);
             this.btnSave.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnSave.Location = new Point(452, 8);
             this.btnSave.Name = "btnSave";
