@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -103,55 +104,51 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>The aggregated list the tab asks for with its restored view and timeframe, handed to the tab's
-        /// own completion method as the broker's future does.</summary>
-        private static UltraGrid Aggregated(mdiIPC tab, string command, string table, string update, string grid)
-        {
-            DataTable result = iCareDocumentManager.Current.RemoteSession.TableFromCommand(command);
-            result.TableName = table;
-            Call(tab, update, result);
-            return WaitLoaded(Field<UltraGrid>(tab, grid));
-        }
+        /// <summary>This month's column of a monthly list: its key and the caption the tab gives it.</summary>
+        private static readonly string ThisMonth = DateTime.Today.ToString("MMM_yyyy", CultureInfo.InvariantCulture).ToUpperInvariant();
 
         [Fact]
-        public void ProviderAggregatedShowsEachProvidersMeasuresByMonth()
+        public void FacilityAggregatedShowsTheDivisionsMeasuresByMonth()
         {
             using (mdiIPC tab = Open())
             {
-                UltraGrid grid = Aggregated(tab, "BQI GET IPC PROV MONTHLY^^November 2026^IPC4/IPC5", "AsyncIPCProviderAggregated", "UpdateAsyncIPCProviderAggregated", "ugdProviderAggregated");
-                Assert.Contains("MARSH,ELENA", Column(grid, "PROVIDER"));
-                Assert.Equal("Nov 2026", grid.DisplayLayout.Bands[0].Columns["NOV_2026"].Header.Caption);
+                UltraGrid grid = SelectTab(tab, "Facility Aggregated", "ugdFacilityAggregated");
+
+                // One row per measure, of the division logged into (data/divisions.txt).
+                Assert.Equal(new[] { "RIVERBEND HEALTH CENTER", "RIVERBEND HEALTH CENTER" }, Column(grid, "FACILITY"));
+                Assert.Equal(new[] { "Continuity of care", "Empanelment" }, Column(grid, "IPC_MEAS").OrderBy(m => m));
+                Assert.Equal(DateTime.Today.ToString("MMM yyyy", CultureInfo.InvariantCulture), grid.DisplayLayout.Bands[0].Columns[ThisMonth].Header.Caption);
             }
         }
 
         [Fact]
-        public void FacilityAggregatedShowsEachFacilitysMeasuresByMonth()
+        public void ClinicDetailWeeklyMeasuresAndTheirChartsShowEachWeek()
         {
             using (mdiIPC tab = Open())
             {
-                UltraGrid grid = Aggregated(tab, "BQI GET IPC FAC MONTHLY^November 2026^IPC4/IPC5", "AsyncIPCFacilityAggregated", "UpdateAsyncIPCFacilityAggregated", "ugdFacilityAggregated");
-                Assert.NotEmpty(Column(grid, "FACILITY"));
-                Assert.Contains("Continuity of care", Column(grid, "IPC_MEAS"));
-            }
-        }
+                UltraGrid grid = SelectTab(tab, "Clinic Detail", "ugdClinicDetail");
+                // The weekly period picks its default timeframe; each week is named by the Sunday ending it.
+                Field<ComboBox>(tab, "cboCDReportPeriod").SelectedValue = "WEEKLY";
+                Call(tab, "ubtnCDGetMeasures_Click", null, EventArgs.Empty);
+                DateTime sunday = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek);
+                FlagsAlertsMeasuresTests.WaitUntil(() => grid.DisplayLayout.Bands[0].Columns.Exists(sunday.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)));
 
-        [Fact]
-        public void TeamAggregatedShowsEachTeamsMeasuresByMonth()
-        {
-            using (mdiIPC tab = Open())
-            {
-                UltraGrid grid = Aggregated(tab, "BQI GET IPC TEAM MONTHLY^^November 2026^IPC4/IPC5", "AsyncIPCTeamAggregated", "UpdateAsyncIPCTeamAggregated", "ugdTeamAggregated");
-                Assert.Contains("RED TEAM", Column(grid, "TEAM"));
-            }
-        }
-
-        [Fact]
-        public void ClinicDetailShowsEachClinicsMeasuresByMonth()
-        {
-            using (mdiIPC tab = Open())
-            {
-                UltraGrid grid = Aggregated(tab, "BQI GET IPC CLIN MONTHLY^^November 2026^IPCMH", "AsyncIPCClinicDetail", "UpdateAsyncIPCClinicDetail", "ugdClinicDetail");
-                Assert.Contains("BEHAVIORAL HEALTH", Column(grid, "CLIN_LOC"));
+                // The behavioral health screening met 15 days ago (data/ipc/results.txt) counts in its week.
+                DateTime screened = DateTime.Today.AddDays(-15);
+                string week = screened.AddDays((7 - (int)screened.DayOfWeek) % 7).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+                UltraGridRow clinic = grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["CLIN_LOC"].Text == "BEHAVIORAL HEALTH");
+                Assert.Equal("100%", clinic.Cells[week].Text);
+                var charted = new List<object>();
+                FlagsAlertsMeasuresTests.Answering(() =>
+                {
+                    Click(tab, "utbmClinicDetail", "By Measure");
+                    Click(tab, "utbmClinicDetail", "By Clinic Location");
+                }, f =>
+                {
+                    charted.Add(((DataTable)f.GetType().GetProperty("FormDataTable").GetValue(f)).Rows[0][week]);
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal(new object[] { 100m, 100m }, charted);
             }
         }
 
@@ -166,7 +163,7 @@ namespace iCare.Tests
         {
             using (mdiIPC tab = Open())
             {
-                UltraGrid grid = Aggregated(tab, "BQI GET IPC TEAM MONTHLY^^November 2026^IPC4/IPC5", "AsyncIPCTeamAggregated", "UpdateAsyncIPCTeamAggregated", "ugdTeamAggregated");
+                UltraGrid grid = SelectTab(tab, "Team Aggregated", "ugdTeamAggregated");
                 var charted = new List<DataTable>();
                 var drawn = new List<int>();
                 List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
@@ -191,15 +188,15 @@ namespace iCare.Tests
                 {
                     Assert.Equal(grid.Rows.Count, table.Rows.Count);
                     DataRow row = table.Rows.Cast<DataRow>().Single(r => (string)r["Team"] == "RED TEAM" && (string)r["Measure Name"] == "Continuity of care");
-                    string percent = red.Cells["NOV_2026"].Text;
-                    Assert.Equal(percent == "N/A" ? (object)DBNull.Value : decimal.Parse(percent.TrimEnd('%')), row["Nov 2026"]);
+                    string percent = red.Cells[ThisMonth].Text;
+                    Assert.Equal(percent == "N/A" ? (object)DBNull.Value : decimal.Parse(percent.TrimEnd('%')), row[grid.DisplayLayout.Bands[0].Columns[ThisMonth].Header.Caption]);
                     Assert.Equal(70m, row["Goal"]);
                 }
             }
         }
 
         [Fact]
-        public void ProviderFacilityAndClinicChartsDrawTheirTabsMeasures()
+        public void ProviderAndFacilityChartsDrawTheirTabsMeasures()
         {
             using (mdiIPC tab = Open())
             {
@@ -212,17 +209,14 @@ namespace iCare.Tests
                     f.DialogResult = DialogResult.Cancel;
                 };
 
-                Aggregated(tab, "BQI GET IPC PROV MONTHLY^^November 2026^IPC4/IPC5", "AsyncIPCProviderAggregated", "UpdateAsyncIPCProviderAggregated", "ugdProviderAggregated");
-                Aggregated(tab, "BQI GET IPC FAC MONTHLY^November 2026^IPC4/IPC5", "AsyncIPCFacilityAggregated", "UpdateAsyncIPCFacilityAggregated", "ugdFacilityAggregated");
-                Aggregated(tab, "BQI GET IPC CLIN MONTHLY^^November 2026^IPCMH", "AsyncIPCClinicDetail", "UpdateAsyncIPCClinicDetail", "ugdClinicDetail");
+                SelectTab(tab, "Provider Aggregated", "ugdProviderAggregated");
+                SelectTab(tab, "Facility Aggregated", "ugdFacilityAggregated");
                 FlagsAlertsMeasuresTests.Answering(() =>
                 {
                     Click(tab, "utbmProviderAggregated", "By Measure");
                     Click(tab, "utbmProviderAggregated", "By Provider");
                     Click(tab, "utbmProviderAggregated", "By Microsystem");
                     Click(tab, "utbmFacilityAggregated", "Graph It!");
-                    Click(tab, "utbmClinicDetail", "By Measure");
-                    Click(tab, "utbmClinicDetail", "By Clinic Location");
                 }, record);
 
                 Assert.Equal(new[]
@@ -230,9 +224,7 @@ namespace iCare.Tests
                     "Graph It! - IPC - Provider Aggregated: Continuity of care, Empanelment",
                     "Graph It! - IPC - Provider Aggregated: Continuity of care, Empanelment",
                     "Graph It! - IPC - Providers Aggregated by Microsystem: Continuity of care, Empanelment",
-                    "Graph It! - IPC - Facility Aggregated: Continuity of care, Empanelment",
-                    "Graph It! - IPC - Clinic Detail: Behavioral health screening",
-                    "Graph It! - IPC - Clinic Detail: Behavioral health screening"
+                    "Graph It! - IPC - Facility Aggregated: Continuity of care, Empanelment"
                 }, charted);
             }
         }
@@ -283,7 +275,7 @@ namespace iCare.Tests
             {
                 using (mdiIPC tab = Open())
                 {
-                    Aggregated(tab, "BQI GET IPC PROV MONTHLY^^November 2026^IPC4/IPC5", "AsyncIPCProviderAggregated", "UpdateAsyncIPCProviderAggregated", "ugdProviderAggregated");
+                    SelectTab(tab, "Provider Aggregated", "ugdProviderAggregated");
                     // The month of MARSH,ELENA's patient's results (20 days ago, data/ipc/results.txt).
                     string month = DateTime.Today.AddDays(-20).ToString("MMMM yyyy", System.Globalization.CultureInfo.InvariantCulture);
 

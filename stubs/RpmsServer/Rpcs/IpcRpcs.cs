@@ -1,9 +1,10 @@
 // Stand-in RPMS server: Improving Patient Care (IPC) measure results. A patient's result for a measure is a row of
 // data/ipc/results.txt (DFN, measure ID of ipc/measures, DAYS_AGO before today, MET Y/N, CLINIC of the visit);
 // a measure counts the latest result of each patient; its goal is GOAL of ipc/measures. The patient's provider is DPCP of patients.txt, the team
-// that of team_members.txt (names in tables/TEAMS), the facility the patient's division. Aggregated lists give one
-// column per month (six months ending in the month of the timeframe named, IPMRANGE) or per week (four weeks ending
-// on the date of the timeframe named, IPWRANGE), holding the percent of the patients counted that met the measure;
+// that of team_members.txt (names in tables/TEAMS), the facility the patient's division (the facility lists hold the
+// division logged into). Aggregated lists give one column per month (MMM_YYYY; "This Calendar Year" or the last N
+// months of IPMRANGE, up to this month) or per week (MM/DD/YYYY, the Sunday that ends it; the last N weeks of
+// IPWRANGE, up to the last Sunday), holding the percent of the patients counted that met the measure;
 // their measure (IPC_MEAS), provider and team are sent as IEN FS name (the clinic list sends names); the MEDIAN
 // of the periods' percents comes before the periods.
 using System;
@@ -133,7 +134,8 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>The period ends (last day of each month or week) of the timeframe named by its DESC.</summary>
+        /// <summary>The period ends (last day of each month, or the Sunday ending each week) of the timeframe named by
+        /// its DESC, oldest first.</summary>
         private static List<DateTime> Periods(RpcCall call, string desc, bool weekly)
         {
             string code = weekly ? "IPWRANGE" : "IPMRANGE";
@@ -141,22 +143,12 @@ namespace RpmsServer.Rpcs
             {
                 throw new RpcException("Invalid parameter: " + desc + " is not an IPC " + (weekly ? "weekly" : "monthly") + " timeframe.");
             }
+            DateTime today = DateTime.Today;
+            int count = desc == "This Calendar Year" ? today.Month : int.Parse(desc.Split(' ')[1], CultureInfo.InvariantCulture);
             List<DateTime> ends = new List<DateTime>();
-            if (weekly)
+            for (int i = count - 1; i >= 0; i--)
             {
-                DateTime end = DateTime.ParseExact(desc.Substring(desc.Length - 10), "yyyy-MM-dd", CultureInfo.InvariantCulture);
-                for (int i = 3; i >= 0; i--)
-                {
-                    ends.Add(end.AddDays(-7 * i));
-                }
-            }
-            else
-            {
-                DateTime month = DateTime.ParseExact(desc, "MMMM yyyy", CultureInfo.InvariantCulture);
-                for (int i = 5; i >= 0; i--)
-                {
-                    ends.Add(month.AddMonths(1 - i).AddDays(-1));
-                }
+                ends.Add(weekly ? today.AddDays(-(int)today.DayOfWeek - 7 * i) : new DateTime(today.Year, today.Month, 1).AddMonths(1 - i).AddDays(-1));
             }
             return ends;
         }
@@ -193,12 +185,12 @@ namespace RpmsServer.Rpcs
             // Newest period first, as the lists are shown.
             ends.Reverse();
             List<string> columns = clinic ? new List<string> { "CLINIC_CODE", "CLIN_LOC", "CLN_MEAS", "MEDIAN" } : new List<string> { key, "CATEGORY", "IPC_MEAS", "PERCENT_GOAL", "MEDIAN" };
-            columns.AddRange(ends.Select(d => weekly ? "WKE_" + d.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)
+            columns.AddRange(ends.Select(d => weekly ? d.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)
                 : d.ToString("MMM", CultureInfo.InvariantCulture).ToUpperInvariant() + "_" + d.ToString("yyyy", CultureInfo.InvariantCulture)));
             DataTable result = Results.Table(columns.ToArray());
             HashSet<string> ids = new HashSet<string>(measures.Select(m => Results.Str(m, "ID")));
             List<string> groups = call.Data.Table("ipc/results").Rows.Cast<DataRow>().Where(r => ids.Contains(Results.Str(r, "ID")))
-                .Select(r => GroupOf(call, r, key)).Where(g => g.Length > 0).Distinct().OrderBy(g => g).ToList();
+                .Select(r => GroupOf(call, r, key)).Where(g => g.Length > 0 && (key != "FACILITY" || g == call.Session.Login.DivisionName)).Distinct().OrderBy(g => g).ToList();
             foreach (string group in groups)
             {
                 foreach (DataRow m in measures)
