@@ -101,6 +101,11 @@ namespace iCare.Tests
                 Assert.Contains("MARSH,ELENA", Column(grid, "PROVIDER"));
                 Assert.Contains("33%", Column(grid, "PERCENT_MET")); // continuity: 1 of her 3 patients with a result
 
+                // The tab is free again once loaded: Aggregate counts the panel's patients together.
+                Field<CheckBox>(tab, "chkAggregated").Checked = true;
+                FlagsAlertsMeasuresTests.WaitUntil(() => !grid.DisplayLayout.Bands[0].Columns.Exists("PROVIDER"));
+                Assert.False(grid.DisplayLayout.Bands[0].Columns.Exists("PROVIDER"));
+                Assert.Equal(new[] { "Continuity of care", "Empanelment" }, Column(grid, "TITLE").OrderBy(m => m));
             }
         }
 

@@ -112,8 +112,8 @@ namespace RpmsServer.Rpcs
             HashSet<string> patients = PanelPatients(call);
             List<DataRow> measures = Measures(call, 3);
             DataTable result = byProvider
-                ? Results.Table("PROVIDER", "HIDE_PROV_IEN", "CATEGORY", "IPC_MEAS", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL")
-                : Results.Table("CATEGORY", "IPC_MEAS", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL");
+                ? Results.Table("PROVIDER", "CATEGORY", "CAT2", "TITLE", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL")
+                : Results.Table("CATEGORY", "CAT2", "TITLE", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL");
             IEnumerable<IGrouping<string, string>> groups = patients.GroupBy(d => byProvider ? Results.Str(Population.Patient(call, d), "DPCP") : "");
             foreach (IGrouping<string, string> group in groups.OrderBy(g => ProviderName(call, g.Key)))
             {
@@ -125,9 +125,8 @@ namespace RpmsServer.Rpcs
                     if (byProvider)
                     {
                         values.Add(ProviderName(call, group.Key));
-                        values.Add(group.Key);
                     }
-                    values.AddRange(new object[] { m["CATEGORY"], m["NAME"], m["ID"], met, counted.Count, Percent(met, counted.Count), m["GOAL"] });
+                    values.AddRange(new object[] { m["CATEGORY"], m["CAT2"], m["NAME"], m["ID"], met, counted.Count, Percent(met, counted.Count), m["GOAL"] });
                     result.Rows.Add(values.ToArray());
                 }
             }
