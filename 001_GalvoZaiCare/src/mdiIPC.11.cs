@@ -370,16 +370,13 @@ namespace GalvoZa.iCare
 						MessageBox.Show("iCare allows a maximum of 10 patient records to be open at once.\nPlease close some of the open records before opening a new one.");
 						return;
 					}
-					// Sensitive rows go only through SensitivePatientCheck. A true result moves on
-					// to the next row.
+					// A sensitive row opens only when SensitivePatientCheck lets the user go on;
+					// otherwise the loop moves on to the next row.
 					if (iCareUtilities.UGCToStr(myugr, "SENS_FLAG") == "Y")
 					{
-						if (iCareUtilities.SensitivePatientCheck(DFN, iCareUtilities.UGCToStr(myugr, "PATIENT_NAME"), iCareUtilities.UGCToStr(myugr, "HRN"))) { continue; }
+						if (!iCareUtilities.SensitivePatientCheck(DFN, iCareUtilities.UGCToStr(myugr, "PN"), iCareUtilities.UGCToStr(myugr, "HRN"))) { continue; }
 					}
-					else
-					{
-						iCareDocumentManager.DiCareMain.OpenPatient(DFN);
-					}
+					iCareDocumentManager.DiCareMain.OpenPatient(DFN);
 				}
 				else
 				{

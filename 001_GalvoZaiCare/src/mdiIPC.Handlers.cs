@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
@@ -112,7 +113,10 @@ namespace GalvoZa.iCare
                 utrPatientMeasureSet.AfterCheck += new AfterNodeChangedEventHandler(utrPatientMeasureSet_AfterCheck);
             }
 
-            if (ugdPatientDetail.DataSource != null && cboPatIPCVersion.SelectedValue != null)
+            // While the version changes, the tree holds the new version's categories before the grid
+            // is reloaded with their groups; the reload applies the filters itself.
+            if (ugdPatientDetail.DataSource != null && cboPatIPCVersion.SelectedValue != null
+                && utrPatientMeasureSet.Nodes.Cast<UltraTreeNode>().All(n => ugdPatientDetail.DisplayLayout.Bands[0].Groups.Exists(n.Key)))
             {
                 ApplyPatientFilters();
             }

@@ -72,21 +72,66 @@ namespace iCare.Tests
             return grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells[key].Text).ToArray();
         }
 
+        /// <summary>The Patient Detail list of the named panel, loaded as its Refresh List does.</summary>
+        private static UltraGrid PatientDetail(mdiIPC tab, string panel)
+        {
+            ComboBox panels = Field<ComboBox>(tab, "cboPatientPanel");
+            panels.SelectedIndex = panels.Items.Cast<DataRowView>().ToList().FindIndex(r => r["PANEL_NAME"].ToString() == panel);
+            tab.GetPatientDetailAsync();
+            return WaitLoaded(tab.ugdPatientDetail);
+        }
+
         [Fact]
         public void PatientDetailListsTheIpcPanelsPatientsWithTheirMeasuresGroupedByCategory()
         {
             using (mdiIPC tab = Open())
             {
-                ComboBox panels = Field<ComboBox>(tab, "cboPatientPanel");
-                panels.SelectedIndex = panels.Items.Cast<DataRowView>().ToList().FindIndex(r => r["PANEL_NAME"].ToString() == "MY PATIENTS");
-                tab.GetPatientDetailAsync();
-                UltraGrid grid = WaitLoaded(tab.ugdPatientDetail);
+                UltraGrid grid = PatientDetail(tab, "MY PATIENTS");
 
                 Assert.Contains("ARBOR,ANNA", Column(grid, "PN"));
                 Assert.Equal(8, grid.Rows.Count); // the 8 patients of MY PATIENTS (data/panel_patients.txt)
                 UltraGridColumn continuity = grid.DisplayLayout.Bands[0].Columns["IPC_CONT"];
                 Assert.Equal("Continuity of care", continuity.Header.Caption);
                 Assert.True(grid.DisplayLayout.Bands[0].Groups.Exists("Quality"));
+
+                // Visit/Appt shows each patient's last visit (ARBOR's was 3 days ago, data/visits.txt).
+                Field<CheckBox>(tab, "chkExpandPatient").Checked = true;
+                UltraGridRow arbor = grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["PN"].Text == "ARBOR,ANNA");
+                Assert.False(grid.DisplayLayout.Bands[0].Columns["LVD"].Hidden);
+                Assert.Equal(DateTime.Today.AddDays(-3), arbor.Cells["LVD"].Value);
+
+                // Another version: its measure set replaces the tree and the grid's measures.
+                Field<ComboBox>(tab, "cboPatIPCVersion").SelectedValue = "IPCMH";
+                FlagsAlertsMeasuresTests.WaitUntil(() => grid.DisplayLayout.Bands[0].Columns.Exists("IPC_BH"));
+                Assert.Equal("Behavioral health screening", grid.DisplayLayout.Bands[0].Columns["IPC_BH"].Header.Caption);
+                Assert.False(grid.DisplayLayout.Bands[0].Groups.Exists("Quality"));
+            }
+        }
+
+        [Fact]
+        public void DoubleClickingASensitivePatientWarnsAndOpensTheRecordOnYes()
+        {
+            using (mdiIPC tab = Open())
+            {
+                UltraGrid grid = PatientDetail(tab, "DIABETES FOLLOW-UP");
+                UltraGridRow jaspers = grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["PN"].Text == "JASPERS,JONAH");
+                grid.Selected.Rows.Clear();
+                jaspers.Selected = true;
+                // The record opens as a tab of the main window.
+                iCareDocumentManager.DiCareMain.DocManager = iCareDocumentManager.Current;
+                Assert.NotEqual(IntPtr.Zero, iCareDocumentManager.DiCareMain.Handle);
+                try
+                {
+                    List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(tab, "ugdPatientDetail_DoubleClickRow", grid, new DoubleClickRowEventArgs(jaspers)),
+                        f => f.DialogResult = DialogResult.Yes);
+
+                    Assert.StartsWith("MessageBox: JASPERS,JONAH (20163)", met.Single());
+                    Assert.NotNull(iCareDocumentManager.Current.GetPatientViewByDFN(1010));
+                }
+                finally
+                {
+                    iCareDocumentManager.Current.GetPatientViewByDFN(1010)?.Close();
+                }
             }
         }
 

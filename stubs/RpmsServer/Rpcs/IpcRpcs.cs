@@ -81,20 +81,38 @@ namespace RpmsServer.Rpcs
             return row == null ? "" : Results.Str(row, "NAME");
         }
 
-        /// <summary>^owner^panel^version: one row per patient of the panel, one column per measure ID (Y met, N not
-        /// met, empty no result).</summary>
+        /// <summary>The date of the patient's latest visit (with the provider given, or any); DBNull when none.</summary>
+        private static object LastVisit(RpcCall call, string dfn, string provider)
+        {
+            List<DateTime> days = call.Data.Table("visits").Rows.Cast<DataRow>()
+                .Where(v => Results.Str(v, "DFN") == dfn && (provider == null || Results.Str(v, "PROVIDER") == provider)).Select(FlagRpcs.DaysAgo).ToList();
+            return days.Count == 0 ? (object)DBNull.Value : days.Max();
+        }
+
+        /// <summary>The date of the patient's next appointment; DBNull when none.</summary>
+        private static object NextAppointment(RpcCall call, string dfn)
+        {
+            List<int> days = call.Data.Table("appointments").Rows.Cast<DataRow>()
+                .Where(a => Results.Str(a, "DFN") == dfn && (int)a["DAYS_AHEAD"] >= 0).Select(a => (int)a["DAYS_AHEAD"]).ToList();
+            return days.Count == 0 ? (object)DBNull.Value : DateTime.Today.AddDays(days.Min());
+        }
+
+        /// <summary>^owner^panel^version: one row per patient of the panel with his last visit (LVD), last visit with
+        /// his DPCP (LVDPCP) and next appointment (NAPD), one column per measure ID (Y met, N not met, empty no
+        /// result).</summary>
         private static DataTable PatientDetail(RpcCall call)
         {
             HashSet<string> patients = PanelPatients(call);
             List<DataRow> measures = Measures(call, 3);
-            List<string> columns = new List<string> { "DFN", "PN", "HRN", "SEX", "DOB:D", "DPCP" };
+            List<string> columns = new List<string> { "DFN", "PN", "HRN", "SEX", "DOB:D", "DPCP", "SENS_FLAG", "LVD:D", "LVDPCP:D", "NAPD:D" };
             columns.AddRange(measures.Select(m => Results.Str(m, "ID")));
             DataTable result = Results.Table(columns.ToArray());
             List<Dictionary<string, DataRow>> latest = measures.Select(m => Latest(call, Results.Str(m, "ID"), DateTime.Today)).ToList();
             foreach (string dfn in patients.OrderBy(d => d))
             {
                 DataRow patient = Population.Patient(call, dfn);
-                List<object> values = new List<object> { dfn, patient["NAME"], patient["HRN"], patient["SEX"], patient["DOB"], ProviderName(call, Results.Str(patient, "DPCP")) };
+                List<object> values = new List<object> { dfn, patient["NAME"], patient["HRN"], patient["SEX"], patient["DOB"], ProviderName(call, Results.Str(patient, "DPCP")), PatientRecordRpcs.Sensitive(call, dfn),
+                    LastVisit(call, dfn, null), LastVisit(call, dfn, Results.Str(patient, "DPCP")), NextAppointment(call, dfn) };
                 foreach (Dictionary<string, DataRow> byPatient in latest)
                 {
                     DataRow r;
