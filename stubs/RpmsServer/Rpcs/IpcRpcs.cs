@@ -1,9 +1,10 @@
 // Stand-in RPMS server: Improving Patient Care (IPC) measure results. A patient's result for a measure is a row of
 // data/ipc/results.txt (DFN, measure ID of ipc/measures, DAYS_AGO before today, MET Y/N, CLINIC of the visit);
 // a measure counts the latest result of each patient; its goal is GOAL of ipc/measures. The patient's provider is DPCP of patients.txt, the team
-// that of team_members.txt (names in tables/TEAMS), the facility the patient's division. Aggregated lists give one
-// column per month (six months ending in the month of the timeframe named, IPMRANGE) or per week (four weeks ending
-// on the date of the timeframe named, IPWRANGE), holding the percent of the patients counted that met the measure;
+// that of team_members.txt (names in tables/TEAMS), the facility the patient's division (the facility lists hold the
+// division logged into). Aggregated lists give one column per month (MMM_YYYY; "This Calendar Year" or the last N
+// months of IPMRANGE, up to this month) or per week (MM/DD/YYYY, the Sunday that ends it; the last N weeks of
+// IPWRANGE, up to the last Sunday), holding the percent of the patients counted that met the measure;
 // their measure (IPC_MEAS), provider and team are sent as IEN FS name (the clinic list sends names); the MEDIAN
 // of the periods' percents comes before the periods.
 using System;
@@ -80,20 +81,38 @@ namespace RpmsServer.Rpcs
             return row == null ? "" : Results.Str(row, "NAME");
         }
 
-        /// <summary>^owner^panel^version: one row per patient of the panel, one column per measure ID (Y met, N not
-        /// met, empty no result).</summary>
+        /// <summary>The date of the patient's latest visit (with the provider given, or any); DBNull when none.</summary>
+        private static object LastVisit(RpcCall call, string dfn, string provider)
+        {
+            List<DateTime> days = call.Data.Table("visits").Rows.Cast<DataRow>()
+                .Where(v => Results.Str(v, "DFN") == dfn && (provider == null || Results.Str(v, "PROVIDER") == provider)).Select(FlagRpcs.DaysAgo).ToList();
+            return days.Count == 0 ? (object)DBNull.Value : days.Max();
+        }
+
+        /// <summary>The date of the patient's next appointment; DBNull when none.</summary>
+        private static object NextAppointment(RpcCall call, string dfn)
+        {
+            List<int> days = call.Data.Table("appointments").Rows.Cast<DataRow>()
+                .Where(a => Results.Str(a, "DFN") == dfn && (int)a["DAYS_AHEAD"] >= 0).Select(a => (int)a["DAYS_AHEAD"]).ToList();
+            return days.Count == 0 ? (object)DBNull.Value : DateTime.Today.AddDays(days.Min());
+        }
+
+        /// <summary>^owner^panel^version: one row per patient of the panel with his last visit (LVD), last visit with
+        /// his DPCP (LVDPCP) and next appointment (NAPD), one column per measure ID (Y met, N not met, empty no
+        /// result).</summary>
         private static DataTable PatientDetail(RpcCall call)
         {
             HashSet<string> patients = PanelPatients(call);
             List<DataRow> measures = Measures(call, 3);
-            List<string> columns = new List<string> { "DFN", "PN", "HRN", "SEX", "DOB:D", "DPCP" };
+            List<string> columns = new List<string> { "DFN", "PN", "HRN", "SEX", "DOB:D", "DPCP", "SENS_FLAG", "LVD:D", "LVDPCP:D", "NAPD:D" };
             columns.AddRange(measures.Select(m => Results.Str(m, "ID")));
             DataTable result = Results.Table(columns.ToArray());
             List<Dictionary<string, DataRow>> latest = measures.Select(m => Latest(call, Results.Str(m, "ID"), DateTime.Today)).ToList();
             foreach (string dfn in patients.OrderBy(d => d))
             {
                 DataRow patient = Population.Patient(call, dfn);
-                List<object> values = new List<object> { dfn, patient["NAME"], patient["HRN"], patient["SEX"], patient["DOB"], ProviderName(call, Results.Str(patient, "DPCP")) };
+                List<object> values = new List<object> { dfn, patient["NAME"], patient["HRN"], patient["SEX"], patient["DOB"], ProviderName(call, Results.Str(patient, "DPCP")), PatientRecordRpcs.Sensitive(call, dfn),
+                    LastVisit(call, dfn, null), LastVisit(call, dfn, Results.Str(patient, "DPCP")), NextAppointment(call, dfn) };
                 foreach (Dictionary<string, DataRow> byPatient in latest)
                 {
                     DataRow r;
@@ -111,8 +130,8 @@ namespace RpmsServer.Rpcs
             HashSet<string> patients = PanelPatients(call);
             List<DataRow> measures = Measures(call, 3);
             DataTable result = byProvider
-                ? Results.Table("PROVIDER", "HIDE_PROV_IEN", "CATEGORY", "IPC_MEAS", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL")
-                : Results.Table("CATEGORY", "IPC_MEAS", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL");
+                ? Results.Table("PROVIDER", "CATEGORY", "CAT2", "TITLE", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL")
+                : Results.Table("CATEGORY", "CAT2", "TITLE", "ID", "NUMERATOR:I", "DENOMINATOR:I", "PERCENT_MET", "PERCENT_GOAL");
             IEnumerable<IGrouping<string, string>> groups = patients.GroupBy(d => byProvider ? Results.Str(Population.Patient(call, d), "DPCP") : "");
             foreach (IGrouping<string, string> group in groups.OrderBy(g => ProviderName(call, g.Key)))
             {
@@ -124,16 +143,16 @@ namespace RpmsServer.Rpcs
                     if (byProvider)
                     {
                         values.Add(ProviderName(call, group.Key));
-                        values.Add(group.Key);
                     }
-                    values.AddRange(new object[] { m["CATEGORY"], m["NAME"], m["ID"], met, counted.Count, Percent(met, counted.Count), m["GOAL"] });
+                    values.AddRange(new object[] { m["CATEGORY"], m["CAT2"], m["NAME"], m["ID"], met, counted.Count, Percent(met, counted.Count), m["GOAL"] });
                     result.Rows.Add(values.ToArray());
                 }
             }
             return result;
         }
 
-        /// <summary>The period ends (last day of each month or week) of the timeframe named by its DESC.</summary>
+        /// <summary>The period ends (last day of each month, or the Sunday ending each week) of the timeframe named by
+        /// its DESC, oldest first.</summary>
         private static List<DateTime> Periods(RpcCall call, string desc, bool weekly)
         {
             string code = weekly ? "IPWRANGE" : "IPMRANGE";
@@ -141,22 +160,12 @@ namespace RpmsServer.Rpcs
             {
                 throw new RpcException("Invalid parameter: " + desc + " is not an IPC " + (weekly ? "weekly" : "monthly") + " timeframe.");
             }
+            DateTime today = DateTime.Today;
+            int count = desc == "This Calendar Year" ? today.Month : int.Parse(desc.Split(' ')[1], CultureInfo.InvariantCulture);
             List<DateTime> ends = new List<DateTime>();
-            if (weekly)
+            for (int i = count - 1; i >= 0; i--)
             {
-                DateTime end = DateTime.ParseExact(desc.Substring(desc.Length - 10), "yyyy-MM-dd", CultureInfo.InvariantCulture);
-                for (int i = 3; i >= 0; i--)
-                {
-                    ends.Add(end.AddDays(-7 * i));
-                }
-            }
-            else
-            {
-                DateTime month = DateTime.ParseExact(desc, "MMMM yyyy", CultureInfo.InvariantCulture);
-                for (int i = 5; i >= 0; i--)
-                {
-                    ends.Add(month.AddMonths(1 - i).AddDays(-1));
-                }
+                ends.Add(weekly ? today.AddDays(-(int)today.DayOfWeek - 7 * i) : new DateTime(today.Year, today.Month, 1).AddMonths(1 - i).AddDays(-1));
             }
             return ends;
         }
@@ -193,12 +202,12 @@ namespace RpmsServer.Rpcs
             // Newest period first, as the lists are shown.
             ends.Reverse();
             List<string> columns = clinic ? new List<string> { "CLINIC_CODE", "CLIN_LOC", "CLN_MEAS", "MEDIAN" } : new List<string> { key, "CATEGORY", "IPC_MEAS", "PERCENT_GOAL", "MEDIAN" };
-            columns.AddRange(ends.Select(d => weekly ? "WKE_" + d.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)
+            columns.AddRange(ends.Select(d => weekly ? d.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)
                 : d.ToString("MMM", CultureInfo.InvariantCulture).ToUpperInvariant() + "_" + d.ToString("yyyy", CultureInfo.InvariantCulture)));
             DataTable result = Results.Table(columns.ToArray());
             HashSet<string> ids = new HashSet<string>(measures.Select(m => Results.Str(m, "ID")));
             List<string> groups = call.Data.Table("ipc/results").Rows.Cast<DataRow>().Where(r => ids.Contains(Results.Str(r, "ID")))
-                .Select(r => GroupOf(call, r, key)).Where(g => g.Length > 0).Distinct().OrderBy(g => g).ToList();
+                .Select(r => GroupOf(call, r, key)).Where(g => g.Length > 0 && (key != "FACILITY" || g == call.Session.Login.DivisionName)).Distinct().OrderBy(g => g).ToList();
             foreach (string group in groups)
             {
                 foreach (DataRow m in measures)
