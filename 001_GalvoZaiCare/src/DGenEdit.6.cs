@@ -807,9 +807,9 @@ namespace GalvoZa.iCare
         }
 
         /// <summary>
-        /// Shows a display-only field. A DEFAULT of the form "code&lt;FS&gt;text" shows just the
-        /// text. Any other value, including one with more than one separator, goes through token
-        /// replacement.
+        /// Shows a display-only field: the record's value, or else its DEFAULT. A value of the form
+        /// "code&lt;FS&gt;text" shows just the text. Any other value, including one with more than
+        /// one separator, goes through token replacement.
         /// </summary>
         private Label UpdateLabel(string strName, string strLabel, DataRow drVFile)
         {
@@ -822,6 +822,10 @@ namespace GalvoZa.iCare
             Label lblReturn = (Label)configControl;
 
             string strLabelDefaultText = iCareUtilities.RowToValStr(drVFile, ("DEFAULT"));
+            if (FormDataTable.Rows.Count > 0 && iCareUtilities.RowToValStr(FormDataTable.Rows[0], strName) != string.Empty)
+            {
+                strLabelDefaultText = iCareUtilities.RowToValStr(FormDataTable.Rows[0], strName);
+            }
             string[] strLabelDefaultData = strLabelDefaultText.Split(new char[] { '\u001C' });
 
             if (strLabelDefaultData.GetUpperBound(0) == 1)

@@ -419,6 +419,9 @@ namespace iCare.Tests
 
                 Select(tracked, "3");
                 string[] findings = null;
+                // The header and event fields shown, read back as the event's values.
+                string[] fields = { "PN", "HRN", "DOB", "SX", "AGE", "BTPWCAT", "BTPWPRC", "BTPWPDT" };
+                string[] header = fields;
                 var shown = new List<Form>();
                 met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f =>
                 {
@@ -437,6 +440,7 @@ namespace iCare.Tests
                     }
                     var mie = (MultipleItemEditor)edit.GetControl("BTPWFIND");
                     findings = ((DataTable)mie.DataSource).Rows.Cast<DataRow>().Select(r => r["BTPWFNDG"].ToString()).ToArray();
+                    header = header.Select(c => edit.GetControl(c).Text).ToArray();
                     edit.GetControl("BTPEVCOM").Text = "seen by radiology";
                     f.BeginInvoke(new Action(() =>
                     {
@@ -451,6 +455,7 @@ namespace iCare.Tests
                 Assert.Equal(new[] { "DGenEditForm: CMET Worksheet", "DGenEditForm: Findings", "MessageBox: This data will be saved to the RPMS server.\n\nDo you want to continue?" }, met);
                 Assert.Equal(new[] { "BI-RADS 0: ADDITIONAL IMAGING NEEDED" }, findings);
                 DataRow sheet = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET EVENT^3").Rows[0];
+                Assert.Equal(fields.Select(c => sheet[c].ToString()), header);
                 Assert.Equal("seen by radiology", sheet["BTPEVCOM"]);
                 DataTable saved = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FINDINGS^3");
                 Assert.Equal(new[] { "BI-RADS 0: ADDITIONAL IMAGING NEEDED", "DIAGNOSTIC MAMMOGRAM ORDERED" }, saved.Rows.Cast<DataRow>().Select(r => r["BTPWFNDG"].ToString()));
