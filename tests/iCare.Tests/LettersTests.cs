@@ -100,6 +100,68 @@ namespace iCare.Tests
             Assert.Equal("Dear ARBOR,ANNA,\nOur records show that your Pap smear is due.\nPlease call the clinic to book it.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 
+        [Fact]
+        public void AddANoteTakesThePurposeAndCreatesTheChartReviewLetterSignedOnOk()
+        {
+            string tiuda = null;
+            bool purposeTakesFocus = false;
+            List<string> met;
+            using (DPatientView view = PatientRecordTests.OpenOn(1001, "Cover Sheet"))
+            {
+                // The chart review clinic, as the user preferences dialog saves it.
+                Server("BQI SET USER PREFS^P^CHLOC=1");
+                try
+                {
+                    met = Answering(() => Call(view, "ubtnAddNote_Click", null, EventArgs.Empty), f =>
+                    {
+                        if (f is DLetterView letter)
+                        {
+                            f.BeginInvoke((Action)(() => WriteLetter(letter, "71", "Chart review", "Your mammogram is overdue.")));
+                        }
+                        else if (f is DInputBox)
+                        {
+                            Ok(f, "MARSH123");
+                        }
+                        else if (f is DGenEditForm form)
+                        {
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                // The user goes from the review date to the purpose, types it, then presses Create and OK
+                                // (each takes the focus as it is clicked).
+                                DGenEdit edit = form.GenEditControl;
+                                Control purpose = edit.GetControl("PURPOSE");
+                                purposeTakesFocus = purpose.Focus();
+                                purpose.Text = "Overdue mammogram";
+                                foreach (Button button in new[] { (Button)edit.GetControl("BTPWLNK"), edit.Controls.Find("ubtnApply", true).OfType<Button>().Single() })
+                                {
+                                    button.Focus();
+                                    button.PerformClick();
+                                    tiuda = tiuda ?? ((DataRowView)edit.bsGenEdit.Current).Row["TIUDA"].ToString();
+                                }
+                                if (f.Visible)
+                                {
+                                    f.DialogResult = DialogResult.Cancel;
+                                }
+                            }));
+                        }
+                        else
+                        {
+                            Ok(f);
+                        }
+                    });
+                }
+                finally
+                {
+                    Server("BQI SET USER PREFS^P^CHLOC=@");
+                }
+            }
+            Assert.True(purposeTakesFocus);
+            Assert.Contains("DInputBox: Enter Electronic Signature", met);
+            DataRow note = Server("BQI PATIENT DOCUMENTS^1001^ALL").Select("TIUDA = '" + tiuda + "'").Single();
+            Assert.Equal("CHART REVIEW NOTE", note["TITLE"]);
+            Assert.Equal("COMPLETED", note["STATUS"]);
+        }
+
         /// <summary>Writes the letter as the user does (title by its TIEN, subject, text), saves it and closes the view.</summary>
         internal static void WriteLetter(DLetterView letter, string title, string subject, string text)
         {
