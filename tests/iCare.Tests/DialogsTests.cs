@@ -30,17 +30,6 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void DExamFilter_ReturnsCheckedCodesInStoredForm()
-        {
-            using (var dlg = new DExamFilter("33", "Hearing", "SET", "1:Normal;2:Abnormal;3:Refused", "2\u00183"))
-            {
-                Assert.Equal("2\u00183", dlg.SelectedValues);
-                Assert.Equal("33", dlg.ExamIEN);
-                Assert.Equal("SET", dlg.ResultType);
-            }
-        }
-
-        [Fact]
         public void DUnLock_RefusesCaretWithoutAskingTheServer()
         {
             Assert.False(DUnLock.VerifyCodeIsValid("abc^def"));

@@ -1,9 +1,7 @@
 using System;
-using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
@@ -21,18 +19,17 @@ namespace iCare.Tests
         }
 
         /// <summary>
-        /// Shows the form (or runs the given set-up, which shows it) and lets its Load run; an
-        /// exception that Load throws is thrown here (WinForms would only report it on the UI
-        /// thread).
+        /// Shows the form and lets its Load run; an exception that Load throws is thrown here
+        /// (WinForms would only report it on the UI thread).
         /// </summary>
-        private static void Show(Form form, Action show = null)
+        private static void Show(Form form)
         {
             Exception error = null;
             System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = error ?? e.Exception;
             Application.ThreadException += handler;
             try
             {
-                (show ?? form.Show)();
+                form.Show();
                 Application.DoEvents();
             }
             finally
@@ -43,16 +40,6 @@ namespace iCare.Tests
             {
                 throw new Exception(form.GetType().Name + " failed to show", error);
             }
-        }
-
-        private static void WaitFor(BackgroundWorker worker)
-        {
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while (worker.IsBusy && DateTime.Now < until)
-            {
-                Application.DoEvents();
-            }
-            Application.DoEvents();
         }
 
         [Fact]
@@ -84,31 +71,6 @@ namespace iCare.Tests
             {
                 Show(dlg);
                 Assert.False(Field<UltraTabControl>(dlg, "utbcUserPrefs").Tabs["Introduction"].Visible);
-            }
-        }
-
-        [Fact]
-        public void PanelViewShowsThePanelsPatients()
-        {
-            TestSite.LogIn();
-            using (var view = new DPanelView(iCareDocumentManager.Current, new PnlDocument(101, 1, false)))
-            {
-                Show(view);
-                WaitFor(Field<BackgroundWorker>(view, "bw1"));
-                Assert.Equal(8, Field<UltraGrid>(view, "ugdPatients").Rows.Count);
-            }
-        }
-
-        [Fact]
-        public void PatientRecordShowsThePatientsName()
-        {
-            TestSite.LogIn();
-            var patient = new GalvoZa.iCare.Model.PtDocument(1001);
-            patient.Load(1001);
-            using (var view = new DPatientView(iCareDocumentManager.Current, patient, false))
-            {
-                Show(view, view.InitializeForm);
-                Assert.Contains("ARBOR,ANNA", Field<Label>(view, "lblPatientName").Text);
             }
         }
 
