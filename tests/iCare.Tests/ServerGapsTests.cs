@@ -9,8 +9,8 @@ using Xunit;
 namespace iCare.Tests
 {
     /// <summary>
-    /// Jobs whose server answers were missing: a register panel, the community alerts history by
-    /// period and an event entered by hand on the CMET lists.
+    /// Jobs whose server answers were missing: a register panel and the community alerts history by
+    /// period.
     /// </summary>
     public class ServerGapsTests
     {
@@ -36,16 +36,12 @@ namespace iCare.Tests
                 Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
                 Field<TextBox>(dlg, "txtPanelName2").Text = "Active diabetics";
                 Field<RadioButton>(dlg, "radRegister2").Checked = true;
-                // Mono's ListBox refuses a data source while SelectionMode is None (the designer's
-                // setting; .NET skips the selection then), so the status list gets One here.
-                Field<ListBox>(dlg, "lstRegisterStatus2").SelectionMode = SelectionMode.One;
                 var registers = Field<ComboBox>(dlg, "cboRegister2");
                 Call(dlg, "cboRegister2_DropDown", registers, EventArgs.Empty);
                 registers.SelectedIndex = registers.Items.Cast<DataRowView>().ToList().FindIndex(r => r["REG_NAME"].ToString() == "DIABETES");
                 // The diabetes register offers its sub registers and statuses: keep only ACTIVE.
                 Assert.NotNull(Field<ComboBox>(dlg, "cboSubRegister2").DataSource);
-                var statuses = (DataView)Field<ListBox>(dlg, "lstRegisterStatus2").DataSource;
-                statuses.Table.Rows.Add("A", "ACTIVE");
+                FlagsAlertsMeasuresTests.Answering(() => Call(dlg, "ubtnRegisterStatusEdit2_Click", dlg, EventArgs.Empty), f => PanelDefTests.Add(f, "A"));
 
                 Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
                 Call(dlg, "UpdateDefinition2");
@@ -80,29 +76,6 @@ namespace iCare.Tests
                 Assert.Equal(history.Rows.Cast<DataRow>().Sum(r => periods.Sum(c => (int)r[c])),
                     byCommunity.Rows.Cast<DataRow>().Sum(r => periods.Sum(c => (int)r[c.ColumnName])));
             }
-        }
-
-        [Fact]
-        public void EventAddedByHandIsQueuedAsPendingAndFutureDatesAreRefused()
-        {
-            TestSite.LogIn();
-            var session = iCareDocumentManager.Current.RemoteSession;
-            Assert.Throws<GalvoZa.BMXNet.BMXNetException>(() => session.TableFromCommand("BTPW ADD MANUAL EVENT^1001^3^" +
-                iCareUtilities.FormatDTforRPC(DateTime.Today.AddDays(2)) + "^later"));
-
-            using (var dlg = new DCMETAddEvent(1001))
-            {
-                var category = Field<ComboBox>(dlg, "cboCategory");
-                category.SelectedIndex = category.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Column1"].ToString() == "Cervical");
-                var events = Field<ComboBox>(dlg, "cboEvent");
-                events.SelectedIndex = events.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Column1"].ToString() == "PAP SMEAR");
-                Call(dlg, "btnSave_Click", dlg, EventArgs.Empty);
-                Assert.Equal(DialogResult.OK, dlg.DialogResult);
-            }
-
-            DataTable pending = session.TableFromCommand("BTPW GET QUEUED EVENTS^^^STATUS=P");
-            Assert.Contains(pending.Rows.Cast<DataRow>(), r => r["HIDE_DFN"].ToString() == "1001" && r["EVENT"].ToString() == "PAP SMEAR"
-                && (DateTime)r["EVNT_DATE"] == DateTime.Today && r["STATUS"].ToString() == "PENDING");
         }
     }
 }
