@@ -60,9 +60,8 @@ namespace iCare.Tests
             int port = BrokerTestSite.StartServer();
             var manager = new iCareDocumentManager { RemoteSession = BrokerTestSite.Session(port, "ICUSER2", "ICUSER2!") };
             typeof(iCareDocumentManager).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
-            iCareUtilities.ClearGlobalTables();
 
-            DataTable timeframes = iCareUtilities.RPMSGetGlobalTable("RelFlagTimeframes", false);
+            DataTable timeframes = iCareUtilities.RPMSGetGlobalTable("RelFlagTimeframes", synchronous: true);
 
             Assert.Equal("RelFlagTimeframes", timeframes.TableName);
             Assert.True(timeframes.Rows.Count > 0);

@@ -41,7 +41,6 @@ namespace iCare.Tests
 
             ServicesInitialization.InitializeServices();
             LookupInitialization.InitializeTableLookups();
-            iCareUtilities.ClearGlobalTables();
             // A main window of its own, which goes at the end: the other tests share the program's.
             mainWindow.SetValue(null, new DiCareMain());
             manager = new iCareDocumentManager { AppMode = iCareDocumentManager.AppModeEnum.Release };

@@ -21,7 +21,6 @@ namespace iCare.Tests
             typeof(WinFramework).GetMethod("SetDivision", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(framework, new object[] { division });
             var manager = new iCareDocumentManager { Framework = framework, RemoteSession = framework.PrimaryRemoteSession };
             typeof(iCareDocumentManager).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
-            iCareUtilities.ClearGlobalTables();
             return manager;
         }
     }

@@ -214,18 +214,6 @@ namespace GalvoZa.iCare
             return fetched;
         }
 
-        /// <summary>
-        /// Forgets every fetched global table, so the next request asks the server again (a new
-        /// login or division).
-        /// </summary>
-        public static void ClearGlobalTables()
-        {
-            lock (_globalTablesSync)
-            {
-                _globalTables.Clear();
-            }
-        }
-
         private static void SetFirstColumnKey(DataTable table)
         {
             if (table.Columns.Count == 0 || table.PrimaryKey.Length > 0)
