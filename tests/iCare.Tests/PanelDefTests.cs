@@ -147,6 +147,8 @@ namespace iCare.Tests
             TestSite.LogIn();
             int owner = 0;
             int ien = 0;
+            // 1003's age in years today (born Nov 23, 2014).
+            string age = (DateTime.Today.Year - 2014 - (DateTime.Today < new DateTime(DateTime.Today.Year, 11, 23) ? 1 : 0)).ToString();
             // The value pickers the Edit buttons open are answered with these IENs in turn.
             var picks = new Queue<string[]>(new[] { new[] { "A" }, new[] { "4" } });
             Action<Form> answer = f =>
@@ -168,7 +170,7 @@ namespace iCare.Tests
                     Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
                     Field<TextBox>(dlg, "txtPanelName2").Text = "Paneldef Test Asthma";
 
-                    // The active patients of the asthma register, older than 13 years.
+                    // The active patients of the asthma register, older than 1003 is today.
                     Field<RadioButton>(dlg, "radRegister2").Checked = true;
                     var register = Field<ComboBox>(dlg, "cboRegister2");
                     Call(dlg, "cboRegister2_DropDown", register, EventArgs.Empty);
@@ -179,7 +181,7 @@ namespace iCare.Tests
                     Field<CheckBox>(dlg, "chkFilters2").Checked = true;
                     Field<RadioButton>(dlg, "radByAge").Checked = true;
                     Field<ComboBox>(dlg, "cboAgeQual2").SelectedItem = "greater than";
-                    Field<TextBox>(dlg, "txtAgeFrom2").Text = "13";
+                    Field<TextBox>(dlg, "txtAgeFrom2").Text = age;
                     Field<ComboBox>(dlg, "cboAgeFromType2").SelectedItem = "YRS";
                     Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
                     Call(dlg, "UpdateDefinition2");
@@ -193,8 +195,8 @@ namespace iCare.Tests
             var saved = new PnlDocument(owner, ien, true);
             Assert.Equal("RPMS REGISTER PATIENTS", saved.SourceName);
             Assert.Equal("REG=1\u001CSTAT=A", saved.Parameters.BuildRPCString());
-            Assert.Equal(new[] { ">13YRS" }, saved.Filters["AGE"].FilterValues);
-            // Active on the asthma register: 1003 (12 years old) and 1009 (15).
+            Assert.Equal(new[] { ">" + age + "YRS" }, saved.Filters["AGE"].FilterValues);
+            // Active on the asthma register: 1003 and 1009 (born May 5, 2011).
             Assert.Equal(new[] { "1009" }, Patients(saved));
 
             // Reopened, it shows the register, its status and the age; changed to the patients
@@ -208,7 +210,7 @@ namespace iCare.Tests
                     Assert.Equal("1", ((DataRowView)Field<ComboBox>(dlg, "cboRegister2").SelectedItem)["REG_IEN"].ToString());
                     Assert.Equal(new[] { "A" }, Iens(Field<ListBox>(dlg, "lstRegisterStatus2")));
                     Assert.True(Field<RadioButton>(dlg, "radByAge").Checked);
-                    Assert.Equal("13", Field<TextBox>(dlg, "txtAgeFrom2").Text);
+                    Assert.Equal(age, Field<TextBox>(dlg, "txtAgeFrom2").Text);
 
                     Field<RadioButton>(dlg, "radSchedAppts2").Checked = true;
                     Field<RadioButton>(dlg, "radByClinic2").Checked = true;
@@ -235,7 +237,7 @@ namespace iCare.Tests
                     Assert.True(Field<RadioButton>(dlg, "radSchedAppts2").Checked && Field<RadioButton>(dlg, "radByClinic2").Checked);
                     Assert.Equal(new[] { "4" }, Iens(Field<ListBox>(dlg, "lstSchedApptsParams2")));
                     Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(Field<UltraDateTimeEditor>(dlg, "udtApptDtTo2").Value));
-                    Assert.Equal("13", Field<TextBox>(dlg, "txtAgeFrom2").Text);
+                    Assert.Equal(age, Field<TextBox>(dlg, "txtAgeFrom2").Text);
                 }
             }, answer);
             Assert.Empty(met);
