@@ -996,7 +996,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get
             {
-                var form = ContainerForm;
+                var form = container as Form; // a manager docked in a panel of the child stays there
                 return MdiMergeable && form != null && form.IsMdiChild && FindManager(form.MdiParent) != null;
             }
         }
