@@ -1072,7 +1072,7 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 var existing = parentStrip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => (i.Tag as ToolBase)?.Key == tool.Key);
                 var mergeType = tool.SharedProps.MergeType;
-                if (existing != null && tool is PopupMenuTool popup && (mergeType == MenuMergeType.Default || mergeType == MenuMergeType.MergeItems))
+                if (existing != null && tool is PopupMenuTool popup && (mergeType == MenuMergeType.Default || mergeType == MenuMergeType.MergeItems || mergeType == MenuMergeType.MergeReplace))
                 {
                     var extra = new ToolStripMenuItem();
                     existing.DropDownOpening += (s, e) =>
@@ -1082,7 +1082,7 @@ namespace Infragistics.Win.UltraWinToolbars
                         child.FillDropDown(existing.DropDownItems, popup, null);
                     };
                 }
-                else if (existing != null && (mergeType == MenuMergeType.Replace || mergeType == MenuMergeType.MergeReplace))
+                else if (existing != null && mergeType == MenuMergeType.Replace)
                 {
                     int index = parentStrip.Items.IndexOf(existing);
                     parentStrip.Items.Remove(existing);
