@@ -365,10 +365,11 @@ namespace Infragistics.Documents.Excel
 
         public WorksheetCollection Worksheets { get { return worksheets; } }
 
+        /// <summary>Saves as .xlsx content under any name (ClosedXML refuses a name such as the program's *.xls).</summary>
         public void Save(string fileName)
         {
-            using (XLWorkbook xl = ToXL())
-                xl.SaveAs(fileName);
+            using (FileStream stream = File.Create(fileName))
+                Save(stream);
         }
 
         /// <summary>Saves to the file; the save options (none are used here) may be null.</summary>

@@ -1583,7 +1583,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow GetRowFromPrintRow(UltraGridRow printRow)
         {
-            return printRow;
+            return printRow.Grid == this ? printRow : displayed.FirstOrDefault(r => r.ListObject == printRow.ListObject);
+        }
+
+        /// <summary>Whether the program's InitializeRow hides the row's copy in a print or export layout.</summary>
+        internal bool HiddenInLayout(UltraGridRow row, UltraGridLayout layout)
+        {
+            UltraGridRow copy = new UltraGridRow(layout.Bands[0], row.ListObject, row.ListIndex);
+            FireInitializeRow(copy, false);
+            return copy.Hidden;
         }
 
         /// <summary>Performs a keyboard action: moving the active cell or row, entering or leaving edit mode.</summary>

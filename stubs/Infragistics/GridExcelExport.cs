@@ -124,7 +124,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
             }
             rowIndex++;
 
-            foreach (UltraGridRow row in grid.DisplayedRows.ToList())
+            foreach (UltraGridRow row in grid.DisplayedRows.Where(r => !grid.HiddenInLayout(r, exportLayout)).ToList())
             {
                 for (int i = 0; i < columns.Length; i++)
                 {

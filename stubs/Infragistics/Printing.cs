@@ -359,7 +359,7 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridBand band = printLayout.Bands.Count > 0 ? printLayout.Bands[0] : null;
             if (band != null)
                 columns = band.Columns.OrderedVisible().Select(c => Grid.DisplayLayout.Bands[0].Columns.Find(c.Key)).Where(c => c != null).ToList();
-            rows = Grid.DisplayedRows.ToList();
+            rows = Grid.DisplayedRows.Where(r => !Grid.HiddenInLayout(r, printLayout)).ToList();
         }
 
         protected override void PrintBody(PrintPageEventArgs e)

@@ -392,14 +392,15 @@ namespace iCare.Tests
             Assert.Contains(noPrinter, Assert.Single(met));
         }
 
-        /// <summary>M11: Excel Export writes the grid to a real .xlsx under the confidentiality line, and audits it.</summary>
+        /// <summary>M11: Excel Export writes the selected rows to the *.xls file the dialog offers, under the confidentiality line, and audits it.</summary>
         [Fact]
-        public void ExcelExportWritesTheGridToAnXlsxAndAuditsIt()
+        public void ExcelExportWritesTheSelectedRowsToTheXlsFileAndAuditsIt()
         {
             Open();
-            string file = Path.Combine(folder, "panels.xlsx");
+            string file = Path.Combine(folder, "panels.xls");
             Field<SaveFileDialog>(main.fpl.ugtbPanelList, "saveFileDialog1").FileName = file;
             PanelGrid.Selected.Rows.Clear();
+            PanelGrid.Rows.Where(r => r.Cells["PANEL_NAME"].Text != "YOUNG WOMEN OUTREACH").Take(2).ToList().ForEach(r => r.Selected = true);
             List<string> met = Click("GridExcelExport", f =>
             {
                 if (f.Text == "Save As")
@@ -412,13 +413,12 @@ namespace iCare.Tests
             });
 
             Assert.Equal("MessageBox: Excel export file has been created.", met.Last());
-            using (var workbook = new ClosedXML.Excel.XLWorkbook(file))
+            using (var workbook = new ClosedXML.Excel.XLWorkbook(File.OpenRead(file)))
             {
                 var sheet = workbook.Worksheet("EXPORTED GRID DATA");
                 Assert.StartsWith("CONFIDENTIAL PATIENT INFORMATION - [", sheet.Cell(1, 1).GetString());
                 List<string> cells = sheet.CellsUsed().Select(c => c.GetString()).ToList();
-                Assert.Contains("YOUNG WOMEN OUTREACH", cells);
-                Assert.Contains("DIABETES FOLLOW-UP", cells);
+                Assert.Equal(PanelGrid.Selected.Rows.Select(r => r.Cells["PANEL_NAME"].Text), cells.Where(c => PanelNames(PanelGrid).Contains(c)));
             }
             Assert.Equal(new[] { "O C iCare export to Excel. iCare Main, Panel List" }, AuditLog());
         }
