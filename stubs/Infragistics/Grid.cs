@@ -1182,6 +1182,13 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
+            // A column edited by a combo editor with buttons: the click is on its button (the cell is its Context).
+            UltraWinEditors.UltraComboEditor editor = cell.Column.EditorComponent as UltraWinEditors.UltraComboEditor;
+            if (editor != null && editor.ButtonsRight.Count > 0 && cell.Activation == Activation.AllowEdit)
+            {
+                editor.OnEditorButtonClick(editor.ButtonsRight[0], cell);
+                return;
+            }
             CellClickAction action = ClickActionOf(cell.Column);
             if ((action == CellClickAction.Edit || action == CellClickAction.EditAndSelectText) && !view.ReadOnly && !view.IsCurrentCellInEditMode
                 && view.CurrentCell != null && view.CurrentCell.RowIndex == e.RowIndex && view.CurrentCell.ColumnIndex == e.ColumnIndex)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -515,15 +514,7 @@ namespace iCare.Tests
                     tabs.SelectedTab = tabs.Tabs["Panel View"];
                     UltraGrid grid = Field<UltraGrid>(f, "ugdPanelTabs");
                     UltraGridRow orders = grid.Rows.Single(r => r.Cells["TAB_NAME"].Text == "Orders");
-                    // The mouse goes down and up on the tick, as a user clicks it.
-                    DataGridView view = grid.Controls.OfType<DataGridView>().Single();
-                    view.FirstDisplayedScrollingColumnIndex = view.Columns["STARTUP"].Index;
-                    Application.DoEvents();
-                    Rectangle box = view.GetCellDisplayRectangle(view.Columns["STARTUP"].Index, orders.VisibleIndex, false);
-                    var at = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
-                    Call(view, "OnMouseDown", at);
-                    Call(view, "OnMouseUp", at);
-                    Call(view, "OnMouseClick", at);
+                    StandInScreenTests.ClickCell(orders.Cells["STARTUP"]);
                     ticked = grid.Rows.Where(r => r.Cells["STARTUP"].Text == "True").Select(r => r.Cells["TAB_NAME"].Text).ToList();
                     Call(f, "ubtnOK_Click", null, EventArgs.Empty);
                 }));

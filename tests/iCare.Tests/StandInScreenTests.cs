@@ -1,6 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GalvoZa.iCare;
+using GalvoZa.iCare.Controls;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
@@ -15,6 +21,19 @@ namespace iCare.Tests
     /// </summary>
     public class StandInScreenTests
     {
+        /// <summary>The mouse goes down and up on the cell, as a user clicks it.</summary>
+        internal static void ClickCell(UltraGridCell cell)
+        {
+            DataGridView view = cell.Row.Band.Layout.Grid.Controls.OfType<DataGridView>().Single();
+            view.FirstDisplayedScrollingColumnIndex = view.Columns[cell.Column.Key].Index;
+            Application.DoEvents();
+            Rectangle box = view.GetCellDisplayRectangle(view.Columns[cell.Column.Key].Index, cell.Row.VisibleIndex, false);
+            var at = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+            Call(view, "OnMouseDown", at);
+            Call(view, "OnMouseUp", at);
+            Call(view, "OnMouseClick", at);
+        }
+
         /// <summary>V13: the panel view's Orders tab, once clicked, stays the tab shown, with the panel's orders.</summary>
         [Fact]
         public void PanelViewTabChosenStaysShownWithItsRows()
@@ -41,7 +60,7 @@ namespace iCare.Tests
             TestSite.LogIn();
             using (var dlg = new DPanelDef())
             {
-                Call(dlg, "DPanelDef_Load", dlg, System.EventArgs.Empty);
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
                 var community = Field<UltraExpandableGroupBox>(dlg, "uegbCommunity");
 
                 community.Expanded = true;
@@ -49,6 +68,35 @@ namespace iCare.Tests
                 Assert.True(community.Panel.Bounds.IntersectsWith(community.ClientRectangle));
                 Assert.True(community.Panel.Height > 100);
             }
+        }
+
+        /// <summary>E4: a click on a lookup field of a generic edit form's item grid opens its table lookup.</summary>
+        [Fact]
+        public void GenericEditLookupFieldOpensItsTableLookup()
+        {
+            // The site has no lookup field in an item grid: the CMET findings text is made one (provider table 200).
+            string folder = Path.Combine(Path.GetTempPath(), "lookup-tests-" + Guid.NewGuid().ToString("N"));
+            BrokerTestSite.StartServer(folder); // seeds the folder with the site's data
+            string vfile = Path.Combine(folder, "vfile_display.txt");
+            File.WriteAllLines(vfile, File.ReadAllLines(vfile).Select(l => l.StartsWith("CMET Findings\tFindings\tBTPWFNDG\t")
+                ? string.Join("\t", l.Split('\t').Select((f, i) => i == 4 ? "T" : i == 9 ? "200" : i == 10 ? "Y" : f)) : l));
+            TestSite.LogIn(dataFolder: folder);
+
+            List<string> met = Answering(() => CMETUtilities.CMETWorksheet("3", 1009, "", "", CMETCalledFrom.iCareMain), f =>
+            {
+                if (!(f is DGenEditForm form))
+                {
+                    f.DialogResult = f is DTableLookup ? DialogResult.Cancel : DialogResult.Yes; // the lookup closes unused
+                    return;
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    ClickCell(((MultipleItemEditor)form.GenEditControl.GetControl("BTPWFIND")).UltraGrid.Rows[0].Cells["BTPWFNDG"]);
+                    Call(form.GenEditControl, "ubtnApply_Click", null, EventArgs.Empty);
+                }));
+            });
+
+            Assert.Contains("DTableLookup: Select Finding", met);
         }
     }
 }
