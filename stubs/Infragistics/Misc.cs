@@ -70,6 +70,14 @@ namespace Infragistics.Win.Misc
             AppearanceHelper.Apply(this, appearance, ImageList);
         }
 
+        /// <summary>Mono leaves out a button's text when the button is less than 9 px higher than its font: drawn here then.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Height < Font.Height + 9)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
+
         public AppearanceBase Appearance
         {
             get => appearance ?? (appearance = new Infragistics.Win.Appearance());
