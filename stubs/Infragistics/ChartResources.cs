@@ -277,7 +277,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public TreeMapDataPoint() { }
         public TreeMapDataPoint(string label, double sizeValue) { Label = label; SizeValue = sizeValue; }
         public double SizeValue { get; set; }
-        public double ColorValue { get; set; }
         public TreeMapDataPoint Clone() => (TreeMapDataPoint)MemberwiseClone();
     }
 

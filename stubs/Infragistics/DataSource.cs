@@ -50,11 +50,6 @@ namespace Infragistics.Win.UltraWinDataSource
         public UltraDataColumn this[int index] { get { return columns[index]; } }
         public UltraDataColumn this[string key] { get { return columns.Find(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); } }
 
-        public UltraDataColumn Add(string key)
-        {
-            return Add(key, typeof(string));
-        }
-
         public UltraDataColumn Add(string key, Type dataType)
         {
             UltraDataColumn c = new UltraDataColumn(key);

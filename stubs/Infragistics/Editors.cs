@@ -222,7 +222,6 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraPictureBox() { SizeMode = PictureBoxSizeMode.Zoom; }
 
         public AppearanceBase Appearance { get; set; }
-        public UIElementBorderStyle BorderStyleOuter { get; set; }
         public Color BorderShadowColor { get; set; }
     }
 

@@ -151,11 +151,6 @@ namespace Infragistics.Win.UltraWinGrid
         public RowUIElement(UIElement parent) : base(parent) { }
     }
 
-    public class RowCellAreaUIElement : UIElement
-    {
-        public RowCellAreaUIElement(UIElement parent) : base(parent) { }
-    }
-
     public class CellUIElement : UIElement
     {
         public CellUIElement(UIElement parent) : base(parent) { }

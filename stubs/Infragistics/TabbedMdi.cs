@@ -37,7 +37,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public DefaultableBoolean DisplayFormIcon { get; set; }
         public DefaultableBoolean HotTrack { get; set; }
         public MdiTabCloseAction TabCloseAction { get; set; }
-        public MdiTabDragStyle TabDragStyle { get; set; }
     }
 
     public class MdiTabGroupSettings
@@ -48,7 +47,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public DefaultableTabScrollButtons ScrollButtons { get; set; }
         public DefaultableBoolean ShowTabListButton { get; set; }
         public TabOrientation TabOrientation { get; set; }
-        public TabLayoutStyle TabStyle { get; set; }
     }
 
     public class MdiTab

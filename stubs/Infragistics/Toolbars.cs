@@ -126,7 +126,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public AppearanceBase Appearance { get => appearance ?? (appearance = new Infragistics.Win.Appearance()); set => appearance = value; }
         internal AppearanceBase SetAppearance => appearance;
         public AppearanceBase AppearanceOnToolbar { get; set; }
-        public AppearanceBase AppearanceOnMenu { get; set; }
     }
 
     public class ToolPropsBase

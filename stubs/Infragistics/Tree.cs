@@ -52,11 +52,9 @@ namespace Infragistics.Win.UltraWinTree
         public Override() { }
 
         private AppearanceBase nodeAppearance;
-        private AppearanceBase selectedNodeAppearance;
 
         /// <summary>Created when first read, so that its settings can be set at once.</summary>
         public AppearanceBase NodeAppearance { get => nodeAppearance ?? (nodeAppearance = new Infragistics.Win.Appearance()); set => nodeAppearance = value; }
-        public AppearanceBase SelectedNodeAppearance { get => selectedNodeAppearance ?? (selectedNodeAppearance = new Infragistics.Win.Appearance()); set => selectedNodeAppearance = value; }
         public DefaultableBoolean ReserveCheckBoxSpace { get; set; }
         public SelectType SelectionType { get; set; }
 
@@ -191,11 +189,9 @@ namespace Infragistics.Win.UltraWinTree
         public object DataKey { get; set; }
         public TreeNodesCollection Nodes { get; }
         public Override Override { get; }
-        public AppearanceBase Appearance { get; set; }
 
         public UltraTree Control => ParentCollection?.OwnerTree;
         public UltraTreeNode Parent => ParentCollection?.ParentNode;
-        public TreeNodesCollection ParentNodesCollection => ParentCollection;
         public bool IsRootLevelNode => ParentCollection != null && ParentCollection.ParentNode == null;
         public int Index => ParentCollection == null ? -1 : ParentCollection.IndexOf(this);
         public bool HasNodes => Nodes.Count > 0;
@@ -322,7 +318,7 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>A copy of this node and its descendants, not in any tree.</summary>
         public UltraTreeNode Clone()
         {
-            var copy = new UltraTreeNode(Key, text) { Tag = Tag, DataKey = DataKey, visible = visible, expanded = expanded, checkState = checkState, Appearance = Appearance };
+            var copy = new UltraTreeNode(Key, text) { Tag = Tag, DataKey = DataKey, visible = visible, expanded = expanded, checkState = checkState };
             copy.Override.NodeStyle = Override.NodeStyle;
             foreach (var n in Nodes) copy.Nodes.Add(n.Clone());
             return copy;
@@ -498,8 +494,6 @@ namespace Infragistics.Win.UltraWinTree
 
         /// <summary>The node that range selection starts from.</summary>
         public void SetPivotItem(Infragistics.Shared.ISelectableItem item, bool isRangeSelect) => pivot = item;
-
-        public Infragistics.Shared.ISelectableItem GetPivotItem(Infragistics.Shared.ISelectableItem item) => pivot;
 
         public new void Focus() => view.Focus();
 

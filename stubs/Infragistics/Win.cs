@@ -665,17 +665,6 @@ namespace Infragistics.Win
         public Image Image { get; set; }
     }
 
-    public class TextUIElement : UIElement
-    {
-        public TextUIElement(UIElement parent, string text)
-            : base(parent)
-        {
-            Text = text;
-        }
-
-        public string Text { get; set; }
-    }
-
     public class VerticalScrollbarUIElement : UIElement
     {
         public VerticalScrollbarUIElement(UIElement parent)
