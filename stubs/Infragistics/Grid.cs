@@ -151,11 +151,6 @@ namespace Infragistics.Win.UltraWinGrid
         public RowUIElement(UIElement parent) : base(parent) { }
     }
 
-    public class RowCellAreaUIElement : UIElement
-    {
-        public RowCellAreaUIElement(UIElement parent) : base(parent) { }
-    }
-
     public class CellUIElement : UIElement
     {
         public CellUIElement(UIElement parent) : base(parent) { }
@@ -1182,6 +1177,13 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
+            // A column edited by a combo editor with buttons: the click is on its button (the cell is its Context).
+            UltraWinEditors.UltraComboEditor editor = cell.Column.EditorComponent as UltraWinEditors.UltraComboEditor;
+            if (editor != null && editor.ButtonsRight.Count > 0 && cell.Activation == Activation.AllowEdit)
+            {
+                editor.OnEditorButtonClick(editor.ButtonsRight[0], cell);
+                return;
+            }
             CellClickAction action = ClickActionOf(cell.Column);
             if ((action == CellClickAction.Edit || action == CellClickAction.EditAndSelectText) && !view.ReadOnly && !view.IsCurrentCellInEditMode
                 && view.CurrentCell != null && view.CurrentCell.RowIndex == e.RowIndex && view.CurrentCell.ColumnIndex == e.ColumnIndex)
@@ -1583,7 +1585,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow GetRowFromPrintRow(UltraGridRow printRow)
         {
-            return printRow;
+            return printRow.Grid == this ? printRow : displayed.FirstOrDefault(r => r.ListObject == printRow.ListObject);
+        }
+
+        /// <summary>Whether the program's InitializeRow hides the row's copy in a print or export layout.</summary>
+        internal bool HiddenInLayout(UltraGridRow row, UltraGridLayout layout)
+        {
+            UltraGridRow copy = new UltraGridRow(layout.Bands[0], row.ListObject, row.ListIndex);
+            FireInitializeRow(copy, false);
+            return copy.Hidden;
         }
 
         /// <summary>Performs a keyboard action: moving the active cell or row, entering or leaving edit mode.</summary>

@@ -126,7 +126,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public AppearanceBase Appearance { get => appearance ?? (appearance = new Infragistics.Win.Appearance()); set => appearance = value; }
         internal AppearanceBase SetAppearance => appearance;
         public AppearanceBase AppearanceOnToolbar { get; set; }
-        public AppearanceBase AppearanceOnMenu { get; set; }
     }
 
     public class ToolPropsBase
@@ -996,7 +995,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get
             {
-                var form = ContainerForm;
+                var form = container as Form; // a manager docked in a panel of the child stays there
                 return MdiMergeable && form != null && form.IsMdiChild && FindManager(form.MdiParent) != null;
             }
         }
@@ -1072,7 +1071,7 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 var existing = parentStrip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => (i.Tag as ToolBase)?.Key == tool.Key);
                 var mergeType = tool.SharedProps.MergeType;
-                if (existing != null && tool is PopupMenuTool popup && (mergeType == MenuMergeType.Default || mergeType == MenuMergeType.MergeItems))
+                if (existing != null && tool is PopupMenuTool popup && (mergeType == MenuMergeType.Default || mergeType == MenuMergeType.MergeItems || mergeType == MenuMergeType.MergeReplace))
                 {
                     var extra = new ToolStripMenuItem();
                     existing.DropDownOpening += (s, e) =>
@@ -1082,7 +1081,7 @@ namespace Infragistics.Win.UltraWinToolbars
                         child.FillDropDown(existing.DropDownItems, popup, null);
                     };
                 }
-                else if (existing != null && (mergeType == MenuMergeType.Replace || mergeType == MenuMergeType.MergeReplace))
+                else if (existing != null && mergeType == MenuMergeType.Replace)
                 {
                     int index = parentStrip.Items.IndexOf(existing);
                     parentStrip.Items.Remove(existing);

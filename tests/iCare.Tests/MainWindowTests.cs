@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -392,14 +391,15 @@ namespace iCare.Tests
             Assert.Contains(noPrinter, Assert.Single(met));
         }
 
-        /// <summary>M11: Excel Export writes the grid to a real .xlsx under the confidentiality line, and audits it.</summary>
+        /// <summary>M11: Excel Export writes the selected rows to the *.xls file the dialog offers, under the confidentiality line, and audits it.</summary>
         [Fact]
-        public void ExcelExportWritesTheGridToAnXlsxAndAuditsIt()
+        public void ExcelExportWritesTheSelectedRowsToTheXlsFileAndAuditsIt()
         {
             Open();
-            string file = Path.Combine(folder, "panels.xlsx");
+            string file = Path.Combine(folder, "panels.xls");
             Field<SaveFileDialog>(main.fpl.ugtbPanelList, "saveFileDialog1").FileName = file;
             PanelGrid.Selected.Rows.Clear();
+            PanelGrid.Rows.Where(r => r.Cells["PANEL_NAME"].Text != "YOUNG WOMEN OUTREACH").Take(2).ToList().ForEach(r => r.Selected = true);
             List<string> met = Click("GridExcelExport", f =>
             {
                 if (f.Text == "Save As")
@@ -412,13 +412,12 @@ namespace iCare.Tests
             });
 
             Assert.Equal("MessageBox: Excel export file has been created.", met.Last());
-            using (var workbook = new ClosedXML.Excel.XLWorkbook(file))
+            using (var workbook = new ClosedXML.Excel.XLWorkbook(File.OpenRead(file)))
             {
                 var sheet = workbook.Worksheet("EXPORTED GRID DATA");
                 Assert.StartsWith("CONFIDENTIAL PATIENT INFORMATION - [", sheet.Cell(1, 1).GetString());
                 List<string> cells = sheet.CellsUsed().Select(c => c.GetString()).ToList();
-                Assert.Contains("YOUNG WOMEN OUTREACH", cells);
-                Assert.Contains("DIABETES FOLLOW-UP", cells);
+                Assert.Equal(PanelGrid.Selected.Rows.Select(r => r.Cells["PANEL_NAME"].Text), cells.Where(c => PanelNames(PanelGrid).Contains(c)));
             }
             Assert.Equal(new[] { "O C iCare export to Excel. iCare Main, Panel List" }, AuditLog());
         }
@@ -515,15 +514,7 @@ namespace iCare.Tests
                     tabs.SelectedTab = tabs.Tabs["Panel View"];
                     UltraGrid grid = Field<UltraGrid>(f, "ugdPanelTabs");
                     UltraGridRow orders = grid.Rows.Single(r => r.Cells["TAB_NAME"].Text == "Orders");
-                    // The mouse goes down and up on the tick, as a user clicks it.
-                    DataGridView view = grid.Controls.OfType<DataGridView>().Single();
-                    view.FirstDisplayedScrollingColumnIndex = view.Columns["STARTUP"].Index;
-                    Application.DoEvents();
-                    Rectangle box = view.GetCellDisplayRectangle(view.Columns["STARTUP"].Index, orders.VisibleIndex, false);
-                    var at = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
-                    Call(view, "OnMouseDown", at);
-                    Call(view, "OnMouseUp", at);
-                    Call(view, "OnMouseClick", at);
+                    StandInScreenTests.ClickCell(orders.Cells["STARTUP"]);
                     ticked = grid.Rows.Where(r => r.Cells["STARTUP"].Text == "True").Select(r => r.Cells["TAB_NAME"].Text).ToList();
                     Call(f, "ubtnOK_Click", null, EventArgs.Empty);
                 }));
