@@ -7,12 +7,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading;
 
 namespace RpmsServer.Rpcs
 {
     internal sealed class PanelRpcs : IRpcArea
     {
         public const string RefreshEvent = "BQI REFRESH PANEL LIST";
+
+        /// <summary>How long a queued background job waits for the task manager to start it.</summary>
+        private static readonly TimeSpan TaskManagerCycle = TimeSpan.FromSeconds(3);
 
         public void Register(RpcRegistry registry)
         {
@@ -153,32 +157,56 @@ namespace RpmsServer.Rpcs
             return Results.Result(1);
         }
 
-        /// <summary>^owner^ien^Y|N: repopulates the panel from its definition (Y keeps the patients added or
-        /// removed by hand, see Population) and tells the sessions to refresh.</summary>
+        /// <summary>^owner^ien^Y|N: queues the panel's repopulation from its definition (Y keeps the patients added or
+        /// removed by hand, see Population) as a background job.</summary>
         private static DataTable ManualPop(RpcCall call)
         {
             string owner = call.RequiredPiece(1, "the owner");
             string ien = call.RequiredPiece(2, "the panel");
             DataRow panel = FindPanel(call, owner, ien);
             PanelDefRpcs.Access(call, panel);
-            Population.Populate(call, panel, call.Piece(3) != "N");
-            call.Site.Trigger(RefreshEvent, PanelId(owner, ien), call.Session, true);
+            bool keepManual = call.Piece(3) != "N";
+            Background(call, PanelId(owner, ien), () => Population.Populate(call, panel, keepManual));
             return Results.Result(1);
         }
 
-        /// <summary>Repopulates the user's own panels marked for population at login.</summary>
+        /// <summary>Queues the repopulation of the user's own panels marked for the first login each day ("A") as a
+        /// background job.</summary>
         private static DataTable AutopopLogin(RpcCall call)
         {
-            foreach (DataRow panel in call.Data.Table("panels").Rows.Cast<DataRow>().ToList())
+            Background(call, call.Duz + "0000", () =>
             {
-                string flag = Results.Str(panel, "AUTOPOPULATE_FLAG");
-                if (Results.Str(panel, "OWNER") == call.Duz && (flag == "YES" || flag == "Y"))
+                foreach (DataRow panel in call.Data.Table("panels").Rows.Cast<DataRow>().ToList())
                 {
-                    Population.Populate(call, panel, true);
+                    if (Results.Str(panel, "OWNER") == call.Duz && Results.Str(panel, "AUTOPOPULATE_FLAG") == "A")
+                    {
+                        Population.Populate(call, panel, true);
+                    }
                 }
-            }
-            call.Site.Trigger(RefreshEvent, call.Duz + "0000", call.Session, true);
+            });
             return Results.Result(1);
+        }
+
+        /// <summary>Runs a job as the site's task manager does: it starts on the manager's next cycle, after the call
+        /// that queued it has returned, and when it ends the sessions are told to refresh the panels (details).</summary>
+        private static void Background(RpcCall call, string details, Action job)
+        {
+            ThreadPool.QueueUserWorkItem(delegate
+            {
+                Thread.Sleep(TaskManagerCycle);
+                lock (call.Site.Sync)
+                {
+                    try
+                    {
+                        job();
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.Error.WriteLine("RpmsServer: background job: " + ex);
+                    }
+                    call.Site.Trigger(RefreshEvent, details, call.Session, true);
+                }
+            });
         }
     }
 
