@@ -403,7 +403,7 @@ namespace iCare.Tests
             Assert.True(copy.Selected);
             Assert.Equal(Row("DIABETES FOLLOW-UP").Cells["TOTAL_PATIENTS"].Value, copy.Cells["TOTAL_PATIENTS"].Value);
             Assert.NotEmpty(Rpc("BQI GET PANEL LAYOUTS^101^2").Rows);
-            Assert.Empty(Rpc("BQI GET PANEL LAYOUTS^101^" + copy.Cells["PANEL_IEN"].Text).Rows);
+            Assert.All(Rpc("BQI GET PANEL LAYOUTS^101^" + copy.Cells["PANEL_IEN"].Text).Rows.Cast<DataRow>(), r => Assert.Equal("System Default", r["TEMPLATE_NAME"]));
         }
 
         [Fact]

@@ -80,6 +80,19 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void PanelWithNoLayoutOfItsOwnShowsTheSystemDefaultColumns()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 3))
+            {
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatients");
+                Assert.Equal(11, ugd.Rows.Count);
+                Assert.Equal(new[] { "PATIENT_NAME", "HRN", "SEX", "AGE", "DOB", "DPCP" },
+                    ugd.Rows.Band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden && !c.Key.EndsWith("_INDICATOR") && c.Key != "SENS_FLAG").OrderBy(c => c.Header.VisiblePosition).Select(c => c.Key));
+            }
+        }
+
+        [Fact]
         public void PatientsChosenInTheSearchAreAddedByHand()
         {
             TestSite.LogIn();
@@ -198,6 +211,9 @@ namespace iCare.Tests
                 Assert.Equal("Loaded", ugd.Tag);
                 Assert.True(ugd.Enabled);
                 Assert.Equal(view.Panel.PatientList.Rows.Count, ugd.Rows.Count);
+                // The panel has no national measures layout of its own: the system default's columns show.
+                Assert.Equal(new[] { "FLAG_INDICATOR", "PATIENT_NAME", "HRN", "AGE", "G_DMA1C", "G_BPC", "G_PAP", "G_CHIM", "G_TOB", "G_DEPS" },
+                    ugd.Rows.Band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).Select(c => c.Key));
             }
         }
 

@@ -104,17 +104,29 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^owner^ien: TYPE, TEMPL_IEN, TEMPLATE_NAME, DISPLAY_ORDER, SORT_ORDER, SORT_DIRECTION per tab
-        /// type the panel has a layout for (a template's columns come from the template).</summary>
+        /// type (a template's columns come from the template); a type the panel has no columns of its own for has the
+        /// system default (layout_defaults.txt) under the name "System Default".</summary>
         private static DataTable GetPanelLayouts(RpcCall call)
         {
             DataRow panel = PanelDefRpcs.Panel(call, false);
             DataTable result = Results.Table("TYPE", "TEMPL_IEN", "TEMPLATE_NAME", "DISPLAY_ORDER", "SORT_ORDER", "SORT_DIRECTION");
-            foreach (DataRow layout in PanelDefRpcs.Rows(call, "panel_layouts", Results.Str(panel, "OWNER"), Results.Str(panel, "PANEL_IEN")))
+            List<DataRow> layouts = PanelDefRpcs.Rows(call, "panel_layouts", Results.Str(panel, "OWNER"), Results.Str(panel, "PANEL_IEN")).ToList();
+            foreach (DataRow layout in layouts)
             {
                 DataRow template = Template(call, Results.Str(layout, "TEMPL_IEN"));
                 DataRow from = template ?? layout;
-                result.Rows.Add(layout["TYPE"], template == null ? "" : Results.Str(template, "TEMPL_IEN"), template == null ? "" : Results.Str(template, "TEMPLATE_NAME"),
-                    from["DISPLAY_ORDER"], from["SORT_ORDER"], from["SORT_DIRECTION"]);
+                if (Results.Str(from, "DISPLAY_ORDER").Length > 0)
+                {
+                    result.Rows.Add(layout["TYPE"], template == null ? "" : Results.Str(template, "TEMPL_IEN"), template == null ? "" : Results.Str(template, "TEMPLATE_NAME"),
+                        from["DISPLAY_ORDER"], from["SORT_ORDER"], from["SORT_DIRECTION"]);
+                }
+            }
+            foreach (DataRow def in call.Data.Table("layout_defaults").Rows)
+            {
+                if (!result.Rows.Cast<DataRow>().Any(r => Results.Str(r, "TYPE") == Results.Str(def, "TYPE")))
+                {
+                    result.Rows.Add(def["TYPE"], "", "System Default", def["DISPLAY_ORDER"], def["SORT_ORDER"], def["SORT_DIRECTION"]);
+                }
             }
             return result;
         }

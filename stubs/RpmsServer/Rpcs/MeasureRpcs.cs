@@ -99,12 +99,13 @@ namespace RpmsServer.Rpcs
             return Aggregate(call, PanelPatients(call));
         }
 
-        /// <summary>^owner^ien: one row per patient of the panel (DFN and the patient columns of tables/VIEW) with
-        /// a column per measure CODE: "YES" met, "NO" due, "" not in the measure's denominator.</summary>
+        /// <summary>^owner^ien: one row per patient of the panel (DFN, FLAG_INDICATOR and the patient columns of tables/VIEW)
+        /// with a column per measure CODE: "YES" met, "NO" due, "" not in the measure's denominator.</summary>
         private static DataTable GetResultsByPanel(RpcCall call)
         {
             List<DataRow> measures = call.Data.Table("gpra_measures").Rows.Cast<DataRow>().ToList();
-            DataTable result = Results.Table("DFN");
+            HashSet<string> flagged = FlagRpcs.FlaggedPatients(call);
+            DataTable result = Results.Table("DFN", "FLAG_INDICATOR");
             LayoutRpcs.AddViewColumns(call, result);
             foreach (DataRow measure in measures)
             {
@@ -114,6 +115,7 @@ namespace RpmsServer.Rpcs
             {
                 DataRow row = result.NewRow();
                 row["DFN"] = patient["DFN"];
+                row["FLAG_INDICATOR"] = flagged.Contains(Results.Str(patient, "DFN")) ? "Y" : "";
                 LayoutRpcs.FillViewColumns(call, row, patient);
                 foreach (DataRow measure in measures)
                 {
