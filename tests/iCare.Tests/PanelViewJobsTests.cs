@@ -375,6 +375,34 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void TagActivityListsEachStatusOfThePatientsTagsAndTheirFactors()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.RefreshDiagnosticTags();
+                WaitForLoad(view);
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdDiagnosticTags");
+                Select(ugd, ugd.Rows.Single(r => r.Cells["DFN"].Text == "1001").Index);
+                string statuses = null, factors = null;
+
+                List<string> met = Click(view, "Activity", f =>
+                {
+                    DataTable history = Field<DataSet>(f, "m_dsTagHistory").Tables["TagHistory"];
+                    statuses = string.Join(",", history.Rows.Cast<DataRow>().Select(r => r["STATUS"]));
+                    Field<CheckBox>(f, "chkShowDetail").Checked = true;
+                    factors = string.Join(",", history.Rows.Cast<DataRow>().Select(r => r["PROB_VISIT_IEN"]));
+                    f.DialogResult = DialogResult.Cancel;
+                });
+
+                Assert.StartsWith("DTagHistory", met.Single());
+                // Proposed by the nightly run, then accepted; each with the problem and the visit coded I10.
+                Assert.Equal("P,A", statuses);
+                Assert.Equal("P701,V5101,P701,V5101", factors);
+            }
+        }
+
+        [Fact]
         public void ColumnTakenOutOfThePatientLayoutLeavesTheList()
         {
             TestSite.LogIn();

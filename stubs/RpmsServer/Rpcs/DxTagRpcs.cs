@@ -1,6 +1,8 @@
 // Stand-in RPMS server: diagnostic tags of the panel view. A patient's tags are data/dx_tags.txt (TAG_IEN of
 // tables/DXCAT, STATUS a code of tables/TAGSTAT: P proposed, A accepted, N not accepted, ...; COMMENT the reason, an
-// IEN of tables/TAGCOM). A tag is locked per patient while one session changes it.
+// IEN of tables/TAGCOM); every status a tag has had is data/dx_tag_history.txt, and the problems (problems.txt) and
+// visits (visits.txt) whose ICD starts with the tag's ICD (tables/DXCAT) are its factors. A tag is locked per
+// patient while one session changes it.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,6 +22,8 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI UNLOCK PATIENT BY DX TAG", UnlockTag);
             registry.Add("BQI DX TAG VALIDATION", Validate);
             registry.Add("BQI UPDATE DX CAT", UpdateTag);
+            registry.Add("BQI GET DX CAT HISTORY", c => History(c, false));
+            registry.Add("BQI GET DX CAT HIS DETAIL", c => History(c, true));
         }
 
         private static DataRow Tag(RpcCall call, string ienOrName)
@@ -173,7 +177,52 @@ namespace RpmsServer.Rpcs
             row["COMMENT"] = reason;
             row["OTHER_COMMENT"] = comment;
             call.Data.Save("dx_tags");
+            call.Data.Table("dx_tag_history").Rows.Add(dfn, ien, status, row["DATE_LASTUPDATE"], call.Duz, reason, comment);
+            call.Data.Save("dx_tag_history");
             return Results.Result(1);
+        }
+
+        /// <summary>^dfn: each status the patient's tags have had: TAG_NAME, TAG_IEN, STATUS, COMMENT (reason IEN),
+        /// OTHER_COMMENT, DATE_LASTUPDATE, UPDATED_BY and the patient's DFN, PATIENT_NAME, HRN, DOB, AGE; detail: one row
+        /// per factor of the tag (none: one row) with FACTOR, PROBVISIT, PROB_VISIT_IEN (P or V and the IEN),
+        /// COMPLIANCE_VALUE and VISIT_DATETIME.</summary>
+        private static DataTable History(RpcCall call, bool detail)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            DataRow patient = Population.Patient(call, dfn);
+            DataTable result = Results.Table("TAG_NAME", "TAG_IEN", "STATUS", "COMMENT", "OTHER_COMMENT", "DATE_LASTUPDATE:D", "UPDATED_BY",
+                "DFN", "PATIENT_NAME", "HRN", "DOB:D", "AGE");
+            if (detail)
+            {
+                foreach (string column in new[] { "FACTOR", "PROBVISIT", "PROB_VISIT_IEN", "COMPLIANCE_VALUE", "VISIT_DATETIME:D" })
+                {
+                    result.Columns.Add(column.Split(':')[0], column.EndsWith(":D") ? typeof(DateTime) : typeof(string));
+                }
+            }
+            foreach (DataRow change in call.Data.Table("dx_tag_history").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            {
+                DataRow tag = Tag(call, Results.Str(change, "TAG_IEN"));
+                object[] values = { tag["Column1"], tag["IEN"], change["STATUS"], change["COMMENT"], change["OTHER_COMMENT"], change["DATE_LASTUPDATE"],
+                    People.Name(call, Results.Str(change, "UPDATED_BY")), dfn, patient["NAME"], patient["HRN"], patient["DOB"], Population.AgeText(patient) };
+                List<object[]> factors = !detail ? new List<object[]> { new object[0] } : Factors(call, dfn, Results.Str(tag, "ICD"));
+                foreach (object[] factor in factors.DefaultIfEmpty(new object[] { "", "", "", "", DBNull.Value }))
+                {
+                    result.Rows.Add(values.Concat(factor).ToArray());
+                }
+            }
+            return result;
+        }
+
+        /// <summary>The patient's problems and visits coded under the ICD given: FACTOR, PROBVISIT, PROB_VISIT_IEN,
+        /// COMPLIANCE_VALUE (none kept), VISIT_DATETIME.</summary>
+        private static List<object[]> Factors(RpcCall call, string dfn, string icd)
+        {
+            Func<DataRow, bool> coded = r => Results.Str(r, "DFN") == dfn && icd.Length > 0 && Results.Str(r, "ICD").StartsWith(icd, StringComparison.Ordinal);
+            return call.Data.Table("problems").Rows.Cast<DataRow>().Where(coded)
+                .Select(p => new object[] { "Problem List: " + Results.Str(p, "ICD") + " " + Results.Str(p, "NARRATIVE"), "PROBLEM", "P" + Results.Str(p, "PBLIEN"), "", FlagRpcs.DaysAgo(p) })
+                .Concat(call.Data.Table("visits").Rows.Cast<DataRow>().Where(coded)
+                .Select(v => new object[] { "POV: " + Results.Str(v, "ICD") + " " + Results.Str(v, "POV"), "VISIT", "V" + Results.Str(v, "VISIT_IEN"), "", FlagRpcs.DaysAgo(v) }))
+                .ToList();
         }
     }
 }

@@ -105,12 +105,13 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn: the problem list (APCDDTE = date entered, APCDSTAT = status).</summary>
+        /// <summary>^dfn: the problem list (APCDDTE = date entered, APCDSTAT = status); ^^^problem IEN: that problem.</summary>
         private static DataTable Problems(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string ien = call.Piece(3);
+            string dfn = ien.Length > 0 ? "" : Dfn(call);
             DataTable result = Results.Table("PBLIEN", "APCDDTE:D", "APCDSTAT", "ICD", "NARRATIVE", "ONSET", "PROVIDER");
-            foreach (DataRow p in call.Data.Table("problems").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            foreach (DataRow p in call.Data.Table("problems").Rows.Cast<DataRow>().Where(r => ien.Length > 0 ? Results.Str(r, "PBLIEN") == ien : Results.Str(r, "DFN") == dfn))
             {
                 result.Rows.Add(p["PBLIEN"], FlagRpcs.DaysAgo(p), p["STATUS"], p["ICD"], p["NARRATIVE"], p["ONSET"], People.Name(call, Results.Str(p, "PROVIDER")));
             }
