@@ -1,7 +1,9 @@
 // Stand-in RPMS server: lookup tables served from files: BQI GET TABLE^<code> (data/tables/<code>.txt),
-// BQI GET TIMEFRAMES^<code> (data/timeframes/<code>.txt) and the IPC release/view/measure/category lists
-// (data/ipc/).
+// BQI GET TIMEFRAMES^<code> (data/timeframes/<code>.txt), the IPC release/view/measure/category lists
+// (data/ipc/) and the tables of the files the edit forms look up (data/vfile_tables.txt: FILE number, TABLE).
+using System;
 using System.Data;
+using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
@@ -15,6 +17,32 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET IPC VIEW", c => Results.Select(c.Data.Table("ipc/views"), null));
             registry.Add("BQI GET IPC MEASURES", c => ForRelease(c, "ipc/measures"));
             registry.Add("BQI GET IPC CATEGORIES", c => ForRelease(c, "ipc/categories"));
+            registry.Add("BQI GET VFILE TABLE", c => Results.Select(FileTable(c), null));
+            registry.Add("BQI VFILE TABLE LOOKUP", LookUp);
+        }
+
+        /// <summary>^file number: the site table of that file.</summary>
+        private static DataTable FileTable(RpcCall call)
+        {
+            string file = call.RequiredPiece(1, "the file");
+            DataRow map = call.Data.Table("vfile_tables").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "FILE") == file);
+            if (map == null)
+            {
+                throw new RpcException("Invalid parameter: file " + file + " has no table.");
+            }
+            return call.Data.Table(Results.Str(map, "TABLE"));
+        }
+
+        /// <summary>^file number^text^screen: the entries of the file's table whose name (Column1) starts with the text;
+        /// `IEN: that entry; 'name: the entry of exactly that name. The screen, an M expression, is not applied.</summary>
+        private static DataTable LookUp(RpcCall call)
+        {
+            DataTable table = FileTable(call);
+            string text = call.Piece(2);
+            string key = text.Length > 0 ? text.Substring(1) : "";
+            return Results.Select(table, r => text.StartsWith("`") ? Results.Str(r, "IEN") == key
+                : text.StartsWith("'") ? string.Equals(Results.Str(r, "Column1"), key, StringComparison.OrdinalIgnoreCase)
+                : Results.Str(r, "Column1").StartsWith(text, StringComparison.OrdinalIgnoreCase));
         }
 
         private static DataTable FromFolder(RpcCall call, string folder)
