@@ -358,6 +358,7 @@ namespace iCare.Tests
             {
                 UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
                 Select(queued, "1", "2"); // a mammogram and a pap smear
+                iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI SET USER PREFS^P^FLLOC=@\u001cTLLOC=@\u001cCHLOC=@");
                 List<string> met = Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f => Ok(f));
                 Assert.Equal(new[] { "MessageBox: You must select default clinics in user preferences before being able to enter batches." }, met);
 

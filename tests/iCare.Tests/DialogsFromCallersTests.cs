@@ -41,14 +41,21 @@ namespace iCare.Tests
                     {
                         Ok(f);
                     }
+                    else if (f is DUserAppPrefs)
+                    {
+                        // After this tick: closing asks whether to save the panel view start tab
+                        // filled in for a first-time user.
+                        f.BeginInvoke((MethodInvoker)(() => f.DialogResult = DialogResult.Cancel));
+                    }
                     else
                     {
-                        f.DialogResult = DialogResult.Cancel;
+                        f.DialogResult = DialogResult.No;
                     }
                 });
-                Assert.Equal(2, met.Count);
+                Assert.Equal(3, met.Count);
                 Assert.StartsWith("DNewVersion", met[0]);
                 Assert.StartsWith("DUserAppPrefs", met[1]);
+                Assert.StartsWith("MessageBox: Do you want to save changes to user preferences?", met[2]);
                 Assert.Equal(1, iCareUtilities.RowToValInt(Server("BQI GET USER VERSION").Rows[0], "MATCHING_VERSION"));
                 Assert.Empty(Answering(() => main.CheckGUIVersion(), f => f.DialogResult = DialogResult.Cancel));
             }

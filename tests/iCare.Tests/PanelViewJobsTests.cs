@@ -679,6 +679,7 @@ namespace iCare.Tests
                 string[] dfns = { ugd.Rows[0].Cells["DFN"].Text, ugd.Rows[2].Cells["DFN"].Text };
 
                 // With no default clinics in the user's preferences the batch is refused.
+                Server("BQI SET USER PREFS^P^FLLOC=@\u001cTLLOC=@\u001cCHLOC=@");
                 List<string> met = Click(view, "Note Process", f => f.DialogResult = DialogResult.OK);
                 Assert.Equal(new[] { "MessageBox: You must select default clinics in user preferences before being able to enter batches." }, met);
 

@@ -835,6 +835,7 @@ namespace iCare.Tests
         {
             using (DPatientView view = OpenOn(1001, "Cover Sheet"))
             {
+                Server("BQI SET USER PREFS^P^FLLOC=@\u001cTLLOC=@\u001cCHLOC=@");
                 List<string> met = Run(() => Call(view, "ubtnAddNote_Click", null, EventArgs.Empty));
                 Assert.Equal(new[] { "MessageBox: You must select default clinics in user preferences before being able to enter notes." }, met);
                 // Nothing was left locked: another user may take the chart review lock.
