@@ -256,7 +256,7 @@ namespace iCare.Tests
                 {
                     Assert.Equal(p.Item2, Cells(view, "ugdRefs", "REFERRED_TO"));
                     Select(view, "Orders");
-                    Assert.Equal(p.Item3, Cells(view, "ugdOrders", "ORDER_TEXT"));
+                    Assert.Equal(p.Item3, Cells(view, "ugdOrders", "WHAT"));
                 }
             }
         }

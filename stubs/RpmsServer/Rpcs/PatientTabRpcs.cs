@@ -25,7 +25,7 @@ namespace RpmsServer.Rpcs
         public void Register(RpcRegistry registry)
         {
             registry.Add("BQI PATIENT REFERRALS", c => Dated(c, "referrals", "INITIAL_DATE", "REFERRED_TO", "REF_REASON", "REF_STATUS", "REF_PRIORITY"));
-            registry.Add("BQI PATIENT ORDERS", c => Dated(c, "orders", "WHEN", "ORDER_TEXT", "ORDER_STATUS", "NATURE", "ORDERED_BY"));
+            registry.Add("BQI PATIENT ORDERS", Orders);
             registry.Add("FENRAZO PATIENT CONSULTS", c => Dated(c, "consults", "CNDATE", "SERVICE", "CONS_REASON", "CONS_STATUS", "URGENCY"));
             registry.Add("BQI ACTIVE PROBLEM LIST", ActiveProblems);
             registry.Add("BQI PATIENT PROBLEM LIST", Problems);
@@ -92,6 +92,31 @@ namespace RpmsServer.Rpcs
                     }
                     result.Rows.Add(values);
                 }
+            }
+            return result;
+        }
+
+        /// <summary>The table with columns renamed (old name, new name, ...) to the names the client reads.</summary>
+        private static DataTable Renamed(DataTable table, params string[] names)
+        {
+            for (int i = 0; i < names.Length; i += 2)
+            {
+                table.Columns[names[i]].ColumnName = names[i + 1];
+            }
+            return table;
+        }
+
+        /// <summary>^dfn^timeframe: the patient's orders under the columns of the tab's grid: WHEN (entered), WHAT, STATUS,
+        /// WHO (entered by), ORDER_IEN and STOP (STOP_DAYS_AGO of an order that has stopped).</summary>
+        private static DataTable Orders(RpcCall call)
+        {
+            DataTable result = Renamed(Dated(call, "orders", "WHEN", "ORDER_TEXT", "ORDER_STATUS", "ORDERED_BY", "ORDER_IEN"),
+                "ORDER_TEXT", "WHAT", "ORDER_STATUS", "STATUS", "ORDERED_BY", "WHO");
+            result.Columns.Add("STOP", typeof(DateTime));
+            foreach (DataRow row in result.Rows)
+            {
+                DataRow order = call.Data.Table("orders").Rows.Cast<DataRow>().First(r => Results.Str(r, "ORDER_IEN") == Results.Str(row, "ORDER_IEN"));
+                row["STOP"] = order["STOP_DAYS_AGO"] == DBNull.Value ? (object)DBNull.Value : DateTime.Today.AddDays(-(int)order["STOP_DAYS_AGO"]);
             }
             return result;
         }
@@ -196,12 +221,12 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^dfn: the patient's reminders (reminders.txt, names and groups from tables/REMCODE): CATEGORY,
-        /// CLIN_GROUP, REMINDER, DUE_DATE, STATUS (DUE when the date has come), LAST_UPDATE.</summary>
+        /// CLIN_GROUP, REMINDER, DUE_DATE, STATUS (DUE when the date has come), LAST_UPDATED.</summary>
         private static DataTable Reminders(RpcCall call)
         {
             string dfn = Dfn(call);
             DataTable codes = call.Data.Table("tables/REMCODE");
-            DataTable result = Results.Table("CATEGORY", "CLIN_GROUP", "REM_CODE", "REM_DESC", "REM_LAST:D", "REM_NEXT:D", "REM_DUE:D", "LAST_UPDATE:D");
+            DataTable result = Results.Table("CATEGORY", "CLIN_GROUP", "REM_CODE", "REM_DESC", "REM_LAST:D", "REM_NEXT:D", "REM_DUE:D", "LAST_UPDATED:D");
             DateTime run = DateTime.Today.AddDays(-(int)call.Data.Table("reminder_run").Rows[0]["DAYS_AGO"]);
             foreach (DataRow r in call.Data.Table("reminders").Rows.Cast<DataRow>().Where(x => Results.Str(x, "DFN") == dfn))
             {
