@@ -521,8 +521,14 @@ namespace GalvoZa.iCare
 
         private void cboPastEventsCategory_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The event history rows (BTPW GET PATIENT EVENT HISTORY) carry no open or closed
-            // field, so the choice has nothing to filter; the grid is left as loaded.
+            if (ugdPastEvents.DataSource == null)
+            {
+                return;
+            }
+            // "Open" shows the events still open and "Close" the closed ones, by the STATE of
+            // each event history row (BTPW GET PATIENT EVENT HISTORY).
+            m_dsPatientView.Tables["tmp_dtPastEvents"].DefaultView.RowFilter = "STATE = '" + (cboPastEventsCategory.Text == "Open" ? "OPEN" : "CLOSED") + "'";
+            iCareUtilities.UpdateStatusBarRowCounts(ugdPastEvents, ustsPastEvents);
         }
 
         #endregion

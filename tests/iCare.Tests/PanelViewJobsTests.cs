@@ -259,8 +259,10 @@ namespace iCare.Tests
             }
         }
 
-        [Fact]
-        public void LinkedResultOfAnEventOpensItsVisitDetail()
+        [Theory]
+        [InlineData("V:", "VISIT FILE DISPLAY")]
+        [InlineData("R:", "RADIOLOGY CASE")]
+        public void LinkedResultOfAnEventOpensItsDetail(string link, string title)
         {
             TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
@@ -268,7 +270,7 @@ namespace iCare.Tests
                 view.RefreshQueuedEvents();
                 WaitForLoad(view);
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdQueuedEvents");
-                UltraGridRow row = ugd.Rows.First(r => r.Cells["BTPWQRES_HIDDEN"].Text.Contains(":"));
+                UltraGridRow row = ugd.Rows.First(r => r.Cells["BTPWQRES_HIDDEN"].Text.Contains(link));
                 Select(ugd, row.Index);
                 string text = null;
 
@@ -280,7 +282,7 @@ namespace iCare.Tests
                 });
 
                 Assert.StartsWith("DTextView", met.Single());
-                Assert.Contains("VISIT FILE DISPLAY", text);
+                Assert.Contains(title, text);
                 Assert.Contains(row.Cells["HRN"].Text, text);
             }
         }

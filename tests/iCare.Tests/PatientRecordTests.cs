@@ -312,7 +312,7 @@ namespace iCare.Tests
                             try
                             {
                                 Control panel = FlagsAlertsMeasuresTests.Field<Control>(f, "tblpPCCPanel");
-                                Control item = panel.Controls["ITEM"], value = panel.Controls["VALUE"];
+                                Control item = panel.Controls["TYPE_DESC"], value = panel.Controls["VALUE"];
                                 item.Text = "WT";
                                 value.Text = "";
                                 Call(f, "ubtnApply_Click", null, EventArgs.Empty);
@@ -334,7 +334,66 @@ namespace iCare.Tests
                     Assert.StartsWith("DPccEdit", met[0]);
                     Assert.Equal("A value is required in this field", refused);
                     Assert.Equal(before + 1, Rows(view, "ugdPCC"));
-                    Assert.Contains(Server("BQI PATIENT MEASUREMENTS^" + p.Item1 + "^").Rows.Cast<DataRow>(), r => r["ITEM"].ToString() == "WT" && r["VALUE"].ToString() == p.Item2);
+                    Assert.Contains(Server("BQI PATIENT MEASUREMENTS^" + p.Item1 + "^").Rows.Cast<DataRow>(), r => r["TYPE_DESC"].ToString() == "WT" && r["VALUE"].ToString() == p.Item2);
+                }
+            }
+        }
+
+        [Fact]
+        public void R11_LabTypeShowsEachResultWithItsRange()
+        {
+            foreach (var p in new[] { Tuple.Create(1001, "HEMOGLOBIN A1C", "H"), Tuple.Create(1002, "LIPID PANEL,FECAL OCCULT BLOOD", ",") })
+            {
+                using (DPatientView view = OpenOn(p.Item1, "PCC"))
+                {
+                    ComboBox type = Field<ComboBox>(view, "cboType");
+                    Run(() => type.SelectedIndex = type.FindStringExact("Lab"));
+                    Assert.Equal(p.Item2, Cells(view, "ugdPCC", "LAB_TEST"));
+                    Assert.Equal(p.Item3, Cells(view, "ugdPCC", "LAB_NRMABN"));
+                }
+            }
+        }
+
+        [Fact]
+        public void R11_GraphItChartsTheNumericMeasurementOfTheSelectedRows()
+        {
+            foreach (var p in new[] { Tuple.Create(1001, "172"), Tuple.Create(1002, "201") })
+            {
+                using (DPatientView view = OpenOn(p.Item1, "PCC"))
+                {
+                    ComboBox type = Field<ComboBox>(view, "cboType");
+                    Run(() => type.SelectedIndex = type.FindStringExact("Measurement"));
+                    UltraGrid pcc = Field<UltraGrid>(view, "ugdPCC");
+                    pcc.Selected.Rows.Clear();
+                    pcc.Rows.Single(r => r.Cells["TYPE_DESC"].Text == "WT").Selected = true;
+                    DChartView chart = null;
+                    List<string> met = Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Graph It!"), null)), f =>
+                    {
+                        chart = f as DChartView;
+                        f.Close();
+                    });
+                    Assert.StartsWith("DChartView", met.Single());
+                    Assert.Equal("WT", chart.DefaultMeasurementType);
+                    Assert.Equal(p.Item2, chart.FormDataTable.Rows.Cast<DataRow>().Select(r => r["WT"].ToString()).Single(v => v.Length > 0));
+                }
+            }
+        }
+
+        [Fact]
+        public void R11_ImmunizationProfileListsThePatientsImmunizations()
+        {
+            foreach (var p in new[] { Tuple.Create(1001, "INFLUENZA"), Tuple.Create(1002, "TDAP") })
+            {
+                using (DPatientView view = OpenOn(p.Item1, "Cover Sheet"))
+                {
+                    string shown = null;
+                    List<string> met = Run(() => Call(view, "ubtnViewImmProfile_Click", null, EventArgs.Empty), f =>
+                    {
+                        shown = FlagsAlertsMeasuresTests.Field<Control>(f, "rtbpTextView").Text;
+                        f.Close();
+                    });
+                    Assert.StartsWith("DTextView", met.Single());
+                    Assert.Contains(p.Item2, shown);
                 }
             }
         }
@@ -422,6 +481,28 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R18_DoubleClickedSuicideFormShowsItsDetail()
+        {
+            foreach (var p in new[] { Tuple.Create(1002, "IDEATION"), Tuple.Create(1001, "NONE") })
+            {
+                using (DPatientView view = OpenOn(p.Item1, "Behavioral Health"))
+                {
+                    UltraGrid forms = Field<UltraGrid>(view, "ugdBehHealth");
+                    forms.Selected.Rows.Clear();
+                    forms.Rows[0].Selected = true;
+                    string shown = null;
+                    List<string> met = Run(() => Call(view, "ugdBehHealth_DoubleClickRow", forms, new DoubleClickRowEventArgs(forms.Rows[0])), f =>
+                    {
+                        shown = FlagsAlertsMeasuresTests.Field<Control>(f, "rtbpTextView").Text;
+                        f.Close();
+                    });
+                    Assert.StartsWith("DTextView", met.Single());
+                    Assert.Contains("OUTCOME:            " + p.Item2, shown);
+                }
+            }
+        }
+
+        [Fact]
         public void R19_CmetTabShowsThePatientsQueuedEvents()
         {
             foreach (var p in new[] { Tuple.Create(1001, "BI-RADS 1 NEGATIVE"), Tuple.Create(1005, "NORMAL CYTOLOGY") })
@@ -429,6 +510,25 @@ namespace iCare.Tests
                 using (DPatientView view = OpenOn(p.Item1, "CMET"))
                 {
                     Assert.Equal(p.Item2, Cells(view, "ugdQueuedEvents", "RESULT"));
+                }
+            }
+        }
+
+        [Fact]
+        public void R19_PastEventsListThePatientsEventsAndTheChoiceKeepsTheOpenOrClosedOnes()
+        {
+            foreach (var p in new[] { Tuple.Create(1002, "Open", "Close", "POSITIVE"), Tuple.Create(1013, "Close", "Open", "ASC-US") })
+            {
+                using (DPatientView view = OpenOn(p.Item1, "CMET"))
+                {
+                    var events = Field<UltraTabControl>(view, "utcEventTracking");
+                    Run(() => events.SelectedTab = events.Tabs["Past Events"]);
+                    Assert.Equal(p.Item4, Cells(view, "ugdPastEvents", "RESULT"));
+                    ComboBox state = Field<ComboBox>(view, "cboPastEventsCategory");
+                    Run(() => state.SelectedIndex = state.FindStringExact(p.Item3));
+                    Assert.Equal(0, Rows(view, "ugdPastEvents"));
+                    Run(() => state.SelectedIndex = state.FindStringExact(p.Item2));
+                    Assert.Equal(p.Item4, Cells(view, "ugdPastEvents", "RESULT"));
                 }
             }
         }
@@ -491,6 +591,31 @@ namespace iCare.Tests
                     Field<UltraGrid>(view, "ugdLastRoutineEvents").Selected.Rows.Clear();
                     met = Run(() => show.Invoke(view, null));
                     Assert.Equal(new[] { "MessageBox: No visits were selected for display" }, met);
+                }
+            }
+        }
+
+        [Fact]
+        public void R27_ResultOfAnEventOpensItsRadiologyOrLabDetail()
+        {
+            foreach (var p in new[] { Tuple.Create(1001, "ugdQueuedEvents", "IMPRESSION:         BI-RADS 1 NEGATIVE"), Tuple.Create(1002, "ugdTrackedEvents", "RESULT:             POSITIVE") })
+            {
+                using (DPatientView view = OpenOn(p.Item1, "CMET"))
+                {
+                    var events = Field<UltraTabControl>(view, "utcEventTracking");
+                    Run(() => events.SelectedTab = events.Tabs[p.Item2 == "ugdQueuedEvents" ? "Queued Events" : "Tracked Events"]);
+                    UltraGrid grid = Field<UltraGrid>(view, p.Item2);
+                    grid.Selected.Rows.Clear();
+                    grid.Rows[0].Selected = true;
+                    string shown = null;
+                    // As a double click on the event's result cell.
+                    List<string> met = Run(() => Call(view, "ViewSelectedResult", grid), f =>
+                    {
+                        shown = FlagsAlertsMeasuresTests.Field<Control>(f, "rtbpTextView").Text;
+                        f.Close();
+                    });
+                    Assert.StartsWith("DTextView", met.Single());
+                    Assert.Contains(p.Item3, shown);
                 }
             }
         }

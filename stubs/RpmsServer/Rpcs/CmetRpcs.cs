@@ -2,7 +2,8 @@
 // or DAYS_AGO days before today for the seed rows; STATUS P/T/N = pending, tracked, not tracked; STATE O/C of
 // tracked events), follow-up events to come are data/cmet_planned.txt (DAYS_AHEAD days after today), event
 // types tables/BTPWPRC (CATEGORY = name of a tables/BTPWCAT row), close reasons cmet_close_reasons.txt; an event's
-// result links to its visit (VISIT_IEN of visits.txt). Events are locked per session while one is changed.
+// result links to its lab result or radiology case (LINK: L: or R: and the ENTRY_IEN of pcc_entries.txt) or else to
+// its visit (VISIT_IEN of visits.txt). Events are locked per session while one is changed.
 // The lists (filters in piece 3, after "^^^"; the panel view's list: piece 4) take NAME=value filters joined by FS (several values joined by GS): STATUS, STATE, TMFRAME,
 // CAT (category IENs), COMM (community IENs) or COMMTX (community taxonomy IENs of tables/COMMTX; their
 // communities in comm_taxonomy_members.txt), CMIEN (one event).
@@ -20,6 +21,7 @@ namespace RpmsServer.Rpcs
         {
             registry.Add("BTPW GET QUEUED EVENTS", c => Queued(c, Events(c, Filters(c, 3), null, "STATUS"), false));
             registry.Add("BTPW GET CMET BY PATIENT", GetByPatient);
+            registry.Add("BTPW GET PATIENT EVENT HISTORY", GetPatientHistory);
             registry.Add("BTPW GET TRACKED EVENTS", c => Tracked(c, Events(c, Filters(c, 3), null, "STATE"), false));
             registry.Add("BTPW GET PLANNED EVENTS", c => Planned(c, PlannedRows(c, Filters(c, 3), null), false));
             registry.Add("BTPW GET EVENTS BY PANEL", GetEventsByPanel);
@@ -163,6 +165,24 @@ namespace RpmsServer.Rpcs
             throw new RpcException("Invalid parameter: event list " + call.Piece(2) + ".");
         }
 
+        /// <summary>^dfn^: the patient's events, past and present: CATEGORY, EVNT_DATE, EVENT, RESULT, HIDE_RESULT (text FS
+        /// link), EXP_EVENT, EXP_RESULT (the event and result written out), INTERPRETATION and STATE (OPEN, CLOSED or
+        /// none for an event not tracked).</summary>
+        private static DataTable GetPatientHistory(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            DataTable result = Results.Table("CATEGORY", "EVNT_DATE:D", "EVENT", "RESULT", "HIDE_RESULT", "EXP_EVENT", "EXP_RESULT", "INTERPRETATION", "STATE");
+            foreach (DataRow e in call.Data.Table("cmet_events").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            {
+                DataRow type = EventType(call, Results.Str(e, "EVENT_TYPE"));
+                result.Rows.Add(type["CATEGORY"], EventDate(e), type["Column1"], e["RESULT"], MainLink(e),
+                    type["Column1"] + " " + EventDate(e).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), e["RESULT"], e["INTERPRETATION"],
+                    Results.Str(e, "STATE").Length == 0 ? "" : CodeText(call, "tables/BTPWSTATE", Results.Str(e, "STATE")));
+            }
+            return result;
+        }
+
         private static Dictionary<string, string[]> Filters(RpcCall call, int piece)
         {
             Dictionary<string, string[]> filters = new Dictionary<string, string[]>();
@@ -292,10 +312,16 @@ namespace RpmsServer.Rpcs
                 .ToList();
         }
 
-        /// <summary>The result with its visit for the CMET tab: text FS V:visit IEN.</summary>
+        /// <summary>What an event's result links to: its LINK (L: lab, R: radiology), else V:visit IEN; "" for none.</summary>
+        private static string Link(DataRow e)
+        {
+            return Results.Str(e, "LINK").Length > 0 ? Results.Str(e, "LINK") : Results.Str(e, "VISIT_IEN").Length == 0 ? "" : "V:" + Results.Str(e, "VISIT_IEN");
+        }
+
+        /// <summary>The result with its link for the CMET tab: text FS link.</summary>
         private static string MainLink(DataRow e)
         {
-            return Results.Str(e, "VISIT_IEN").Length == 0 ? Results.Str(e, "RESULT") : Results.Str(e, "RESULT") + RpcCall.FS + "V:" + Results.Str(e, "VISIT_IEN");
+            return Link(e).Length == 0 ? Results.Str(e, "RESULT") : Results.Str(e, "RESULT") + RpcCall.FS + Link(e);
         }
 
         /// <summary>A linked cell of the panel view: shown text FS tooltip FS link (the client keeps the text in the
@@ -305,10 +331,10 @@ namespace RpmsServer.Rpcs
             return text.Length == 0 ? "" : text + RpcCall.FS + text + RpcCall.FS + link;
         }
 
-        /// <summary>The result with its visit for the panel view (link V:visit IEN).</summary>
+        /// <summary>The result with its link for the panel view.</summary>
         private static string PanelLink(DataRow e)
         {
-            return PanelCell(Results.Str(e, "RESULT"), Results.Str(e, "VISIT_IEN").Length == 0 ? "" : "V:" + Results.Str(e, "VISIT_IEN"));
+            return PanelCell(Results.Str(e, "RESULT"), Link(e));
         }
 
         private static string Previous(RpcCall call, string ien)

@@ -325,7 +325,7 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^dfn^V file number (IEN of tables/VFILE)^Y|N (more to come)^visit pairs (VISIT_DATE=date)^entry
-        /// pairs (ITEM=..FS VALUE=..): adds the entry to pcc_entries.txt on the visit's date, entered by the user. A
+        /// pairs (TYPE_DESC=..FS VALUE=..): adds the entry to pcc_entries.txt on the visit's date, entered by the user. A
         /// view-only V file is refused; an entry with no item or value, or a visit date missing or to come, is
         /// refused (RESULT 0, MSG). RESULT 1, MSG, ENTRY_IEN.</summary>
         private static DataTable AddVFileEntry(RpcCall call)
@@ -353,7 +353,7 @@ namespace RpmsServer.Rpcs
             {
                 return Refused("The visit date cannot be in the future.");
             }
-            foreach (string required in new[] { "ITEM", "VALUE" })
+            foreach (string required in new[] { "TYPE_DESC", "VALUE" })
             {
                 if (!values.TryGetValue(required, out value) || value.Length == 0)
                 {
@@ -362,7 +362,7 @@ namespace RpmsServer.Rpcs
             }
             DataTable entries = call.Data.Table("pcc_entries");
             string ien = NextIen(entries, "ENTRY_IEN").ToString();
-            entries.Rows.Add(ien, dfn, Results.Str(vfile, "Column1"), (int)(DateTime.Today - date.Date).TotalDays, values["ITEM"], values["VALUE"], call.Duz);
+            entries.Rows.Add(ien, dfn, Results.Str(vfile, "Column1"), (int)(DateTime.Today - date.Date).TotalDays, values["TYPE_DESC"], values["VALUE"], call.Duz);
             call.Data.Save("pcc_entries");
             return Saved("ENTRY_IEN", ien);
         }

@@ -5,6 +5,7 @@
 // and the field definitions of the edit forms, vfile_display.txt (FORM = the name the client asks for).
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace RpmsServer.Rpcs
@@ -49,7 +50,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET PATIENT GPRA DETAIL", GpraDetail);
             registry.Add("BQI GPRA POPULATE BY PATIENT", c => Recalculated(c));
             registry.Add("BQI REPORT LIST", c => Results.Select(c.Data.Table("report_list"), r => Results.Str(r, "REGISTER") == c.Piece(1), "REGISTER"));
-            registry.Add("FENRAZO BH GET SUICIDE FORMS", c => Dated(c, "bh_forms", "DATE_OF_ACT", "FORM_TYPE", "PROVIDER_BY", "OUTCOME", "FORM_IEN"));
+            registry.Add("FENRAZO BH GET SUICIDE FORMS", c => Renamed(Dated(c, "bh_forms", "DATE_OF_ACT", "FORM_TYPE", "PROVIDER_BY", "OUTCOME", "FORM_IEN"), "FORM_IEN", "HIDE_IEN"));
             foreach (string[] kind in PccKinds)
             {
                 string vfile = kind[1];
@@ -183,22 +184,59 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn^timeframe: the patient's V-file entries of one PCC type within the timeframe.</summary>
+        /// <summary>^dfn^timeframe: the patient's V-file entries of one PCC type within the timeframe, with the visit of
+        /// their day (VISIT_IEN): EVENT_VISIT_DATETIME, TYPE_DESC, VALUE, PROVIDER, ENTRY_IEN; labs under the lab grid's
+        /// columns (LAB_*; units and range from tables/LABTEST, PANEL_FLAG N: a single test, not a panel).</summary>
         private static DataTable Pcc(RpcCall call, string vfile)
         {
             string dfn = Dfn(call);
             DateTime since = Since(call);
-            DataTable result = Results.Table("VISIT_DATE:D", "ITEM", "VALUE", "PROVIDER", "ENTRY_IEN");
+            DataTable result = vfile == "Lab"
+                ? Results.Table("LAB_DATE:D", "LAB_TEST", "LAB_RSLT", "LAB_UNIT", "LAB_RANGE", "LAB_NRMABN", "LAB_ORD_PHYS", "VISIT_IEN", "LAB_IEN",
+                    "PARENT_IEN", "PAR_PANEL_NAME", "SUB_PANEL_NAME", "PANEL_FLAG")
+                : Results.Table("EVENT_VISIT_DATETIME:D", "TYPE_DESC", "VALUE", "PROVIDER", "ENTRY_IEN", "VISIT_IEN");
             foreach (DataRow e in call.Data.Table("pcc_entries").Rows.Cast<DataRow>()
                 .Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == vfile).OrderBy(r => (int)r["DAYS_AGO"]))
             {
                 DateTime date = FlagRpcs.DaysAgo(e);
-                if (date >= since)
+                if (date < since)
                 {
-                    result.Rows.Add(date, e["ITEM"], e["VALUE"], People.Name(call, Results.Str(e, "PROVIDER")), e["ENTRY_IEN"]);
+                    continue;
+                }
+                DataRow visit = call.Data.Table("visits").Rows.Cast<DataRow>().FirstOrDefault(v => Results.Str(v, "DFN") == dfn && (int)v["DAYS_AGO"] == (int)e["DAYS_AGO"]);
+                string provider = People.Name(call, Results.Str(e, "PROVIDER"));
+                if (vfile == "Lab")
+                {
+                    DataRow test = LabTest(call, Results.Str(e, "ITEM"));
+                    result.Rows.Add(date, e["ITEM"], e["VALUE"], Results.Str(test, "UNITS"), Results.Str(test, "RANGE"), Abnormal(e, test), provider,
+                        visit == null ? "" : visit["VISIT_IEN"], e["ENTRY_IEN"], "", "", "", "N");
+                }
+                else
+                {
+                    result.Rows.Add(date, e["ITEM"], e["VALUE"], provider, e["ENTRY_IEN"], visit == null ? "" : visit["VISIT_IEN"]);
                 }
             }
             return result;
+        }
+
+        /// <summary>The lab test of tables/LABTEST named (an empty row when the site has no such test).</summary>
+        internal static DataRow LabTest(RpcCall call, string name)
+        {
+            DataTable tests = call.Data.Table("tables/LABTEST");
+            return tests.Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "Column1") == name) ?? tests.NewRow();
+        }
+
+        /// <summary>H or L when a lab value falls above or below the test's RANGE (low-high), N within it; "" when either is no number.</summary>
+        internal static string Abnormal(DataRow entry, DataRow test)
+        {
+            string[] range = Results.Str(test, "RANGE").Split('-');
+            decimal value, low, high;
+            if (range.Length != 2 || !decimal.TryParse(Results.Str(entry, "VALUE"), NumberStyles.Number, CultureInfo.InvariantCulture, out value)
+                || !decimal.TryParse(range[0], NumberStyles.Number, CultureInfo.InvariantCulture, out low) || !decimal.TryParse(range[1], NumberStyles.Number, CultureInfo.InvariantCulture, out high))
+            {
+                return "";
+            }
+            return value > high ? "H" : value < low ? "L" : "N";
         }
 
         /// <summary>^form^O|P: the field definitions of an edit form or grid (CODE, DISPLAY_COLUMN, CODE_TYPE, REQ_OPT, ...).</summary>

@@ -1,7 +1,9 @@
 // Stand-in RPMS server: the text reports the client shows in a text window (one row REPORT_TEXT): a visit
 // (visits.txt, or the visit of a community alert case), a linked record ("V:visit IEN"), a document's text
-// (documents.txt).
+// (documents.txt), a lab result or radiology case (pcc_entries.txt), a suicide form (bh_forms.txt) and a patient's
+// immunization profile.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -16,6 +18,10 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET VISIT RECORD", c => Report(VisitText(c, c.RequiredPiece(1, "the visit"))));
             registry.Add("BQI GET LINK RECORD", GetLinkRecord);
             registry.Add("BQI GET TIU DOC TEXT", GetDocumentText);
+            registry.Add("BTPW LAB RESULT DISPLAY", c => Report(EntryText(c, "Lab")));
+            registry.Add("BTPW RAD REPORT DISPLAY", c => Report(EntryText(c, "Radiology")));
+            registry.Add("BQI BH PRINT SUICIDE FORM", SuicideForm);
+            registry.Add("BQI PATIENT IMMUN PROFILE", ImmunizationProfile);
         }
 
         private static DataTable Report(string text)
@@ -64,6 +70,79 @@ namespace RpmsServer.Rpcs
                 throw new RpcException("Invalid parameter: no record for link " + link + ".");
             }
             return Report(VisitText(call, link.Substring(colon + 1)));
+        }
+
+        /// <summary>^dfn^entry IEN: the patient's lab result (with the test's units and range) or radiology case.</summary>
+        private static string EntryText(RpcCall call, string vfile)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            string ien = call.RequiredPiece(2, "the record");
+            DataRow entry = call.Data.Table("pcc_entries").Rows.Cast<DataRow>().FirstOrDefault(r =>
+                Results.Str(r, "ENTRY_IEN") == ien && Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == vfile);
+            if (entry == null)
+            {
+                throw new RpcException("Invalid parameter: " + vfile + " record " + ien + " is not the patient's.");
+            }
+            DataRow patient = Population.Patient(call, dfn);
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine((vfile == "Lab" ? "LAB RESULT" : "RADIOLOGY CASE") + "  (" + ien + ")");
+            sb.AppendLine();
+            sb.AppendLine("PATIENT NAME:       " + Results.Str(patient, "NAME") + "  HRN " + Results.Str(patient, "HRN"));
+            sb.AppendLine("DATE:               " + FlagRpcs.DaysAgo(entry).ToString("MMM dd, yyyy", CultureInfo.InvariantCulture).ToUpperInvariant());
+            sb.AppendLine((vfile == "Lab" ? "TEST:               " : "PROCEDURE:          ") + Results.Str(entry, "ITEM"));
+            if (vfile == "Lab")
+            {
+                DataRow test = PatientTabRpcs.LabTest(call, Results.Str(entry, "ITEM"));
+                sb.AppendLine("RESULT:             " + (Results.Str(entry, "VALUE") + " " + Results.Str(test, "UNITS")).Trim() + "  " + PatientTabRpcs.Abnormal(entry, test));
+                sb.AppendLine("REFERENCE RANGE:    " + Results.Str(test, "RANGE"));
+            }
+            else
+            {
+                sb.AppendLine("IMPRESSION:         " + Results.Str(entry, "VALUE"));
+            }
+            sb.AppendLine((vfile == "Lab" ? "ORDERED BY:         " : "READ BY:            ") + People.Name(call, Results.Str(entry, "PROVIDER")));
+            return sb.ToString();
+        }
+
+        /// <summary>^form IEN (HIDE_IEN of the behavioral health list): one row REPORT_TEXT, the form.</summary>
+        private static DataTable SuicideForm(RpcCall call)
+        {
+            string ien = call.RequiredPiece(1, "the form");
+            DataRow form = call.Data.Table("bh_forms").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "FORM_IEN") == ien);
+            if (form == null)
+            {
+                throw new RpcException("Invalid parameter: suicide form " + ien + " does not exist.");
+            }
+            DataRow patient = Population.Patient(call, Results.Str(form, "DFN"));
+            return Report(Results.Str(form, "FORM_TYPE") + Environment.NewLine + Environment.NewLine +
+                "PATIENT NAME:       " + Results.Str(patient, "NAME") + "  HRN " + Results.Str(patient, "HRN") + Environment.NewLine +
+                "DATE OF ACT:        " + FlagRpcs.DaysAgo(form).ToString("MMM dd, yyyy", CultureInfo.InvariantCulture).ToUpperInvariant() + Environment.NewLine +
+                "PROVIDER:           " + People.Name(call, Results.Str(form, "PROVIDER")) + Environment.NewLine +
+                "OUTCOME:            " + Results.Str(form, "OUTCOME"));
+        }
+
+        /// <summary>^dfn: REPORT, the patient's immunizations (pcc_entries.txt), newest first.</summary>
+        private static DataTable ImmunizationProfile(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            DataRow patient = Population.Patient(call, dfn);
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("IMMUNIZATION PROFILE: " + Results.Str(patient, "NAME") + "  HRN " + Results.Str(patient, "HRN"));
+            sb.AppendLine();
+            List<DataRow> given = call.Data.Table("pcc_entries").Rows.Cast<DataRow>()
+                .Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == "Immunizations").OrderBy(r => (int)r["DAYS_AGO"]).ToList();
+            foreach (DataRow entry in given)
+            {
+                sb.AppendLine(FlagRpcs.DaysAgo(entry).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "  " + Results.Str(entry, "ITEM") +
+                    "  dose " + Results.Str(entry, "VALUE") + "  " + People.Name(call, Results.Str(entry, "PROVIDER")));
+            }
+            if (given.Count == 0)
+            {
+                sb.AppendLine("No immunizations recorded");
+            }
+            DataTable result = Results.Table("REPORT");
+            result.Rows.Add(sb.ToString());
+            return result;
         }
 
         /// <summary>^TIUDA: the document's header and text.</summary>
