@@ -259,8 +259,10 @@ namespace iCare.Tests
             }
         }
 
-        [Fact]
-        public void LinkedResultOfAnEventOpensItsVisitDetail()
+        [Theory]
+        [InlineData("V:", "VISIT FILE DISPLAY")]
+        [InlineData("R:", "RADIOLOGY CASE")]
+        public void LinkedResultOfAnEventOpensItsDetail(string link, string title)
         {
             TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
@@ -268,7 +270,7 @@ namespace iCare.Tests
                 view.RefreshQueuedEvents();
                 WaitForLoad(view);
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdQueuedEvents");
-                UltraGridRow row = ugd.Rows.First(r => r.Cells["BTPWQRES_HIDDEN"].Text.Contains(":"));
+                UltraGridRow row = ugd.Rows.First(r => r.Cells["BTPWQRES_HIDDEN"].Text.Contains(link));
                 Select(ugd, row.Index);
                 string text = null;
 
@@ -280,7 +282,7 @@ namespace iCare.Tests
                 });
 
                 Assert.StartsWith("DTextView", met.Single());
-                Assert.Contains("VISIT FILE DISPLAY", text);
+                Assert.Contains(title, text);
                 Assert.Contains(row.Cells["HRN"].Text, text);
             }
         }
@@ -371,6 +373,34 @@ namespace iCare.Tests
                 WaitForLoad(view);
                 Assert.All(dfns, d => Assert.Equal("A", Field<UltraGrid>(view, "ugdDiagnosticTags").Rows
                     .Single(r => r.Cells["DFN"].Text == d && r.Cells["DIAG_CAT_IEN"].Value.ToString() == tag).Cells["STATUS"].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void TagActivityListsEachStatusOfThePatientsTagsAndTheirFactors()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.RefreshDiagnosticTags();
+                WaitForLoad(view);
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdDiagnosticTags");
+                Select(ugd, ugd.Rows.Single(r => r.Cells["DFN"].Text == "1001").Index);
+                string statuses = null, factors = null;
+
+                List<string> met = Click(view, "Activity", f =>
+                {
+                    DataTable history = Field<DataSet>(f, "m_dsTagHistory").Tables["TagHistory"];
+                    statuses = string.Join(",", history.Rows.Cast<DataRow>().Select(r => r["STATUS"]));
+                    Field<CheckBox>(f, "chkShowDetail").Checked = true;
+                    factors = string.Join(",", history.Rows.Cast<DataRow>().Select(r => r["PROB_VISIT_IEN"]));
+                    f.DialogResult = DialogResult.Cancel;
+                });
+
+                Assert.StartsWith("DTagHistory", met.Single());
+                // Proposed by the nightly run, then accepted; each with the problem and the visit coded I10.
+                Assert.Equal("P,A", statuses);
+                Assert.Equal("P701,V5101,P701,V5101", factors);
             }
         }
 
@@ -651,6 +681,7 @@ namespace iCare.Tests
                 string[] dfns = { ugd.Rows[0].Cells["DFN"].Text, ugd.Rows[2].Cells["DFN"].Text };
 
                 // With no default clinics in the user's preferences the batch is refused.
+                Server("BQI SET USER PREFS^P^FLLOC=@\u001cTLLOC=@\u001cCHLOC=@");
                 List<string> met = Click(view, "Note Process", f => f.DialogResult = DialogResult.OK);
                 Assert.Equal(new[] { "MessageBox: You must select default clinics in user preferences before being able to enter batches." }, met);
 

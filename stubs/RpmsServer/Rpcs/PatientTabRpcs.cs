@@ -5,6 +5,7 @@
 // and the field definitions of the edit forms, vfile_display.txt (FORM = the name the client asks for).
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace RpmsServer.Rpcs
@@ -25,7 +26,7 @@ namespace RpmsServer.Rpcs
         public void Register(RpcRegistry registry)
         {
             registry.Add("BQI PATIENT REFERRALS", c => Dated(c, "referrals", "INITIAL_DATE", "REFERRED_TO", "REF_REASON", "REF_STATUS", "REF_PRIORITY"));
-            registry.Add("BQI PATIENT ORDERS", c => Dated(c, "orders", "WHEN", "ORDER_TEXT", "ORDER_STATUS", "NATURE", "ORDERED_BY"));
+            registry.Add("BQI PATIENT ORDERS", Orders);
             registry.Add("FENRAZO PATIENT CONSULTS", c => Dated(c, "consults", "CNDATE", "SERVICE", "CONS_REASON", "CONS_STATUS", "URGENCY"));
             registry.Add("BQI ACTIVE PROBLEM LIST", ActiveProblems);
             registry.Add("BQI PATIENT PROBLEM LIST", Problems);
@@ -49,7 +50,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET PATIENT GPRA DETAIL", GpraDetail);
             registry.Add("BQI GPRA POPULATE BY PATIENT", c => Recalculated(c));
             registry.Add("BQI REPORT LIST", c => Results.Select(c.Data.Table("report_list"), r => Results.Str(r, "REGISTER") == c.Piece(1), "REGISTER"));
-            registry.Add("FENRAZO BH GET SUICIDE FORMS", c => Dated(c, "bh_forms", "DATE_OF_ACT", "FORM_TYPE", "PROVIDER_BY", "OUTCOME", "FORM_IEN"));
+            registry.Add("FENRAZO BH GET SUICIDE FORMS", c => Renamed(Dated(c, "bh_forms", "DATE_OF_ACT", "FORM_TYPE", "PROVIDER_BY", "OUTCOME", "FORM_IEN"), "FORM_IEN", "HIDE_IEN"));
             foreach (string[] kind in PccKinds)
             {
                 string vfile = kind[1];
@@ -96,6 +97,31 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
+        /// <summary>The table with columns renamed (old name, new name, ...) to the names the client reads.</summary>
+        private static DataTable Renamed(DataTable table, params string[] names)
+        {
+            for (int i = 0; i < names.Length; i += 2)
+            {
+                table.Columns[names[i]].ColumnName = names[i + 1];
+            }
+            return table;
+        }
+
+        /// <summary>^dfn^timeframe: the patient's orders under the columns of the tab's grid: WHEN (entered), WHAT, STATUS,
+        /// WHO (entered by), ORDER_IEN and STOP (STOP_DAYS_AGO of an order that has stopped).</summary>
+        private static DataTable Orders(RpcCall call)
+        {
+            DataTable result = Renamed(Dated(call, "orders", "WHEN", "ORDER_TEXT", "ORDER_STATUS", "ORDERED_BY", "ORDER_IEN"),
+                "ORDER_TEXT", "WHAT", "ORDER_STATUS", "STATUS", "ORDERED_BY", "WHO");
+            result.Columns.Add("STOP", typeof(DateTime));
+            foreach (DataRow row in result.Rows)
+            {
+                DataRow order = call.Data.Table("orders").Rows.Cast<DataRow>().First(r => Results.Str(r, "ORDER_IEN") == Results.Str(row, "ORDER_IEN"));
+                row["STOP"] = order["STOP_DAYS_AGO"] == DBNull.Value ? (object)DBNull.Value : DateTime.Today.AddDays(-(int)order["STOP_DAYS_AGO"]);
+            }
+            return result;
+        }
+
         /// <summary>^dfn: ACTIVE = the number of the patient's active problems.</summary>
         private static DataTable ActiveProblems(RpcCall call)
         {
@@ -105,12 +131,13 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn: the problem list (APCDDTE = date entered, APCDSTAT = status).</summary>
+        /// <summary>^dfn: the problem list (APCDDTE = date entered, APCDSTAT = status); ^^^problem IEN: that problem.</summary>
         private static DataTable Problems(RpcCall call)
         {
-            string dfn = Dfn(call);
+            string ien = call.Piece(3);
+            string dfn = ien.Length > 0 ? "" : Dfn(call);
             DataTable result = Results.Table("PBLIEN", "APCDDTE:D", "APCDSTAT", "ICD", "NARRATIVE", "ONSET", "PROVIDER");
-            foreach (DataRow p in call.Data.Table("problems").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            foreach (DataRow p in call.Data.Table("problems").Rows.Cast<DataRow>().Where(r => ien.Length > 0 ? Results.Str(r, "PBLIEN") == ien : Results.Str(r, "DFN") == dfn))
             {
                 result.Rows.Add(p["PBLIEN"], FlagRpcs.DaysAgo(p), p["STATUS"], p["ICD"], p["NARRATIVE"], p["ONSET"], People.Name(call, Results.Str(p, "PROVIDER")));
             }
@@ -157,22 +184,59 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn^timeframe: the patient's V-file entries of one PCC type within the timeframe.</summary>
+        /// <summary>^dfn^timeframe: the patient's V-file entries of one PCC type within the timeframe, with the visit of
+        /// their day (VISIT_IEN): EVENT_VISIT_DATETIME, TYPE_DESC, VALUE, PROVIDER, ENTRY_IEN; labs under the lab grid's
+        /// columns (LAB_*; units and range from tables/LABTEST, PANEL_FLAG N: a single test, not a panel).</summary>
         private static DataTable Pcc(RpcCall call, string vfile)
         {
             string dfn = Dfn(call);
             DateTime since = Since(call);
-            DataTable result = Results.Table("VISIT_DATE:D", "ITEM", "VALUE", "PROVIDER", "ENTRY_IEN");
+            DataTable result = vfile == "Lab"
+                ? Results.Table("LAB_DATE:D", "LAB_TEST", "LAB_RSLT", "LAB_UNIT", "LAB_RANGE", "LAB_NRMABN", "LAB_ORD_PHYS", "VISIT_IEN", "LAB_IEN",
+                    "PARENT_IEN", "PAR_PANEL_NAME", "SUB_PANEL_NAME", "PANEL_FLAG")
+                : Results.Table("EVENT_VISIT_DATETIME:D", "TYPE_DESC", "VALUE", "PROVIDER", "ENTRY_IEN", "VISIT_IEN");
             foreach (DataRow e in call.Data.Table("pcc_entries").Rows.Cast<DataRow>()
                 .Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "VFILE") == vfile).OrderBy(r => (int)r["DAYS_AGO"]))
             {
                 DateTime date = FlagRpcs.DaysAgo(e);
-                if (date >= since)
+                if (date < since)
                 {
-                    result.Rows.Add(date, e["ITEM"], e["VALUE"], People.Name(call, Results.Str(e, "PROVIDER")), e["ENTRY_IEN"]);
+                    continue;
+                }
+                DataRow visit = call.Data.Table("visits").Rows.Cast<DataRow>().FirstOrDefault(v => Results.Str(v, "DFN") == dfn && (int)v["DAYS_AGO"] == (int)e["DAYS_AGO"]);
+                string provider = People.Name(call, Results.Str(e, "PROVIDER"));
+                if (vfile == "Lab")
+                {
+                    DataRow test = LabTest(call, Results.Str(e, "ITEM"));
+                    result.Rows.Add(date, e["ITEM"], e["VALUE"], Results.Str(test, "UNITS"), Results.Str(test, "RANGE"), Abnormal(e, test), provider,
+                        visit == null ? "" : visit["VISIT_IEN"], e["ENTRY_IEN"], "", "", "", "N");
+                }
+                else
+                {
+                    result.Rows.Add(date, e["ITEM"], e["VALUE"], provider, e["ENTRY_IEN"], visit == null ? "" : visit["VISIT_IEN"]);
                 }
             }
             return result;
+        }
+
+        /// <summary>The lab test of tables/LABTEST named (an empty row when the site has no such test).</summary>
+        internal static DataRow LabTest(RpcCall call, string name)
+        {
+            DataTable tests = call.Data.Table("tables/LABTEST");
+            return tests.Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "Column1") == name) ?? tests.NewRow();
+        }
+
+        /// <summary>H or L when a lab value falls above or below the test's RANGE (low-high), N within it; "" when either is no number.</summary>
+        internal static string Abnormal(DataRow entry, DataRow test)
+        {
+            string[] range = Results.Str(test, "RANGE").Split('-');
+            decimal value, low, high;
+            if (range.Length != 2 || !decimal.TryParse(Results.Str(entry, "VALUE"), NumberStyles.Number, CultureInfo.InvariantCulture, out value)
+                || !decimal.TryParse(range[0], NumberStyles.Number, CultureInfo.InvariantCulture, out low) || !decimal.TryParse(range[1], NumberStyles.Number, CultureInfo.InvariantCulture, out high))
+            {
+                return "";
+            }
+            return value > high ? "H" : value < low ? "L" : "N";
         }
 
         /// <summary>^form^O|P: the field definitions of an edit form or grid (CODE, DISPLAY_COLUMN, CODE_TYPE, REQ_OPT, ...).</summary>
@@ -195,12 +259,12 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^dfn: the patient's reminders (reminders.txt, names and groups from tables/REMCODE): CATEGORY,
-        /// CLIN_GROUP, REMINDER, DUE_DATE, STATUS (DUE when the date has come), LAST_UPDATE.</summary>
+        /// CLIN_GROUP, REMINDER, DUE_DATE, STATUS (DUE when the date has come), LAST_UPDATED.</summary>
         private static DataTable Reminders(RpcCall call)
         {
             string dfn = Dfn(call);
             DataTable codes = call.Data.Table("tables/REMCODE");
-            DataTable result = Results.Table("CATEGORY", "CLIN_GROUP", "REM_CODE", "REM_DESC", "REM_LAST:D", "REM_NEXT:D", "REM_DUE:D", "LAST_UPDATE:D");
+            DataTable result = Results.Table("CATEGORY", "CLIN_GROUP", "REM_CODE", "REM_DESC", "REM_LAST:D", "REM_NEXT:D", "REM_DUE:D", "LAST_UPDATED:D");
             DateTime run = DateTime.Today.AddDays(-(int)call.Data.Table("reminder_run").Rows[0]["DAYS_AGO"]);
             foreach (DataRow r in call.Data.Table("reminders").Rows.Cast<DataRow>().Where(x => Results.Str(x, "DFN") == dfn))
             {
