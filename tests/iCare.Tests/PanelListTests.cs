@@ -326,6 +326,54 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void ASharedPanelsSaveKeepsTheOwnersCategoryAndSetsTheSharees()
+        {
+            Start("ICUSER2", "ICUSER2!");
+            Select("DIABETES FOLLOW-UP");
+            using (var modals = new Modals(f =>
+            {
+                Field<TextBox>(f, "txtPanelDesc2").Text = "Adults in Pine Hollow (shared edit)";
+                Call(f, "ubtnEditCategories_Click", f, EventArgs.Empty);
+                Call(f, "ubtnSave_Click", f, EventArgs.Empty);
+            }, Pick("Outreach"), Reply(DialogResult.No)))
+            {
+                Click("Edit Panel Properties");
+                Assert.Equal(new[] { "DPanelDef", "DCategoryPicker" }, modals.Texts.Take(2));
+            }
+            // My category (Outreach, orange) on the shared panel; its owner's (Chronic care) stays his.
+            Assert.Equal(Color.Orange.ToArgb(), Row("DIABETES FOLLOW-UP").Cells["PANEL_CATEGORY"].Appearance.BackColor.ToArgb());
+            DataRow owners = BrokerTestSite.Session(Port, "ICMGR1", "ICMGR1!").TableFromCommand("BQI GET PANEL LIST").Rows.Cast<DataRow>()
+                .Single(r => r["PANEL_NAME"].ToString() == "DIABETES FOLLOW-UP");
+            Assert.Equal("Adults in Pine Hollow (shared edit)", owners["PANEL_DESCRIPTION"]);
+            Assert.Equal("2", owners["PANEL_CATEGORY"]);
+        }
+
+        /// <summary>Chooses the category of that name in the category picker.</summary>
+        private static Action<Form> Pick(string name)
+        {
+            return f =>
+            {
+                Field<UltraGrid>(f, "ugdCategory").Rows.Single(r => r.Cells["NAME"].Text == name).Selected = true;
+                f.DialogResult = DialogResult.OK;
+                Call(f, "ubtnSelect_Click", f, EventArgs.Empty);
+            };
+        }
+
+        [Fact]
+        public void MyCategoryOnAPanelSharedReadOnlyIsMineAlone()
+        {
+            Start();
+            Select("CEDAR FLATS CHILDREN");
+            using (new Modals(Pick("Daily work")))
+            {
+                Click("Category");
+            }
+            Assert.Equal(Color.Green.ToArgb(), Row("CEDAR FLATS CHILDREN").Cells["PANEL_CATEGORY"].Appearance.BackColor.ToArgb());
+            Assert.Equal("1", BrokerTestSite.Session(Port, "ICUSER2", "ICUSER2!").TableFromCommand("BQI GET PANEL LIST").Rows.Cast<DataRow>()
+                .Single(r => r["PANEL_NAME"].ToString() == "CEDAR FLATS CHILDREN")["PANEL_CATEGORY"]);
+        }
+
+        [Fact]
         public void APanelLockedElsewhereIsNotEditedAndOpensReadOnlyOnRequest()
         {
             Start();

@@ -158,7 +158,7 @@ namespace RpmsServer.Rpcs
             row["DT_PATIENT_LIST_UPDATED"] = panel["DT_PATIENT_LIST_LAST_UPDATED"];
             row["TOTAL_PATIENTS"] = Population.Count(call, owner, ien);
             row["PATIENT_LIST_UPDATED_BY"] = People.Name(call, Results.Str(panel, "PAT_LIST_UPDATED_BY"));
-            row["PANEL_CATEGORY"] = owner == call.Duz ? Results.Str(panel, "PANEL_CATEGORY") : "";
+            row["PANEL_CATEGORY"] = Category(call, panel, call.Duz);
             row["STATUS"] = panel["STATUS"];
             result.Rows.Add(row);
             return result;
@@ -180,6 +180,8 @@ namespace RpmsServer.Rpcs
             }
             DataRow orig = origIen.Length > 0 ? PanelRpcs.FindPanel(call, owner, origIen) : null;
             DataRow panel;
+            // A sharer's own category alone (pieces 3 to 11 empty) needs no write access to the panel.
+            bool shareCategory = ien.Length > 0 && owner != call.Duz && Enumerable.Range(3, 9).All(i => call.Piece(i).Length == 0);
             if (ien.Length == 0)
             {
                 if (status == "T" && orig != null)
@@ -233,7 +235,7 @@ namespace RpmsServer.Rpcs
             }
             else
             {
-                panel = Panel(call, true);
+                panel = Panel(call, !shareCategory);
                 string name = call.Piece(3);
                 if (name.Length > 0 && name != "@" && NameTaken(call, owner, name, ien, origIen))
                 {
@@ -256,13 +258,25 @@ namespace RpmsServer.Rpcs
             {
                 panel["IPC_PANEL"] = call.Piece(11) == "Y" ? "YES" : "";
             }
+            // Categories are the caller's own: a sharer's goes on his own record of the panel, not on the owner's.
             string category = call.Piece(12);
-            if (category.Length > 0 && category != "@" && Results.Str(panel, "OWNER") == call.Duz &&
+            if (category.Length > 0 && category != "@" &&
                 !call.Data.Table("panel_categories").Rows.Cast<DataRow>().Any(r => Results.Str(r, "DUZ") == call.Duz && Results.Str(r, "IEN") == category))
             {
                 throw new RpcException("Invalid parameter: panel category " + category + " does not exist.");
             }
-            Set(panel, "PANEL_CATEGORY", category);
+            if (Results.Str(panel, "OWNER") == call.Duz)
+            {
+                Set(panel, "PANEL_CATEGORY", category);
+            }
+            else if (category.Length > 0)
+            {
+                SetShareCategory(call, owner, origIen.Length > 0 ? origIen : Results.Str(panel, "PANEL_IEN"), category);
+            }
+            if (shareCategory)
+            {
+                return DefRow(panel);
+            }
             if (call.Piece(3).Length + call.Piece(4).Length + call.Piece(5).Length + call.Piece(6).Length + call.Piece(7).Length > 0)
             {
                 panel["DT_DEF_LAST_UPDATED"] = Now();
@@ -299,6 +313,36 @@ namespace RpmsServer.Rpcs
             }
             call.Data.Save("panels");
             return DefRow(panel);
+        }
+
+        /// <summary>The panel's category for the user: the owner's is kept on the panel, a sharer's in his
+        /// own record of the panel (data/panel_user.txt).</summary>
+        public static string Category(RpcCall call, DataRow panel, string duz)
+        {
+            if (Results.Str(panel, "OWNER") == duz)
+            {
+                return Results.Str(panel, "PANEL_CATEGORY");
+            }
+            DataRow mine = call.Data.Table("panel_user").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DUZ") == duz &&
+                Results.Str(r, "OWNER") == Results.Str(panel, "OWNER") && Results.Str(r, "PANEL_IEN") == Results.Str(panel, "PANEL_IEN"));
+            return mine == null ? "" : Results.Str(mine, "PANEL_CATEGORY");
+        }
+
+        private static void SetShareCategory(RpcCall call, string owner, string ien, string category)
+        {
+            DataTable mine = call.Data.Table("panel_user");
+            DataRow row = mine.Rows.Cast<DataRow>().FirstOrDefault(r =>
+                Results.Str(r, "DUZ") == call.Duz && Results.Str(r, "OWNER") == owner && Results.Str(r, "PANEL_IEN") == ien);
+            if (row == null)
+            {
+                row = mine.NewRow();
+                row["DUZ"] = call.Duz;
+                row["OWNER"] = owner;
+                row["PANEL_IEN"] = ien;
+                mine.Rows.Add(row);
+            }
+            row["PANEL_CATEGORY"] = category == "@" ? "" : category;
+            call.Data.Save("panel_user");
         }
 
         private static void Set(DataRow panel, string column, string value)
@@ -602,10 +646,7 @@ namespace RpmsServer.Rpcs
             copy["ORIG_PANEL_IEN"] = "";
             copy["CREATED_BY"] = call.Duz;
             copy["DT_CREATED"] = Now();
-            if (Results.Str(source, "OWNER") != call.Duz)
-            {
-                copy["PANEL_CATEGORY"] = "";
-            }
+            copy["PANEL_CATEGORY"] = Category(call, source, call.Duz);
             panels.Rows.Add(copy);
             CopyRows(call, "panel_patients", source, call.Duz, ien);
             if (call.Piece(4) == "Y")
@@ -709,8 +750,16 @@ namespace RpmsServer.Rpcs
                         panel["PANEL_CATEGORY"] = "";
                     }
                 }
+                foreach (DataRow mine in call.Data.Table("panel_user").Rows)
+                {
+                    if (Results.Str(mine, "DUZ") == duz && Results.Str(mine, "PANEL_CATEGORY") == ien)
+                    {
+                        mine["PANEL_CATEGORY"] = "";
+                    }
+                }
                 call.Data.Save("panel_categories");
                 call.Data.Save("panels");
+                call.Data.Save("panel_user");
                 return Results.Result(1);
             }
             if (action != "A" && action != "E")

@@ -185,7 +185,7 @@ namespace RpmsServer.Rpcs
                 if (PanelDefRpcs.Rows(call, "panel_patients", owner, ien).Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MANUAL") != "R"))
                 {
                     result.Rows.Add(owner, People.Name(call, owner), ien, PanelRpcs.PanelId(owner, ien), panel["PANEL_NAME"], panel["PANEL_DESCRIPTION"],
-                        Population.Count(call, owner, ien), panel["PANEL_CATEGORY"]);
+                        Population.Count(call, owner, ien), PanelDefRpcs.Category(call, panel, call.Duz));
                 }
             }
             return result;

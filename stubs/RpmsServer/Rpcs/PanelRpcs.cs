@@ -1,6 +1,7 @@
 // Stand-in RPMS server: the panel list and what belongs to it (categories, recently used panels, status,
 // population). Panels are data/panels.txt (OWNER + PANEL_IEN is the key), their patients
-// data/panel_patients.txt (see PanelPatientRpcs), share lists data/panel_shares.txt, per-user open times data/panel_user.txt.
+// data/panel_patients.txt (see PanelPatientRpcs), share lists data/panel_shares.txt, per-user open times and
+// sharers' own categories data/panel_user.txt.
 // PANEL_ID is the owner's DUZ followed by the panel IEN in 4 digits (so DUZ + "0000" means "all of
 // that user's panels" in the BQI REFRESH PANEL LIST event).
 using System;
@@ -86,8 +87,8 @@ namespace RpmsServer.Rpcs
                 }
                 List<DataRow> panelShares = shares.Rows.Cast<DataRow>()
                     .Where(r => Results.Str(r, "OWNER") == owner && Results.Str(r, "PANEL_IEN") == ien).ToList();
-                string category = Results.Str(panel, "PANEL_CATEGORY");
-                DataRow categoryRow = owner == duz && category.Length > 0
+                string category = PanelDefRpcs.Category(call, panel, duz);
+                DataRow categoryRow = category.Length > 0
                     ? call.Data.Table("panel_categories").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DUZ") == duz && Results.Str(r, "IEN") == category)
                     : null;
                 DataRow opened = call.Data.Table("panel_user").Rows.Cast<DataRow>().FirstOrDefault(r =>
