@@ -200,8 +200,9 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn[^1]: the patient's designated providers, one per role held: BQIPROV (name; with 1 the IEN), BQIPROLE, BQILVDT
-        /// (last visit with him), BQINVDT (next appointment with him), VIEN (that visit), BQIUPDT, BQIUPDUS.</summary>
+        /// <summary>^dfn[^1]: the patient's designated providers, one per role held (with 1, the edit form, which adds no rows: one per
+        /// role, empty where none): BQIPROV (name; with 1 the IEN), BQIPROLE, BQILVDT (last visit with him), BQINVDT (next appointment
+        /// with him), VIEN (that visit), BQIUPDT, BQIUPDUS.</summary>
         private static DataTable GetProviders(RpcCall call)
         {
             string dfn = Dfn(call);
@@ -210,7 +211,7 @@ namespace RpmsServer.Rpcs
             foreach (KeyValuePair<string, string> role in Roles)
             {
                 string provider = Results.Str(patient, role.Value);
-                if (provider.Length == 0)
+                if (provider.Length == 0 && call.Piece(2) != "1")
                 {
                     continue;
                 }
