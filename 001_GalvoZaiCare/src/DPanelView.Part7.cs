@@ -260,6 +260,7 @@ namespace GalvoZa.iCare
             this.ugdGPRA.TabIndex = 18;
             this.ugdGPRA.Text = "ultraGrid1";
             this.ugdGPRA.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.ugd_InitializeLayout);
+            this.ugdGPRA.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.ugd_InitializeRow);
             this.ugdGPRA.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.ugd_AfterSelectChange);
             this.ugdGPRA.BeforeCellActivate += new Infragistics.Win.UltraWinGrid.CancelableCellEventHandler(this.ugd_BeforeCellActivate);
             this.ugdGPRA.AfterSortChange += new Infragistics.Win.UltraWinGrid.BandEventHandler(this.ugd_AfterSortChange);
