@@ -12,6 +12,8 @@ namespace GalvoZa.iCare
         /// Under Mono a combo box placed on a layout control takes its list after its bound value
         /// has been read, so it shows no choice and gives an empty value back when validated: the
         /// bound values of the combo boxes are read again once the edit control is shown.
+        /// The controls take their bound values only then, after InitializeForm has reset the
+        /// modified flag, so the flag is reset again: a value shown is not an edit.
         /// A splitter panel reads 0 high there until it is shown, so InitializeForm sized a
         /// single-record form to its buttons alone: the edit panel's height is added once shown.
         /// </summary>
@@ -21,6 +23,8 @@ namespace GalvoZa.iCare
             if (Visible)
             {
                 ReadComboBoxBindings(this);
+                IsCurrentRecordModified = false;
+                UpdateEditWindowButtons();
                 if (scGenEdit.Panel2Collapsed && ParentForm != null && ParentForm.Height == pnlButtons.Height + 75)
                 {
                     ParentForm.Height += scGenEdit.SplitterDistance;

@@ -553,6 +553,39 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void CancellingTheWorksheetAsksToSaveOnlyWhenAValueWasChanged()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                Select(Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false)), "3");
+                foreach (bool change in new[] { false, true })
+                {
+                    var shown = new List<Form>();
+                    List<string> met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f =>
+                    {
+                        if (!(f is DGenEditForm))
+                        {
+                            f.DialogResult = DialogResult.No;
+                            return;
+                        }
+                        shown.Add(f);
+                        DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                        if (change)
+                        {
+                            ((ComboBox)edit.GetControl("BTPWFLUN")).SelectedValue = "N";
+                        }
+                        f.BeginInvoke(new Action(() => Call(edit, "ubtnCancel_Click", null, EventArgs.Empty)));
+                    });
+
+                    shown.ForEach(f => f.Dispose());
+                    // Untouched, the worksheet just closes; with a value changed it asks to commit and to save (no, no).
+                    Assert.Equal(change ? new[] { "DGenEditForm: CMET Worksheet", "MessageBox: You have started to enter data in the data fields.\n\nDo you want to commit these changes now?",
+                        "MessageBox: You have data changes pending.\n\nDo you want to save to RPMS now?" } : new[] { "DGenEditForm: CMET Worksheet" }, met);
+                }
+            }
+        }
+
+        [Fact]
         public void ABatchOfNormalMammogramsIsTrackedWithTheirFindings()
         {
             using (mdiEventTracking tab = Open())
