@@ -214,6 +214,9 @@ namespace iCare.Tests
                 // The panel has no national measures layout of its own: the system default's columns show.
                 Assert.Equal(new[] { "FLAG_INDICATOR", "PATIENT_NAME", "HRN", "AGE", "G_DMA1C", "G_BPC", "G_PAP", "G_CHIM", "G_TOB", "G_DEPS" },
                     ugd.Rows.Band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).Select(c => c.Key));
+                // A met measure shows green, an unmet one red.
+                Assert.All(ugd.Rows.Cast<UltraGridRow>().Where(r => r.Cells["G_DMA1C"].Text != ""),
+                    r => Assert.Equal(r.Cells["G_DMA1C"].Text == "YES" ? System.Drawing.Color.Green : System.Drawing.Color.Red, r.Cells["G_DMA1C"].Appearance.ForeColor));
             }
         }
 
