@@ -10,7 +10,7 @@ using GalvoZa.iCare.Model;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
-using static iCare.Tests.FlagsAlertsMeasuresTests;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -23,13 +23,12 @@ namespace iCare.Tests
         [Fact]
         public void NewVersionOkOpensPreferencesAndSavesTheVersionSoItIsNotAskedAgain()
         {
-            FieldInfo mainWindow = typeof(iCareDocumentManager).GetField("m_DiCareMain", BindingFlags.NonPublic | BindingFlags.Static);
-            object saved = mainWindow.GetValue(null);
+            object saved = MainWindow.GetValue(null);
             ServicesInitialization.InitializeServices();
             // A first-time user: no version acknowledged yet.
             iCareDocumentManager manager = TestSite.LogIn("ICNEW3", "ICNEW3!", "2");
             var main = new DiCareMain();
-            mainWindow.SetValue(null, main);
+            MainWindow.SetValue(null, main);
             try
             {
                 main.InitializeForm(manager, null);
@@ -63,7 +62,7 @@ namespace iCare.Tests
             {
                 main.Hide();
                 main.Dispose();
-                mainWindow.SetValue(null, saved);
+                MainWindow.SetValue(null, saved);
             }
         }
 

@@ -16,6 +16,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -25,116 +26,16 @@ namespace iCare.Tests
     /// </summary>
     public class FlagsAlertsMeasuresTests
     {
-        internal static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .First(m => m.Name == method && m.GetParameters().Length == args.Length);
-            return mi.Invoke(target, args);
-        }
-
-        internal static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
-
-        /// <summary>The message of a message box (Mono's is a Form with field msgbox_text); null for another window.</summary>
-        internal static string Message(Form f)
-        {
-            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return text == null ? null : text.GetValue(f).ToString();
-        }
-
-        internal static DataTable Server(string rpc)
-        {
-            return iCareDocumentManager.Current.RemoteSession.TableFromCommand(rpc);
-        }
-
-        internal static void WaitUntil(Func<bool> done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(5);
-            }
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Runs the action and hands each modal window it opens to answer, which must close it;
-        /// returns the windows met, as "type: text" (a message box: its message).
-        /// </summary>
-        internal static List<string> Answering(Action run, Action<Form> answer)
-        {
-            var met = new List<string>();
-            var answered = new Dictionary<Form, DateTime>();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in answered.Keys.ToList())
-                    {
-                        // A window that its answer did not close fails the test instead of hanging the run.
-                        if (f.Visible && DateTime.Now - answered[f] > TimeSpan.FromSeconds(20))
-                        {
-                            met.Add("Left open: " + f.GetType().Name);
-                            f.Dispose();
-                        }
-                        if (f.IsDisposed || !f.Visible)
-                        {
-                            answered.Remove(f);
-                        }
-                    }
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.Modal && f.Visible && !answered.ContainsKey(f))
-                        {
-                            answered[f] = DateTime.Now;
-                            string message = Message(f);
-                            met.Add(message != null ? "MessageBox: " + message : f.GetType().Name + ": " + f.Text);
-                            answer(f);
-                        }
-                    }
-                };
-                timer.Start();
-                run();
-            }
-            return met;
-        }
-
-        /// <summary>Closes the window as its OK (a DInputBox: after typing the text).</summary>
-        internal static void Ok(Form f, string input = null)
-        {
-            if (f is DInputBox && input != null)
-            {
-                Field<TextBox>(f, "txtInput").Text = input;
-            }
-            // A dialog shown again still holds the answer it closed with last time.
-            f.DialogResult = DialogResult.None;
-            f.DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// Puts the tab in the main window under its key, as the main window's start does (the
-        /// jobs find the other tabs and open records through the main window).
-        /// </summary>
-        internal static void Host(Form tab, string key)
-        {
-            iCareDocumentManager.DiCareMain.DocManager = iCareDocumentManager.Current;
-            Assert.NotEqual(IntPtr.Zero, iCareDocumentManager.DiCareMain.Handle);
-            tab.MdiParent = iCareDocumentManager.DiCareMain;
-            tab.Show();
-            Application.DoEvents();
-            iCareDocumentManager.DiCareMain.ultraMDIDiCareMain.TabGroups[0].Key = "Main";
-            iCareDocumentManager.DiCareMain.ultraMDIDiCareMain.TabGroups[0].Tabs.Cast<MdiTab>().First(t => t.Form == tab).Key = key;
-        }
-
-        /// <summary>Closes the hosted tab, which leaves the main window with it.</summary>
-        internal static void Unhost(Form tab)
-        {
-            tab.Close();
-            tab.Dispose();
-        }
+        // CmetTests and StandInScreenTests import these from here; the helpers are TestSite's.
+        internal static object Call(object target, string method, params object[] args) => TestSite.Call(target, method, args);
+        internal static T Field<T>(object target, string name) => TestSite.Field<T>(target, name);
+        internal static string Message(Form f) => TestSite.Message(f);
+        internal static DataTable Server(string rpc) => TestSite.Server(rpc);
+        internal static void WaitUntil(Func<bool> done) => TestSite.WaitUntil(done);
+        internal static List<string> Answering(Action run, Action<Form> answer) => TestSite.Answering(run, answer);
+        internal static void Ok(Form f, string input = null) => TestSite.Ok(f, input);
+        internal static void Host(Form tab, string key) => TestSite.Host(tab, key);
+        internal static void Unhost(Form tab) => TestSite.Unhost(tab);
 
         internal sealed class Hosted<T> : IDisposable where T : Form
         {
@@ -182,11 +83,6 @@ namespace iCare.Tests
             }
         }
 
-        private static DataTable ServerFlags(string view)
-        {
-            return iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET FLAGS^" + view);
-        }
-
         [Fact]
         public void FlagsTabShowsActiveHiddenOrAllFlags()
         {
@@ -196,7 +92,7 @@ namespace iCare.Tests
                 mdiAlerts tab = hosted.Tab;
                 ComboBox view = Field<ComboBox>(tab, "cboFlagView");
                 view.SelectedValue = "A";
-                Assert.Equal(ServerFlags("A").Rows.Count, tab.ugdAlerts.Rows.Count);
+                Assert.Equal(Server("BQI GET FLAGS^A").Rows.Count, tab.ugdAlerts.Rows.Count);
                 Assert.True(tab.ugdAlerts.Rows.Count > 2);
 
                 view.SelectedValue = "S";
@@ -218,7 +114,7 @@ namespace iCare.Tests
             {
                 mdiAlerts tab = hosted.Tab;
                 panel.RefreshFlags(false);
-                WaitUntil(() => !Field<BackgroundWorker>(panel, "bw1").IsBusy && Field<string>(panel, "m_strLoadingTabKey") == string.Empty);
+                WaitForLoad(panel);
                 DataTable panelFlags = ((DataView)Field<UltraGrid>(panel, "ugdAlerts").DataSource).Table;
                 DataRow panelFlag = panelFlags.Rows.Cast<DataRow>().First(r => r["FLAG_STATUS"].ToString() == "S");
                 int flagIen = Convert.ToInt32(panelFlag["FLAG_IEN"]);
@@ -231,14 +127,14 @@ namespace iCare.Tests
                     tab.ActUponSelectedFlag("Clear");
 
                     Assert.DoesNotContain(tab.ugdAlerts.Rows.Cast<UltraGridRow>(), r => (int)r.Cells["FLAG_IEN"].Value == flagIen);
-                    Assert.Contains(ServerFlags("H").Rows.Cast<DataRow>(), r => (int)r["FLAG_IEN"] == flagIen);
+                    Assert.Contains(Server("BQI GET FLAGS^H").Rows.Cast<DataRow>(), r => (int)r["FLAG_IEN"] == flagIen);
                     Assert.Equal("H", panelFlag["FLAG_STATUS"]);
 
                     // Shown again from the hidden view.
                     Field<ComboBox>(tab, "cboFlagView").SelectedValue = "H";
                     SelectFlags(tab, flagIen);
                     tab.ActUponSelectedFlag("Show");
-                    Assert.Contains(ServerFlags("S").Rows.Cast<DataRow>(), r => (int)r["FLAG_IEN"] == flagIen);
+                    Assert.Contains(Server("BQI GET FLAGS^S").Rows.Cast<DataRow>(), r => (int)r["FLAG_IEN"] == flagIen);
                     Assert.Equal("S", panelFlag["FLAG_STATUS"]);
                 }
                 finally
@@ -262,9 +158,9 @@ namespace iCare.Tests
                 tab.ActUponSelectedFlag("Show");
 
                 // The hidden flag is shown; the active one, which offers Hide, is left alone.
-                Assert.Contains(ServerFlags("S").Rows.Cast<DataRow>(), r => (int)r["FLAG_IEN"] == 2);
-                Assert.Contains(ServerFlags("S").Rows.Cast<DataRow>(), r => (int)r["FLAG_IEN"] == active);
-                Assert.Empty(ServerFlags("H").Rows);
+                Assert.Contains(Server("BQI GET FLAGS^S").Rows.Cast<DataRow>(), r => (int)r["FLAG_IEN"] == 2);
+                Assert.Contains(Server("BQI GET FLAGS^S").Rows.Cast<DataRow>(), r => (int)r["FLAG_IEN"] == active);
+                Assert.Empty(Server("BQI GET FLAGS^H").Rows);
             }
         }
 
@@ -318,7 +214,7 @@ namespace iCare.Tests
 
                 Assert.Equal("MessageBox: Panel Name cannot be blank, please choose another name.", met[1]);
                 Assert.Equal("MessageBox: Panel created successfully!", met.Last());
-                DataTable list = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET PANEL LIST");
+                DataTable list = Server("BQI GET PANEL LIST");
                 DataRow created = list.Rows.Cast<DataRow>().Single(r => r["PANEL_NAME"].ToString() == "FLAGGED TWO");
                 var panel = new PnlDocument(101, Convert.ToInt32(created["PANEL_IEN"]), true);
                 Assert.Equal(dfns.OrderBy(d => d), panel.PatientList.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["DFN"])).OrderBy(d => d));
@@ -366,17 +262,6 @@ namespace iCare.Tests
             }
         }
 
-        private sealed class MessageRecorder : IMessageProvider
-        {
-            public readonly List<string> Messages = new List<string>();
-
-            public MessageResponse Show(string message, string title, MessageOptions options, MessageType type, IWin32Window owner)
-            {
-                Messages.Add(message);
-                return MessageResponse.OK;
-            }
-        }
-
         /// <summary>The Community Alerts tab loaded, beside the Panel List tab.</summary>
         private static Hosted<mdiCommunityAlerts> OpenCommunityAlerts()
         {
@@ -421,7 +306,7 @@ namespace iCare.Tests
                 List<string> met = Answering(() => Call(tab, "CommunityAlertsToolClick", "Create Panel"), f => Ok(f, "ALERT PATIENTS"));
 
                 Assert.Equal("MessageBox: Panel created successfully!", met.Last());
-                DataRow created = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET PANEL LIST").Rows.Cast<DataRow>()
+                DataRow created = Server("BQI GET PANEL LIST").Rows.Cast<DataRow>()
                     .Single(r => r["PANEL_NAME"].ToString() == "ALERT PATIENTS");
                 var panel = new PnlDocument(101, Convert.ToInt32(created["PANEL_IEN"]), true);
                 Assert.Equal(dfns, panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()).OrderBy(d => d));
@@ -470,36 +355,6 @@ namespace iCare.Tests
                 {
                     Assert.Equal(first[period.ColumnName], charted[period]);
                 }
-            }
-        }
-
-        /// <summary>
-        /// Runs the action in a scratch working folder holding an executable at the relative path
-        /// target (a URL reads as one: "https:/host/page"), so that a shell open of target runs it
-        /// where no browser exists (Mono execs the target itself); returns what it was called as,
-        /// or null when nothing ran it.
-        /// </summary>
-        internal static string Launched(string target, Action run)
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "icare-open-" + Guid.NewGuid().ToString("N"));
-            string marker = Path.Combine(dir, "opened.txt");
-            string exe = Path.Combine(dir, target);
-            Directory.CreateDirectory(Path.GetDirectoryName(exe));
-            File.WriteAllText(exe, "#!/bin/sh\necho \"$0\" > '" + marker + "'\n");
-            Process.Start("chmod", "+x '" + exe + "'").WaitForExit();
-            string before = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = dir;
-            try
-            {
-                run();
-                WaitUntil(() => File.Exists(marker) && File.ReadAllText(marker).EndsWith("\n"));
-                // Mono runs it by its full path: what was opened is the part under the folder.
-                return File.Exists(marker) ? File.ReadAllText(marker).Trim().Replace(dir + "/", "") : null;
-            }
-            finally
-            {
-                Environment.CurrentDirectory = before;
-                Directory.Delete(dir, true);
             }
         }
 
@@ -608,13 +463,13 @@ namespace iCare.Tests
                 Assert.Equal("1", divisions.SelectedValue.ToString());
                 DataTable division1 = ((DataTable)tab.ugdNationalMeasures.DataSource).Copy();
                 Assert.True(division1.Rows.Count > 1);
-                Assert.Equal(iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET GPRA AGG TOTAL^1").Rows[0]["TOTAL_PATIENTS"].ToString(),
+                Assert.Equal(Server("BQI GET GPRA AGG TOTAL^1").Rows[0]["TOTAL_PATIENTS"].ToString(),
                     division1.Rows[0]["TOTAL_PATIENTS"].ToString());
                 Assert.Contains("current as of", Field<TabFormattedTextBox>(tab, "tftbNationalMeasures").Text);
 
                 divisions.SelectedValue = "0";
                 DataTable all = (DataTable)tab.ugdNationalMeasures.DataSource;
-                Assert.Equal(iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET GPRA AGG TOTAL^").Rows[0]["TOTAL_PATIENTS"].ToString(),
+                Assert.Equal(Server("BQI GET GPRA AGG TOTAL^").Rows[0]["TOTAL_PATIENTS"].ToString(),
                     all.Rows[0]["TOTAL_PATIENTS"].ToString());
                 Assert.NotEqual(division1.Rows[0]["TOTAL_PATIENTS"].ToString(), all.Rows[0]["TOTAL_PATIENTS"].ToString());
             }
@@ -635,7 +490,7 @@ namespace iCare.Tests
                 });
 
                 Assert.Equal("DChartViewNationalMeasures: Graph It! - National Measures", met.Single());
-                DataTable measures = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET GPRA AGG TOTAL^1");
+                DataTable measures = Server("BQI GET GPRA AGG TOTAL^1");
                 Assert.Equal(measures.Rows.Count, graphed.Rows.Count);
                 DataRow first = measures.Rows[0];
                 DataRow charted = graphed.Rows.Cast<DataRow>().Single(r => (string)r["Measure Name"] == (string)first["INDICATOR"]);

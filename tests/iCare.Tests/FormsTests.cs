@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GalvoZa.iCare;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -13,11 +14,6 @@ namespace iCare.Tests
     /// </summary>
     public class FormsTests
     {
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
-
         /// <summary>
         /// Shows the form and lets its Load run; an exception that Load throws is thrown here
         /// (WinForms would only report it on the UI thread).

@@ -12,6 +12,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using ClosedXML.Excel;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -20,16 +21,6 @@ namespace iCare.Tests
     /// </summary>
     public class IpcTests
     {
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
-        }
-
         /// <summary>The IPC tab of a logged-in manager, shown and set up as the main window does.</summary>
         private static mdiIPC Open()
         {
@@ -102,7 +93,7 @@ namespace iCare.Tests
 
                 // Another version: its measure set replaces the tree and the grid's measures.
                 Field<ComboBox>(tab, "cboPatIPCVersion").SelectedValue = "IPCMH";
-                FlagsAlertsMeasuresTests.WaitUntil(() => grid.DisplayLayout.Bands[0].Columns.Exists("IPC_BH"));
+                WaitUntil(() => grid.DisplayLayout.Bands[0].Columns.Exists("IPC_BH"));
                 Assert.Equal("Behavioral health screening", grid.DisplayLayout.Bands[0].Columns["IPC_BH"].Header.Caption);
                 Assert.False(grid.DisplayLayout.Bands[0].Groups.Exists("Quality"));
             }
@@ -122,7 +113,7 @@ namespace iCare.Tests
                 Assert.NotEqual(IntPtr.Zero, iCareDocumentManager.DiCareMain.Handle);
                 try
                 {
-                    List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(tab, "ugdPatientDetail_DoubleClickRow", grid, new DoubleClickRowEventArgs(jaspers)),
+                    List<string> met = Answering(() => Call(tab, "ugdPatientDetail_DoubleClickRow", grid, new DoubleClickRowEventArgs(jaspers)),
                         f => f.DialogResult = DialogResult.Yes);
 
                     Assert.StartsWith("MessageBox: JASPERS,JONAH (20163)", met.Single());
@@ -148,7 +139,7 @@ namespace iCare.Tests
 
                 // The tab is free again once loaded: Aggregate counts the panel's patients together.
                 Field<CheckBox>(tab, "chkAggregated").Checked = true;
-                FlagsAlertsMeasuresTests.WaitUntil(() => !grid.DisplayLayout.Bands[0].Columns.Exists("PROVIDER"));
+                WaitUntil(() => !grid.DisplayLayout.Bands[0].Columns.Exists("PROVIDER"));
                 Assert.False(grid.DisplayLayout.Bands[0].Columns.Exists("PROVIDER"));
                 Assert.Equal(new[] { "Continuity of care", "Empanelment" }, Column(grid, "TITLE").OrderBy(m => m));
             }
@@ -181,7 +172,7 @@ namespace iCare.Tests
                 Field<ComboBox>(tab, "cboCDReportPeriod").SelectedValue = "WEEKLY";
                 Call(tab, "ubtnCDGetMeasures_Click", null, EventArgs.Empty);
                 DateTime sunday = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek);
-                FlagsAlertsMeasuresTests.WaitUntil(() => grid.DisplayLayout.Bands[0].Columns.Exists(sunday.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)));
+                WaitUntil(() => grid.DisplayLayout.Bands[0].Columns.Exists(sunday.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)));
 
                 // The behavioral health screening met 15 days ago (data/ipc/results.txt) counts in its week.
                 DateTime screened = DateTime.Today.AddDays(-15);
@@ -189,7 +180,7 @@ namespace iCare.Tests
                 UltraGridRow clinic = grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["CLIN_LOC"].Text == "BEHAVIORAL HEALTH");
                 Assert.Equal("100%", clinic.Cells[week].Text);
                 var charted = new List<object>();
-                FlagsAlertsMeasuresTests.Answering(() =>
+                Answering(() =>
                 {
                     Click(tab, "utbmClinicDetail", "By Measure");
                     Click(tab, "utbmClinicDetail", "By Clinic Location");
@@ -216,7 +207,7 @@ namespace iCare.Tests
                 UltraGrid grid = SelectTab(tab, "Team Aggregated", "ugdTeamAggregated");
                 var charted = new List<DataTable>();
                 var drawn = new List<int>();
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+                List<string> met = Answering(() =>
                 {
                     Click(tab, "utbmTeamAggregated", "By Measure");
                     Click(tab, "utbmTeamAggregated", "By Team");
@@ -261,7 +252,7 @@ namespace iCare.Tests
 
                 SelectTab(tab, "Provider Aggregated", "ugdProviderAggregated");
                 SelectTab(tab, "Facility Aggregated", "ugdFacilityAggregated");
-                FlagsAlertsMeasuresTests.Answering(() =>
+                Answering(() =>
                 {
                     Click(tab, "utbmProviderAggregated", "By Measure");
                     Click(tab, "utbmProviderAggregated", "By Provider");
@@ -290,7 +281,7 @@ namespace iCare.Tests
                 timeframe.SelectedIndex = timeframe.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DESC"].ToString() == saved);
 
                 Call(tab, "ubtnTAPrefSave_Click", null, EventArgs.Empty);
-                DataTable prefs = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET IPC PREFS^TA");
+                DataTable prefs = Server("BQI GET IPC PREFS^TA");
                 Assert.Contains("TMFRAME=" + saved, prefs.Rows[0]["PARMS"].ToString().Split('\x1C'));
 
                 timeframe.SelectedIndex = timeframe.Items.Cast<DataRowView>().ToList().FindIndex(r => r["DESC"].ToString() != saved);
@@ -304,9 +295,9 @@ namespace iCare.Tests
         {
             using (mdiIPC tab = Open())
             {
-                string address = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET IPC PORTAL").Rows[0]["PORTAL_IP_DOWNLOAD"].ToString();
+                string address = Server("BQI GET IPC PORTAL").Rows[0]["PORTAL_IP_DOWNLOAD"].ToString();
 
-                string opened = FlagsAlertsMeasuresTests.Launched(address, () => Click(tab, "utbmProviderAggregated", "Download Template"));
+                string opened = Launched(address, () => Click(tab, "utbmProviderAggregated", "Download Template"));
 
                 Assert.Equal(address, opened);
             }
@@ -329,7 +320,7 @@ namespace iCare.Tests
                     // The month of MARSH,ELENA's patient's results (20 days ago, data/ipc/results.txt).
                     string month = DateTime.Today.AddDays(-20).ToString("MMMM yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
-                    List<string> met = FlagsAlertsMeasuresTests.Answering(() => Click(tab, "utbmProviderAggregated", "Export to Template"), f =>
+                    List<string> met = Answering(() => Click(tab, "utbmProviderAggregated", "Export to Template"), f =>
                     {
                         if (f is DIpcExport)
                         {
@@ -352,12 +343,12 @@ namespace iCare.Tests
                         }
                         else
                         {
-                            FlagsAlertsMeasuresTests.Ok(f);
+                            Ok(f);
                         }
                     });
 
                     Assert.Equal(new[] { "DIpcExport: RPMS iCare - IPC Export", "MessageBox: Please select a reporting month and a provider.", "DialogForm: Open" }, met);
-                    DataTable export = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET IPC PROV MON EXPORT^" + month + "^101");
+                    DataTable export = Server("BQI GET IPC PROV MON EXPORT^" + month + "^101");
                     using (var book = new XLWorkbook(template))
                     {
                         IXLWorksheet sheet = book.Worksheet("Measures");

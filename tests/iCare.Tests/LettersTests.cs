@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
-using static iCare.Tests.FlagsAlertsMeasuresTests;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {

@@ -12,7 +12,7 @@ using iCareCore.Message.MessageProviders;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
-using static iCare.Tests.FlagsAlertsMeasuresTests;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -150,17 +150,6 @@ namespace iCare.Tests
         private static string TextOf(Form view)
         {
             return ((RichTextBox)typeof(DTextView).GetField("rtbpTextView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).Text;
-        }
-
-        private sealed class MessageRecorder : IMessageProvider
-        {
-            public readonly List<string> Messages = new List<string>();
-
-            public MessageResponse Show(string message, string title, MessageOptions options, MessageType type, IWin32Window owner)
-            {
-                Messages.Add(message);
-                return MessageResponse.OK;
-            }
         }
 
         [Fact]

@@ -11,7 +11,7 @@ using GalvoZa.iCare.Init;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
-using static iCare.Tests.FlagsAlertsMeasuresTests;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -21,8 +21,7 @@ namespace iCare.Tests
     /// </summary>
     public class MainWindowTests : IDisposable
     {
-        private static readonly FieldInfo mainWindow = typeof(iCareDocumentManager).GetField("m_DiCareMain", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly object savedMainWindow = mainWindow.GetValue(null);
+        private readonly object savedMainWindow = MainWindow.GetValue(null);
         private readonly string folder = Path.Combine(Path.GetTempPath(), "main-window-tests-" + Guid.NewGuid().ToString("N"));
         private iCareDocumentManager manager;
         private DiCareMain main;
@@ -35,7 +34,7 @@ namespace iCare.Tests
             formsBefore = Application.OpenForms.Cast<Form>().ToList();
             manager = TestSite.LogIn(access, verify, "1", Path.Combine(folder, "data"));
             main = new DiCareMain();
-            mainWindow.SetValue(null, main);
+            MainWindow.SetValue(null, main);
             main.InitializeForm(manager, null);
             // Nothing at this start asks the user anything: a window that opens is closed and reported.
             List<string> met = Answering(() =>
@@ -107,7 +106,7 @@ namespace iCare.Tests
             }
             if (main.IsDisposed)
             {
-                mainWindow.SetValue(null, savedMainWindow);
+                MainWindow.SetValue(null, savedMainWindow);
                 return;
             }
             if (main.InactivityMonitor != null)
@@ -122,7 +121,7 @@ namespace iCare.Tests
             // Hidden first: under Mono, closing a form crashes when it has owned a message box.
             main.Hide();
             main.Dispose();
-            mainWindow.SetValue(null, savedMainWindow);
+            MainWindow.SetValue(null, savedMainWindow);
         }
 
         /// <summary>M8: Split View moves the side tabs into a second group and back.</summary>
@@ -658,33 +657,12 @@ namespace iCare.Tests
             Assert.Empty(PanelGrid.Rows);
         }
 
-        /// <summary>Writes the connection spec where a new login reads it (ApplicationData: XDG_CONFIG_HOME under Mono).</summary>
-        private string SpecsAt(int port)
-        {
-            string specs = Path.Combine(folder, "config", "GalvoZa", "iCare");
-            Directory.CreateDirectory(specs);
-            File.WriteAllText(Path.Combine(specs, "ConnectionSpecs.user.xml"),
-                "<ConnectionSpecs><ConnectionSpec Name=\"Test\" Server=\"127.0.0.1\" Port=\"" + port
-                + "\" NameSpace=\"TEST\" UseWindowsAuthentication=\"false\" IsDefault=\"true\" /></ConnectionSpecs>");
-            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(folder, "config"));
-            return saved;
-        }
-
-        private static void TypeLogin(Form login, string access, string verify)
-        {
-            var controls = login.Controls.Cast<Control>().ToList();
-            controls[controls.FindIndex(c => c is Label && c.Text == "Access code:") + 1].Text = access;
-            controls[controls.FindIndex(c => c is Label && c.Text == "Verify code:") + 1].Text = verify;
-            login.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-        }
-
         /// <summary>M2: Change RPMS Login logs another user in and reloads the main window for that user.</summary>
         [Fact]
         public void ChangeLoginReloadsTheMainWindowForTheNewUser()
         {
             Open();
-            string saved = SpecsAt(manager.Framework.Login.ConnectionSpec.Port);
+            string saved = SpecsAt(folder, manager.Framework.Login.ConnectionSpec.Port);
             try
             {
                 List<string> met = Click("Change RPMS Login", f =>
@@ -715,7 +693,7 @@ namespace iCare.Tests
         {
             Open();
             string title = main.Text;
-            string saved = SpecsAt(manager.Framework.Login.ConnectionSpec.Port);
+            string saved = SpecsAt(folder, manager.Framework.Login.ConnectionSpec.Port);
             string refusal = null;
             try
             {

@@ -8,7 +8,7 @@ using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.PanelDef;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
-using static iCare.Tests.FlagsAlertsMeasuresTests;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {

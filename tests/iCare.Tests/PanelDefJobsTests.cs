@@ -10,6 +10,7 @@ using GalvoZa.iCare.PanelDef;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -19,17 +20,6 @@ namespace iCare.Tests
     /// </summary>
     public class PanelDefJobsTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            return mi.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -64,7 +54,7 @@ namespace iCare.Tests
                 start.Value = DateTime.Today.AddDays(10);
                 end.Value = DateTime.Today.AddDays(5);
 
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(sharing, "udtShareEndDt_Leave", end, EventArgs.Empty), f => f.DialogResult = DialogResult.OK);
+                List<string> met = Answering(() => Call(sharing, "udtShareEndDt_Leave", end, EventArgs.Empty), f => f.DialogResult = DialogResult.OK);
 
                 Assert.Equal(new[] { "MessageBox: The share end date cannot be before the start date." }, met);
                 Assert.Equal(DateTime.Today.AddDays(10), Convert.ToDateTime(end.Value));
@@ -76,7 +66,7 @@ namespace iCare.Tests
         {
             TestSite.LogIn();
             // YOUNG WOMEN OUTREACH, an ad hoc search filtered only by sex and age.
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() => {
+            List<string> met = Answering(() => {
             using (var dlg = new DPanelDef(new PnlDocument(101, 3, true), "Sharing", false))
             {
                 TabSharing sharing = OpenSharing(dlg);
@@ -119,7 +109,7 @@ namespace iCare.Tests
 
                 // The patient list sorted the other way round: its sort column's direction is
                 // turned in the layout dialog, which is saved.
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(layouts, "ubtnPatListLayout_Click", layouts, EventArgs.Empty), f =>
+                List<string> met = Answering(() => Call(layouts, "ubtnPatListLayout_Click", layouts, EventArgs.Empty), f =>
                 {
                     var sort = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToSort");
                     foreach (var node in sort.Nodes)
@@ -177,7 +167,7 @@ namespace iCare.Tests
         {
             TestSite.LogIn();
             int ien = 0;
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -225,7 +215,7 @@ namespace iCare.Tests
             TestSite.LogIn();
             int ien = 0;
             var answers = new Queue<string>(picks);
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -275,7 +265,7 @@ namespace iCare.Tests
                 all = nodes => nodes.SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
                 all(available.Nodes).Single(n => n.DataKey is DataRow r && r["CODE"].ToString() == "G_BPC").Selected = true;
                 Call(f, "ubtnAddtoDisp_Click", f, EventArgs.Empty);
-                FlagsAlertsMeasuresTests.Ok(f);
+                Ok(f);
                 Call(f, "ubtnOK_Click", f, EventArgs.Empty);
             }
             else if (f is DValAddRemoveSimple)
@@ -305,7 +295,7 @@ namespace iCare.Tests
         {
             TestSite.LogIn();
             int ien = 0;
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -336,7 +326,7 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1014" }, PanelDefTests.Patients(saved));
 
             // Reopened, the measure shows with its answer; those who meet it are let in too.
-            met = FlagsAlertsMeasuresTests.Answering(() =>
+            met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
                 {
@@ -390,7 +380,7 @@ namespace iCare.Tests
             // Admitted and not discharged: 1013 (1006 and 1007 went home).
             Assert.Equal(new[] { "1013" }, PanelDefTests.Patients(saved));
 
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
                 {

@@ -10,6 +10,7 @@ using GalvoZa.iCare.PanelDef;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -19,17 +20,6 @@ namespace iCare.Tests
     /// </summary>
     public class PanelDefTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            return mi.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         private static void SelectRow(ComboBox cbo, string column, string value)
         {
             cbo.SelectedIndex = cbo.Items.Cast<DataRowView>().ToList().FindIndex(r => r[column].ToString() == value);
@@ -112,7 +102,7 @@ namespace iCare.Tests
         private static void Pick(Form f, params string[] iens)
         {
             ((DValAddRemove)f).SelectedArray = iens;
-            FlagsAlertsMeasuresTests.Ok(f);
+            Ok(f);
         }
 
         /// <summary>Answers the value picker (DValAddRemove) as a user does: each row of these IENs is
@@ -127,7 +117,7 @@ namespace iCare.Tests
                 Call(f, "ubtnAdd_Click", f, EventArgs.Empty);
                 Assert.DoesNotContain(ien, Iens(available));
             }
-            FlagsAlertsMeasuresTests.Ok(f);
+            Ok(f);
             Call(f, "ubtnOK_Click", f, EventArgs.Empty);
         }
 
@@ -159,11 +149,11 @@ namespace iCare.Tests
                 }
                 else
                 {
-                    FlagsAlertsMeasuresTests.Ok(f);
+                    Ok(f);
                 }
             };
 
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -201,7 +191,7 @@ namespace iCare.Tests
 
             // Reopened, it shows the register, its status and the age; changed to the patients
             // with an appointment in the general clinic in the next 60 days, the patients follow.
-            met = FlagsAlertsMeasuresTests.Answering(() =>
+            met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
                 {
@@ -229,7 +219,7 @@ namespace iCare.Tests
             Assert.Equal("SCHEDULED APPTS BY CLINIC", saved.SourceName);
             // Appointments in the general clinic: 1001 in 12 days, 1002 in 30 (1001's in 200 days is later).
             Assert.Equal(new[] { "1001", "1002" }, Patients(saved));
-            met = FlagsAlertsMeasuresTests.Answering(() =>
+            met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
                 {
@@ -289,13 +279,13 @@ namespace iCare.Tests
                 Assert.True(dlg.IsPanelDirty);
 
                 var closing = new System.ComponentModel.CancelEventArgs();
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.Cancel);
+                List<string> met = Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.Cancel);
                 Assert.Equal(new[] { "MessageBox: Do you want to save the changes to panel \"YOUNG WOMEN OUTREACH\"?" }, met);
                 Assert.True(closing.Cancel);
 
                 // No drops the change: nothing is saved.
                 closing = new System.ComponentModel.CancelEventArgs();
-                FlagsAlertsMeasuresTests.Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.No);
+                Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.No);
                 Assert.False(closing.Cancel);
             }
             Assert.Equal("Women and girls aged 15 to 25", new PnlDocument(101, 3, false).PanelDesc);
@@ -315,7 +305,7 @@ namespace iCare.Tests
         {
             TestSite.LogIn();
             int ien = 0;
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -377,7 +367,7 @@ namespace iCare.Tests
                 end.Value = DateTime.Today.AddDays(-20);
 
                 bool? valid = null;
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() => valid = (bool?)Call(dlg, "ValidateDefinition2"), f => FlagsAlertsMeasuresTests.Ok(f));
+                List<string> met = Answering(() => valid = (bool?)Call(dlg, "ValidateDefinition2"), f => Ok(f));
                 Assert.Equal(false, valid);
                 Assert.Equal("End date must be after start date", Field<ErrorProvider>(dlg, "errDPanelDef").GetError(end));
                 Assert.Single(met);

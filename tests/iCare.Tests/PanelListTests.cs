@@ -10,6 +10,7 @@ using GalvoZa.iCare;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -21,45 +22,15 @@ namespace iCare.Tests
     {
         private mdiPanelList list;
 
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            return mi.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo fi = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (fi != null)
-                {
-                    return (T)fi.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
         /// <summary>
         /// Logs in and puts the panel list in the main window as its first tab, as the program's
         /// main window does at start.
         /// </summary>
         private mdiPanelList Start(string access = "ICMGR1", string verify = "ICMGR1!")
         {
-            iCareDocumentManager manager = TestSite.LogIn(access, verify);
-            manager.MaxConcurrentConnections = 5;
-            DiCareMain main = iCareDocumentManager.DiCareMain;
-            main.DocManager = manager;
-            main.LastRefresh = DateTime.MinValue;
-            list = new mdiPanelList { Text = "Panel List", Name = "Panel List", MdiParent = main };
-            list.Show();
-            main.ultraMDIDiCareMain.TabGroups[0].Key = "Main";
-            var tabs = main.ultraMDIDiCareMain.TabGroups[0].Tabs;
-            for (int i = 0; i < tabs.Count; i++)
-            {
-                tabs[i].Key = tabs[i].Form == list ? "PanelList" : "";
-            }
-            list.InitializeForm();
+            TestSite.LogIn(access, verify).MaxConcurrentConnections = 5;
+            iCareDocumentManager.DiCareMain.LastRefresh = DateTime.MinValue;
+            list = PanelListInMainWindow();
             return list;
         }
 

@@ -10,6 +10,7 @@ using GalvoZa.iCare;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -25,60 +26,13 @@ namespace iCare.Tests
             iCareDocumentManager.DiCareMain.LastRefresh = DateTime.MinValue;
         }
 
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .First(m => m.Name == method && m.GetParameters().Length == args.Length
-                    && m.GetParameters().Select(p => p.ParameterType).Zip(args, (t, a) => a == null || t.IsInstanceOfType(a)).All(b => b));
-            return mi.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
-
-        private static void WaitForLoad(DPanelView view)
-        {
-            var worker = Field<BackgroundWorker>(view, "bw1");
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while ((worker.IsBusy || Field<string>(view, "m_strLoadingTabKey") != string.Empty) && DateTime.Now < until)
-            {
-                Application.DoEvents();
-            }
-            Application.DoEvents();
-        }
-
         private static DPanelView Open(int owner, int ien)
         {
             // The main window that the view refreshes after saves; its panel list is not this
             // view's job, so its refresh is held off.
             iCareDocumentManager.DiCareMain.DocManager = iCareDocumentManager.Current;
             iCareDocumentManager.DiCareMain.LastRefresh = DateTime.MaxValue;
-            var view = new DPanelView(iCareDocumentManager.Current, new PnlDocument(owner, ien, false));
-            WaitForLoad(view);
-            Assert.Equal("Loaded", Field<UltraGrid>(view, "ugdPatients").Tag);
-            return view;
-        }
-
-        /// <summary>
-        /// The main window with its panel list tab, which a view that closes for a background
-        /// repopulation marks (as the program's main window has it from its start).
-        /// </summary>
-        private static mdiPanelList PanelListInMainWindow()
-        {
-            DiCareMain main = iCareDocumentManager.DiCareMain;
-            main.DocManager = iCareDocumentManager.Current;
-            var list = new mdiPanelList { Text = "Panel List", Name = "Panel List", MdiParent = main };
-            list.Show();
-            main.ultraMDIDiCareMain.TabGroups[0].Key = "Main";
-            var tabs = main.ultraMDIDiCareMain.TabGroups[0].Tabs;
-            for (int i = 0; i < tabs.Count; i++)
-            {
-                tabs[i].Key = tabs[i].Form == list ? "PanelList" : "";
-            }
-            list.InitializeForm();
-            return list;
+            return PanelViewTests.Open(owner, ien);
         }
 
         private static string Patients(DPanelView view)
@@ -141,13 +95,13 @@ namespace iCare.Tests
         }
 
         /// <summary>
-        /// As FlagsAlertsMeasuresTests.Answering, each window answered once: an answer that opens
+        /// As TestSite.Answering, each window answered once: an answer that opens
         /// a message box of its own is not repeated while that box is up.
         /// </summary>
         private static List<string> Answering(Action run, Action<Form> answer)
         {
             var answered = new HashSet<Form>();
-            return FlagsAlertsMeasuresTests.Answering(run, f =>
+            return TestSite.Answering(run, f =>
             {
                 if (answered.Add(f))
                 {
@@ -163,17 +117,6 @@ namespace iCare.Tests
             {
                 ugd.Rows[i].Selected = true;
             }
-        }
-
-        private static DataTable Server(string command)
-        {
-            return iCareDocumentManager.Current.RemoteSession.TableFromCommand(command);
-        }
-
-        private static string Message(Form f)
-        {
-            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return text == null ? null : text.GetValue(f).ToString();
         }
 
         [Fact]
@@ -193,7 +136,7 @@ namespace iCare.Tests
                 Assert.Contains(met, m => m.Contains("keep your manual changes"));
                 // The removal was saved; closed, the view has the server repopulate in the background.
                 Assert.True(view.IsDisposed || !view.Visible);
-                FlagsAlertsMeasuresTests.WaitUntil(() => Server("BQI GET PATIENT LIST BY PANEL^101^1").Rows.Count == 8);
+                WaitUntil(() => Server("BQI GET PATIENT LIST BY PANEL^101^1").Rows.Count == 8);
                 Assert.Equal(8, Server("BQI GET PATIENT LIST BY PANEL^101^1").Rows.Count);
             }
             finally
@@ -698,7 +641,7 @@ namespace iCare.Tests
                     }
                     if (f is GalvoZa.iCare.Controls.DInputBox)
                     {
-                        FlagsAlertsMeasuresTests.Ok(f, "MARSH123");
+                        Ok(f, "MARSH123");
                         return;
                     }
                     var form = f as DGenEditForm;

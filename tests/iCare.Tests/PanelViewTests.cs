@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using GalvoZa.iCare;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -17,34 +18,7 @@ namespace iCare.Tests
     /// </summary>
     public class PanelViewTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .First(m => m.Name == method && m.GetParameters().Length == args.Length
-                    && m.GetParameters().Select(p => p.ParameterType).Zip(args, (t, a) => a == null || t.IsInstanceOfType(a)).All(b => b));
-            return mi.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
-
-        /// <summary>
-        /// Lets the view's background load finish and its completion run.
-        /// </summary>
-        private static void WaitForLoad(DPanelView view)
-        {
-            var worker = Field<BackgroundWorker>(view, "bw1");
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while ((worker.IsBusy || Field<string>(view, "m_strLoadingTabKey") != string.Empty) && DateTime.Now < until)
-            {
-                Application.DoEvents();
-            }
-            Application.DoEvents();
-        }
-
-        private static DPanelView Open(int owner, int ien)
+        internal static DPanelView Open(int owner, int ien)
         {
             var panel = new PnlDocument(owner, ien, false);
             var view = new DPanelView(iCareDocumentManager.Current, panel);

@@ -10,7 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
-using static iCare.Tests.FlagsAlertsMeasuresTests;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -20,11 +20,6 @@ namespace iCare.Tests
     /// </summary>
     public class PatientRecordTests
     {
-        private static T Field<T>(object target, string name)
-        {
-            return (T)typeof(DPatientView).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
-
         private static DPatientView Open(int dfn, string tab = "")
         {
             var patient = new PtDocument(dfn);
@@ -38,7 +33,7 @@ namespace iCare.Tests
         /// thread's exception path); returns the windows met (a message box: its text).</summary>
         private static List<string> Run(Action step)
         {
-            return Run(step, f => FlagsAlertsMeasuresTests.Ok(f));
+            return Run(step, f => Ok(f));
         }
 
         /// <summary>As Run, answering each window it opens with the given answer.</summary>
@@ -50,7 +45,7 @@ namespace iCare.Tests
             Application.ThreadException += handler;
             try
             {
-                met = FlagsAlertsMeasuresTests.Answering(() =>
+                met = Answering(() =>
                 {
                     step();
                     Application.DoEvents();
@@ -65,15 +60,6 @@ namespace iCare.Tests
                 throw new Exception("UI step failed", error);
             }
             return met;
-        }
-
-        /// <summary>Calls a private method of the form (a button's Click handler or the method it calls).</summary>
-        private static void Call(object target, string method, params object[] args)
-        {
-            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null,
-                Array.ConvertAll(args, a => a == null ? typeof(object) : a.GetType()), null)
-                ?? target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            m.Invoke(target, args);
         }
 
         /// <summary>
@@ -95,7 +81,7 @@ namespace iCare.Tests
                         f.DialogResult = DialogResult.No;
                         return;
                     }
-                    FlagsAlertsMeasuresTests.Ok(f);
+                    Ok(f);
                     return;
                 }
                 // After this tick: the save and the close ask their questions in windows of their own.
@@ -311,12 +297,12 @@ namespace iCare.Tests
                         {
                             try
                             {
-                                Control panel = FlagsAlertsMeasuresTests.Field<Control>(f, "tblpPCCPanel");
+                                Control panel = Field<Control>(f, "tblpPCCPanel");
                                 Control item = panel.Controls["TYPE_DESC"], value = panel.Controls["VALUE"];
                                 item.Text = "WT";
                                 value.Text = "";
                                 Call(f, "ubtnApply_Click", null, EventArgs.Empty);
-                                refused = FlagsAlertsMeasuresTests.Field<ErrorProvider>(f, "errorProvider1").GetError(value);
+                                refused = Field<ErrorProvider>(f, "errorProvider1").GetError(value);
                                 value.Text = p.Item2;
                                 Call(f, "ubtnApply_Click", null, EventArgs.Empty);
                                 Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
@@ -389,7 +375,7 @@ namespace iCare.Tests
                     string shown = null;
                     List<string> met = Run(() => Call(view, "ubtnViewImmProfile_Click", null, EventArgs.Empty), f =>
                     {
-                        shown = FlagsAlertsMeasuresTests.Field<Control>(f, "rtbpTextView").Text;
+                        shown = Field<Control>(f, "rtbpTextView").Text;
                         f.Close();
                     });
                     Assert.StartsWith("DTextView", met.Single());
@@ -493,7 +479,7 @@ namespace iCare.Tests
                     string shown = null;
                     List<string> met = Run(() => Call(view, "ugdBehHealth_DoubleClickRow", forms, new DoubleClickRowEventArgs(forms.Rows[0])), f =>
                     {
-                        shown = FlagsAlertsMeasuresTests.Field<Control>(f, "rtbpTextView").Text;
+                        shown = Field<Control>(f, "rtbpTextView").Text;
                         f.Close();
                     });
                     Assert.StartsWith("DTextView", met.Single());
@@ -581,7 +567,7 @@ namespace iCare.Tests
                     string shown = null;
                     List<string> met = Run(() => show.Invoke(view, null), f =>
                     {
-                        shown = FlagsAlertsMeasuresTests.Field<Control>(f, "rtbpTextView").Text;
+                        shown = Field<Control>(f, "rtbpTextView").Text;
                         f.Close();
                     });
                     Assert.StartsWith("DTextView", met.Single());
@@ -611,7 +597,7 @@ namespace iCare.Tests
                     // As a double click on the event's result cell.
                     List<string> met = Run(() => Call(view, "ViewSelectedResult", grid), f =>
                     {
-                        shown = FlagsAlertsMeasuresTests.Field<Control>(f, "rtbpTextView").Text;
+                        shown = Field<Control>(f, "rtbpTextView").Text;
                         f.Close();
                     });
                     Assert.StartsWith("DTextView", met.Single());
@@ -680,7 +666,7 @@ namespace iCare.Tests
                 iCareDocumentManager.DiCareMain.LastRefresh = DateTime.MaxValue;
                 List<string> met = Run(() => Call(view, "ubtnAddToPanel_Click", null, EventArgs.Empty), f =>
                 {
-                    var available = FlagsAlertsMeasuresTests.Field<UltraGrid>(f, "ugdAvailable");
+                    var available = Field<UltraGrid>(f, "ugdAvailable");
                     available.Selected.Rows.Clear();
                     available.Selected.Rows.Add(available.Rows[0]);
                     added = available.Rows[0].Cells["PANEL_ID"].Value.ToString();
@@ -838,7 +824,7 @@ namespace iCare.Tests
                         var form = f as DGenEditForm;
                         if (form == null)
                         {
-                            FlagsAlertsMeasuresTests.Ok(f);
+                            Ok(f);
                             return;
                         }
                         f.BeginInvoke((MethodInvoker)(() =>
@@ -929,7 +915,7 @@ namespace iCare.Tests
                         }
                         else if (f is GalvoZa.iCare.Controls.DInputBox)
                         {
-                            FlagsAlertsMeasuresTests.Ok(f, codes.Dequeue());
+                            Ok(f, codes.Dequeue());
                         }
                         else if (Message(f)?.Contains("Try again?") == true)
                         {
@@ -937,7 +923,7 @@ namespace iCare.Tests
                         }
                         else
                         {
-                            FlagsAlertsMeasuresTests.Ok(f);
+                            Ok(f);
                         }
                     });
                     // The wrong code was refused with its message; the right one signed the note.

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -14,17 +15,6 @@ namespace iCare.Tests
     /// </summary>
     public class ServerGapsTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            return mi.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
-
         [Fact]
         public void RegisterPanelHoldsTheRegistersPatientsOfTheChosenStatus()
         {
@@ -41,7 +31,7 @@ namespace iCare.Tests
                 registers.SelectedIndex = registers.Items.Cast<DataRowView>().ToList().FindIndex(r => r["REG_NAME"].ToString() == "DIABETES");
                 // The diabetes register offers its sub registers and statuses: keep only ACTIVE.
                 Assert.NotNull(Field<ComboBox>(dlg, "cboSubRegister2").DataSource);
-                FlagsAlertsMeasuresTests.Answering(() => Call(dlg, "ubtnRegisterStatusEdit2_Click", dlg, EventArgs.Empty), f => PanelDefTests.Add(f, "A"));
+                Answering(() => Call(dlg, "ubtnRegisterStatusEdit2_Click", dlg, EventArgs.Empty), f => PanelDefTests.Add(f, "A"));
 
                 Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
                 Call(dlg, "UpdateDefinition2");
@@ -62,7 +52,7 @@ namespace iCare.Tests
             TestSite.LogIn();
             using (var tab = new mdiCommunityAlerts())
             {
-                DataTable history = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET COMM ALERTS HISTORY^L^T-1M");
+                DataTable history = Server("BQI GET COMM ALERTS HISTORY^L^T-1M");
 
                 Call(tab, "UpdateAsyncCommunityHistory", history);
 
@@ -72,7 +62,7 @@ namespace iCare.Tests
                 Assert.True(grid.Rows.Count > 1);
                 // Every case of the last month is counted once, in the week of its visit, whether the
                 // rows are by location or by community.
-                DataTable byCommunity = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI GET COMM ALERTS HISTORY^C^T-1M");
+                DataTable byCommunity = Server("BQI GET COMM ALERTS HISTORY^C^T-1M");
                 Assert.Equal(history.Rows.Cast<DataRow>().Sum(r => periods.Sum(c => (int)r[c])),
                     byCommunity.Rows.Cast<DataRow>().Sum(r => periods.Sum(c => (int)r[c.ColumnName])));
             }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Init;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -20,8 +21,7 @@ namespace iCare.Tests
         private readonly string folder = Path.Combine(Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N"));
         private readonly string savedConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         private readonly Timer user = new Timer { Interval = 100 };
-        private static readonly FieldInfo mainWindow = typeof(iCareDocumentManager).GetField("m_DiCareMain", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly object savedMainWindow = mainWindow.GetValue(null);
+        private readonly object savedMainWindow = MainWindow.GetValue(null);
         private iCareDocumentManager manager;
 
         /// <summary>
@@ -32,17 +32,12 @@ namespace iCare.Tests
         private void Prepare()
         {
             int port = RpmsServer.Program.Start(0, Path.Combine(folder, "data"));
-            string specs = Path.Combine(folder, "config", "GalvoZa", "iCare");
-            Directory.CreateDirectory(specs);
-            File.WriteAllText(Path.Combine(specs, "ConnectionSpecs.user.xml"),
-                "<ConnectionSpecs><ConnectionSpec Name=\"Test\" Server=\"127.0.0.1\" Port=\"" + port
-                + "\" NameSpace=\"TEST\" UseWindowsAuthentication=\"false\" IsDefault=\"true\" /></ConnectionSpecs>");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(folder, "config"));
+            SpecsAt(folder, port);
 
             ServicesInitialization.InitializeServices();
             LookupInitialization.InitializeTableLookups();
             // A main window of its own, which goes at the end: the other tests share the program's.
-            mainWindow.SetValue(null, new DiCareMain());
+            MainWindow.SetValue(null, new DiCareMain());
             manager = new iCareDocumentManager { AppMode = iCareDocumentManager.AppModeEnum.Release };
             typeof(iCareDocumentManager).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
         }
@@ -60,23 +55,9 @@ namespace iCare.Tests
             return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && which(f));
         }
 
-        /// <summary>The box to the right of its caption.</summary>
-        private static Control Field(Form form, string caption)
-        {
-            var controls = form.Controls.Cast<Control>().ToList();
-            return controls[controls.FindIndex(c => c is Label && c.Text == caption) + 1];
-        }
-
         private static void Click(Form form, string button)
         {
             form.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
-        }
-
-        private static void TypeLogin(Form login, string access, string verify)
-        {
-            Field(login, "Access code:").Text = access;
-            Field(login, "Verify code:").Text = verify;
-            Click(login, "OK");
         }
 
         [Fact]
@@ -169,7 +150,7 @@ namespace iCare.Tests
             // Hidden first: under Mono, closing a form crashes when it has owned a message box.
             main.Hide();
             main.Dispose();
-            mainWindow.SetValue(null, savedMainWindow);
+            MainWindow.SetValue(null, savedMainWindow);
         }
     }
 }

@@ -8,6 +8,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -16,13 +17,6 @@ namespace iCare.Tests
     /// </summary>
     public class TabsTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            System.Type type = target as System.Type ?? target.GetType();
-            MethodInfo mi = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
-            return mi.Invoke(target is System.Type ? null : target, args);
-        }
-
         [Fact]
         public void CmetQueuedListRunsItsFiltersOnAPooledSessionAndHandsTheRowsOn()
         {
@@ -83,12 +77,12 @@ namespace iCare.Tests
         {
             TestSite.LogIn("ICMGR1", "ICMGR1!");
             var tab = new mdiCommunityAlerts();
-            FlagsAlertsMeasuresTests.Host(tab, "CommunityAlerts");
+            Host(tab, "CommunityAlerts");
             try
             {
                 tab.InitializeForm();
                 tab.RefreshView();
-                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(tab.ugdCommunityAlerts.Tag));
+                WaitUntil(() => "Loaded".Equals(tab.ugdCommunityAlerts.Tag));
 
                 Assert.True(tab.ugdCommunityAlerts.Rows.Count > 1);
                 UltraGridRow first = tab.ugdCommunityAlerts.Rows[0];
@@ -98,24 +92,24 @@ namespace iCare.Tests
                 UltraGridRow alert = tab.ugdCommunityAlerts.Rows.Cast<UltraGridRow>().First(r => (int)r.Cells["NUM_CASES"].Value > 1);
                 tab.ugdCommunityAlerts.Selected.Rows.Clear();
                 alert.Selected = true;
-                var tabs = FlagsAlertsMeasuresTests.Field<UltraTabControl>(tab, "utcCommunityAlerts");
-                var details = FlagsAlertsMeasuresTests.Field<UltraGrid>(tab, "ugdCommunityDetails");
+                var tabs = Field<UltraTabControl>(tab, "utcCommunityAlerts");
+                var details = Field<UltraGrid>(tab, "ugdCommunityDetails");
                 tabs.SelectedTab = tabs.Tabs["Details"];
-                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(details.Tag));
+                WaitUntil(() => "Loaded".Equals(details.Tag));
                 Assert.Equal((int)alert.Cells["NUM_CASES"].Value, details.Rows.Count);
                 Assert.All(details.Rows.Cast<UltraGridRow>(), r => Assert.Equal(alert.Cells["ALERT_TYPE"].Value, r.Cells["ALERT_TYPE"].Value));
 
                 // The History tab counts the cases of each period.
-                var history = FlagsAlertsMeasuresTests.Field<UltraGrid>(tab, "ugdCommunityHistory");
+                var history = Field<UltraGrid>(tab, "ugdCommunityHistory");
                 tabs.SelectedTab = tabs.Tabs["History"];
-                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(history.Tag));
+                WaitUntil(() => "Loaded".Equals(history.Tag));
                 DataTable periods = ((DataView)history.DataSource).Table;
                 Assert.True(history.Rows.Count > 1);
                 Assert.Contains(periods.Columns.Cast<DataColumn>(), c => c.DataType == typeof(int));
             }
             finally
             {
-                FlagsAlertsMeasuresTests.Unhost(tab);
+                Unhost(tab);
             }
         }
 
