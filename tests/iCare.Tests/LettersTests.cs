@@ -101,11 +101,12 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void AddANoteTakesThePurposeAndCreatesTheChartReviewLetterSignedOnOk()
+        public void AddANoteTakesThePurposeAndCreatesTheChartReviewLetterSignedOnOkWithTheUsersCode()
         {
             string tiuda = null;
             bool purposeTakesFocus = false;
             List<string> met;
+            var codes = new Queue<string>(new[] { "WRONG1", "MARSH123" });
             using (DPatientView view = PatientRecordTests.OpenOn(1001, "Cover Sheet"))
             {
                 // The chart review clinic, as the user preferences dialog saves it.
@@ -120,7 +121,11 @@ namespace iCare.Tests
                         }
                         else if (f is DInputBox)
                         {
-                            Ok(f, "MARSH123");
+                            Ok(f, codes.Dequeue());
+                        }
+                        else if (Message(f)?.Contains("Try again?") == true)
+                        {
+                            f.DialogResult = DialogResult.Retry;
                         }
                         else if (f is DGenEditForm form)
                         {
@@ -156,10 +161,13 @@ namespace iCare.Tests
                 }
             }
             Assert.True(purposeTakesFocus);
-            Assert.Contains("DInputBox: Enter Electronic Signature", met);
+            // The wrong code was refused with its message; the right one signed the note.
+            Assert.Contains("MessageBox: Invalid electronic signature.  Try again?", met);
+            Assert.Empty(codes);
             DataRow note = Server("BQI PATIENT DOCUMENTS^1001^ALL").Select("TIUDA = '" + tiuda + "'").Single();
             Assert.Equal("CHART REVIEW NOTE", note["TITLE"]);
             Assert.Equal("COMPLETED", note["STATUS"]);
+            Assert.Equal("Your mammogram is overdue.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 
         /// <summary>Writes the letter as the user does (title by its TIEN, subject, text), saves it and closes the view.</summary>
