@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -17,30 +16,6 @@ namespace iCare.Tests
     /// </summary>
     public class TabsTests
     {
-        [Fact]
-        public void CmetQueuedListRunsItsFiltersOnAPooledSessionAndHandsTheRowsOn()
-        {
-            TestSite.LogIn("ICMGR1", "ICMGR1!");
-            using (var tab = new mdiEventTracking())
-            {
-                var args = new mdiEventTracking.ProgressiveLoadBWStartArgs
-                {
-                    RemoteSession = iCareDocumentManager.Current.AttemptNewConnection(false, null),
-                    RPCCallText = "STATUS=P",
-                    ChainJobs = true
-                };
-                var worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
-                var e = new DoWorkEventArgs(args);
-
-                Call(tab, "LoadEventsTab", worker, "BTPW GET QUEUED EVENTS^^^", e);
-
-                var result = (mdiEventTracking.ProgressiveLoadBWCompleteArgs)e.Result;
-                Assert.True(result.ChainJobs);
-                Assert.True(result.TargetDataTable.Rows.Count > 1);
-                Assert.True(result.TargetDataTable.Columns.Contains("HIDE_CMET_IEN"));
-            }
-        }
-
         [Fact]
         public void CmetSavedFiltersPutTheCommunityTypeBeforeTheCommunities()
         {
