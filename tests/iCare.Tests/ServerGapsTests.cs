@@ -10,8 +10,7 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// Jobs whose server answers were missing: a register panel and the community alerts history by
-    /// period.
+    /// A job whose server answers were missing: a register panel.
     /// </summary>
     public class ServerGapsTests
     {
@@ -44,28 +43,6 @@ namespace iCare.Tests
             Assert.Equal("RPMS REGISTER PATIENTS", saved.SourceName);
             // The stand-in diabetes register has three active patients (one more is transient).
             Assert.Equal(new[] { "1002", "1004", "1008" }, saved.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()).OrderBy(d => d));
-        }
-
-        [Fact]
-        public void CommunityAlertsHistoryShowsOneCountColumnPerWeek()
-        {
-            TestSite.LogIn();
-            using (var tab = new mdiCommunityAlerts())
-            {
-                DataTable history = Server("BQI GET COMM ALERTS HISTORY^L^T-1M");
-
-                Call(tab, "UpdateAsyncCommunityHistory", history);
-
-                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(tab, "ugdCommunityHistory");
-                var periods = history.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(int)).ToList();
-                Assert.InRange(periods.Count, 4, 6);
-                Assert.True(grid.Rows.Count > 1);
-                // Every case of the last month is counted once, in the week of its visit, whether the
-                // rows are by location or by community.
-                DataTable byCommunity = Server("BQI GET COMM ALERTS HISTORY^C^T-1M");
-                Assert.Equal(history.Rows.Cast<DataRow>().Sum(r => periods.Sum(c => (int)r[c])),
-                    byCommunity.Rows.Cast<DataRow>().Sum(r => periods.Sum(c => (int)r[c.ColumnName])));
-            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -48,7 +49,7 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void CommunityAlertsShowTheServersAlertsMergedByCommunityAndTypeWithTheirPatientsAndHistory()
+        public void CommunityAlertsShowTheServersAlertsMergedByCommunityAndTypeWithTheirPatientsAndHistoryPerWeek()
         {
             TestSite.LogIn("ICMGR1", "ICMGR1!");
             var tab = new mdiCommunityAlerts();
@@ -74,13 +75,23 @@ namespace iCare.Tests
                 Assert.Equal((int)alert.Cells["NUM_CASES"].Value, details.Rows.Count);
                 Assert.All(details.Rows.Cast<UltraGridRow>(), r => Assert.Equal(alert.Cells["ALERT_TYPE"].Value, r.Cells["ALERT_TYPE"].Value));
 
-                // The History tab counts the cases of each period.
+                // The History tab of the last month counts the cases in a column per week; each case
+                // is counted once, in the week of its visit, whether the rows are by community or by
+                // location.
                 var history = Field<UltraGrid>(tab, "ugdCommunityHistory");
+                Field<ComboBox>(tab, "cboHistoryTimeframe").SelectedValue = "T-1M";
                 tabs.SelectedTab = tabs.Tabs["History"];
                 WaitUntil(() => "Loaded".Equals(history.Tag));
-                DataTable periods = ((DataView)history.DataSource).Table;
+                Func<DataColumn[]> weeks = () => ((DataView)history.DataSource).Table.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(int)).ToArray();
+                Func<int> cases = () => ((DataView)history.DataSource).Table.Rows.Cast<DataRow>().Sum(r => weeks().Sum(c => (int)r[c]));
+                Assert.InRange(weeks().Length, 4, 6);
                 Assert.True(history.Rows.Count > 1);
-                Assert.Contains(periods.Columns.Cast<DataColumn>(), c => c.DataType == typeof(int));
+                int byCommunity = cases();
+                history.Tag = null;
+                Field<ComboBox>(tab, "cboHistoryAggregatedBy").SelectedIndex = 1;
+                WaitUntil(() => "Loaded".Equals(history.Tag));
+                Assert.NotEqual("", ((DataView)history.DataSource).Table.Rows[0]["LOCATION"]);
+                Assert.Equal(byCommunity, cases());
             }
             finally
             {
