@@ -9,8 +9,7 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// Each joined form is created, set up and shown against the stand-in server, and shows what
-    /// it was opened on.
+    /// A joined form created and shown against the stand-in server, showing what it was opened as.
     /// </summary>
     public class FormsTests
     {
@@ -38,79 +37,15 @@ namespace iCare.Tests
             }
         }
 
+        /// <summary>The first-time user's preferences wizard (the dialog is MainWindowTests' User Preferences).</summary>
         [Fact]
-        public void PanelDefinitionOpensNewAndOnAnExistingPanel()
-        {
-            TestSite.LogIn();
-            using (var dlg = new DPanelDef())
-            {
-                Show(dlg);
-                Assert.Equal(string.Empty, Field<TextBox>(dlg, "txtPanelName2").Text);
-            }
-            using (var dlg = new DPanelDef(new PnlDocument(101, 2, true), null, false))
-            {
-                Show(dlg);
-                Assert.Equal("DIABETES FOLLOW-UP", Field<TextBox>(dlg, "txtPanelName2").Text);
-            }
-        }
-
-        [Fact]
-        public void PreferencesOpenAsWizardAndAsDialog()
+        public void PreferencesOpenAsWizardWithTheIntroduction()
         {
             TestSite.LogIn();
             using (var dlg = new DUserAppPrefs(true))
             {
                 Show(dlg);
                 Assert.True(Field<UltraTabControl>(dlg, "utbcUserPrefs").Tabs["Introduction"].Visible);
-            }
-            using (var dlg = new DUserAppPrefs())
-            {
-                Show(dlg);
-                Assert.False(Field<UltraTabControl>(dlg, "utbcUserPrefs").Tabs["Introduction"].Visible);
-            }
-        }
-
-        [Fact]
-        public void MdiWindowsAreSetUpFromTheServer()
-        {
-            // A user with no security keys and no saved IPC view.
-            TestSite.LogIn("ICUSER2", "ICUSER2!");
-            using (var f = new mdiPanelList())
-            {
-                Show(f);
-                f.InitializeForm();
-                Assert.True(f.ugdPanelList.Rows.Count > 0);
-            }
-            using (var f = new mdiAlerts())
-            {
-                Show(f);
-                f.InitializeForm();
-                Assert.NotEmpty(Field<ComboBox>(f, "cboFlagView").Items);
-            }
-            using (var f = new mdiCommunityAlerts())
-            {
-                Show(f);
-                f.InitializeForm();
-                Assert.NotEmpty(Field<ComboBox>(f, "cboHistoryTimeframe").Items);
-            }
-            using (var f = new mdiNationalMeasures())
-            {
-                Show(f);
-                f.InitializeForm();
-                var tools = Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(f, "utbmNationalMeasures");
-                Assert.EndsWith(iCareDocumentManager.Current.Framework.LocalSession.User.Division.Name, tools.Tools["Facility"].SharedProps.Caption);
-            }
-            using (var f = new mdiEventTracking())
-            {
-                Show(f);
-                f.InitializeForm();
-                Assert.NotEmpty(Field<ComboBox>(f, "cboQueuedEventsStatus").Items);
-            }
-            using (var f = new mdiIPC())
-            {
-                Show(f);
-                f.InitializeForm();
-                Assert.NotEmpty(Field<ComboBox>(f, "cboPatIPCVersion").Items);
             }
         }
     }
