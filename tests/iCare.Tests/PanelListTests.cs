@@ -186,17 +186,7 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void OpenShowsEachSelectedPanel()
-        {
-            Start();
-            Select("MY PATIENTS", "DIABETES FOLLOW-UP");
-            Click("Open Selected Panels");
-            Assert.NotNull(iCareDocumentManager.Current.GetPanelViewByPanelID("1010001"));
-            Assert.NotNull(iCareDocumentManager.Current.GetPanelViewByPanelID("1010002"));
-        }
-
-        [Fact]
-        public void OpenRefusesMorePanelsThanConnectionsAndPanelsBeingRepopulated()
+        public void OpenRefusesMorePanelsThanConnectionsAndPanelsBeingRepopulatedAndShowsEachSelectedPanel()
         {
             Start();
             iCareDocumentManager.Current.MaxConcurrentConnections = 1;
@@ -218,6 +208,11 @@ namespace iCare.Tests
                 Assert.Contains("is repopulating", modals.Texts.Single());
             }
             Assert.Empty(iCareDocumentManager.Current.Panel_views);
+
+            Select("MY PATIENTS", "DIABETES FOLLOW-UP");
+            Click("Open Selected Panels");
+            Assert.Equal("MY PATIENTS", iCareDocumentManager.Current.GetPanelViewByPanelID("1010001").Panel.PanelName);
+            Assert.Equal("DIABETES FOLLOW-UP", iCareDocumentManager.Current.GetPanelViewByPanelID("1010002").Panel.PanelName);
         }
 
         [Fact]
