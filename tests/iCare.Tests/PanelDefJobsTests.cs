@@ -62,41 +62,6 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void PanelSharedWithAnotherUserForAPeriodIsSavedAndTheOwnerIsNotOffered()
-        {
-            TestSite.LogIn();
-            // YOUNG WOMEN OUTREACH, an ad hoc search filtered only by sex and age.
-            List<string> met = Answering(() => {
-            using (var dlg = new DPanelDef(new PnlDocument(101, 3, true), "Sharing", false))
-            {
-                TabSharing sharing = OpenSharing(dlg);
-
-                var users = Field<ComboBox>(sharing, "cboUser");
-                Call(sharing, "cboUser_OnDropDown", users, EventArgs.Empty);
-                var offered = users.Items.Cast<DataRowView>().Select(r => r["IEN"].ToString()).ToList();
-                Assert.DoesNotContain("101", offered);
-                users.SelectedIndex = offered.IndexOf("102");
-
-                Field<RadioButton>(sharing, "radReadWrite").Checked = true;
-                Field<CheckBox>(sharing, "chkTemp").Checked = true;
-                var start = Field<UltraDateTimeEditor>(sharing, "udtShareStartDt");
-                var end = Field<UltraDateTimeEditor>(sharing, "udtShareEndDt");
-                start.Value = DateTime.Today.AddDays(1);
-                end.Value = DateTime.Today.AddDays(30);
-
-                Call(sharing, "ubtnAdd_Click", sharing, EventArgs.Empty);
-                Assert.True(dlg.Panel.IsShareListDirty);
-                dlg.Panel.Save(true, false, false);
-            }
-            }, f => f.DialogResult = DialogResult.OK);
-            Assert.Empty(met);
-
-            DataRow share = new PnlDocument(101, 3, true).ShareList.Rows.Find("102");
-            Assert.Equal("RW", share["SHARE_ACCESS"].ToString());
-            Assert.Equal(DateTime.Today.AddDays(30), ((DateTime)share["SHARE_END_DT"]).Date);
-        }
-
-        [Fact]
         public void PatientListLayoutChosenOnTheLayoutsTabIsSavedWithThePanel()
         {
             TestSite.LogIn();

@@ -333,7 +333,7 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void PanelSharedForAPeriodShowsInTheOtherUsersList()
+        public void PanelSharedForAPeriodShowsInTheOtherUsersListAndTheOwnerIsNotOffered()
         {
             Start();
             Select("MY PATIENTS");
@@ -343,6 +343,7 @@ namespace iCare.Tests
                 var sharing = Find<GalvoZa.iCare.PanelDef.TabSharing>(f);
                 var users = Field<ComboBox>(sharing, "cboUser");
                 Call(sharing, "cboUser_OnDropDown", users, EventArgs.Empty);
+                Assert.DoesNotContain(users.Items.Cast<DataRowView>(), r => r["IEN"].ToString() == "101");
                 users.SelectedIndex = users.Items.Cast<DataRowView>().ToList().FindIndex(r => r["IEN"].ToString() == "103");
                 Field<RadioButton>(sharing, "radReadWrite").Checked = true;
                 Field<CheckBox>(sharing, "chkTemp").Checked = true;
