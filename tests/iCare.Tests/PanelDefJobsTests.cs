@@ -364,25 +364,5 @@ namespace iCare.Tests
             // The clinic favorites list: 1001, 1005, 1009.
             Assert.Equal(new[] { "1001", "1005", "1009" }, PanelDefTests.Patients(saved));
         }
-
-        [Fact]
-        public void PanelOfScheduledAppointmentsOfOneTypeHoldsThoseAppointmentsPatients()
-        {
-            PnlDocument saved = SaveNew("Paneldef Test Follow-up", dlg =>
-            {
-                // Follow-up appointments in the general clinic in the next 60 days.
-                Field<RadioButton>(dlg, "radSchedAppts2").Checked = true;
-                Field<RadioButton>(dlg, "radByClinic2").Checked = true;
-                Call(dlg, "ubtnSchedEdit2_Click", dlg, EventArgs.Empty);
-                Call(dlg, "ubtnApptStatusEdit_Click", dlg, EventArgs.Empty);
-                Field<RadioButton>(dlg, "radApptRangeByDate").Checked = true;
-                Field<UltraDateTimeEditor>(dlg, "udtApptDtFrom2").Value = DateTime.Today;
-                Field<UltraDateTimeEditor>(dlg, "udtApptDtTo2").Value = DateTime.Today.AddDays(60);
-            }, "4", "2");
-
-            Assert.Contains("APTYPE=2", saved.Parameters.BuildRPCString());
-            // In the general clinic: 1001 (a regular visit in 12 days) and 1002 (follow-up in 30).
-            Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
-        }
     }
 }

@@ -140,7 +140,7 @@ namespace iCare.Tests
             // 1003's age in years today (born Nov 23, 2014).
             string age = (DateTime.Today.Year - 2014 - (DateTime.Today < new DateTime(DateTime.Today.Year, 11, 23) ? 1 : 0)).ToString();
             // The value pickers the Edit buttons open are answered with these IENs in turn.
-            var picks = new Queue<string[]>(new[] { new[] { "A" }, new[] { "4" } });
+            var picks = new Queue<string[]>(new[] { new[] { "A" }, new[] { "4" }, new[] { "2" } });
             Action<Form> answer = f =>
             {
                 if (f is DValAddRemove)
@@ -190,7 +190,7 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1009" }, Patients(saved));
 
             // Reopened, it shows the register, its status and the age; changed to the patients
-            // with an appointment in the general clinic in the next 60 days, the patients follow.
+            // with a follow-up appointment in the general clinic in the next 60 days, the patients follow.
             met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
@@ -205,6 +205,7 @@ namespace iCare.Tests
                     Field<RadioButton>(dlg, "radSchedAppts2").Checked = true;
                     Field<RadioButton>(dlg, "radByClinic2").Checked = true;
                     Call(dlg, "ubtnSchedEdit2_Click", dlg, EventArgs.Empty);
+                    Call(dlg, "ubtnApptStatusEdit_Click", dlg, EventArgs.Empty);
                     Field<RadioButton>(dlg, "radApptRangeByDate").Checked = true;
                     Field<UltraDateTimeEditor>(dlg, "udtApptDtFrom2").Value = DateTime.Today;
                     Field<UltraDateTimeEditor>(dlg, "udtApptDtTo2").Value = DateTime.Today.AddDays(60);
@@ -213,12 +214,14 @@ namespace iCare.Tests
                     dlg.Panel.Save(false, false, false);
                 }
             }, answer);
-            Assert.Equal(new[] { "DValAddRemove" }, met.Select(m => m.Split(':')[0]));
+            Assert.Equal(new[] { "DValAddRemove", "DValAddRemove" }, met.Select(m => m.Split(':')[0]));
 
             saved = new PnlDocument(owner, ien, true);
             Assert.Equal("SCHEDULED APPTS BY CLINIC", saved.SourceName);
-            // Appointments in the general clinic: 1001 in 12 days, 1002 in 30 (1001's in 200 days is later).
-            Assert.Equal(new[] { "1001", "1002" }, Patients(saved));
+            Assert.Contains("APTYPE=2", saved.Parameters.BuildRPCString());
+            // In the general clinic: 1002 (follow-up in 30 days); 1001's in 12 days is a regular visit
+            // and its one in 200 days is later.
+            Assert.Equal(new[] { "1002" }, Patients(saved));
             met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
