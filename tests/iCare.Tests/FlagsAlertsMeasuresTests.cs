@@ -116,6 +116,7 @@ namespace iCare.Tests
                 panel.RefreshFlags(false);
                 WaitForLoad(panel);
                 DataTable panelFlags = ((DataView)Field<UltraGrid>(panel, "ugdAlerts").DataSource).Table;
+                Assert.All(panelFlags.Rows.Cast<DataRow>(), r => Assert.NotNull(panel.Panel.PatientList.Rows.Find(r["DFN"].ToString())));
                 DataRow panelFlag = panelFlags.Rows.Cast<DataRow>().First(r => r["FLAG_STATUS"].ToString() == "S");
                 int flagIen = Convert.ToInt32(panelFlag["FLAG_IEN"]);
                 iCareDocumentManager.Current.Panel_views[panel.Panel.PanelID] = panel;

@@ -190,22 +190,5 @@ namespace iCare.Tests
                     ugd.Rows.Band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).Select(c => c.Key));
             }
         }
-
-        [Fact]
-        public void FlagsTabLoadsThePanelsFlagsInTheBackground()
-        {
-            TestSite.LogIn();
-            using (DPanelView view = Open(101, 1))
-            {
-                view.RefreshFlags(false);
-                WaitForLoad(view);
-
-                UltraGrid ugd = Field<UltraGrid>(view, "ugdAlerts");
-                var flags = ((DataView)ugd.DataSource).Table;
-                Assert.Equal("Loaded", ugd.Tag);
-                string patients = string.Join(",", view.Panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()));
-                Assert.All(flags.Rows.Cast<DataRow>(), r => Assert.Contains(r["DFN"].ToString(), patients));
-            }
-        }
     }
 }
