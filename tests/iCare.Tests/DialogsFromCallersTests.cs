@@ -1,14 +1,10 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Init;
-using GalvoZa.iCare.Model;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 using static iCare.Tests.TestSite;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
@@ -14,7 +12,6 @@ using iCareCore.Message;
 using iCareCore.Message.MessageProviders;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinTabbedMdi;
 using Xunit;
 using static iCare.Tests.TestSite;
 

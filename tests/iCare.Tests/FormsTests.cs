@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using Infragistics.Win.UltraWinTabControl;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.Model;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Xunit;

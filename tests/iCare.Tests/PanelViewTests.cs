@@ -1,9 +1,6 @@
-using System;
 using System.Collections;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using Infragistics.Win.UltraWinGrid;
