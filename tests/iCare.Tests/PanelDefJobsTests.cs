@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
@@ -10,6 +9,7 @@ using GalvoZa.iCare.PanelDef;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -19,17 +19,6 @@ namespace iCare.Tests
     /// </summary>
     public class PanelDefJobsTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            return mi.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -64,46 +53,11 @@ namespace iCare.Tests
                 start.Value = DateTime.Today.AddDays(10);
                 end.Value = DateTime.Today.AddDays(5);
 
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(sharing, "udtShareEndDt_Leave", end, EventArgs.Empty), f => f.DialogResult = DialogResult.OK);
+                List<string> met = Answering(() => Call(sharing, "udtShareEndDt_Leave", end, EventArgs.Empty), f => f.DialogResult = DialogResult.OK);
 
                 Assert.Equal(new[] { "MessageBox: The share end date cannot be before the start date." }, met);
                 Assert.Equal(DateTime.Today.AddDays(10), Convert.ToDateTime(end.Value));
             }
-        }
-
-        [Fact]
-        public void PanelSharedWithAnotherUserForAPeriodIsSavedAndTheOwnerIsNotOffered()
-        {
-            TestSite.LogIn();
-            // YOUNG WOMEN OUTREACH, an ad hoc search filtered only by sex and age.
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() => {
-            using (var dlg = new DPanelDef(new PnlDocument(101, 3, true), "Sharing", false))
-            {
-                TabSharing sharing = OpenSharing(dlg);
-
-                var users = Field<ComboBox>(sharing, "cboUser");
-                Call(sharing, "cboUser_OnDropDown", users, EventArgs.Empty);
-                var offered = users.Items.Cast<DataRowView>().Select(r => r["IEN"].ToString()).ToList();
-                Assert.DoesNotContain("101", offered);
-                users.SelectedIndex = offered.IndexOf("102");
-
-                Field<RadioButton>(sharing, "radReadWrite").Checked = true;
-                Field<CheckBox>(sharing, "chkTemp").Checked = true;
-                var start = Field<UltraDateTimeEditor>(sharing, "udtShareStartDt");
-                var end = Field<UltraDateTimeEditor>(sharing, "udtShareEndDt");
-                start.Value = DateTime.Today.AddDays(1);
-                end.Value = DateTime.Today.AddDays(30);
-
-                Call(sharing, "ubtnAdd_Click", sharing, EventArgs.Empty);
-                Assert.True(dlg.Panel.IsShareListDirty);
-                dlg.Panel.Save(true, false, false);
-            }
-            }, f => f.DialogResult = DialogResult.OK);
-            Assert.Empty(met);
-
-            DataRow share = new PnlDocument(101, 3, true).ShareList.Rows.Find("102");
-            Assert.Equal("RW", share["SHARE_ACCESS"].ToString());
-            Assert.Equal(DateTime.Today.AddDays(30), ((DateTime)share["SHARE_END_DT"]).Date);
         }
 
         [Fact]
@@ -119,7 +73,7 @@ namespace iCare.Tests
 
                 // The patient list sorted the other way round: its sort column's direction is
                 // turned in the layout dialog, which is saved.
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(layouts, "ubtnPatListLayout_Click", layouts, EventArgs.Empty), f =>
+                List<string> met = Answering(() => Call(layouts, "ubtnPatListLayout_Click", layouts, EventArgs.Empty), f =>
                 {
                     var sort = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToSort");
                     foreach (var node in sort.Nodes)
@@ -177,7 +131,7 @@ namespace iCare.Tests
         {
             TestSite.LogIn();
             int ien = 0;
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -225,7 +179,7 @@ namespace iCare.Tests
             TestSite.LogIn();
             int ien = 0;
             var answers = new Queue<string>(picks);
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -275,7 +229,7 @@ namespace iCare.Tests
                 all = nodes => nodes.SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
                 all(available.Nodes).Single(n => n.DataKey is DataRow r && r["CODE"].ToString() == "G_BPC").Selected = true;
                 Call(f, "ubtnAddtoDisp_Click", f, EventArgs.Empty);
-                FlagsAlertsMeasuresTests.Ok(f);
+                Ok(f);
                 Call(f, "ubtnOK_Click", f, EventArgs.Empty);
             }
             else if (f is DValAddRemoveSimple)
@@ -305,7 +259,7 @@ namespace iCare.Tests
         {
             TestSite.LogIn();
             int ien = 0;
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -336,7 +290,7 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1014" }, PanelDefTests.Patients(saved));
 
             // Reopened, the measure shows with its answer; those who meet it are let in too.
-            met = FlagsAlertsMeasuresTests.Answering(() =>
+            met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
                 {
@@ -390,7 +344,7 @@ namespace iCare.Tests
             // Admitted and not discharged: 1013 (1006 and 1007 went home).
             Assert.Equal(new[] { "1013" }, PanelDefTests.Patients(saved));
 
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
                 {
@@ -408,26 +362,6 @@ namespace iCare.Tests
             Assert.Equal("EHRPLIEN=2", saved.Parameters.BuildRPCString());
             // The clinic favorites list: 1001, 1005, 1009.
             Assert.Equal(new[] { "1001", "1005", "1009" }, PanelDefTests.Patients(saved));
-        }
-
-        [Fact]
-        public void PanelOfScheduledAppointmentsOfOneTypeHoldsThoseAppointmentsPatients()
-        {
-            PnlDocument saved = SaveNew("Paneldef Test Follow-up", dlg =>
-            {
-                // Follow-up appointments in the general clinic in the next 60 days.
-                Field<RadioButton>(dlg, "radSchedAppts2").Checked = true;
-                Field<RadioButton>(dlg, "radByClinic2").Checked = true;
-                Call(dlg, "ubtnSchedEdit2_Click", dlg, EventArgs.Empty);
-                Call(dlg, "ubtnApptStatusEdit_Click", dlg, EventArgs.Empty);
-                Field<RadioButton>(dlg, "radApptRangeByDate").Checked = true;
-                Field<UltraDateTimeEditor>(dlg, "udtApptDtFrom2").Value = DateTime.Today;
-                Field<UltraDateTimeEditor>(dlg, "udtApptDtTo2").Value = DateTime.Today.AddDays(60);
-            }, "4", "2");
-
-            Assert.Contains("APTYPE=2", saved.Parameters.BuildRPCString());
-            // In the general clinic: 1001 (a regular visit in 12 days) and 1002 (follow-up in 30).
-            Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
@@ -10,6 +9,7 @@ using GalvoZa.iCare.PanelDef;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -19,17 +19,6 @@ namespace iCare.Tests
     /// </summary>
     public class PanelDefTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo mi = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            return mi.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         private static void SelectRow(ComboBox cbo, string column, string value)
         {
             cbo.SelectedIndex = cbo.Items.Cast<DataRowView>().ToList().FindIndex(r => r[column].ToString() == value);
@@ -112,7 +101,7 @@ namespace iCare.Tests
         private static void Pick(Form f, params string[] iens)
         {
             ((DValAddRemove)f).SelectedArray = iens;
-            FlagsAlertsMeasuresTests.Ok(f);
+            Ok(f);
         }
 
         /// <summary>Answers the value picker (DValAddRemove) as a user does: each row of these IENs is
@@ -127,7 +116,7 @@ namespace iCare.Tests
                 Call(f, "ubtnAdd_Click", f, EventArgs.Empty);
                 Assert.DoesNotContain(ien, Iens(available));
             }
-            FlagsAlertsMeasuresTests.Ok(f);
+            Ok(f);
             Call(f, "ubtnOK_Click", f, EventArgs.Empty);
         }
 
@@ -150,7 +139,7 @@ namespace iCare.Tests
             // 1003's age in years today (born Nov 23, 2014).
             string age = (DateTime.Today.Year - 2014 - (DateTime.Today < new DateTime(DateTime.Today.Year, 11, 23) ? 1 : 0)).ToString();
             // The value pickers the Edit buttons open are answered with these IENs in turn.
-            var picks = new Queue<string[]>(new[] { new[] { "A" }, new[] { "4" } });
+            var picks = new Queue<string[]>(new[] { new[] { "A" }, new[] { "4" }, new[] { "2" } });
             Action<Form> answer = f =>
             {
                 if (f is DValAddRemove)
@@ -159,11 +148,11 @@ namespace iCare.Tests
                 }
                 else
                 {
-                    FlagsAlertsMeasuresTests.Ok(f);
+                    Ok(f);
                 }
             };
 
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -200,8 +189,8 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1009" }, Patients(saved));
 
             // Reopened, it shows the register, its status and the age; changed to the patients
-            // with an appointment in the general clinic in the next 60 days, the patients follow.
-            met = FlagsAlertsMeasuresTests.Answering(() =>
+            // with a follow-up appointment in the general clinic in the next 60 days, the patients follow.
+            met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
                 {
@@ -215,6 +204,7 @@ namespace iCare.Tests
                     Field<RadioButton>(dlg, "radSchedAppts2").Checked = true;
                     Field<RadioButton>(dlg, "radByClinic2").Checked = true;
                     Call(dlg, "ubtnSchedEdit2_Click", dlg, EventArgs.Empty);
+                    Call(dlg, "ubtnApptStatusEdit_Click", dlg, EventArgs.Empty);
                     Field<RadioButton>(dlg, "radApptRangeByDate").Checked = true;
                     Field<UltraDateTimeEditor>(dlg, "udtApptDtFrom2").Value = DateTime.Today;
                     Field<UltraDateTimeEditor>(dlg, "udtApptDtTo2").Value = DateTime.Today.AddDays(60);
@@ -223,13 +213,15 @@ namespace iCare.Tests
                     dlg.Panel.Save(false, false, false);
                 }
             }, answer);
-            Assert.Equal(new[] { "DValAddRemove" }, met.Select(m => m.Split(':')[0]));
+            Assert.Equal(new[] { "DValAddRemove", "DValAddRemove" }, met.Select(m => m.Split(':')[0]));
 
             saved = new PnlDocument(owner, ien, true);
             Assert.Equal("SCHEDULED APPTS BY CLINIC", saved.SourceName);
-            // Appointments in the general clinic: 1001 in 12 days, 1002 in 30 (1001's in 200 days is later).
-            Assert.Equal(new[] { "1001", "1002" }, Patients(saved));
-            met = FlagsAlertsMeasuresTests.Answering(() =>
+            Assert.Contains("APTYPE=2", saved.Parameters.BuildRPCString());
+            // In the general clinic: 1002 (follow-up in 30 days); 1001's in 12 days is a regular visit
+            // and its one in 200 days is later.
+            Assert.Equal(new[] { "1002" }, Patients(saved));
+            met = Answering(() =>
             {
                 using (var dlg = new DPanelDef(saved, null, false))
                 {
@@ -289,13 +281,13 @@ namespace iCare.Tests
                 Assert.True(dlg.IsPanelDirty);
 
                 var closing = new System.ComponentModel.CancelEventArgs();
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.Cancel);
+                List<string> met = Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.Cancel);
                 Assert.Equal(new[] { "MessageBox: Do you want to save the changes to panel \"YOUNG WOMEN OUTREACH\"?" }, met);
                 Assert.True(closing.Cancel);
 
                 // No drops the change: nothing is saved.
                 closing = new System.ComponentModel.CancelEventArgs();
-                FlagsAlertsMeasuresTests.Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.No);
+                Answering(() => Call(dlg, "DPanelDef_Closing", dlg, closing), f => f.DialogResult = DialogResult.No);
                 Assert.False(closing.Cancel);
             }
             Assert.Equal("Women and girls aged 15 to 25", new PnlDocument(101, 3, false).PanelDesc);
@@ -315,7 +307,7 @@ namespace iCare.Tests
         {
             TestSite.LogIn();
             int ien = 0;
-            List<string> met = FlagsAlertsMeasuresTests.Answering(() =>
+            List<string> met = Answering(() =>
             {
                 using (var dlg = new DPanelDef())
                 {
@@ -377,7 +369,7 @@ namespace iCare.Tests
                 end.Value = DateTime.Today.AddDays(-20);
 
                 bool? valid = null;
-                List<string> met = FlagsAlertsMeasuresTests.Answering(() => valid = (bool?)Call(dlg, "ValidateDefinition2"), f => FlagsAlertsMeasuresTests.Ok(f));
+                List<string> met = Answering(() => valid = (bool?)Call(dlg, "ValidateDefinition2"), f => Ok(f));
                 Assert.Equal(false, valid);
                 Assert.Equal("End date must be after start date", Field<ErrorProvider>(dlg, "errDPanelDef").GetError(end));
                 Assert.Single(met);

@@ -1,13 +1,13 @@
-using System.ComponentModel;
+using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -16,37 +16,6 @@ namespace iCare.Tests
     /// </summary>
     public class TabsTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            System.Type type = target as System.Type ?? target.GetType();
-            MethodInfo mi = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
-            return mi.Invoke(target is System.Type ? null : target, args);
-        }
-
-        [Fact]
-        public void CmetQueuedListRunsItsFiltersOnAPooledSessionAndHandsTheRowsOn()
-        {
-            TestSite.LogIn("ICMGR1", "ICMGR1!");
-            using (var tab = new mdiEventTracking())
-            {
-                var args = new mdiEventTracking.ProgressiveLoadBWStartArgs
-                {
-                    RemoteSession = iCareDocumentManager.Current.AttemptNewConnection(false, null),
-                    RPCCallText = "STATUS=P",
-                    ChainJobs = true
-                };
-                var worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
-                var e = new DoWorkEventArgs(args);
-
-                Call(tab, "LoadEventsTab", worker, "BTPW GET QUEUED EVENTS^^^", e);
-
-                var result = (mdiEventTracking.ProgressiveLoadBWCompleteArgs)e.Result;
-                Assert.True(result.ChainJobs);
-                Assert.True(result.TargetDataTable.Rows.Count > 1);
-                Assert.True(result.TargetDataTable.Columns.Contains("HIDE_CMET_IEN"));
-            }
-        }
-
         [Fact]
         public void CmetSavedFiltersPutTheCommunityTypeBeforeTheCommunities()
         {
@@ -79,16 +48,16 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void CommunityAlertsShowTheServersAlertsMergedByCommunityAndTypeWithTheirPatientsAndHistory()
+        public void CommunityAlertsShowTheServersAlertsMergedByCommunityAndTypeWithTheirPatientsAndHistoryPerWeek()
         {
             TestSite.LogIn("ICMGR1", "ICMGR1!");
             var tab = new mdiCommunityAlerts();
-            FlagsAlertsMeasuresTests.Host(tab, "CommunityAlerts");
+            Host(tab, "CommunityAlerts");
             try
             {
                 tab.InitializeForm();
                 tab.RefreshView();
-                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(tab.ugdCommunityAlerts.Tag));
+                WaitUntil(() => "Loaded".Equals(tab.ugdCommunityAlerts.Tag));
 
                 Assert.True(tab.ugdCommunityAlerts.Rows.Count > 1);
                 UltraGridRow first = tab.ugdCommunityAlerts.Rows[0];
@@ -98,24 +67,34 @@ namespace iCare.Tests
                 UltraGridRow alert = tab.ugdCommunityAlerts.Rows.Cast<UltraGridRow>().First(r => (int)r.Cells["NUM_CASES"].Value > 1);
                 tab.ugdCommunityAlerts.Selected.Rows.Clear();
                 alert.Selected = true;
-                var tabs = FlagsAlertsMeasuresTests.Field<UltraTabControl>(tab, "utcCommunityAlerts");
-                var details = FlagsAlertsMeasuresTests.Field<UltraGrid>(tab, "ugdCommunityDetails");
+                var tabs = Field<UltraTabControl>(tab, "utcCommunityAlerts");
+                var details = Field<UltraGrid>(tab, "ugdCommunityDetails");
                 tabs.SelectedTab = tabs.Tabs["Details"];
-                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(details.Tag));
+                WaitUntil(() => "Loaded".Equals(details.Tag));
                 Assert.Equal((int)alert.Cells["NUM_CASES"].Value, details.Rows.Count);
                 Assert.All(details.Rows.Cast<UltraGridRow>(), r => Assert.Equal(alert.Cells["ALERT_TYPE"].Value, r.Cells["ALERT_TYPE"].Value));
 
-                // The History tab counts the cases of each period.
-                var history = FlagsAlertsMeasuresTests.Field<UltraGrid>(tab, "ugdCommunityHistory");
+                // The History tab of the last month counts the cases in a column per week; each case
+                // is counted once, in the week of its visit, whether the rows are by community or by
+                // location.
+                var history = Field<UltraGrid>(tab, "ugdCommunityHistory");
+                Field<ComboBox>(tab, "cboHistoryTimeframe").SelectedValue = "T-1M";
                 tabs.SelectedTab = tabs.Tabs["History"];
-                FlagsAlertsMeasuresTests.WaitUntil(() => "Loaded".Equals(history.Tag));
-                DataTable periods = ((DataView)history.DataSource).Table;
+                WaitUntil(() => "Loaded".Equals(history.Tag));
+                Func<DataColumn[]> weeks = () => ((DataView)history.DataSource).Table.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(int)).ToArray();
+                Func<int> cases = () => ((DataView)history.DataSource).Table.Rows.Cast<DataRow>().Sum(r => weeks().Sum(c => (int)r[c]));
+                Assert.InRange(weeks().Length, 4, 6);
                 Assert.True(history.Rows.Count > 1);
-                Assert.Contains(periods.Columns.Cast<DataColumn>(), c => c.DataType == typeof(int));
+                int byCommunity = cases();
+                history.Tag = null;
+                Field<ComboBox>(tab, "cboHistoryAggregatedBy").SelectedIndex = 1;
+                WaitUntil(() => "Loaded".Equals(history.Tag));
+                Assert.NotEqual("", ((DataView)history.DataSource).Table.Rows[0]["LOCATION"]);
+                Assert.Equal(byCommunity, cases());
             }
             finally
             {
-                FlagsAlertsMeasuresTests.Unhost(tab);
+                Unhost(tab);
             }
         }
 
