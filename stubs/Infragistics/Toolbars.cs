@@ -89,6 +89,13 @@ namespace Infragistics.Win.UltraWinToolbars
         public override Size GetPreferredSize(Size constrainingSize) => new Size(TextBox.Width, base.GetPreferredSize(constrainingSize).Height);
     }
 
+    /// <summary>A control's item as wide as the control, which the tool's width sets (Mono sizes a user control by its docked children: 2 px).</summary>
+    internal sealed class SizedControlHost : ToolStripControlHost
+    {
+        public SizedControlHost(Control control) : base(control) { }
+        public override Size GetPreferredSize(Size constrainingSize) => new Size(Control.Width, base.GetPreferredSize(constrainingSize).Height);
+    }
+
     /// <summary>A separator that lets the manager's DrawFilter paint it.</summary>
     internal sealed class FilteredSeparator : ToolStripSeparator
     {
@@ -1271,7 +1278,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     var control = cct.Control;
                     if (control == null) return;
                     control.Parent?.Controls.Remove(control);
-                    result = new ToolStripControlHost(control);
+                    result = new SizedControlHost(control);
                     break;
                 }
                 case PopupControlContainerTool pcc:

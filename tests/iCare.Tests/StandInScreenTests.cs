@@ -10,6 +10,7 @@ using GalvoZa.iCare.Controls;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 using static iCare.Tests.FlagsAlertsMeasuresTests;
 
@@ -97,6 +98,24 @@ namespace iCare.Tests
             });
 
             Assert.Contains("DTableLookup: Select Finding", met);
+        }
+
+        /// <summary>I1: the IPC Patient Detail toolbar holds the grid toolbar wide enough to show its Glossary.</summary>
+        [Fact]
+        public void IpcTabToolbarShowsTheGridToolbarsButtons()
+        {
+            TestSite.LogIn();
+            using (var tab = new mdiIPC())
+            {
+                tab.Show();
+                tab.InitializeForm();
+                Application.DoEvents();
+                ultraGridToolbar bar = tab.ugdtPatientDetail;
+                ToolStrip tools = bar.Controls.OfType<UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>()).Single();
+
+                Assert.IsAssignableFrom<ToolStrip>(bar.Parent);
+                Assert.Equal(ToolStripItemPlacement.Main, tools.Items["Glossary"].Placement); // not in the overflow of a 2-px bar
+            }
         }
     }
 }
