@@ -433,7 +433,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public ControlContainerTool(string key) : base(key) { }
 
-        /// <summary>Name of the control on the manager's container that the tool hosts.</summary>
+        /// <summary>Name of the control on the manager's container or form that the tool hosts.</summary>
         public string ControlName { get; set; }
         public bool CanSetWidth { get; set; } = true;
 
@@ -444,8 +444,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (Root != this) return ((ControlContainerTool)Root).Control;
                 if (control == null && !string.IsNullOrEmpty(ControlName))
                 {
-                    var container = ToolbarsManager?.DockWithinContainer;
-                    control = container?.Controls.Find(ControlName, true).FirstOrDefault();
+                    var container = ToolbarsManager?.DockWithinContainer; // else anywhere on its form (IPC Provider Aggregated's grid toolbar)
+                    control = container?.Controls.Find(ControlName, true).FirstOrDefault() ?? container?.FindForm()?.Controls.Find(ControlName, true).FirstOrDefault();
                 }
                 return control;
             }

@@ -100,21 +100,27 @@ namespace iCare.Tests
             Assert.Contains("DTableLookup: Select Finding", met);
         }
 
-        /// <summary>I1: the IPC Patient Detail toolbar holds the grid toolbar wide enough to show its Glossary.</summary>
+        /// <summary>I1, I3: each IPC tab's toolbar holds its grid toolbar, wide enough to show its Glossary.</summary>
         [Fact]
         public void IpcTabToolbarShowsTheGridToolbarsButtons()
         {
             TestSite.LogIn();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext()); // loads come back here
             using (var tab = new mdiIPC())
             {
                 tab.Show();
                 tab.InitializeForm();
-                Application.DoEvents();
-                ultraGridToolbar bar = tab.ugdtPatientDetail;
-                ToolStrip tools = bar.Controls.OfType<UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>()).Single();
+                var tabs = Field<UltraTabControl>(tab, "utcIPC");
+                foreach (var (key, bar) in new[] { ("Patient Detail", tab.ugdtPatientDetail), ("Provider Aggregated", tab.ugdtProviderAggregated) })
+                {
+                    tabs.SelectedTab = tabs.Tabs[key];
+                    Application.DoEvents();
+                    ToolStrip tools = bar.Controls.OfType<UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>()).Single();
 
-                Assert.IsAssignableFrom<ToolStrip>(bar.Parent);
-                Assert.Equal(ToolStripItemPlacement.Main, tools.Items["Glossary"].Placement); // not in the overflow of a 2-px bar
+                    Assert.IsAssignableFrom<ToolStrip>(bar.Parent); // the Provider Aggregated one lies outside the bar's panel
+                    Assert.Equal(ToolStripItemPlacement.Main, tools.Items["Glossary"].Placement); // not in the overflow of a 2-px bar
+                }
+                WaitUntil(() => tab.ugdProviderAggregated.Tag?.ToString() == "Loaded");
             }
         }
     }
