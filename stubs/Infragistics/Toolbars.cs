@@ -929,6 +929,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public void EndInit()
         {
             initializing = false;
+            // The control of a hidden tool is hidden, also where the designer left it until its bar is built (CMET's
+            // Tracked Events loading animation lay over the tab headers).
+            foreach (var cct in Toolbars.SelectMany(t => t.NonInheritedTools).OfType<ControlContainerTool>().Where(t => !t.VisibleResolved))
+                if (cct.Control != null) cct.Control.Visible = false;
             ToolsChanged();
         }
 

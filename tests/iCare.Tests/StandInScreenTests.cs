@@ -123,5 +123,27 @@ namespace iCare.Tests
                 WaitUntil(() => tab.ugdProviderAggregated.Tag?.ToString() == "Loaded");
             }
         }
+        /// <summary>E2: the CMET sub-tab headers take the mouse: a click on Tracked Events shows the tracked list.</summary>
+        [Fact]
+        public void CmetTrackedEventsHeaderTakesTheClick()
+        {
+            TestSite.LogIn();
+            using (mdiEventTracking tab = CmetTests.Tab())
+            {
+                var tabs = Field<UltraTabControl>(tab, "utcEvents");
+                TabControl header = tabs.Controls.OfType<TabControl>().Single();
+                Rectangle box = header.GetTabRect(1);
+                var at = new Point(box.X + box.Width / 2, box.Y + box.Height / 2);
+                Point centre = header.PointToScreen(at);
+                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+                // Nothing else lies over the header (under Mono a later sibling is drawn above it and takes the click).
+                Assert.Empty(All(tab).Where(c => c.Visible && c != header && !c.Contains(header) && !header.Contains(c)
+                    && c.RectangleToScreen(c.ClientRectangle).Contains(centre)).Select(c => c.Name));
+                Call(header, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Assert.Equal("Tracked Events", tabs.SelectedTab.Key);
+                WaitUntil(() => tab.ugdTrackedEvents.Tag?.ToString() == "Loaded");
+            }
+        }
     }
 }
