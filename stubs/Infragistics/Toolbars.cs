@@ -89,11 +89,16 @@ namespace Infragistics.Win.UltraWinToolbars
         public override Size GetPreferredSize(Size constrainingSize) => new Size(TextBox.Width, base.GetPreferredSize(constrainingSize).Height);
     }
 
-    /// <summary>A control's item as wide as the control, which the tool's width sets (Mono sizes a user control by its docked children: 2 px).</summary>
+    /// <summary>A control's item at least as wide as the control, which the tool's width sets (Mono sizes a user control by its docked children: 2 px).</summary>
     internal sealed class SizedControlHost : ToolStripControlHost
     {
         public SizedControlHost(Control control) : base(control) { }
-        public override Size GetPreferredSize(Size constrainingSize) => new Size(Control.Width, base.GetPreferredSize(constrainingSize).Height);
+
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            Size size = base.GetPreferredSize(constrainingSize);
+            return new Size(Math.Max(size.Width, Control.Width), size.Height);
+        }
     }
 
     /// <summary>A separator that lets the manager's DrawFilter paint it.</summary>
