@@ -89,6 +89,18 @@ namespace Infragistics.Win.UltraWinToolbars
         public override Size GetPreferredSize(Size constrainingSize) => new Size(TextBox.Width, base.GetPreferredSize(constrainingSize).Height);
     }
 
+    /// <summary>A control's item at least as wide as the control, which the tool's width sets (Mono sizes a user control by its docked children: 2 px).</summary>
+    internal sealed class SizedControlHost : ToolStripControlHost
+    {
+        public SizedControlHost(Control control) : base(control) { }
+
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            Size size = base.GetPreferredSize(constrainingSize);
+            return new Size(Math.Max(size.Width, Control.Width), size.Height);
+        }
+    }
+
     /// <summary>A separator that lets the manager's DrawFilter paint it.</summary>
     internal sealed class FilteredSeparator : ToolStripSeparator
     {
@@ -426,7 +438,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public ControlContainerTool(string key) : base(key) { }
 
-        /// <summary>Name of the control on the manager's container that the tool hosts.</summary>
+        /// <summary>Name of the control on the manager's container or form that the tool hosts.</summary>
         public string ControlName { get; set; }
         public bool CanSetWidth { get; set; } = true;
 
@@ -437,8 +449,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (Root != this) return ((ControlContainerTool)Root).Control;
                 if (control == null && !string.IsNullOrEmpty(ControlName))
                 {
-                    var container = ToolbarsManager?.DockWithinContainer;
-                    control = container?.Controls.Find(ControlName, true).FirstOrDefault();
+                    var container = ToolbarsManager?.DockWithinContainer; // else anywhere on its form (IPC Provider Aggregated's grid toolbar)
+                    control = container?.Controls.Find(ControlName, true).FirstOrDefault() ?? container?.FindForm()?.Controls.Find(ControlName, true).FirstOrDefault();
                 }
                 return control;
             }
@@ -922,6 +934,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public void EndInit()
         {
             initializing = false;
+            // The control of a hidden tool is hidden, also where the designer left it until its bar is built (CMET's
+            // Tracked Events loading animation lay over the tab headers).
+            foreach (var cct in Toolbars.SelectMany(t => t.NonInheritedTools).OfType<ControlContainerTool>().Where(t => !t.VisibleResolved))
+                if (cct.Control != null) cct.Control.Visible = false;
             ToolsChanged();
         }
 
@@ -1271,7 +1287,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     var control = cct.Control;
                     if (control == null) return;
                     control.Parent?.Controls.Remove(control);
-                    result = new ToolStripControlHost(control);
+                    result = new SizedControlHost(control);
                     break;
                 }
                 case PopupControlContainerTool pcc:

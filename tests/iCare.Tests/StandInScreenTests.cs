@@ -10,6 +10,7 @@ using GalvoZa.iCare.Controls;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 using static iCare.Tests.FlagsAlertsMeasuresTests;
 
@@ -97,6 +98,52 @@ namespace iCare.Tests
             });
 
             Assert.Contains("DTableLookup: Select Finding", met);
+        }
+
+        /// <summary>I1, I3: each IPC tab's toolbar holds its grid toolbar, wide enough to show its Glossary.</summary>
+        [Fact]
+        public void IpcTabToolbarShowsTheGridToolbarsButtons()
+        {
+            TestSite.LogIn();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext()); // loads come back here
+            using (var tab = new mdiIPC())
+            {
+                tab.Show();
+                tab.InitializeForm();
+                var tabs = Field<UltraTabControl>(tab, "utcIPC");
+                foreach (var (key, bar) in new[] { ("Patient Detail", tab.ugdtPatientDetail), ("Provider Aggregated", tab.ugdtProviderAggregated) })
+                {
+                    tabs.SelectedTab = tabs.Tabs[key];
+                    Application.DoEvents();
+                    ToolStrip tools = bar.Controls.OfType<UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>()).Single();
+
+                    Assert.IsAssignableFrom<ToolStrip>(bar.Parent); // the Provider Aggregated one lies outside the bar's panel
+                    Assert.Equal(ToolStripItemPlacement.Main, tools.Items["Glossary"].Placement); // not in the overflow of a 2-px bar
+                }
+                WaitUntil(() => tab.ugdProviderAggregated.Tag?.ToString() == "Loaded");
+            }
+        }
+        /// <summary>E2: the CMET sub-tab headers take the mouse: a click on Tracked Events shows the tracked list.</summary>
+        [Fact]
+        public void CmetTrackedEventsHeaderTakesTheClick()
+        {
+            TestSite.LogIn();
+            using (mdiEventTracking tab = CmetTests.Tab())
+            {
+                var tabs = Field<UltraTabControl>(tab, "utcEvents");
+                TabControl header = tabs.Controls.OfType<TabControl>().Single();
+                Rectangle box = header.GetTabRect(1);
+                var at = new Point(box.X + box.Width / 2, box.Y + box.Height / 2);
+                Point centre = header.PointToScreen(at);
+                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+                // Nothing else lies over the header (under Mono a later sibling is drawn above it and takes the click).
+                Assert.Empty(All(tab).Where(c => c.Visible && c != header && !c.Contains(header) && !header.Contains(c)
+                    && c.RectangleToScreen(c.ClientRectangle).Contains(centre)).Select(c => c.Name));
+                Call(header, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Assert.Equal("Tracked Events", tabs.SelectedTab.Key);
+                WaitUntil(() => tab.ugdTrackedEvents.Tag?.ToString() == "Loaded");
+            }
         }
     }
 }
