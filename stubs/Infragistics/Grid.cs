@@ -212,6 +212,7 @@ namespace Infragistics.Win.UltraWinGrid
         private string dataMember = string.Empty;
         private IList boundList;
         private IBindingList bindingList;
+        private CurrencyManager currency;
         private readonly Dictionary<object, UltraGridRow> rowByKey = new Dictionary<object, UltraGridRow>();
         private List<UltraGridRow> displayed = new List<UltraGridRow>();
         private List<UltraGridColumn> shownColumns = new List<UltraGridColumn>();
@@ -378,6 +379,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (bindingList != null)
                 bindingList.ListChanged -= BindingList_ListChanged;
+            if (currency != null)
+                currency.PositionChanged -= Currency_PositionChanged;
             this.dataSource = dataSource;
             this.dataMember = dataMember ?? string.Empty;
             boundList = null;
@@ -399,6 +402,9 @@ namespace Infragistics.Win.UltraWinGrid
                 if (bindingList != null)
                     bindingList.ListChanged += BindingList_ListChanged;
             }
+            currency = dataSource is ICurrencyManagerProvider ? ((ICurrencyManagerProvider)dataSource).CurrencyManager : null;
+            if (currency != null)
+                currency.PositionChanged += Currency_PositionChanged;
 
             UltraGridBand band = displayLayout.EnsureBand0();
             PropertyDescriptorCollection props = boundList == null ? new PropertyDescriptorCollection(new PropertyDescriptor[0]) :
@@ -451,6 +457,17 @@ namespace Infragistics.Win.UltraWinGrid
             // As with a currency manager at position 0, the first row of the list becomes the active row.
             if (activeRow == null)
                 activeRow = rows.List.FirstOrDefault(r => r.ListIndex == 0);
+        }
+
+        /// <summary>The binding source's current row becomes the active row, as its position follows the active row.</summary>
+        private void Currency_PositionChanged(object sender, EventArgs e)
+        {
+            UltraGridRow row = rows.List.FirstOrDefault(r => r.ListIndex == currency.Position);
+            if (row == null || row == activeRow)
+                return;
+            activeRow = row;
+            activeCell = null;
+            ScheduleSync();
         }
 
         private static object KeyOf(object item)
@@ -1506,6 +1523,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (row != null)
                 OnBeforeRowActivate(new RowEventArgs(row));
             activeRow = row;
+            if (row != null && currency != null)
+                currency.Position = row.ListIndex;
             if (activeCell != null && activeCell.Row != row)
                 activeCell = null;
             activationCancelledCell = null;

@@ -100,6 +100,33 @@ namespace iCare.Tests
             Assert.Contains("DTableLookup: Select Finding", met);
         }
 
+        /// <summary>R21: the row clicked in the designated providers' edit grid is the row the form edits and saves.</summary>
+        [Fact]
+        public void GenericEditGridRowClickedIsTheRowEdited()
+        {
+            using (DPatientView view = PatientRecordTests.OpenOn(1002, "Cover Sheet"))
+            {
+                Answering(() => Call(view, "ubtnProviderEdit_Click", null, EventArgs.Empty), f =>
+                {
+                    if (!(f is DGenEditForm form))
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        DGenEdit edit = form.GenEditControl;
+                        ClickCell(edit.PendingDataGrid.Rows.First(r => r.Cells["BQIPROLE"].Text == "PRIMARY PROVIDER").Cells["BQILVDT"]);
+                        ((ComboBox)edit.GetControl("BQIPROV")).SelectedValue = "105";
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                        Call(edit, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
+                    }));
+                });
+
+                Assert.Equal(new[] { "PRIMARY PROVIDER" }, Field<UltraGrid>(view, "ugdProviders").Rows.Where(r => r.Cells["BQIPROV"].Text == "QUIMBY,SARA").Select(r => r.Cells["BQIPROLE"].Text));
+            }
+        }
+
         /// <summary>I1, I3: each IPC tab's toolbar holds its grid toolbar, wide enough to show its Glossary.</summary>
         [Fact]
         public void IpcTabToolbarShowsTheGridToolbarsButtons()
