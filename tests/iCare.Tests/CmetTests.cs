@@ -12,6 +12,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
 using Xunit;
 using static iCare.Tests.FlagsAlertsMeasuresTests;
+using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
@@ -87,17 +88,6 @@ namespace iCare.Tests
             }
         }
     
-        private sealed class MessageRecorder : IMessageProvider
-        {
-            public readonly List<string> Messages = new List<string>();
-
-            public MessageResponse Show(string message, string title, MessageOptions options, MessageType type, IWin32Window owner)
-            {
-                Messages.Add(message);
-                return MessageResponse.OK;
-            }
-        }
-
         internal static UltraGrid Load(UltraGrid grid, Action load)
         {
             grid.Tag = null;

@@ -23,17 +23,6 @@ namespace iCare.Tests
     /// </summary>
     public class FlagsAlertsMeasuresTests
     {
-        // CmetTests and StandInScreenTests import these from here; the helpers are TestSite's.
-        internal static object Call(object target, string method, params object[] args) => TestSite.Call(target, method, args);
-        internal static T Field<T>(object target, string name) => TestSite.Field<T>(target, name);
-        internal static string Message(Form f) => TestSite.Message(f);
-        internal static DataTable Server(string rpc) => TestSite.Server(rpc);
-        internal static void WaitUntil(Func<bool> done) => TestSite.WaitUntil(done);
-        internal static List<string> Answering(Action run, Action<Form> answer) => TestSite.Answering(run, answer);
-        internal static void Ok(Form f, string input = null) => TestSite.Ok(f, input);
-        internal static void Host(Form tab, string key) => TestSite.Host(tab, key);
-        internal static void Unhost(Form tab) => TestSite.Unhost(tab);
-
         internal sealed class Hosted<T> : IDisposable where T : Form
         {
             private readonly Form[] others;
