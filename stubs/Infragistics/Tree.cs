@@ -490,10 +490,8 @@ namespace Infragistics.Win.UltraWinTree
             foreach (var n in Nodes) n.CollapseAll();
         }
 
-        private Infragistics.Shared.ISelectableItem pivot;
-
-        /// <summary>The node that range selection starts from.</summary>
-        public void SetPivotItem(Infragistics.Shared.ISelectableItem item, bool isRangeSelect) => pivot = item;
+        /// <summary>The node that range selection starts from: the stand-in's tree selects no ranges, so nothing keeps it.</summary>
+        public void SetPivotItem(Infragistics.Shared.ISelectableItem item, bool isRangeSelect) { }
 
         public new void Focus() => view.Focus();
 
