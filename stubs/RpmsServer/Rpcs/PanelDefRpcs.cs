@@ -328,19 +328,26 @@ namespace RpmsServer.Rpcs
             return mine == null ? "" : Results.Str(mine, "PANEL_CATEGORY");
         }
 
-        private static void SetShareCategory(RpcCall call, string owner, string ien, string category)
+        /// <summary>The caller's own record of the panel (data/panel_user.txt), added when he has none.</summary>
+        public static DataRow UserRow(RpcCall call, string owner, string ien)
         {
-            DataTable mine = call.Data.Table("panel_user");
-            DataRow row = mine.Rows.Cast<DataRow>().FirstOrDefault(r =>
+            DataTable records = call.Data.Table("panel_user");
+            DataRow row = records.Rows.Cast<DataRow>().FirstOrDefault(r =>
                 Results.Str(r, "DUZ") == call.Duz && Results.Str(r, "OWNER") == owner && Results.Str(r, "PANEL_IEN") == ien);
             if (row == null)
             {
-                row = mine.NewRow();
+                row = records.NewRow();
                 row["DUZ"] = call.Duz;
                 row["OWNER"] = owner;
                 row["PANEL_IEN"] = ien;
-                mine.Rows.Add(row);
+                records.Rows.Add(row);
             }
+            return row;
+        }
+
+        private static void SetShareCategory(RpcCall call, string owner, string ien, string category)
+        {
+            DataRow row = UserRow(call, owner, ien);
             row["PANEL_CATEGORY"] = category == "@" ? "" : category;
             call.Data.Save("panel_user");
         }

@@ -194,17 +194,7 @@ namespace RpmsServer.Rpcs
         /// <summary>Stamps when the user last opened the panel (DTM_LAST_OPEN of the panel list).</summary>
         private static void Opened(RpcCall call, string owner, string ien)
         {
-            DataTable opened = call.Data.Table("panel_user");
-            DataRow row = opened.Rows.Cast<DataRow>().FirstOrDefault(r =>
-                Results.Str(r, "DUZ") == call.Duz && Results.Str(r, "OWNER") == owner && Results.Str(r, "PANEL_IEN") == ien);
-            if (row == null)
-            {
-                row = opened.NewRow();
-                row["DUZ"] = call.Duz;
-                row["OWNER"] = owner;
-                row["PANEL_IEN"] = ien;
-                opened.Rows.Add(row);
-            }
+            DataRow row = PanelDefRpcs.UserRow(call, owner, ien);
             row["DTM_LAST_OPEN"] = PanelDefRpcs.Now();
             call.Data.Save("panel_user");
         }
