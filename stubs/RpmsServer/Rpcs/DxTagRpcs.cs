@@ -190,15 +190,9 @@ namespace RpmsServer.Rpcs
         {
             string dfn = call.RequiredPiece(1, "the patient");
             DataRow patient = Population.Patient(call, dfn);
-            DataTable result = Results.Table("TAG_NAME", "TAG_IEN", "STATUS", "COMMENT", "OTHER_COMMENT", "DATE_LASTUPDATE:D", "UPDATED_BY",
-                "DFN", "PATIENT_NAME", "HRN", "DOB:D", "AGE");
-            if (detail)
-            {
-                foreach (string column in new[] { "FACTOR", "PROBVISIT", "PROB_VISIT_IEN", "COMPLIANCE_VALUE", "VISIT_DATETIME:D" })
-                {
-                    result.Columns.Add(column.Split(':')[0], column.EndsWith(":D") ? typeof(DateTime) : typeof(string));
-                }
-            }
+            string[] columns = { "TAG_NAME", "TAG_IEN", "STATUS", "COMMENT", "OTHER_COMMENT", "DATE_LASTUPDATE:D", "UPDATED_BY",
+                "DFN", "PATIENT_NAME", "HRN", "DOB:D", "AGE" };
+            DataTable result = Results.Table(detail ? columns.Concat(new[] { "FACTOR", "PROBVISIT", "PROB_VISIT_IEN", "COMPLIANCE_VALUE", "VISIT_DATETIME:D" }).ToArray() : columns);
             foreach (DataRow change in call.Data.Table("dx_tag_history").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
             {
                 DataRow tag = Tag(call, Results.Str(change, "TAG_IEN"));
