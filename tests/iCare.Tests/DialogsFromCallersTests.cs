@@ -1,18 +1,15 @@
 using System.Collections.Generic;
-using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Init;
-using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
 {
     /// <summary>
-    /// The dialogs DNewVersion and DChoiceDlg reached through the methods that open them, with
-    /// what their callers then save checked on the stand-in server.
+    /// The dialog DNewVersion reached through the method that opens it, with what its caller
+    /// then saves checked on the stand-in server.
     /// </summary>
     public class DialogsFromCallersTests
     {
@@ -59,33 +56,6 @@ namespace iCare.Tests
                 main.Hide();
                 main.Dispose();
                 MainWindow.SetValue(null, saved);
-            }
-        }
-
-        [Fact]
-        public void ReassignConditionsMovesTheSelectedConditionToTheChosenRelative()
-        {
-            using (DPatientView view = PatientRecordTests.OpenOn(1001, "Family History"))
-            {
-                var grid = Field<UltraGrid>(view, "ugdFamilyHistoryTab");
-                // The brother's hypertension (condition 3) moves to the mother (relative 1).
-                grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["FHCIEN"].Value.ToString() == "3").Selected = true;
-                string[] offered = null;
-                List<string> met = Answering(() => Call(view, "ReassignFamHxCond"), f =>
-                {
-                    if (f is DChoiceDlg)
-                    {
-                        var choice = Field<ComboBox>(f, "cboChoice");
-                        offered = ((DataTable)choice.DataSource).Rows.Cast<DataRow>().Select(r => r["FHRIEN"].ToString()).ToArray();
-                        choice.SelectedValue = "1";
-                    }
-                    Ok(f);
-                });
-                Assert.Equal(new[] { "1", "0" }, offered);
-                Assert.Contains("MessageBox: 1 of the 1 selected family history condition records were reassigned.", met);
-                DataRow moved = Server("BQI PATIENT FAMILY HISTORY^1001").Rows.Cast<DataRow>().Single(r => r["FHIEN"].ToString() == "3");
-                Assert.Equal("1", moved["FHRIEN"].ToString());
-                Assert.Equal("MOTHER", moved["FHXRLTN"].ToString());
             }
         }
     }

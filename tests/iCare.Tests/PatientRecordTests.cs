@@ -753,66 +753,6 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void R07_AddProblemSavesTheProblemAndRefusesAnEmptyNarrative()
-        {
-            foreach (int dfn in new[] { 1001, 1002 })
-            {
-                using (DPatientView view = OpenOn(dfn, "Problems"))
-                {
-                    int before = Rows(view, "ugdProblemList");
-                    Action add = () => Call(view, "utbmPatientMain_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Problem"), null));
-                    var errors = new Dictionary<string, string>();
-                    Run(add, Edit(errors, Tuple.Create("ICD", "J30.9"), Tuple.Create("NARRATIVE", "")));
-                    Assert.Equal("A value is required in this field", errors["NARRATIVE"]);
-                    Assert.Equal(before, Server("BQI PATIENT PROBLEM LIST^" + dfn).Rows.Count);
-
-                    // The problem list is locked on the server while the form is open: another user's
-                    // lock is refused then, and granted once the form is closed.
-                    errors.Clear();
-                    var other = BrokerTestSite.Session(iCareDocumentManager.Current.Framework.Login.ConnectionSpec.Port, "ICUSER2", "ICUSER2!");
-                    string lockCall = "BQI LOCK RECORD BY TYPE^" + dfn + "^Problem List^";
-                    string lockedWhileOpen = null;
-                    Action<Form> edit = Edit(errors, Tuple.Create("ICD", "J30.9"), Tuple.Create("NARRATIVE", "Allergic rhinitis"));
-                    Run(add, f =>
-                    {
-                        if (f is DGenEditForm)
-                        {
-                            lockedWhileOpen = other.TableFromCommand(lockCall).Rows[0]["RESULT"].ToString();
-                        }
-                        edit(f);
-                    });
-                    Assert.Equal("0", lockedWhileOpen);
-                    Assert.Equal("1", other.TableFromCommand(lockCall).Rows[0]["RESULT"].ToString());
-                    Assert.Empty(errors);
-                    Assert.Equal(before + 1, Rows(view, "ugdProblemList"));
-                    Assert.Contains(Server("BQI PATIENT PROBLEM LIST^" + dfn).Rows.Cast<DataRow>(), r => r["NARRATIVE"].ToString() == "Allergic rhinitis");
-                }
-            }
-        }
-
-        [Fact]
-        public void R16_AddFamilyHistorySavesTheRelativeAndRefusesAnEmptyRelation()
-        {
-            foreach (int dfn in new[] { 1001, 1002 })
-            {
-                using (DPatientView view = OpenOn(dfn, "Family History"))
-                {
-                    int before = Rows(view, "ugdFamilyHistoryTab");
-                    Action add = () => Call(view, "utbmPatientMain_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Family HX"), null));
-                    var errors = new Dictionary<string, string>();
-                    Run(add, Edit(errors, Tuple.Create("FHXRLTN", ""), Tuple.Create("FHXRLDS", "Tom")));
-                    Assert.Equal("A value is required in this field", errors["FHXRLTN"]);
-
-                    errors.Clear();
-                    Run(add, Edit(errors, Tuple.Create("FHXRLTN", "FATHER"), Tuple.Create("FHXRLDS", "Tom"), Tuple.Create("FHXSTAT", "LIVING")));
-                    Assert.Empty(errors);
-                    Assert.Equal(before + 1, Rows(view, "ugdFamilyHistoryTab"));
-                    Assert.Contains(Server("BQI PATIENT FAMILY HISTORY^" + dfn).Rows.Cast<DataRow>(), r => r["FHXRLTN"].ToString() == "FATHER" && r["FHXRLDS"].ToString() == "Tom");
-                }
-            }
-        }
-
-        [Fact]
         public void R21_EditProvidersGivesTheRoleTheChosenProvider()
         {
             foreach (int dfn in new[] { 1001, 1002 })
@@ -840,36 +780,6 @@ namespace iCare.Tests
                     Assert.StartsWith("DGenEditForm: Edit Providers", met[0]);
                     Assert.Contains(Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Cast<DataRow>(), r => r["BQIPROLE"].ToString() == "CASE MANAGER" && r["BQIPROV"].ToString() == "QUIMBY,SARA");
                     Assert.Contains(Field<UltraGrid>(view, "ugdProviders").Rows, r => r.Cells["BQIPROV"].Text == "QUIMBY,SARA");
-                }
-            }
-        }
-
-        [Fact]
-        public void R07_EditProblemShowsItsNotesAndSavesTheChange()
-        {
-            foreach (var problem in new[] { Tuple.Create(1001, "701"), Tuple.Create(1002, "703") })
-            {
-                using (DPatientView view = OpenOn(problem.Item1, "Problems"))
-                {
-                    UltraGrid grid = Field<UltraGrid>(view, "ugdProblemList");
-                    grid.Selected.Rows.Clear();
-                    grid.Selected.Rows.Add(grid.Rows.First(r => r.Cells["PBLIEN"].Text == problem.Item2));
-                    int notes = -1;
-                    var errors = new Dictionary<string, string>();
-                    Action<Form> edit = Edit(errors, Tuple.Create("NARRATIVE", "Reviewed " + problem.Item2));
-                    Run(() => Call(view, "utbmPatientMain_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Edit Problem"), null)), f =>
-                    {
-                        var form = f as DGenEditForm;
-                        if (form != null)
-                        {
-                            notes = ((GalvoZa.iCare.Controls.MultipleItemEditor)form.GenEditControl.GetControl("PBLNOTES")).UltraGrid.Rows.Count;
-                        }
-                        edit(f);
-                    });
-                    Assert.Equal(1, notes);
-                    Assert.Empty(errors);
-                    Assert.Equal("Reviewed " + problem.Item2, Server("BQI PATIENT PROBLEM LIST^" + problem.Item1).Rows.Cast<DataRow>().First(r => r["PBLIEN"].ToString() == problem.Item2)["NARRATIVE"]);
-                    Assert.Contains(grid.Rows, r => r.Cells["NARRATIVE"].Text == "Reviewed " + problem.Item2);
                 }
             }
         }

@@ -1,10 +1,7 @@
 // Stand-in RPMS server: the patient record's edit forms (the generic edit form, DGenEdit): the
 // demographics edit (BQI PATIENT EDIT DATA / BQI UPDATE PATIENT over patient_addresses.txt and
 // patient_details.txt) and the reproductive factors edit (BQI REPRODUCTIVE FACTORS GRID / BQI UPDATE
-// REPRODUCTIVE FACS over the Reproductive rows of pcc_entries.txt) and the problem edit with its notes
-// (BQI UPDATE PROBLEM LIST over problems.txt, BQI PATIENT PROBLEM NOTES / BQI UPDATE PROBLEM NOTE over
-// problem_notes.txt) and the family history relations (BQI UPDATE FAM HIST RELATIONS over
-// family_history.txt, one row per condition of a relative) and the PCC entry form (BQI ADD NEW VFILE ENTRY over
+// REPRODUCTIVE FACS over the Reproductive rows of pcc_entries.txt) and the PCC entry form (BQI ADD NEW VFILE ENTRY over
 // pcc_entries.txt) and the chart review with its note (BTPW CREATE CHART REVIEW over chart_reviews.txt, the
 // letter calls over documents.txt, tiu_titles.txt and tiu_templates.txt, signing with the code in user_esig.txt).
 // The field definitions of the forms are rows of vfile_display.txt.
@@ -35,10 +32,6 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI UPDATE PATIENT", UpdatePatient);
             registry.Add("BQI REPRODUCTIVE FACTORS GRID", GetReproductive);
             registry.Add("BQI UPDATE REPRODUCTIVE FACS", UpdateReproductive);
-            registry.Add("BQI UPDATE PROBLEM LIST", UpdateProblem);
-            registry.Add("BQI PATIENT PROBLEM NOTES", GetProblemNotes);
-            registry.Add("BQI UPDATE PROBLEM NOTE", UpdateProblemNote);
-            registry.Add("BQI UPDATE FAM HIST RELATIONS", UpdateFamilyRelation);
             registry.Add("BQI ADD NEW VFILE ENTRY", AddVFileEntry);
             registry.Add("BQI GET REG DATA BY PATIENT", GetRegisterData);
             registry.Add("BQI REFRESH PATIENT CARE MGT", c => { RegisterOf(c); return Results.Result(1); });
@@ -52,65 +45,6 @@ namespace RpmsServer.Rpcs
             registry.Add("BTPW SIGN TIU DOCUMENT", SignNote);
             registry.Add("BTPW DELETE TIU DOCUMENT", DeleteNote);
             registry.Add("BTPW DELETE CHART REVIEW", DeleteChartReview);
-        }
-
-        /// <summary>^dfn^A|E|D^FHRIEN^FHXRLTN=..FS FHXRLDS=..FS FHXSTAT=LIVING|DECEASED: adds a relative (a new FHRIEN
-        /// with no condition yet), edits the relative on each of its rows or deletes the relative with its
-        /// conditions; a relative with no relation or another status is refused (RESULT 0, MSG). RESULT 1, MSG,
-        /// FHRIEN.</summary>
-        private static DataTable UpdateFamilyRelation(RpcCall call)
-        {
-            string dfn = PatientRecordRpcs.Dfn(call);
-            string action = call.RequiredPiece(2, "the action");
-            DataTable history = call.Data.Table("family_history");
-            List<DataRow> rows = new List<DataRow>();
-            string ien = call.Piece(3);
-            if (action != "A")
-            {
-                rows = history.Rows.Cast<DataRow>().Where(r => Results.Str(r, "FHRIEN") == ien && Results.Str(r, "DFN") == dfn).ToList();
-                if (ien.Length == 0 || rows.Count == 0)
-                {
-                    throw new RpcException("Invalid parameter: relative " + ien + " is not the patient's.");
-                }
-            }
-            if (action == "D")
-            {
-                rows.ForEach(r => r.Delete());
-                history.AcceptChanges();
-                call.Data.Save("family_history");
-                return Saved("FHRIEN", ien);
-            }
-            if (action != "A" && action != "E")
-            {
-                throw new RpcException("Invalid parameter: action " + action + " (A, E or D).");
-            }
-            Dictionary<string, string> values = call.Pairs(4).ToDictionary(p => p.Key, p => p.Value);
-            string value;
-            if ((action == "A" || values.ContainsKey("FHXRLTN")) && (!values.TryGetValue("FHXRLTN", out value) || value.Trim().Length == 0))
-            {
-                return Refused("A value is required for FHXRLTN.");
-            }
-            if (values.TryGetValue("FHXSTAT", out value) && value.Length > 0 && value != "LIVING" && value != "DECEASED")
-            {
-                return Refused("Living/Deceased must be LIVING or DECEASED.");
-            }
-            if (action == "A")
-            {
-                ien = NextIen(history, "FHRIEN").ToString();
-                rows.Add(history.Rows.Add(NextIen(history, "FHIEN").ToString(), ien, dfn, "", "", "", "", ""));
-            }
-            foreach (DataRow row in rows)
-            {
-                foreach (string column in new[] { "FHXRLTN", "FHXRLDS", "FHXSTAT" })
-                {
-                    if (values.TryGetValue(column, out value))
-                    {
-                        row[column] = value;
-                    }
-                }
-            }
-            call.Data.Save("family_history");
-            return Saved("FHRIEN", ien);
         }
 
         internal static DataTable Saved(string column, string value)
@@ -131,120 +65,6 @@ namespace RpmsServer.Rpcs
         internal static int NextIen(DataTable table, string column)
         {
             return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => int.Parse(Results.Str(r, column))).DefaultIfEmpty(0).Max() + 1;
-        }
-
-        /// <summary>^dfn^A|E|D^PBLIEN^ICD=..FS NARRATIVE=..FS APCDSTAT=ACTIVE|INACTIVE FS ONSET=..: adds (a new
-        /// PBLIEN, entered today by the user), edits or deletes the patient's problem; a diagnosis or narrative
-        /// left empty or another status is refused (RESULT 0, MSG). RESULT 1, MSG, PBLIEN.</summary>
-        private static DataTable UpdateProblem(RpcCall call)
-        {
-            string dfn = PatientRecordRpcs.Dfn(call);
-            string action = call.RequiredPiece(2, "the action");
-            DataTable problems = call.Data.Table("problems");
-            DataRow problem = null;
-            if (action != "A")
-            {
-                string ien = call.RequiredPiece(3, "the problem");
-                problem = problems.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "PBLIEN") == ien && Results.Str(r, "DFN") == dfn);
-                if (problem == null)
-                {
-                    throw new RpcException("Invalid parameter: problem " + ien + " is not the patient's.");
-                }
-            }
-            if (action == "D")
-            {
-                string ien = Results.Str(problem, "PBLIEN");
-                problem.Delete();
-                problems.AcceptChanges();
-                call.Data.Save("problems");
-                return Saved("PBLIEN", ien);
-            }
-            if (action != "A" && action != "E")
-            {
-                throw new RpcException("Invalid parameter: action " + action + " (A, E or D).");
-            }
-            Dictionary<string, string> values = call.Pairs(4).ToDictionary(p => p.Key, p => p.Value);
-            string value;
-            foreach (string required in new[] { "ICD", "NARRATIVE" })
-            {
-                if ((action == "A" || values.ContainsKey(required)) && (!values.TryGetValue(required, out value) || value.Trim().Length == 0))
-                {
-                    return Refused("A value is required for " + required + ".");
-                }
-            }
-            if (values.TryGetValue("APCDSTAT", out value) && value != "ACTIVE" && value != "INACTIVE")
-            {
-                return Refused("The status must be ACTIVE or INACTIVE.");
-            }
-            if (problem == null)
-            {
-                problem = problems.Rows.Add(NextIen(problems, "PBLIEN").ToString(), dfn, 0, "", "", "ACTIVE", "", call.Duz);
-            }
-            string[][] columns = { new[] { "ICD", "ICD" }, new[] { "NARRATIVE", "NARRATIVE" }, new[] { "APCDSTAT", "STATUS" }, new[] { "ONSET", "ONSET" } };
-            foreach (string[] column in columns)
-            {
-                if (values.TryGetValue(column[0], out value))
-                {
-                    problem[column[1]] = value;
-                }
-            }
-            call.Data.Save("problems");
-            return Saved("PBLIEN", Results.Str(problem, "PBLIEN"));
-        }
-
-        /// <summary>^PBLIEN: PBNIEN, PBNTNB, PBNDT, PBNUSR (name), PBNNAR of the problem's notes (none for a
-        /// problem not saved yet).</summary>
-        private static DataTable GetProblemNotes(RpcCall call)
-        {
-            string ien = call.Piece(1);
-            DataTable result = Results.Table("PBNIEN", "PBNTNB", "PBNDT:D", "PBNUSR", "PBNNAR");
-            foreach (DataRow note in call.Data.Table("problem_notes").Rows.Cast<DataRow>().Where(r => ien.Length > 0 && Results.Str(r, "PBLIEN") == ien))
-            {
-                result.Rows.Add(note["PBNIEN"], note["PBNTNB"], note["PBNDT"], People.Name(call, Results.Str(note, "PBNUSR")), note["PBNNAR"]);
-            }
-            return result;
-        }
-
-        /// <summary>^PBLIEN^PBNIEN (empty: a new note)^PBNNAR=..FS PBNTNB=.. (PBNTNB=@ deletes the note): RESULT 1,
-        /// MSG, PBNIEN; a note with no text is refused.</summary>
-        private static DataTable UpdateProblemNote(RpcCall call)
-        {
-            string problem = call.RequiredPiece(1, "the problem");
-            if (!call.Data.Table("problems").Rows.Cast<DataRow>().Any(r => Results.Str(r, "PBLIEN") == problem))
-            {
-                throw new RpcException("Invalid parameter: problem " + problem + " does not exist.");
-            }
-            string ien = call.Piece(2);
-            DataTable notes = call.Data.Table("problem_notes");
-            DataRow note = notes.Rows.Cast<DataRow>().FirstOrDefault(r => ien.Length > 0 && Results.Str(r, "PBNIEN") == ien && Results.Str(r, "PBLIEN") == problem);
-            Dictionary<string, string> values = new Dictionary<string, string>();
-            for (int n = 3; call.Piece(n).Length > 0; n++)
-            {
-                foreach (KeyValuePair<string, string> pair in call.Pairs(n))
-                {
-                    values[pair.Key] = pair.Value;
-                }
-            }
-            string value;
-            if (values.TryGetValue("PBNTNB", out value) && value == "@")
-            {
-                note?.Delete();
-                notes.AcceptChanges();
-                call.Data.Save("problem_notes");
-                return Saved("PBNIEN", ien);
-            }
-            if (!values.TryGetValue("PBNNAR", out value) || value.Trim().Length == 0)
-            {
-                return Refused("A note needs its text.");
-            }
-            if (note == null)
-            {
-                note = notes.Rows.Add(NextIen(notes, "PBNIEN").ToString(), problem, "", DateTime.Today, call.Duz, "");
-                note["PBNTNB"] = notes.Rows.Cast<DataRow>().Count(r => Results.Str(r, "PBLIEN") == problem).ToString();
-            }
-            note["PBNNAR"] = value;
-            call.Data.Save("problem_notes");
-            return Saved("PBNIEN", Results.Str(note, "PBNIEN"));
         }
 
         /// <summary>The reproductive factors the edit form holds.</summary>
