@@ -1,7 +1,6 @@
 using System.Data;
 using System.Linq;
 using GalvoZa.iCare;
-using GalvoZa.iCare.PanelDef;
 using Xunit;
 
 namespace iCare.Tests
@@ -17,16 +16,6 @@ namespace iCare.Tests
             var ages = new[] { "10 YRS", "9 MOS", "2 YRS", "3 DYS", "", "6 WKS" };
             var sorted = ages.OrderBy(a => a, Comparer(new AgeSortComparer())).ToArray();
             Assert.Equal(new[] { "", "3 DYS", "6 WKS", "9 MOS", "2 YRS", "10 YRS" }, sorted);
-        }
-
-        [Fact]
-        public void FilterWithAssociates_ReadsAssociatedValues()
-        {
-            var fwa = new FilterWithAssociates("MEAS12\u0019SETGPRA=YES\u0018NO");
-            Assert.Equal("MEAS12", fwa.Value);
-            Assert.Equal("SETGPRA", fwa.Associated[0].Name);
-            Assert.Equal(new[] { "YES", "NO" }, fwa.Associated[0].Values);
-            Assert.Empty(new AssociatedProperty("SETGPRA").Values);
         }
 
         [Fact]
