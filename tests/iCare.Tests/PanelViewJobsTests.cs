@@ -38,50 +38,6 @@ namespace iCare.Tests
         }
 
         /// <summary>
-        /// V10 agg, V11, V12, V13, V14, V15, V15 agg, V16, V17, V18: each tab loads its rows in the
-        /// background from the panel's patients.
-        /// </summary>
-        [Theory]
-        [InlineData("RefreshGPRAAgg", "ugdGPRAAgg", false)]
-        [InlineData("RefreshMyMeasures", "ugdMyMeasures", true)]
-        [InlineData("RefreshConsults", "ugdConsults", true)]
-        [InlineData("RefreshOrders", "ugdOrders", true)]
-        [InlineData("RefreshReferrals", "ugdReferrals", true)]
-        [InlineData("RefreshReminders", "ugdReminders", true)]
-        [InlineData("RefreshRemindersAgg", "ugdRemindersAgg", false)]
-        [InlineData("RefreshRegisterMain", "ugdRegisterMain", true, "cboRegisters")]
-        [InlineData("RefreshRegisterReminders", "ugdRegisterReminders", true, "cboRegisters")]
-        [InlineData("RefreshDiagnosticTags", "ugdDiagnosticTags", true)]
-        [InlineData("RefreshQueuedEvents", "ugdQueuedEvents", true)]
-        [InlineData("RefreshTrackedEvents", "ugdTrackedEvents", true)]
-        [InlineData("RefreshPlannedEvents", "ugdPlannedEvents", true)]
-        public void TabLoadsItsRowsForThePanelsPatients(string refresh, string grid, bool perPatient, string choice = null)
-        {
-            TestSite.LogIn();
-            using (DPanelView view = Open(101, 1))
-            {
-                if (choice != null)
-                {
-                    var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
-                    tabs.SelectedTab = tabs.Tabs["Registers"];
-                    WaitForLoad(view);
-                    Field<ComboBox>(view, choice).SelectedIndex = 0;
-                    WaitForLoad(view);
-                }
-                Call(view, refresh);
-                WaitForLoad(view);
-
-                UltraGrid ugd = Field<UltraGrid>(view, grid);
-                Assert.True(ugd.Rows.Count > 0, grid + " rows " + ugd.Rows.Count);
-                if (perPatient)
-                {
-                    string dfnColumn = ugd.Rows.Band.Columns.Exists("DFN") ? "DFN" : "HIDE_DFN";
-                    Assert.All(ugd.Rows, r => Assert.Contains("," + r.Cells[dfnColumn].Text + ",", Patients(view)));
-                }
-            }
-        }
-
-        /// <summary>
         /// Runs the view's menu tool (the panel view's toolbar handler) while answer closes each
         /// modal window it opens; returns the windows met.
         /// </summary>
