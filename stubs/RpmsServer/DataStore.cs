@@ -2,7 +2,9 @@
 // table's name is its path without ".txt", e.g. "users" or "tables/TABS"). Line 1 holds the column names,
 // each optionally typed as NAME:I (Int32), NAME:N (Decimal), NAME:D (DateTime, yyyy-MM-ddTHH:mm:ss);
 // the other lines are rows. Fields are joined by tabs, with \\ \t \n \r escaped and \0 for no value.
-// Changed tables are written back when the server was started with a data folder.
+// Changed tables are written back when the server was started with a data folder. The site's rows are dated
+// DAYS_AGO days before today; a row saved through iCare also keeps its date (DATE), from which its DAYS_AGO is
+// counted, so that it does not move when the day turns.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -61,6 +63,17 @@ namespace RpmsServer
             if (!_tables.TryGetValue(name, out table))
             {
                 throw new InvalidOperationException("The site data has no table " + name + ".");
+            }
+            if (table.Columns.Contains("DATE") && table.Columns.Contains("DAYS_AGO"))
+            {
+                foreach (DataRow row in table.Rows)
+                {
+                    int days = row.RowState == DataRowState.Deleted || row["DATE"] == DBNull.Value ? -1 : (int)(DateTime.Today - ((DateTime)row["DATE"]).Date).TotalDays;
+                    if (days >= 0 && !row["DAYS_AGO"].Equals(days))
+                    {
+                        row["DAYS_AGO"] = days;
+                    }
+                }
             }
             return table;
         }

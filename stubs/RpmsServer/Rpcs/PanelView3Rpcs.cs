@@ -1,5 +1,6 @@
 // Stand-in RPMS server: the panel view's Note Process (notes for the selected patients): one letter a patient
 // (BTPW BATCH NOTES) in documents.txt, an unsigned note of the user, signed afterwards with BTPW SIGN TIU DOCUMENT.
+using System;
 using System.Data;
 
 namespace RpmsServer.Rpcs
@@ -20,7 +21,7 @@ namespace RpmsServer.Rpcs
             string text = PatientRecord2Rpcs.NoteBody(call, 7);
             DataTable documents = call.Data.Table("documents");
             string tiuda = PatientRecord2Rpcs.NextIen(documents, "TIUDA").ToString();
-            documents.Rows.Add(tiuda, dfn, 0, title["CLASS"], title["TITLE"], call.Piece(4), "UNSIGNED", call.Duz, text);
+            documents.Rows.Add(tiuda, dfn, 0, title["CLASS"], title["TITLE"], call.Piece(4), "UNSIGNED", call.Duz, text)["DATE"] = DateTime.Today;
             call.Data.Save("documents");
             DataTable result = Results.Table("TIUDA", "BTPWVIEN");
             result.Rows.Add(tiuda, "");

@@ -134,6 +134,7 @@ namespace RpmsServer.Rpcs
                     entry = entries.Rows.Add(NextIen(entries, "ENTRY_IEN").ToString(), dfn, "Reproductive", 0, pair.Key, "", call.Duz);
                 }
                 entry["DAYS_AGO"] = 0;
+                entry["DATE"] = DateTime.Today;
                 entry["VALUE"] = pair.Value;
                 entry["PROVIDER"] = call.Duz;
             }
@@ -182,7 +183,7 @@ namespace RpmsServer.Rpcs
             }
             DataTable entries = call.Data.Table("pcc_entries");
             string ien = NextIen(entries, "ENTRY_IEN").ToString();
-            entries.Rows.Add(ien, dfn, Results.Str(vfile, "Column1"), (int)(DateTime.Today - date.Date).TotalDays, values["TYPE_DESC"], values["VALUE"], call.Duz);
+            entries.Rows.Add(ien, dfn, Results.Str(vfile, "Column1"), (int)(DateTime.Today - date.Date).TotalDays, values["TYPE_DESC"], values["VALUE"], call.Duz, date.Date);
             call.Data.Save("pcc_entries");
             return Saved("ENTRY_IEN", ien);
         }
@@ -400,6 +401,7 @@ namespace RpmsServer.Rpcs
             {
                 tiuda = NextIen(documents, "TIUDA").ToString();
                 note = documents.Rows.Add(tiuda, dfn, 0, "", "", "", "UNSIGNED", call.Duz, "");
+                note["DATE"] = DateTime.Today;
             }
             note["CLASS"] = title["CLASS"];
             note["TITLE"] = title["TITLE"];
