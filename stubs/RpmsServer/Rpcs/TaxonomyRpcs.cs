@@ -7,7 +7,9 @@
 // education topics (tables/EDUC), 9999999.64 health factors (tables/HFACT; tables/HFTAX names them). Editing
 // needs key BQIZTXED. BQI GET TAXONOMY ITEMS also answers "n;ATXAX(" naming no row of taxonomies.txt with the
 // communities (IEN and IVAL_DESC of tables/ALLCOMM) of community taxonomy n of tables/COMMTX, kept in
-// comm_taxonomy_members.txt (the CMET and panel definition community filters' taxonomies).
+// comm_taxonomy_members.txt (the CMET and panel definition community filters' taxonomies). BQI CHECK TAXONOMIES
+// names the taxonomies that a check (DX TAGS: the diagnostic tags; or a report's) uses, after taxonomy_checks.txt,
+// that are missing or empty.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,6 +25,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET TAXONOMY ITEMS", GetItems);
             registry.Add("BQI LOOKUP TAXONOMY ITEM", Lookup);
             registry.Add("BQI UPDATE TAXONOMY", Update);
+            registry.Add("BQI CHECK TAXONOMIES", Check);
         }
 
         private static DataRow Taxonomy(RpcCall call)
@@ -122,6 +125,22 @@ namespace RpmsServer.Rpcs
             DataTable file = File(call, taxonomy);
             return Results.Select(file, r => file.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "IEN")
                 .Any(c => Results.Str(r, c.ColumnName).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0));
+        }
+
+        /// <summary>^check: TAXONOMY and STATUS of each taxonomy the check uses that does not exist or has no entries.</summary>
+        private static DataTable Check(RpcCall call)
+        {
+            string check = call.RequiredPiece(1, "the check");
+            DataTable result = Results.Table("TAXONOMY", "STATUS");
+            foreach (DataRow used in call.Data.Table("taxonomy_checks").Rows.Cast<DataRow>().Where(r => Results.Str(r, "CHECK") == check))
+            {
+                DataRow taxonomy = call.Data.Table("taxonomies").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "TAX_NAME") == Results.Str(used, "TAX_NAME"));
+                if (taxonomy == null || Members(call, taxonomy).Count == 0)
+                {
+                    result.Rows.Add(used["TAX_NAME"], taxonomy == null ? "does not exist" : "no entries");
+                }
+            }
+            return result;
         }
 
         /// <summary>^TAX_IEN^A|D^entry IEN: adds the entry to the taxonomy or removes it.</summary>
