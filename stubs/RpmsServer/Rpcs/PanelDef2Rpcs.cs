@@ -29,7 +29,8 @@
 // timeframe (PPFROM/PPTHRU/PRANGE,
 // PVFROM/PVTHRU/PVRANGE, LFROM/LTHRU/LRANGE, VACFROM/VACTHRU/VACRANGE, CFROM/CTHRU/CRANGE) whose text holds
 // every word of an entry's name, or whose words the entry's name all holds; with the AND operator (PROP,
-// PVOP, LBOP, VACOP = "&") one such record for each entry. DXCAT: the patients with a diagnostic tag
+// PVOP, LBOP, VACOP = "&") one such record for each entry. A MEAS value may carry the range its
+// records' VALUE must meet (\x19NUMMEAS=, see ValueRange). DXCAT: the patients with a diagnostic tag
 // (data/dx_tags.txt) of the filter, in one of its statuses when it names some. LIV/DEC (living, deceased:
 // Y keeps them) look at the date of death (data/patient_details.txt). ALNKN=Y: assessed as having no known
 // allergies (data/allergy_assessments.txt, NKA); ALNAS=Y: neither an allergy nor an assessment.
@@ -493,10 +494,13 @@ namespace RpmsServer.Rpcs
             // The words of each entry's names: its name and, when it has one, its code, by which the records
             // may name it (a measurement BP for BLOOD PRESSURE).
             List<string[][]> entries = new List<string[][]>();
+            List<Func<DataRow, bool>> ranges = new List<Func<DataRow, bool>>();
             foreach (string value in values)
             {
-                // A lab value may carry its result ranges after a \x19.
-                string key = value.Split((char)25)[0];
+                // A lab value may carry its result ranges after a \x19, a measurement the range of its values.
+                string[] parts = value.Split((char)25);
+                string key = parts[0];
+                ranges.Add(ValueRange(parts.Length > 1 ? parts[1] : ""));
                 DataRow entry = lookup.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == key ||
                     (lookup.Columns.Contains("CODE") && Results.Str(r, "CODE") == key));
                 if (entry == null)
@@ -533,14 +537,38 @@ namespace RpmsServer.Rpcs
             bool not = kind.Not != null && all.Any(f => f.Key == kind.Not && f.Value.Contains("Y"));
             return patients.Where(p =>
             {
-                List<string[]> texts = records.Where(r => Results.Str(r, "DFN") == Results.Str(p, "DFN"))
-                    .Select(r => Words(string.Join(" ", kind.TextColumns.Select(c => Results.Str(r, c))))).ToList();
-                // An entry is found by its name or its code.
-                Func<string[][], bool> found = names => names.Any(n => texts.Any(t => SameName(n, t)));
-                bool has = both ? entries.All(found) : entries.Any(found);
+                List<DataRow> own = records.Where(r => Results.Str(r, "DFN") == Results.Str(p, "DFN")).ToList();
+                // An entry is found by its name or its code, in a record whose value is in the entry's range.
+                Func<int, bool> found = i => entries[i].Any(n => own.Any(r => SameName(n, Words(string.Join(" ", kind.TextColumns.Select(c => Results.Str(r, c))))) && ranges[i](r)));
+                IEnumerable<int> each = Enumerable.Range(0, entries.Count);
+                bool has = both ? each.All(found) : each.Any(found);
                 // With NOT, the patients without such records pass.
                 return has != not;
             }).ToList();
+        }
+
+        /// <summary>Whether a record's VALUE is in a measurement's range "NUMMEAS=..." (as the panel definition writes it:
+        /// &lt;, &gt;, =, '&lt; at least, '&gt; at most; two bounds joined by ~ are both met ('&lt;a~'&gt;b, in range) or either
+        /// (&lt;a~&gt;b, out of range)); every record is when no range is given.</summary>
+        private static Func<DataRow, bool> ValueRange(string spec)
+        {
+            if (!spec.StartsWith("NUMMEAS=", StringComparison.Ordinal))
+            {
+                return r => true;
+            }
+            string[] bounds = spec.Substring(8).Split('~');
+            Func<decimal, string, bool> holds = (v, bound) =>
+            {
+                string op = bound.Substring(0, bound.StartsWith("'") ? 2 : 1);
+                decimal n = decimal.Parse(bound.Substring(op.Length), CultureInfo.InvariantCulture);
+                return op == "<" ? v < n : op == ">" ? v > n : op == "'<" ? v >= n : op == "'>" ? v <= n : v == n;
+            };
+            return r =>
+            {
+                decimal v;
+                return decimal.TryParse(Results.Str(r, "VALUE"), NumberStyles.Number, CultureInfo.InvariantCulture, out v)
+                    && (bounds[0].StartsWith("'") ? bounds.All(b => holds(v, b)) : bounds.Any(b => holds(v, b)));
+            };
         }
 
         /// <summary>A name of a lookup entry names a record's text when one holds every word of the other.</summary>
