@@ -3,6 +3,7 @@
 // log of prints, exports and copies (audit_log.txt).
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace RpmsServer.Rpcs
@@ -16,8 +17,8 @@ namespace RpmsServer.Rpcs
             registry.Add("BUSA WRITE AUDIT", WriteAudit);
         }
 
-        /// <summary>^text^: the patients whose name starts with the text, or whose chart number (HRN) or the
-        /// last four digits of whose SSN it is; DFN, PATIENT_NAME, HRN, SSN, DOB, DOD, ALIAS_FLAG, SENS_FLAG.</summary>
+        /// <summary>^text^: the patients whose name starts with the text, or whose chart number (HRN), date of birth
+        /// (as MM/DD/YYYY, M/D/YYYY) or the last four digits of whose SSN it is; DFN, PATIENT_NAME, HRN, SSN, DOB, DOD, ALIAS_FLAG, SENS_FLAG.</summary>
         private static DataTable LookupPatients(RpcCall call)
         {
             string text = call.Piece(1).Trim().ToUpperInvariant();
@@ -26,6 +27,8 @@ namespace RpmsServer.Rpcs
             {
                 return result;
             }
+            DateTime dob;
+            bool isDate = DateTime.TryParse(text, CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out dob);
             DataTable details = call.Data.Table("patient_details");
             foreach (DataRow patient in call.Data.Table("patients").Rows)
             {
@@ -34,6 +37,7 @@ namespace RpmsServer.Rpcs
                 string ssn = detail == null ? "" : Results.Str(detail, "SSN");
                 if (Results.Str(patient, "NAME").StartsWith(text, StringComparison.Ordinal)
                     || Results.Str(patient, "HRN") == text
+                    || (isDate && patient["DOB"].Equals(dob.Date))
                     || (text.Length == 4 && ssn.EndsWith(text, StringComparison.Ordinal)))
                 {
                     result.Rows.Add(patient["DFN"], patient["NAME"], patient["HRN"], ssn, patient["DOB"],
