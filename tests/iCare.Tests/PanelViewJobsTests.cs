@@ -32,9 +32,102 @@ namespace iCare.Tests
             return PanelViewTests.Open(owner, ien);
         }
 
-        private static string Patients(DPanelView view)
+        /// <summary>
+        /// Opens MARSH's MY PATIENTS (1001, 1005, 1009, ..., 1029) on the tab, and on the sub tab
+        /// of the tab control named, as the user's clicks do; returns the cells of the columns
+        /// of each row of the grid that the tab's load filled.
+        /// </summary>
+        private static string[] Loaded(string tab, string grid, string columns, string tabs = null, string subTab = null)
         {
-            return "," + string.Join(",", view.Panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString())) + ",";
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                var utc = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                utc.SelectedTab = utc.Tabs[tab];
+                WaitForLoad(view);
+                if (tabs != null)
+                {
+                    utc = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, tabs);
+                    utc.SelectedTab = utc.Tabs[subTab];
+                    WaitForLoad(view);
+                }
+                return Cells(Field<UltraGrid>(view, grid), columns);
+            }
+        }
+
+        /// <summary>The cells of the columns (joined by spaces) of each row of the grid, in order.</summary>
+        private static string[] Cells(UltraGrid grid, string columns)
+        {
+            return grid.Rows.Select(r => string.Join(" ", columns.Split(',').Select(c => r.Cells[c].Text))).OrderBy(t => t).ToArray();
+        }
+
+        /// <summary>The date shown for that many days from today.</summary>
+        private static string Day(int days)
+        {
+            return DateTime.Today.AddDays(days).ToString("MMM dd, yyyy");
+        }
+
+        [Fact]
+        public void ConsultsTabListsTheConsultsOfThePanelsPatients()
+        {
+            Assert.Equal(new[] { "1001 NEPHROLOGY COMPLETE", "1009 PULMONOLOGY COMPLETE" }, Loaded("Consults", "ugdConsults", "DFN,SERVICE,CONS_STATUS"));
+        }
+
+        [Fact]
+        public void ReferralsTabListsTheReferralsOfThePanelsPatients()
+        {
+            Assert.Equal(new[] { "1009 PULMONOLOGY ACTIVE", "1013 DIETITIAN CLOSED", "1013 GYNECOLOGY PENDING", "1017 PLASTIC SURGERY PENDING" },
+                Loaded("Referrals", "ugdReferrals", "DFN,REFERRED_TO,REF_STATUS"));
+        }
+
+        [Fact]
+        public void RemindersTabShowsThePanelsPatientsReminders()
+        {
+            // Each patient's influenza vaccine is due DUE_IN_DAYS from today (reminders.txt); 1001's blood pressure check too.
+            Assert.Equal(new[] { "1001 " + Day(-20) + " " + Day(30), "1005 " + Day(60) + " ", "1009 " + Day(-3) + " ", "1013 " + Day(-1) + " ",
+                "1017 " + Day(7) + " ", "1021  ", "1025  ", "1029  " }, Loaded("Reminders", "ugdReminders", "DFN,R_FLU,R_BP"));
+        }
+
+        [Fact]
+        public void RemindersAggregatedTabCountsThePanelsReminders()
+        {
+            // Of five influenza reminders three are overdue; the blood pressure check is not due yet.
+            Assert.Equal(new[] { "Blood pressure check 1 0", "Hemoglobin A1c 0 0", "Influenza vaccine 5 3" }, Loaded("Reminders Agg", "ugdRemindersAgg", "REMINDER,PATIENTS,DUE"));
+        }
+
+        [Fact]
+        public void NationalMeasuresAggregatedTabCountsThePanelsPatientsPerMeasure()
+        {
+            // The denominators follow each measure's ages and sex (1001 is 86, 1005-1013 children, 1017-1029 adult women).
+            Assert.Equal(new[] { "Cervical Cancer Screening 0 3", "Childhood Immunizations 3 3", "Controlling High Blood Pressure 0 4", "Depression Screening 3 8",
+                "Diabetes: Good Glycemic Control 0 4", "Tobacco Cessation 1 8" }, Loaded("GPRA Agg", "ugdGPRAAgg", "INDICATOR,NUMERATOR,DENOMINATOR"));
+        }
+
+        [Fact]
+        public void CmetTrackedEventsTabListsThePanelsTrackedEvents()
+        {
+            Assert.Equal(new[] { "1009 MAMMOGRAM SCREENING OPEN", "1013 PAP SMEAR CLOSED" }, Loaded("CMET", "ugdTrackedEvents", "HIDE_DFN,BTPWTENM,BTPWTSTA", "utcEventTrackingOptions", "Tracked Events"));
+        }
+
+        [Fact]
+        public void CmetFollowUpsTabListsThePanelsEventsToCome()
+        {
+            Assert.Equal(new[] { "1009 BREAST ULTRASOUND " + Day(10), "1013 PAP SMEAR " + Day(150) }, Loaded("CMET", "ugdPlannedEvents", "HIDE_DFN,BTPWNENM,BTPWNEDT", "utcEventTrackingOptions", "Planned Events"));
+        }
+
+        [Fact]
+        public void RegisterRemindersTabShowsTheRegisterPatientsReminders()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 3))
+            {
+                RegisterMain(view, "ASTHMA");
+                var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcRegister");
+                tabs.SelectedTab = tabs.Tabs["Reminders"];
+                WaitForLoad(view);
+                // Of the asthma register's 1009 and 1015, only 1009 has a reminder due (influenza, 3 days ago).
+                Assert.Equal(new[] { "1009 " + Day(-3) }, Cells(Field<UltraGrid>(view, "ugdRegisterReminders"), "DFN,R_FLU"));
+            }
         }
 
         /// <summary>
