@@ -331,6 +331,24 @@ namespace iCare.Tests
             record.Close();
         }
 
+        /// <summary>M16: quick search by date of birth, as the box's tooltip offers, offers the patient born that day.</summary>
+        [Fact]
+        public void QuickSearchByDateOfBirthOffersThePatientBornThatDay()
+        {
+            Open();
+            var offered = new List<string>();
+            QuickSearch("06/12/1977", f =>
+            {
+                if (f is DSelectPatient)
+                {
+                    offered.AddRange(Field<UltraGrid>(f, "ugdSelectPatients").Rows.Select(r => r.Cells["PATIENT_NAME"].Text));
+                }
+                f.DialogResult = DialogResult.Cancel;
+            });
+
+            Assert.Equal(new[] { "BRANTLEY,BRUCE" }, offered);
+        }
+
         /// <summary>M16: an empty search, a search with no match and a declined sensitive record open nothing.</summary>
         [Fact]
         public void QuickSearchRefusesEmptyTextAndTellsNoMatch()

@@ -144,6 +144,58 @@ namespace iCare.Tests
             }
         }
 
+        [Fact]
+        public void DiagnosticTagsPickedWithTheirDefaultStatusesKeepThePatientsTaggedSo()
+        {
+            TestSite.LogIn();
+            // Diabetes (tag 2); the taxonomies the tags use all hold entries, so no warning comes first.
+            int ien = SaveNewPanel("Paneldef Test Tags", dlg => Call(PanelDefTests.OpenFilter<FilterDxTag>(dlg, "Diagnostic"), "ubtnDxTagEdit2_Click", null, EventArgs.Empty),
+                f => PanelDefTests.Add(f, "2"), 1);
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "2\u0019DXSTAT=P\u0018A" }, saved.Filters["DXCAT"].FilterValues);
+            // Diabetes is accepted for 1002 and proposed for 1010 (dx_tags.txt).
+            Assert.Equal(new[] { "1002", "1010" }, PanelDefTests.Patients(saved));
+        }
+
+        [Fact]
+        public void MeasurementValueRangeIsSavedAndKeepsThePatientsWithAValueInIt()
+        {
+            TestSite.LogIn();
+            string tip = null;
+            // Weight (measurement 2), values over 180.
+            int ien = SaveNewPanel("Paneldef Test Weight", dlg =>
+            {
+                var measurements = PanelDefTests.OpenFilter<FilterMeasurements>(dlg, "Measurements");
+                LastYear(measurements, "radMeasurementByTimeframe", "cboMeasurementTimeframe");
+                Call(measurements, "ubtnEditMeasurements_Click", null, EventArgs.Empty);
+                Field<CheckBox>(measurements, "chkMeasurementValues").Checked = true;
+                var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(measurements, "ugdMeasurementValueRanges");
+                ranges.Selected.Rows.Add(ranges.Rows.Single());
+                Call(measurements, "ubtnMeasurementValueEdit_Click", null, EventArgs.Empty);
+            }, f =>
+            {
+                if (!(f is DMeasurementFilter))
+                {
+                    PanelDefTests.Add(f, "2");
+                    return;
+                }
+                var value = Field<TextBox>(f, "txtNumMeasurements");
+                tip = Field<ToolTip>(f, "ttpMeasurementFilter").GetToolTip(value);
+                var qualifier = Field<ComboBox>(f, "cboNumMeasurementQual");
+                qualifier.SelectedIndex = qualifier.FindStringExact("greater than");
+                value.Text = "180";
+                Call(f, "ubtnOK_Click", null, EventArgs.Empty);
+            }, 2);
+
+            // The bounds of a weight come from the server's measurement detail.
+            Assert.Equal("Please enter a numeric value between 1 and 1500", tip);
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "2\u0019NUMMEAS=>180" }, saved.Filters["MEAS"].FilterValues);
+            // Weights of the last year: 1001 172, 1002 201.
+            Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
+        }
+
         /// <summary>Answers the lab test tree picker as a user does: the tests of these codes are
         /// highlighted under their categories, added, then OK.</summary>
         private static void AddTests(Form f, params string[] codes)
