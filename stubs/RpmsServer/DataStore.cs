@@ -68,10 +68,9 @@ namespace RpmsServer
             {
                 foreach (DataRow row in table.Rows)
                 {
-                    int days = row.RowState == DataRowState.Deleted || row["DATE"] == DBNull.Value ? -1 : (int)(DateTime.Today - ((DateTime)row["DATE"]).Date).TotalDays;
-                    if (days >= 0 && !row["DAYS_AGO"].Equals(days))
+                    if (row.RowState != DataRowState.Deleted && row["DATE"] != DBNull.Value && !row["DAYS_AGO"].Equals((DateTime.Today - ((DateTime)row["DATE"]).Date).Days))
                     {
-                        row["DAYS_AGO"] = days;
+                        row["DAYS_AGO"] = (DateTime.Today - ((DateTime)row["DATE"]).Date).Days;
                     }
                 }
             }

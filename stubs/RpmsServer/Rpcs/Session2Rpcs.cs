@@ -18,7 +18,7 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>^text^: the patients whose name starts with the text, or whose chart number (HRN), date of birth
-        /// (as MM/DD/YYYY, M/D/YYYY) or the last four digits of whose SSN it is; DFN, PATIENT_NAME, HRN, SSN, DOB, DOD, ALIAS_FLAG, SENS_FLAG.</summary>
+        /// (a date, e.g. 06/12/1977 or Jun 12, 1977) or the last four digits of whose SSN it is; DFN, PATIENT_NAME, HRN, SSN, DOB, DOD, ALIAS_FLAG, SENS_FLAG.</summary>
         private static DataTable LookupPatients(RpcCall call)
         {
             string text = call.Piece(1).Trim().ToUpperInvariant();
