@@ -258,17 +258,14 @@ namespace Infragistics.UltraChart.Resources.Appearance
     public class XYDataPoint : DataPointBase
     {
         public XYDataPoint() { }
-        public XYDataPoint(double valueX, double valueY, string label, bool empty) { ValueX = valueX; ValueY = valueY; Label = label; Empty = empty; }
-        public double ValueX { get; set; }
-        public double ValueY { get; set; }
+        public XYDataPoint(double valueX, double valueY, string label, bool empty) { Label = label; Empty = empty; }
         public XYDataPoint Clone() => (XYDataPoint)MemberwiseClone();
     }
 
     public class XYZDataPoint : XYDataPoint
     {
         public XYZDataPoint() { }
-        public XYZDataPoint(double valueX, double valueY, double valueZ, string label, bool empty) : base(valueX, valueY, label, empty) { ValueZ = valueZ; }
-        public double ValueZ { get; set; }
+        public XYZDataPoint(double valueX, double valueY, double valueZ, string label, bool empty) : base(valueX, valueY, label, empty) { }
         public new XYZDataPoint Clone() => (XYZDataPoint)MemberwiseClone();
     }
 

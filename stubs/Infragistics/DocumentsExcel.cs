@@ -13,7 +13,6 @@ namespace Infragistics.Documents.Excel
     public enum HorizontalCellAlignment { Default, General, Left, Center, Right, Fill, Justify, CenterAcrossSelection, Distributed }
     public enum VerticalCellAlignment { Default, Top, Center, Bottom, Justify, Distributed }
     public enum ExcelDefaultableBoolean { Default, True, False }
-    public enum WorkbookFormat { Excel97To2003, Excel2007 }
 
     public class WorkbookColorInfo
     {
@@ -356,11 +355,6 @@ namespace Infragistics.Documents.Excel
         public Workbook()
         {
             worksheets = new WorksheetCollection(this);
-        }
-
-        public Workbook(WorkbookFormat format)
-            : this()
-        {
         }
 
         public WorksheetCollection Worksheets { get { return worksheets; } }

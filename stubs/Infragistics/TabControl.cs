@@ -28,9 +28,8 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public class SelectedTabChangedEventArgs : EventArgs
     {
-        public SelectedTabChangedEventArgs(UltraTab tab, UltraTab previousSelectedTab) { Tab = tab; PreviousSelectedTab = previousSelectedTab; }
+        public SelectedTabChangedEventArgs(UltraTab tab, UltraTab previousSelectedTab) { Tab = tab; }
         public UltraTab Tab { get; }
-        public UltraTab PreviousSelectedTab { get; }
     }
 
     public class SelectedTabChangingEventArgs : CancelEventArgs

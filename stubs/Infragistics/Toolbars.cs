@@ -34,7 +34,6 @@ namespace Infragistics.Win.UltraWinToolbars
     public enum ItemStyle { Default, CaptionAndImage, TextOnlyAlways, ImageOnly, ImageAndTextOnTop }
 
     public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
-    public delegate void ToolEventHandler(object sender, ToolEventArgs e);
     public delegate void BeforeShortcutKeyProcessedEventHandler(object sender, BeforeShortcutKeyProcessedEventArgs e);
     public delegate void BeforeToolDropdownEventHandler(object sender, BeforeToolDropdownEventArgs e);
     public delegate void ToolKeyPressEventHandler(object sender, ToolKeyPressEventArgs e);
@@ -360,7 +359,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (text == (value ?? "")) return;
                 text = value ?? "";
                 PropsChanged();
-                ToolbarsManager?.OnToolValueChanged(this);
             }
         }
 
@@ -389,7 +387,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (selectedIndex == value) return;
                 selectedIndex = value;
                 PropsChanged();
-                ToolbarsManager?.OnToolValueChanged(this);
             }
         }
 
@@ -896,7 +893,6 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public event ToolClickEventHandler ToolClick;
-        public event ToolEventHandler ToolValueChanged;
         public event BeforeToolDropdownEventHandler BeforeToolDropdown;
         public event BeforeShortcutKeyProcessedEventHandler BeforeShortcutKeyProcessed;
         public event ToolKeyPressEventHandler ToolKeyPress;
@@ -972,8 +968,6 @@ namespace Infragistics.Win.UltraWinToolbars
             };
             control.ContextMenuStrip = menu;
         }
-
-        internal void OnToolValueChanged(ToolBase tool) => ToolValueChanged?.Invoke(this, new ToolEventArgs(tool));
 
         internal IEnumerable<ToolStripItem> ItemsOf(string key)
             => items.TryGetValue(key, out var list) ? list : Enumerable.Empty<ToolStripItem>();

@@ -39,8 +39,6 @@ namespace Infragistics.Win.UltraWinTree
 
     public class SelectEventArgs : EventArgs
     {
-        public SelectEventArgs(SelectedNodesCollection newSelections) { NewSelections = newSelections; }
-        public SelectedNodesCollection NewSelections { get; }
     }
 
     public class Override
@@ -197,7 +195,6 @@ namespace Infragistics.Win.UltraWinTree
         public bool HasNodes => Nodes.Count > 0;
         public bool HasVisibleNodes => Nodes.Any(n => n.Visible);
         public bool HasExpansionIndicator => HasVisibleNodes;
-        public int Level => Parent == null ? 0 : Parent.Level + 1;
 
         public string Text
         {
@@ -449,7 +446,6 @@ namespace Infragistics.Win.UltraWinTree
         public event AfterNodeChangedEventHandler AfterCheck;
         public event BeforeNodeChangedEventHandler BeforeExpand;
         public event AfterNodeSelectEventHandler AfterSelect;
-        public event AfterNodeChangedEventHandler AfterActivate;
 
         /// <summary>The first root node.</summary>
         public UltraTreeNode TopNode => Nodes.Count > 0 ? Nodes[0] : null;
@@ -461,7 +457,6 @@ namespace Infragistics.Win.UltraWinTree
             {
                 active = value;
                 if (value?.View != null) Sync(() => view.SelectedNode = value.View);
-                if (value != null) AfterActivate?.Invoke(this, new NodeEventArgs(value));
             }
         }
 
@@ -519,7 +514,7 @@ namespace Infragistics.Win.UltraWinTree
                     if (other != node) Mark(other, false);
             Mark(node, selected);
             if (selected) ActiveNode = node;
-            AfterSelect?.Invoke(this, new SelectEventArgs(new SelectedNodesCollection(SelectedNodes)));
+            AfterSelect?.Invoke(this, new SelectEventArgs());
         }
 
         private void Mark(UltraTreeNode node, bool selected)
