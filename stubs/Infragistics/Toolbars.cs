@@ -1342,7 +1342,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     if (ci < 0) cb.Text = ((ComboBoxTool)root).Text;
                     return;
                 case ToolStripControlHost host:
-                    if (width > 0 && ((ControlContainerTool)root).CanSetWidth) host.Width = width;
+                    if (width > 0 && ((ControlContainerTool)root).CanSetWidth && !host.Control.AutoSize) host.Width = width; // an auto-sized control takes its own width
                     return;
                 case ToolStripSeparator _:
                     return;
