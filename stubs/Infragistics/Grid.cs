@@ -900,6 +900,8 @@ namespace Infragistics.Win.UltraWinGrid
             else
             {
                 string text = cell.FormatValue(cell.Value);
+                if (text.Length == 0 && ValueListItemOf(cell) != null && CellImage(cell) == null)
+                    text = cell.Value.ToString(); // a value-list item shown by an image it lacks shows its value
                 DataGridViewComboBoxColumn combo = view.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
                 if (combo != null && !combo.Items.Contains(text))
                     combo.Items.Add(text);
@@ -1004,6 +1006,8 @@ namespace Infragistics.Win.UltraWinGrid
                 image = cell.Row.Appearance.Image;
             else if (cell.Column.HasCellAppearance && cell.Column.CellAppearance.Image != null)
                 image = cell.Column.CellAppearance.Image;
+            else if (ValueListItemOf(cell) != null)
+                image = ValueListItemOf(cell).Appearance.Image;
             Image asImage = image as Image;
             if (asImage != null || image == null || ImageList == null)
                 return asImage;
@@ -1014,10 +1018,19 @@ namespace Infragistics.Win.UltraWinGrid
             return null;
         }
 
+        /// <summary>The item of the cell's value list that holds its value (its image is drawn in the cell).</summary>
+        private static ValueListItem ValueListItemOf(UltraGridCell cell)
+        {
+            ValueList vl = cell.ValueListResolved as ValueList;
+            return vl == null ? null : vl.FindByDataValue(cell.Value);
+        }
+
         private static HAlign CellImageAlign(UltraGridCell cell)
         {
             if (cell.HasAppearance && cell.Appearance.ImageHAlign != HAlign.Default)
                 return cell.Appearance.ImageHAlign;
+            if (ValueListItemOf(cell) != null && ValueListItemOf(cell).Appearance.Image != null)
+                return ValueListItemOf(cell).Appearance.ImageHAlign;
             if (cell.Column.HasCellAppearance)
                 return cell.Column.CellAppearance.ImageHAlign;
             return HAlign.Default;
@@ -1326,7 +1339,22 @@ namespace Infragistics.Win.UltraWinGrid
                 OnMouseLeaveElement(new UIElementEventArgs(lastEntered));
             lastEntered = element;
             if (element != null)
+            {
                 OnMouseEnterElement(new UIElementEventArgs(element));
+                ShowToolTipSet();
+            }
+        }
+
+        /// <summary>
+        /// Shows the tooltip that a MouseEnterElement handler set on the grid: Mono's ToolTip shows by itself
+        /// only on the active form, which an MDI child (the Panel List) never is.
+        /// </summary>
+        private void ShowToolTipSet()
+        {
+            object key = typeof(Control).GetField("MouseEnterEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null);
+            ToolTip tip = (key == null ? null : Events[key])?.GetInvocationList().Select(d => d.Target).OfType<ToolTip>().LastOrDefault(t => t.GetToolTip(this).Length > 0);
+            if (tip != null)
+                tip.Show(tip.GetToolTip(this), this, PointToClient(Cursor.Position + new Size(0, 20)), tip.AutoPopDelay);
         }
 
         private static bool SameElement(UIElement a, UIElement b)

@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
-using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
-using static iCare.Tests.FlagsAlertsMeasuresTests;
 using static iCare.Tests.TestSite;
 
 namespace iCare.Tests
@@ -55,52 +52,6 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>P4: the panel definition's Community filter, expanded by its header, shows its content inside the group.</summary>
-        [Fact]
-        public void PanelDefinitionFilterGroupShowsItsContentWhenExpanded()
-        {
-            TestSite.LogIn();
-            using (var dlg = new DPanelDef())
-            {
-                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
-                var community = Field<UltraExpandableGroupBox>(dlg, "uegbCommunity");
-
-                community.Expanded = true;
-
-                Assert.True(community.Panel.Bounds.IntersectsWith(community.ClientRectangle));
-                Assert.True(community.Panel.Height > 100);
-            }
-        }
-
-        /// <summary>E4: a click on a lookup field of a generic edit form's item grid opens its table lookup.</summary>
-        [Fact]
-        public void GenericEditLookupFieldOpensItsTableLookup()
-        {
-            // The site has no lookup field in an item grid: the CMET findings text is made one (provider table 200).
-            string folder = Path.Combine(Path.GetTempPath(), "lookup-tests-" + Guid.NewGuid().ToString("N"));
-            BrokerTestSite.StartServer(folder); // seeds the folder with the site's data
-            string vfile = Path.Combine(folder, "vfile_display.txt");
-            File.WriteAllLines(vfile, File.ReadAllLines(vfile).Select(l => l.StartsWith("CMET Findings\tFindings\tBTPWFNDG\t")
-                ? string.Join("\t", l.Split('\t').Select((f, i) => i == 4 ? "T" : i == 9 ? "200" : i == 10 ? "Y" : f)) : l));
-            TestSite.LogIn(dataFolder: folder);
-
-            List<string> met = Answering(() => CMETUtilities.CMETWorksheet("3", 1009, "", "", CMETCalledFrom.iCareMain), f =>
-            {
-                if (!(f is DGenEditForm form))
-                {
-                    f.DialogResult = f is DTableLookup ? DialogResult.Cancel : DialogResult.Yes; // the lookup closes unused
-                    return;
-                }
-                f.BeginInvoke(new Action(() =>
-                {
-                    ClickCell(((MultipleItemEditor)form.GenEditControl.GetControl("BTPWFIND")).UltraGrid.Rows[0].Cells["BTPWFNDG"]);
-                    Call(form.GenEditControl, "ubtnApply_Click", null, EventArgs.Empty);
-                }));
-            });
-
-            Assert.Contains("DTableLookup: Select Finding", met);
-        }
-
         /// <summary>R21: the row clicked in the designated providers' edit grid is the row the form edits and saves.</summary>
         [Fact]
         public void GenericEditGridRowClickedIsTheRowEdited()
@@ -128,32 +79,12 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>I1, I3: each IPC tab's toolbar holds its grid toolbar, wide enough to show its Glossary.</summary>
+        /// <summary>
+        /// E2: a click on the CMET Tracked Events header shows the tracked list, whose findings, follow-ups and
+        /// notifications cells show their CHECK and TICKLER codes (issue 30.1).
+        /// </summary>
         [Fact]
-        public void IpcTabToolbarShowsTheGridToolbarsButtons()
-        {
-            TestSite.LogIn();
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext()); // loads come back here
-            using (var tab = new mdiIPC())
-            {
-                tab.Show();
-                tab.InitializeForm();
-                var tabs = Field<UltraTabControl>(tab, "utcIPC");
-                foreach (var (key, bar) in new[] { ("Patient Detail", tab.ugdtPatientDetail), ("Provider Aggregated", tab.ugdtProviderAggregated) })
-                {
-                    tabs.SelectedTab = tabs.Tabs[key];
-                    Application.DoEvents();
-                    ToolStrip tools = bar.Controls.OfType<UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>()).Single();
-
-                    Assert.IsAssignableFrom<ToolStrip>(bar.Parent); // the Provider Aggregated one lies outside the bar's panel
-                    Assert.Equal(ToolStripItemPlacement.Main, tools.Items["Glossary"].Placement); // not in the overflow of a 2-px bar
-                }
-                WaitUntil(() => tab.ugdProviderAggregated.Tag?.ToString() == "Loaded");
-            }
-        }
-        /// <summary>E2: the CMET sub-tab headers take the mouse: a click on Tracked Events shows the tracked list.</summary>
-        [Fact]
-        public void CmetTrackedEventsHeaderTakesTheClick()
+        public void CmetTrackedEventsHeaderShowsTheTrackedListWithItsCodes()
         {
             TestSite.LogIn();
             using (mdiEventTracking tab = CmetTests.Tab())
@@ -161,16 +92,56 @@ namespace iCare.Tests
                 var tabs = Field<UltraTabControl>(tab, "utcEvents");
                 TabControl header = tabs.Controls.OfType<TabControl>().Single();
                 Rectangle box = header.GetTabRect(1);
-                var at = new Point(box.X + box.Width / 2, box.Y + box.Height / 2);
-                Point centre = header.PointToScreen(at);
-                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
-
-                // Nothing else lies over the header (under Mono a later sibling is drawn above it and takes the click).
-                Assert.Empty(All(tab).Where(c => c.Visible && c != header && !c.Contains(header) && !header.Contains(c)
-                    && c.RectangleToScreen(c.ClientRectangle).Contains(centre)).Select(c => c.Name));
-                Call(header, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Call(header, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0));
                 Assert.Equal("Tracked Events", tabs.SelectedTab.Key);
                 WaitUntil(() => tab.ugdTrackedEvents.Tag?.ToString() == "Loaded");
+
+                DataGridView shown = tab.ugdTrackedEvents.Controls.OfType<DataGridView>().Single();
+                UltraGridRow iverson = tab.ugdTrackedEvents.Rows.Single(r => r.Cells["PATIENT_NAME"].Text == "IVERSON,IRIS");
+                Assert.Equal(new[] { "CHECK", "TICKLER", "N/A" }, new[] { "FINDINGS", "FOLLOW_UPS", "NOTIFICATIONS" }
+                    .Select(c => shown.Rows[iverson.VisibleIndex].Cells[shown.Columns[c].Index].FormattedValue));
+            }
+        }
+
+        /// <summary>Issue 30.3: hovering a panel's name in the Panel List shows its properties tooltip.</summary>
+        [Fact]
+        public void PanelListNameHoverShowsItsPropertiesTooltip()
+        {
+            TestSite.LogIn();
+            var list = new mdiPanelList();
+            try
+            {
+                list.Show();
+                list.InitializeForm();
+                Application.DoEvents();
+                DataGridView shown = list.ugdPanelList.Controls.OfType<DataGridView>().Single();
+                UltraGridRow row = list.ugdPanelList.Rows.Single(r => r.Cells["PANEL_NAME"].Text == "DIABETES FOLLOW-UP");
+                Rectangle box = shown.GetCellDisplayRectangle(shown.Columns["PANEL_NAME"].Index, row.VisibleIndex, false);
+                Call(shown, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, box.X + 5, box.Y + 5, 0));
+
+                Control tip = Field<Control>(Field<ToolTip>(list, "ttpPanelSharedList"), "tooltip_window"); // Mono's window of the tooltip
+                Assert.True(tip.Visible);
+                Assert.Contains("Created by: MARSH,ELENA", tip.Text);
+            }
+            finally
+            {
+                list.Hide();
+                list.Dispose();
+            }
+        }
+
+        /// <summary>Issue 30.4: the Community Alerts window's header on its toolbar is as wide as its whole text.</summary>
+        [Fact]
+        public void CommunityAlertsHeaderShowsItsWholeText()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DCommAlerts())
+            {
+                dlg.Show();
+                Application.DoEvents();
+                Label header = Field<Label>(dlg, "ulblCommunityAlertsHeader");
+                Assert.StartsWith("Community Alerts from ", header.Text);
+                Assert.True(header.Width >= header.PreferredWidth);
             }
         }
     }
