@@ -396,8 +396,15 @@ namespace Infragistics.Win.UltraWinTree
             {
                 if (e.Node.Tag is UltraTreeNode n && (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right))
                 {
-                    bool extend = (ModifierKeys & Keys.Control) != 0 && (Override.SelectionType == SelectType.Extended || Override.SelectionType == SelectType.ExtendedAutoDrag);
+                    bool extended = Override.SelectionType == SelectType.Extended || Override.SelectionType == SelectType.ExtendedAutoDrag;
+                    if (extended && (ModifierKeys & Keys.Shift) != 0 && pivot is UltraTreeNode from && from.View != null)
+                    {
+                        SelectRange(from, n);
+                        return;
+                    }
+                    bool extend = (ModifierKeys & Keys.Control) != 0 && extended;
                     SetSelected(n, extend ? !n.Selected : true, !extend);
+                    pivot = n;
                 }
             };
             view.AfterSelect += (s, e) =>
@@ -485,8 +492,22 @@ namespace Infragistics.Win.UltraWinTree
             foreach (var n in Nodes) n.CollapseAll();
         }
 
-        /// <summary>The node that range selection starts from: the stand-in's tree selects no ranges, so nothing keeps it.</summary>
-        public void SetPivotItem(Infragistics.Shared.ISelectableItem item, bool isRangeSelect) { }
+        private Infragistics.Shared.ISelectableItem pivot;
+
+        /// <summary>The node that range selection (Shift+click) starts from.</summary>
+        public void SetPivotItem(Infragistics.Shared.ISelectableItem item, bool isRangeSelect) => pivot = item;
+
+        /// <summary>Selects the shown nodes from the pivot to the node clicked, and only those.</summary>
+        private void SelectRange(UltraTreeNode from, UltraTreeNode to)
+        {
+            IEnumerable<TreeNode> Shown(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(t => new[] { t }.Concat(t.IsExpanded ? Shown(t.Nodes) : Enumerable.Empty<TreeNode>()));
+            var shown = Shown(view.Nodes).ToList();
+            int b = shown.IndexOf(to.View), a = shown.Contains(from.View) ? shown.IndexOf(from.View) : b;
+            foreach (var other in SelectedNodes.ToList()) Mark(other, false);
+            foreach (var t in shown.Skip(Math.Min(a, b)).Take(Math.Abs(a - b) + 1)) Mark((UltraTreeNode)t.Tag, true);
+            ActiveNode = to;
+            AfterSelect?.Invoke(this, new SelectEventArgs());
+        }
 
         public new void Focus() => view.Focus();
 
