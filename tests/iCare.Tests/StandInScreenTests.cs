@@ -16,7 +16,7 @@ namespace iCare.Tests
 {
     /// <summary>
     /// Jobs of the program's forms that only show on screen through the stand-in controls: a chosen
-    /// tab, an expanded group's content, a lookup button.
+    /// tab, a clicked grid row, a cell's value-list code, a tooltip, a toolbar's header.
     /// </summary>
     public class StandInScreenTests
     {
