@@ -1340,21 +1340,22 @@ namespace Infragistics.Win.UltraWinGrid
             lastEntered = element;
             if (element != null)
             {
+                var before = ToolTipsSet();
                 OnMouseEnterElement(new UIElementEventArgs(element));
-                ShowToolTipSet();
+                var (tip, text) = ToolTipsSet().Except(before).LastOrDefault();
+                tip?.Show(text, this, PointToClient(Cursor.Position + new Size(0, 20)), tip.AutoPopDelay);
             }
         }
 
         /// <summary>
-        /// Shows the tooltip that a MouseEnterElement handler set on the grid: Mono's ToolTip shows by itself
-        /// only on the active form, which an MDI child (the Panel List) never is.
+        /// The tooltips hooked to the grid, with their texts: one that a MouseEnterElement handler sets is shown
+        /// here, since Mono's ToolTip shows by itself only on the active form, which an MDI child (the Panel List) never is.
         /// </summary>
-        private void ShowToolTipSet()
+        private List<(ToolTip, string)> ToolTipsSet()
         {
             object key = typeof(Control).GetField("MouseEnterEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null);
-            ToolTip tip = (key == null ? null : Events[key])?.GetInvocationList().Select(d => d.Target).OfType<ToolTip>().LastOrDefault(t => t.GetToolTip(this).Length > 0);
-            if (tip != null)
-                tip.Show(tip.GetToolTip(this), this, PointToClient(Cursor.Position + new Size(0, 20)), tip.AutoPopDelay);
+            IEnumerable<ToolTip> tips = (key == null ? null : Events[key])?.GetInvocationList().Select(d => d.Target).OfType<ToolTip>() ?? Enumerable.Empty<ToolTip>();
+            return tips.Select(t => (t, t.GetToolTip(this))).Where(t => t.Item2.Length > 0).ToList();
         }
 
         private static bool SameElement(UIElement a, UIElement b)
