@@ -440,6 +440,8 @@ namespace Infragistics.Win.UltraWinGrid
 
             rowByKey.Clear();
             rows.List.Clear();
+            // The rows of the list left go too, before InitializeRow handlers size columns over the displayed rows.
+            displayed.Clear();
             selected.Rows.SetFromView(new UltraGridRow[0]);
             activeRow = null;
             activeCell = null;

@@ -1,8 +1,8 @@
 // Stand-in RPMS server: diagnostic tags of the panel view. A patient's tags are data/dx_tags.txt (TAG_IEN of
 // tables/DXCAT, STATUS a code of tables/TAGSTAT: P proposed, A accepted, N not accepted, ...; COMMENT the reason, an
 // IEN of tables/TAGCOM); every status a tag has had is data/dx_tag_history.txt, and the problems (problems.txt) and
-// visits (visits.txt) whose ICD starts with the tag's ICD (tables/DXCAT) are its factors. A tag is locked per
-// patient while one session changes it.
+// visits (visits.txt) whose ICD starts with the tag's ICD (tables/DXCAT) are its factors, from which BQI POPULATE DX
+// CAT BY PATIENT recomputes the patient's tags. A tag is locked per patient while one session changes it.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,6 +24,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI UPDATE DX CAT", UpdateTag);
             registry.Add("BQI GET DX CAT HISTORY", c => History(c, false));
             registry.Add("BQI GET DX CAT HIS DETAIL", c => History(c, true));
+            registry.Add("BQI POPULATE DX CAT BY PATIENT", Recalculate);
         }
 
         private static DataRow Tag(RpcCall call, string ienOrName)
@@ -178,6 +179,32 @@ namespace RpmsServer.Rpcs
             row["OTHER_COMMENT"] = comment;
             call.Data.Save("dx_tags");
             call.Data.Table("dx_tag_history").Rows.Add(dfn, ien, status, row["DATE_LASTUPDATE"], call.Duz, reason, comment);
+            call.Data.Save("dx_tag_history");
+            return Results.Result(1);
+        }
+
+        /// <summary>^dfn: recomputes the patient's tags from their factors: a tag with factors that the patient lacks is
+        /// PROPOSED, a PROPOSED tag left with none is NO LONGER VALID (reason 6, the run; kept in the history); accepted
+        /// and not accepted tags stay as the users set them. RESULT 1.</summary>
+        private static DataTable Recalculate(RpcCall call)
+        {
+            string dfn = call.RequiredPiece(1, "the patient");
+            Population.Patient(call, dfn);
+            DataTable tags = call.Data.Table("dx_tags");
+            foreach (DataRow tag in call.Data.Table("tables/DXCAT").Rows)
+            {
+                string ien = Results.Str(tag, "IEN");
+                bool factors = Factors(call, dfn, Results.Str(tag, "ICD")).Count > 0;
+                DataRow row = PatientTag(call, dfn, ien);
+                string status = row == null ? (factors ? "P" : null) : Results.Str(row, "STATUS") == "P" && !factors ? "X" : null;
+                if (status != null)
+                {
+                    row = row ?? tags.Rows.Add(dfn, ien);
+                    row.ItemArray = new object[] { dfn, ien, status, PanelDefRpcs.Now(), "", "6", "" };
+                    call.Data.Table("dx_tag_history").Rows.Add(row.ItemArray);
+                }
+            }
+            call.Data.Save("dx_tags");
             call.Data.Save("dx_tag_history");
             return Results.Result(1);
         }

@@ -1,7 +1,8 @@
 // Stand-in RPMS server: the patient record's summaries tab (Summ/Supp): the health summary, supplement and
 // wellness handout types (health_summary_types.txt: KIND HS, SUP or PW, IEN, NAME, SECTIONS = the parts of the
-// report) and each report made for a patient from the patient's data: problems.txt, allergies.txt,
-// pcc_entries.txt (medications, measurements, labs) and reminders.txt (names from tables/REMCODE).
+// report; KIND REG: the register reports of report_list.txt) and each report made for a patient from the
+// patient's data: problems.txt, allergies.txt, pcc_entries.txt (medications, measurements, labs) and
+// reminders.txt (names from tables/REMCODE).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,6 +22,8 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI PATIENT HEALTH SUMMARY", c => Summary(c, "HS"));
             registry.Add("BQI PATIENT SUPPLEMENT", c => Summary(c, "SUP"));
             registry.Add("BQI PATIENT WELLNESS HANDOUT", c => Summary(c, "PW"));
+            registry.Add("BQI DM PATIENT SUMMARY", c => Summary(c, "REG", "DM"));
+            registry.Add("BQI ASTHMA ACTION PLAN", c => Summary(c, "REG", "ASTHMA"));
         }
 
         private static IEnumerable<DataRow> OfKind(RpcCall call, string kind)
@@ -39,12 +42,13 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn^type: REPORT_TEXT, the patient's header and the sections of that report type.</summary>
-        private static DataTable Summary(RpcCall call, string kind)
+        /// <summary>^dfn^type (a register's report: its own type): REPORT_TEXT, the patient's header and the sections of
+        /// that report type.</summary>
+        private static DataTable Summary(RpcCall call, string kind, string ien = null)
         {
             string dfn = call.RequiredPiece(1, "the patient");
             DataRow patient = Population.Patient(call, dfn);
-            string ien = call.RequiredPiece(2, "the report type");
+            ien = ien ?? call.RequiredPiece(2, "the report type");
             DataRow type = OfKind(call, kind).FirstOrDefault(r => Results.Str(r, "IEN") == ien);
             if (type == null)
             {

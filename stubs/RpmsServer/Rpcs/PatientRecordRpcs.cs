@@ -103,7 +103,8 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn^ALLERGY: who entered the patient's allergies and when: ACTION, DATE, ENCOUNTER_PROVIDER.</summary>
+        /// <summary>^dfn^ALLERGY|PROBLEM LIST|MEDICATION: who entered the patient's entries (and reviewed the problem
+        /// list) and when: ACTION, DATE, ENCOUNTER_PROVIDER.</summary>
         private static DataTable GetVFileInfo(RpcCall call)
         {
             string dfn = Dfn(call);
@@ -117,6 +118,11 @@ namespace RpmsServer.Rpcs
                     .Where(r => Results.Str(r, "DFN") == dfn && (problems || Results.Str(r, "VFILE") == "Medication")).OrderByDescending(r => (int)r["DAYS_AGO"]))
                 {
                     result.Rows.Add("ENTERED " + Results.Str(e, problems ? "NARRATIVE" : "ITEM"), FlagRpcs.DaysAgo(e), People.Name(call, Results.Str(e, "PROVIDER")));
+                }
+                // Then the reviews of the problem list (problem_reviews.txt), oldest first.
+                foreach (DataRow review in call.Data.Table("problem_reviews").Rows.Cast<DataRow>().Where(r => problems && Results.Str(r, "DFN") == dfn).OrderBy(r => (DateTime)r["REVIEW_DATE"]))
+                {
+                    result.Rows.Add((Results.Str(review, "TYPE") + " " + Results.Str(review, "NOTE")).Trim(), review["REVIEW_DATE"], People.Name(call, Results.Str(review, "REVIEWED_BY")));
                 }
                 return result;
             }

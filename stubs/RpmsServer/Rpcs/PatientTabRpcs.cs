@@ -2,6 +2,8 @@
 // snapshot (CMET events and reproductive factors) and PCC data. Data: referrals.txt, orders.txt, consults.txt
 // (DAYS_AGO), problems.txt, cmet_events.txt, pcc_entries.txt (one row per V-file entry: VFILE = the PCC type),
 // patient_household.txt (household, detail demographics and names), family_history.txt, reminders.txt, gpra_measures.txt/gpra_met.txt, trmt_prompts.txt, bh_forms.txt, report_list.txt,
+// the patient's refreshes of reminders (due dates from reminder_rules.txt), prompts (trmt_prompt_rules.txt) and measures, each
+// stamped in refresh_runs.txt,
 // and the field definitions of the edit forms, vfile_display.txt (FORM = the name the client asks for).
 using System;
 using System.Data;
@@ -42,13 +44,13 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET PATIENT ROUTINE EVENTS", RoutineEvents);
             registry.Add("BQI PATIENT FAMILY HISTORY", c => Results.Select(c.Data.Table("family_history"), r => Results.Str(r, "DFN") == Dfn(c), "DFN"));
             registry.Add("BQI GET FAM HIST DISPLAY", c => Dialogs2Rpcs.WithConditionKeys(Results.Select(c.Data.Table("family_history"), r => Results.Str(r, "DFN") == Dfn(c), "DFN")));
-            registry.Add("BQI REFRESH PATIENT REMINDERS", c => Recalculated(c));
+            registry.Add("BQI REFRESH PATIENT REMINDERS", RefreshReminders);
             registry.Add("BQI PATIENT NATIONAL REMINDERS", Reminders);
-            registry.Add("BQI REFRESH PAT TRMT PROMPTS", c => Recalculated(c));
+            registry.Add("BQI REFRESH PAT TRMT PROMPTS", RefreshPrompts);
             registry.Add("BQI PATIENT TRMT PROMPTS", TreatmentPrompts);
             registry.Add("BQI GET LAST TRMT RUN", LastRun);
             registry.Add("BQI GET PATIENT GPRA DETAIL", GpraDetail);
-            registry.Add("BQI GPRA POPULATE BY PATIENT", c => Recalculated(c));
+            registry.Add("BQI GPRA POPULATE BY PATIENT", c => Stamped(c, Dfn(c), "GPRA"));
             registry.Add("BQI REPORT LIST", c => Results.Select(c.Data.Table("report_list"), r => Results.Str(r, "REGISTER") == c.Piece(1), "REGISTER"));
             registry.Add("FENRAZO BH GET SUICIDE FORMS", c => Renamed(Dated(c, "bh_forms", "DATE_OF_ACT", "FORM_TYPE", "PROVIDER_BY", "OUTCOME", "FORM_IEN"), "FORM_IEN", "HIDE_IEN"));
             foreach (string[] kind in PccKinds)
@@ -251,27 +253,83 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn: the patient's values are recomputed from the stored data on each read: RESULT 1 = done.</summary>
-        private static DataTable Recalculated(RpcCall call)
+        /// <summary>Stamps the patient's run of that kind (refresh_runs.txt) with the time now: RESULT 1 = done.</summary>
+        private static DataTable Stamped(RpcCall call, string dfn, string kind)
         {
-            Dfn(call);
+            DataTable runs = call.Data.Table("refresh_runs");
+            DataRow run = runs.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "KIND") == kind) ?? runs.Rows.Add(dfn, kind);
+            run["LAST_RUN"] = PanelDefRpcs.Now();
+            call.Data.Save("refresh_runs");
             return Results.Result(1);
         }
 
+        /// <summary>When the patient's values of that kind were computed: the patient's own run, else the site's.</summary>
+        private static DateTime LastRun(RpcCall call, string dfn, string kind, DateTime site)
+        {
+            DataRow run = call.Data.Table("refresh_runs").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "KIND") == kind);
+            return run == null ? site : (DateTime)run["LAST_RUN"];
+        }
+
+        /// <summary>The site's nightly reminder run (reminder_run.txt: DAYS_AGO and TIME).</summary>
+        private static DateTime SiteRun(RpcCall call)
+        {
+            DataRow run = call.Data.Table("reminder_run").Rows[0];
+            return DateTime.Today.AddDays(-(int)run["DAYS_AGO"]).Add(TimeSpan.Parse(Results.Str(run, "TIME")));
+        }
+
+        /// <summary>^dfn: each of the patient's reminders falls due EVERY_DAYS after the newest PCC entry that meets it
+        /// (reminder_rules.txt: CODE, VFILE, ITEM; none: its due date stays); stamps the run.</summary>
+        private static DataTable RefreshReminders(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            foreach (DataRow reminder in call.Data.Table("reminders").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            {
+                DataRow rule = call.Data.Table("reminder_rules").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CODE") == Results.Str(reminder, "CODE"));
+                DataRow last = rule == null ? null : call.Data.Table("pcc_entries").Rows.Cast<DataRow>().Where(e => Results.Str(e, "DFN") == dfn
+                    && Results.Str(e, "VFILE") == Results.Str(rule, "VFILE") && Results.Str(e, "ITEM") == Results.Str(rule, "ITEM")).OrderByDescending(FlagRpcs.DaysAgo).FirstOrDefault();
+                if (last != null)
+                {
+                    reminder["DUE_IN_DAYS"] = (FlagRpcs.DaysAgo(last).AddDays((int)rule["EVERY_DAYS"]) - DateTime.Today).Days;
+                }
+            }
+            call.Data.Save("reminders");
+            return Stamped(call, dfn, "REMINDERS");
+        }
+
+        /// <summary>^dfn: the patient's prompts anew: each of trmt_prompt_rules.txt whose ICD begins one of the patient's
+        /// active problems, in the rules' order; stamps the run.</summary>
+        private static DataTable RefreshPrompts(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataTable prompts = call.Data.Table("trmt_prompts");
+            prompts.Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn).ToList().ForEach(r => r.Delete());
+            string[] icds = call.Data.Table("problems").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "STATUS") == "ACTIVE")
+                .Select(r => Results.Str(r, "ICD")).ToArray();
+            int order = 0;
+            foreach (DataRow rule in call.Data.Table("trmt_prompt_rules").Rows.Cast<DataRow>().Where(r => icds.Any(i => i.StartsWith(Results.Str(r, "ICD"), StringComparison.Ordinal))))
+            {
+                prompts.Rows.Add(dfn, rule["CATEGORY"], ++order, rule["PROMPT"]);
+            }
+            prompts.AcceptChanges();
+            call.Data.Save("trmt_prompts");
+            return Stamped(call, dfn, "TRMT");
+        }
+
         /// <summary>^dfn: the patient's reminders (reminders.txt, names and groups from tables/REMCODE): CATEGORY,
-        /// CLIN_GROUP, REMINDER, DUE_DATE, STATUS (DUE when the date has come), LAST_UPDATED.</summary>
+        /// CLIN_GROUP, REM_CODE, REM_DESC, REM_LAST, REM_NEXT, REM_DUE, LAST_UPDATED (the run) and DISPLAY_ORDER (the
+        /// register tab sorts on it).</summary>
         private static DataTable Reminders(RpcCall call)
         {
             string dfn = Dfn(call);
             DataTable codes = call.Data.Table("tables/REMCODE");
-            DataTable result = Results.Table("CATEGORY", "CLIN_GROUP", "REM_CODE", "REM_DESC", "REM_LAST:D", "REM_NEXT:D", "REM_DUE:D", "LAST_UPDATED:D");
-            DateTime run = DateTime.Today.AddDays(-(int)call.Data.Table("reminder_run").Rows[0]["DAYS_AGO"]);
+            DataTable result = Results.Table("CATEGORY", "CLIN_GROUP", "REM_CODE", "REM_DESC", "REM_LAST:D", "REM_NEXT:D", "REM_DUE:D", "LAST_UPDATED:D", "DISPLAY_ORDER:I");
+            DateTime run = LastRun(call, dfn, "REMINDERS", SiteRun(call));
             foreach (DataRow r in call.Data.Table("reminders").Rows.Cast<DataRow>().Where(x => Results.Str(x, "DFN") == dfn))
             {
                 DataRow code = codes.Rows.Cast<DataRow>().FirstOrDefault(c => Results.Str(c, "IEN") == Results.Str(r, "CODE"));
                 DateTime due = DateTime.Today.AddDays((int)r["DUE_IN_DAYS"]);
                 result.Rows.Add("EHR Clinical Reminders", code == null ? "" : code["NEW CLINICAL GROUP"], r["CODE"], code == null ? r["CODE"] : code["Column1"],
-                    DBNull.Value, due, due, run);
+                    DBNull.Value, due, due, run, result.Rows.Count + 1);
             }
             return result;
         }
@@ -294,13 +352,11 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn: when the prompts were last computed (the reminders' nightly run).</summary>
+        /// <summary>^dfn: when the prompts were last computed (the patient's refresh, else the reminders' nightly run).</summary>
         private static DataTable LastRun(RpcCall call)
         {
-            Dfn(call);
-            DataRow run = call.Data.Table("reminder_run").Rows[0];
             DataTable result = Results.Table("LAST_UPDATE_DATETIME:D");
-            result.Rows.Add(DateTime.Today.AddDays(-(int)run["DAYS_AGO"]).Add(TimeSpan.Parse(Results.Str(run, "TIME"))));
+            result.Rows.Add(LastRun(call, Dfn(call), "TRMT", SiteRun(call)));
             return result;
         }
 
@@ -323,7 +379,7 @@ namespace RpmsServer.Rpcs
                 if (age >= (int)m["MIN_AGE"] && age <= (int)m["MAX_AGE"] && (sex.Length == 0 || sex == Results.Str(patient, "SEX")))
                 {
                     bool met = call.Data.Table("gpra_met").Rows.Cast<DataRow>().Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MEAS_IEN") == Results.Str(m, "MEAS_IEN"));
-                    result.Rows.Add(m["CODE"], m["CATEGORY"], m["CLIN_GROUP"], m["INDICATOR"], met ? "YES" : "NO", run["LAST_UPDATE_END_DATETIME"]);
+                    result.Rows.Add(m["CODE"], m["CATEGORY"], m["CLIN_GROUP"], m["INDICATOR"], met ? "YES" : "NO", LastRun(call, dfn, "GPRA", (DateTime)run["LAST_UPDATE_END_DATETIME"]));
                 }
             }
             return result;

@@ -2,7 +2,7 @@
 // for iCare (site_divisions.txt, IENs of tables/DIV); the CMET site parameters (data/cmet_site/: follow-up
 // frequency, notification and normal finding per event, the tickler due times, the event definitions with
 // their PCC type and default value; choices from timeframes/CMBATCH, CMTICK, CMNOTIFY); and the glossaries
-// (data/glossaries/<name>.txt, the GPRA one by year). Changes need BQIZMGR (CMET ones BQIZMGR or BTPWZCMGR).
+// (data/glossaries/<name>.txt, the GPRA one by year; the registers' one row per text piece under REG_NAME). Changes need BQIZMGR (CMET ones BQIZMGR or BTPWZCMGR).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -30,6 +30,7 @@ namespace RpmsServer.Rpcs
             { "BQI GET REMINDERS GLOSSARY", "REMINDERS" },
             { "BQI GET IPC GLOSSARY", "IPC" },
             { "BTPW GET CMET GLOSSARY", "CMET" },
+            { "BQI GET REGISTER HELP TEXT", "REGISTERS" },
         };
 
         public void Register(RpcRegistry registry)
