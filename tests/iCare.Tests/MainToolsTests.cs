@@ -147,7 +147,7 @@ namespace iCare.Tests
         }
 
         /// <summary>The text a DTextView (or a window built on it) shows.</summary>
-        private static string TextOf(Form view)
+        internal static string TextOf(Form view)
         {
             return ((RichTextBox)typeof(DTextView).GetField("rtbpTextView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).Text;
         }

@@ -206,6 +206,19 @@ namespace iCare.Tests
             }
         }
 
+
+        [Fact]
+        public void R05_RemindersAreRecomputedFromTheLastEntryWhenTheTabOpens()
+        {
+            // 1001's blood pressure was taken 3 days ago: the check falls due 180 days after it, as of today's run.
+            using (DPatientView view = OpenOn(1001, "Reminders"))
+            {
+                UltraGridRow bp = Field<UltraGrid>(view, "ugdReminders").Rows.Single(r => r.Cells["REM_CODE"].Text == "R_BP");
+                Assert.Equal(DateTime.Today.AddDays(177), bp.Cells["REM_NEXT"].Value);
+                Assert.Contains("current as of: " + DateTime.Today.ToString("MMM dd, yyyy"), Field<Control>(view, "tftReminders").Text);
+            }
+        }
+
         [Fact]
         public void R06_NationalMeasuresTabShowsTheMeasuresThePatientFallsIn()
         {
@@ -220,6 +233,18 @@ namespace iCare.Tests
             }
         }
 
+
+        [Fact]
+        public void R06_RecalcReloadsTheMeasuresStampedWithTheRun()
+        {
+            using (DPatientView view = OpenOn(1002, "Patient GPRA"))
+            {
+                Run(() => Call(view, "utbmGPRA_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Recalc"), null)));
+                Assert.Equal("G_DMA1C,G_DEPS,G_TOB,G_BPC", Cells(view, "ugdPatientGPRA", "CODE"));
+                Assert.Contains("current as of: " + DateTime.Today.ToString("MMM dd, yyyy"), Field<Control>(view, "tftNatlMeasures").Text);
+            }
+        }
+
         [Fact]
         public void R07_ProblemListShowsProblemsAndHidesNoActiveProblems()
         {
@@ -230,6 +255,40 @@ namespace iCare.Tests
                     Assert.Equal(p.Item2, Cells(view, "ugdProblemList", "ICD"));
                     Assert.False(Field<UltraToolbarsManager>(view, "utbmPatientMain").Tools["No Active Problems"].SharedProps.Visible);
                 }
+            }
+        }
+
+
+        [Fact]
+        public void R07_ProblemListReviewedOpensOnTheLastReviewAndListsTheNewOne()
+        {
+            using (DPatientView view = OpenOn(1002, "Problems"))
+            {
+                string shown = null;
+                var errors = new Dictionary<string, string>();
+                Action<Form> edit = Edit(errors, Tuple.Create("REVIEW_DATE", DateTime.Today.ToString("MM/dd/yyyy")));
+                Run(() => Call(view, "utbmProbList_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Problem List Reviewed"), null)), f =>
+                {
+                    shown = shown ?? (f as DGenEditForm)?.GenEditControl.GetControl("REVIEW_DATE").Text;
+                    edit(f);
+                });
+                Assert.Equal("11/20/2026", shown);
+                Assert.Empty(errors);
+                Assert.Contains("PROBLEM LIST REVIEWED On: " + DateTime.Today.ToString(iCareUtilities.DateTimeDispFormat()) + " by MARSH,ELENA",
+                    Field<Control>(view, "tftbProblemList").Text);
+            }
+        }
+
+        [Fact]
+        public void R07_NoActiveProblemsRecordsTheFindingWithItsNote()
+        {
+            using (DPatientView view = OpenOn(1003, "Problems"))
+            {
+                var errors = new Dictionary<string, string>();
+                Run(() => Call(view, "utbmProbList_ToolClick", view, new ToolClickEventArgs(new ButtonTool("No Active Problems"), null)),
+                    Edit(errors, Tuple.Create("NOTE", "Seen with parent")));
+                Assert.Empty(errors);
+                Assert.StartsWith("NO ACTIVE PROBLEMS Seen with parent On: " + DateTime.Today.ToString(iCareUtilities.DateTimeDispFormat()), Field<Control>(view, "tftbProblemList").Text);
             }
         }
 
@@ -396,6 +455,19 @@ namespace iCare.Tests
             }
         }
 
+
+        [Fact]
+        public void R12_RecalcProposesTheTagOfAProblemThatHasNone()
+        {
+            // 1001's diabetes (E11.9) is on the problem list without its tag.
+            using (DPatientView view = OpenOn(1001, "Diagnostic Tags"))
+            {
+                Run(() => Call(view, "utbmDiagCat_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Recalc"), null)));
+                Assert.Equal("Diabetes,Hypertension", Cells(view, "ugdDxTagFactors", "DIAG_CAT_IEN"));
+                Assert.Equal("PROPOSED,ACCEPTED", Cells(view, "ugdDxTagFactors", "STATUS"));
+            }
+        }
+
         [Fact]
         public void R13_HealthSummaryAndSupplementAreMadeFromThePatientsData()
         {
@@ -427,6 +499,18 @@ namespace iCare.Tests
                 {
                     Assert.Equal(p.Item2, Cells(view, "ugdTxPrompts", "CATEGORY"));
                 }
+            }
+        }
+
+
+        [Fact]
+        public void R15_PromptsAreRecomputedFromTheActiveProblemsWhenTheTabOpens()
+        {
+            // 1016 has no prompt stored; its heart failure brings the cardiovascular one.
+            using (DPatientView view = OpenOn(1016, "Treatment Prompts"))
+            {
+                Assert.Equal("CARDIOVASCULAR", Cells(view, "ugdTxPrompts", "CATEGORY"));
+                Assert.Contains("current as of: " + DateTime.Today.ToString("MMM dd, yyyy"), Field<Control>(view, "tftTreatmentPrompts").Text);
             }
         }
 
@@ -552,6 +636,52 @@ namespace iCare.Tests
                     List<string> met = Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Save"), null)));
                     Assert.StartsWith("MessageBox: This Care Mgmt data will be saved", met[0]);
                     Assert.Equal(p.Item2, Server("BQI GET REG DATA BY PATIENT^" + p.Item1 + "^ASTHMA").Rows[0]["REG_STATUS"]);
+                }
+            }
+        }
+
+
+        [Fact]
+        public void R14_RegisterRemindersSayWhenThePatientIsNotInTheDenominator()
+        {
+            using (DPatientView view = OpenOn(1002, "Registers"))
+            {
+                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                var tabs = Field<UltraTabControl>(view, "utcRegisters");
+                List<string> met = Run(() => tabs.SelectedTab = tabs.Tabs["Reminders"]);
+                Assert.Equal(new[] { "MessageBox: ASTHMA Reminders will not display for this patient because he/she does not have a diagnostic tag or register status for ASTHMA." }, met);
+                Assert.Contains("current as of: " + DateTime.Today.ToString("MMM dd, yyyy"), Field<Control>(view, "tftbRegReminders").Text);
+            }
+        }
+
+        [Fact]
+        public void R14_RegisterReportIsMadeFromThePatientsData()
+        {
+            using (DPatientView view = OpenOn(1002, "Registers"))
+            {
+                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                string report = null;
+                ToolBase plan = Field<UltraToolbarsManager>(view, "utbmRegMain").Tools["Asthma Action Plan"];
+                Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(plan, null)), f => { report = MainToolsTests.TextOf(f); Ok(f); });
+                Assert.Contains("J45.909  Asthma, uncomplicated", report);
+            }
+        }
+
+        [Fact]
+        public void R14_RegisterGlossaryShowsTheRegistersText()
+        {
+            using (DPatientView view = OpenOn(1002, "Registers"))
+            {
+                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                // Made by the program's start; the glossaries keep their tables in it.
+                iCareDocumentManager.Current.GlobalDataSet = new DataSet("GlobalDataSet");
+                Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Glossary"), null)));
+                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text.Contains("'ASTHMA'")))
+                {
+                    Assert.Contains("Asthma Action Plan: the patient's plan", MainToolsTests.TextOf(glossary));
                 }
             }
         }
