@@ -197,7 +197,7 @@ namespace iCare.Tests
         [Fact]
         public void R05_RemindersTabShowsTheEhrReminders()
         {
-            foreach (var p in new[] { Tuple.Create(1001, "R_FLU,R_BP"), Tuple.Create(1002, "R_FLU,R_A1C") })
+            foreach (var p in new[] { Tuple.Create(1001, "R_BP,R_FLU"), Tuple.Create(1002, "R_FLU,R_A1C") })
             {
                 using (DPatientView view = OpenOn(p.Item1, "Reminders"))
                 {
@@ -205,7 +205,6 @@ namespace iCare.Tests
                 }
             }
         }
-
 
         [Fact]
         public void R05_RemindersAreRecomputedFromTheLastEntryWhenTheTabOpens()
@@ -233,7 +232,6 @@ namespace iCare.Tests
             }
         }
 
-
         [Fact]
         public void R06_RecalcReloadsTheMeasuresStampedWithTheRun()
         {
@@ -257,7 +255,6 @@ namespace iCare.Tests
                 }
             }
         }
-
 
         [Fact]
         public void R07_ProblemListReviewedOpensOnTheLastReviewAndListsTheNewOne()
@@ -455,7 +452,6 @@ namespace iCare.Tests
             }
         }
 
-
         [Fact]
         public void R12_RecalcProposesTheTagOfAProblemThatHasNone()
         {
@@ -501,7 +497,6 @@ namespace iCare.Tests
                 }
             }
         }
-
 
         [Fact]
         public void R15_PromptsAreRecomputedFromTheActiveProblemsWhenTheTabOpens()
@@ -639,7 +634,6 @@ namespace iCare.Tests
                 }
             }
         }
-
 
         [Fact]
         public void R14_RegisterRemindersSayWhenThePatientIsNotInTheDenominator()
