@@ -681,6 +681,17 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R14_ReportRegisterShowsItsReportForThePatient()
+        {
+            using (DPatientView view = OpenOn(1010, "Registers"))
+            {
+                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV"));
+                Assert.StartsWith("*** HMS PATIENT SUMMARY ***\nJASPERS,JONAH", Field<Control>(view, "rtbpRegMain").Text);
+            }
+        }
+
+        [Fact]
         public void R27_VisitOfALastRoutineEventOpensItsDetail()
         {
             foreach (int dfn in new[] { 1001, 1002 })

@@ -1,8 +1,8 @@
 // Stand-in RPMS server: the patient record's summaries tab (Summ/Supp): the health summary, supplement and
 // wellness handout types (health_summary_types.txt: KIND HS, SUP or PW, IEN, NAME, SECTIONS = the parts of the
-// report; KIND REG: the register reports of report_list.txt) and each report made for a patient from the
-// patient's data: problems.txt, allergies.txt, pcc_entries.txt (medications, measurements, labs) and
-// reminders.txt (names from tables/REMCODE).
+// report; KIND REG: the register reports of report_list.txt and the HMS register's REPORT of tables/CARE) and each
+// report made for a patient from the patient's data: problems.txt, allergies.txt, pcc_entries.txt (medications,
+// measurements, labs) and reminders.txt (names from tables/REMCODE).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,6 +24,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI PATIENT WELLNESS HANDOUT", c => Summary(c, "PW"));
             registry.Add("BQI DM PATIENT SUMMARY", c => Summary(c, "REG", "DM"));
             registry.Add("BQI ASTHMA ACTION PLAN", c => Summary(c, "REG", "ASTHMA"));
+            registry.Add("BQI HMS PATIENT SUMMARY", c => Summary(c, "REG", "HMS"));
         }
 
         private static IEnumerable<DataRow> OfKind(RpcCall call, string kind)
