@@ -127,6 +127,9 @@ namespace GalvoZa.iCare
                 case "Diagnostic Tags Help":
                     strKey = "Diagnostic Tag Glossary";
                     break;
+                case "Add":
+                    if (utcPanelView.ActiveTab.Key == "Diagnostic Tags") strKey = "DT Add Tag";
+                    break;
                 case "CopyGPRAPatients":
                     strKey = "Copy Patient(s)";
                     break;

@@ -680,5 +680,36 @@ namespace iCare.Tests
                 }
             }
         }
+
+        [Fact]
+        public void DiagnosticTagsToolbarAddTagTagsTheSelectedPatient()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                tabs.SelectedTab = tabs.Tabs["Diagnostic Tags"];
+                WaitForLoad(view);
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdDiagnosticTags");
+                Select(ugd, 0);
+                string dfn = ugd.Rows[0].Cells["DFN"].Text, tag = null;
+                var tools = Field<UltraToolbarsManager>(view, "utbmDiagnosticTags");
+
+                List<string> met = Answering(() => Call(view, "utbmDiagnosticTags_ToolClick", tools, new ToolClickEventArgs(tools.Tools["Add"], null)), f =>
+                {
+                    // The first tag the patient lacks, with a reason.
+                    Control input = Field<Control>(f, "dblpTagInput");
+                    tag = ((ComboBox)input.Controls["cboDxTag"]).SelectedValue.ToString();
+                    input.Controls["dblpReasons"].Controls.OfType<RadioButton>().First().Checked = true;
+                    input.Controls["rtbOther"].Text = "Seen in clinic";
+                    f.BeginInvoke((Action)(() => Call(f, "ubtnOK_Click", f, EventArgs.Empty)));
+                });
+
+                Assert.StartsWith("DTagReason", met[0]);
+                WaitForLoad(view);
+                Assert.Contains(Field<UltraGrid>(view, "ugdDiagnosticTags").Rows, r => r.Cells["DFN"].Text == dfn
+                    && r.Cells["DIAG_CAT_IEN"].Value.ToString() == tag && r.Cells["STATUS"].Value.ToString() == "A");
+            }
+        }
     }
 }
