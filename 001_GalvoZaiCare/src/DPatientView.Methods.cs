@@ -26,6 +26,11 @@ namespace GalvoZa.iCare
             {
                 Cursor.Current = Cursors.WaitCursor;
 
+                // The shared appearance that makes cells look like links, as the CMET window has it.
+                m_appLink = new Infragistics.Win.Appearance();
+                m_appLink.FontData.Underline = DefaultableBoolean.True;
+                m_appLink.Cursor = Cursors.Hand;
+
                 RefreshDemographics();
                 RefreshOptionsRequiringAccessKey();
                 ShowUserSelectedTabs();

@@ -887,5 +887,35 @@ namespace iCare.Tests
                 Assert.Equal("1", other.TableFromCommand("BQI LOCK RECORD BY TYPE^1001^Chart Review^").Rows[0]["RESULT"].ToString());
             }
         }
+
+        [Fact]
+        public void R19_DoubleClickOnATrackedEventsResultLinkShowsTheResult()
+        {
+            // The mouse kept off the grids' headers (their tips read a help table the stand-in site lacks), put back after.
+            System.Drawing.Point before = Cursor.Position;
+            Cursor.Position = System.Drawing.Point.Empty;
+            using (DPatientView view = OpenOn(1002, "CMET"))
+            {
+                var events = Field<UltraTabControl>(view, "utcEventTracking");
+                Run(() => events.SelectedTab = events.Tabs["Tracked Events"]);
+                UltraGrid grid = Field<UltraGrid>(view, "ugdTrackedEvents");
+                DataGridView cells = grid.Controls.OfType<DataGridView>().Single();
+                grid.Selected.Rows.Clear();
+                grid.Rows[0].Selected = true;
+                // The mouse on the row's result, where the double click lands.
+                System.Drawing.Rectangle box = cells.GetCellDisplayRectangle(cells.Columns["RESULT"].Index, 0, false);
+                Cursor.Position = cells.PointToScreen(new System.Drawing.Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+                string shown = null;
+                List<string> met = Run(() => Call(view, "ugdTrackedEvents_DoubleClickRow", grid, new DoubleClickRowEventArgs(grid.Rows[0])), f =>
+                {
+                    shown = Field<Control>(f, "rtbpTextView").Text;
+                    f.Close();
+                });
+                Cursor.Position = System.Drawing.Point.Empty;
+                Assert.StartsWith("DTextView", met.Single());
+                Assert.Contains("RESULT:             POSITIVE", shown);
+            }
+            Cursor.Position = before;
+        }
     }
 }
