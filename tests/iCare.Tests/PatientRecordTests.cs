@@ -917,5 +917,25 @@ namespace iCare.Tests
             }
             Cursor.Position = before;
         }
+
+        [Fact]
+        public void R11_GraphItGivesTheChartTheMeasurementAsNumbers()
+        {
+            using (DPatientView view = OpenOn(1001, "PCC"))
+            {
+                ComboBox type = Field<ComboBox>(view, "cboType");
+                Run(() => type.SelectedIndex = type.FindStringExact("Measurement"));
+                UltraGrid pcc = Field<UltraGrid>(view, "ugdPCC");
+                pcc.Selected.Rows.Clear();
+                pcc.Rows.Single(r => r.Cells["TYPE_DESC"].Text == "WT").Selected = true;
+                object plotted = null;
+                Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Graph It!"), null)), f =>
+                {
+                    plotted = ((DataView)Field<Infragistics.Win.UltraWinChart.UltraChart>(f, "ucGeneric").DataSource).Table.Rows[0]["WT"];
+                    f.Close();
+                });
+                Assert.Equal(172d, plotted);
+            }
+        }
     }
 }

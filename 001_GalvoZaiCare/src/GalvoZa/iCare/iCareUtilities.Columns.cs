@@ -190,8 +190,9 @@ namespace GalvoZa.iCare
 
         /// <summary>
         /// Turns the measurement rows of "BQI PATIENT MEASUREMENTS" (EVENT_VISIT_DATETIME,
-        /// TYPE_DESC, VALUE) into the chart's table: "Event/Visit Date/Time" and one text column per
-        /// measurement type, one row per date and time.
+        /// TYPE_DESC, VALUE) into the chart's table: "Event/Visit Date/Time" and one column per
+        /// measurement type (a number column when its first value is a number, else text), one row
+        /// per date and time.
         /// </summary>
         public static DataTable TransformPCCDataToChartDataTable(DataTable measurements)
         {
@@ -212,9 +213,10 @@ namespace GalvoZa.iCare
                 {
                     continue;
                 }
+                double number;
                 if (!chart.Columns.Contains(type))
                 {
-                    chart.Columns.Add(type, typeof(string));
+                    chart.Columns.Add(type, double.TryParse(value, out number) ? typeof(double) : typeof(string));
                 }
                 DataRow target;
                 if (!rowsByDate.TryGetValue(when, out target))
