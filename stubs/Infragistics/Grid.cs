@@ -516,6 +516,8 @@ namespace Infragistics.Win.UltraWinGrid
                 activeCell = null;
             }
 
+            // The rows are shown while InitializeRow runs, so a column auto-sized there measures them.
+            UpdateDisplayed();
             initializing++;
             try
             {

@@ -1079,6 +1079,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             UltraGridBase grid = Band == null ? null : Band.Grid;
             Font font = grid == null ? System.Windows.Forms.Control.DefaultFont : grid.Font;
+            Font cellFont = HasCellAppearance && cellAppearance.HasFontData ? cellAppearance.FontData.ToFont(font) : font;
             int w = 20;
             if (includeHeader)
                 w = Math.Max(w, System.Windows.Forms.TextRenderer.MeasureText(Header.Caption ?? string.Empty, font).Width + 16);
@@ -1088,7 +1089,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (autoSizeType != PerformAutoSizeType.None)
                 {
                     foreach (UltraGridRow row in rows)
-                        w = Math.Max(w, System.Windows.Forms.TextRenderer.MeasureText(row.Cells[this].Text ?? string.Empty, font).Width + 8);
+                        w = Math.Max(w, System.Windows.Forms.TextRenderer.MeasureText(row.Cells[this].Text ?? string.Empty, cellFont).Width + 8);
                 }
             }
             if (MaxWidth > 0)

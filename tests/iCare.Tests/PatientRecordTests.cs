@@ -937,5 +937,19 @@ namespace iCare.Tests
                 Assert.Equal(172d, plotted);
             }
         }
+
+        [Fact]
+        public void R05_RemindersColumnsAreWideEnoughForTheirText()
+        {
+            using (DPatientView view = OpenOn(1001, "Reminders"))
+            {
+                UltraGrid grid = Field<UltraGrid>(view, "ugdReminders");
+                foreach (string column in new[] { "CATEGORY", "CLIN_GROUP", "REM_DESC" })
+                {
+                    Assert.All(grid.Rows, r => Assert.True(grid.DisplayLayout.Bands[0].Columns[column].Width
+                        >= TextRenderer.MeasureText(r.Cells[column].Text, grid.Font).Width, column));
+                }
+            }
+        }
     }
 }
