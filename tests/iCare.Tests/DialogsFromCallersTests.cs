@@ -88,5 +88,57 @@ namespace iCare.Tests
                 Assert.Equal("MOTHER", moved["FHXRLTN"].ToString());
             }
         }
+
+        [Fact]
+        public void SiteParameterTheServerRefusesIsToldAndTheDialogStaysOpen()
+        {
+            DiCareMain main = MainToolsTests.LogIn();
+            bool open = false;
+            List<string> met = MainToolsTests.Click(main, "Inactivity Time Out", f =>
+            {
+                MainToolsTests.Fields((DSiteParametersForm)f)["INACTIVE_TIMEOUT"].Text = "2000";
+                MainToolsTests.Push(f, "btnSave");
+                open = f.Visible;
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("MessageBox: Invalid parameter: INACTIVE_TIMEOUT must be a number of minutes from 1 to 1440.", met.Last());
+            Assert.True(open);
+        }
+
+        [Fact]
+        public void TemplateDeletedElsewhereIsToldAndTheDialogStaysOpen()
+        {
+            DiCareMain main = MainToolsTests.LogIn();
+            bool open = false;
+            List<string> met = MainToolsTests.Click(main, "Manage Templates", f =>
+            {
+                Server("BQI DELETE TEMPLATE^101^1");
+                MainToolsTests.Select(Field<DataGridView>(f, "dgvTemplates"), "TEMPLATE_NAME", "Adults by community");
+                MainToolsTests.Push(f, "btnDelete");
+                open = f.Visible;
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Contains("MessageBox: Invalid parameter: layout template 1 is not one of your templates.", met);
+            Assert.True(open);
+        }
+
+        [Fact]
+        public void SecurityKeyTheServerRefusesIsToldBesideTheUserAndTheDialogStaysOpen()
+        {
+            DiCareMain main = MainToolsTests.LogIn();
+            bool open = false;
+            List<string> met = MainToolsTests.Click(main, "iCare User Access", f =>
+            {
+                // The user gives up her own manager key before TALLIS's key is sent: that one is refused.
+                DataRow[] users = ((DUserRoles)f).RolesTable.Select();
+                users.Single(r => (string)r["USER_NAME"] == "MARSH,ELENA")["BQIZMGR"] = false;
+                users.Single(r => (string)r["USER_NAME"] == "TALLIS,OWEN")["BQIZMGR"] = true;
+                MainToolsTests.Push(f, "btnSave");
+                open = f.Visible;
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("MessageBox: Unable to update the security keys of:\nTALLIS,OWEN -- You do not hold the security key needed to give or remove BQIZMGR.", met.Last());
+            Assert.True(open);
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace iCare.Tests
             AuthService.Instance = null;
         }
 
-        private static DiCareMain LogIn(string access = "ICMGR1", string verify = "ICMGR1!")
+        internal static DiCareMain LogIn(string access = "ICMGR1", string verify = "ICMGR1!")
         {
             iCareDocumentManager manager = TestSite.LogIn(access, verify);
             // Made by the program's start; the glossaries keep their tables in it.
@@ -56,7 +56,7 @@ namespace iCare.Tests
         /// Clicks the main window's tool; each modal window it opens goes to answer (message boxes
         /// are answered Yes/OK unless answer handles them). Returns the windows met.
         /// </summary>
-        private static List<string> Click(DiCareMain main, string key, Action<Form> answer = null)
+        internal static List<string> Click(DiCareMain main, string key, Action<Form> answer = null)
         {
             UltraToolbarsManager tools = Tools(main);
             ToolBase tool = tools.Tools.Exists(key) ? tools.Tools[key] : new ButtonTool(key);
@@ -103,7 +103,7 @@ namespace iCare.Tests
         }
 
         /// <summary>The site parameter form's field controls by column.</summary>
-        private static Dictionary<string, Control> Fields(DSiteParametersForm form)
+        internal static Dictionary<string, Control> Fields(DSiteParametersForm form)
         {
             return (Dictionary<string, Control>)typeof(DSiteParametersForm).GetField("fieldControls", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
@@ -126,7 +126,7 @@ namespace iCare.Tests
         /// <summary>
         /// Clicks the dialog's button as a user does: it must lie inside the dialog, where it is seen.
         /// </summary>
-        private static void Push(Form f, string button)
+        internal static void Push(Form f, string button)
         {
             Button btn = f.Controls.Find(button, true).OfType<Button>().Single();
             for (Control c = btn; c != f; c = c.Parent)
@@ -136,7 +136,7 @@ namespace iCare.Tests
             btn.PerformClick();
         }
 
-        private static void Select(DataGridView grid, string column, string value)
+        internal static void Select(DataGridView grid, string column, string value)
         {
             grid.ClearSelection();
             foreach (DataGridViewRow row in grid.Rows)

@@ -54,7 +54,17 @@ namespace GalvoZa.iCare
 
         private static bool ResultIsOne(string strRpc)
         {
-            DataTable dt = iCareDocumentManager.Current.RPMSDataTable(strRpc, "tmp_Template");
+            DataTable dt;
+            try
+            {
+                dt = iCareDocumentManager.Current.RPMSDataTable(strRpc, "tmp_Template");
+            }
+            catch (GalvoZa.BMXNet.BMXNetException ex)
+            {
+                // The server refused the call: its message comes before the dialog's own.
+                MessageBox.Show(ex.Message, "RPMS iCare", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
             return dt.Rows.Count > 0 && iCareUtilities.RowToValInt(dt.Rows[0], "RESULT") == 1;
         }
 

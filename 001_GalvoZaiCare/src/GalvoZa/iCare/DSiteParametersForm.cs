@@ -157,7 +157,17 @@ namespace GalvoZa.iCare
                 return false;
             }
             string strRpc = strSetRpc + "^" + string.Join("\u001C", values.Select(kv => kv.Key + "=" + kv.Value));
-            DataTable dt = iCareDocumentManager.Current.RPMSDataTable(strRpc, "tmp_SiteParametersSave");
+            DataTable dt;
+            try
+            {
+                dt = iCareDocumentManager.Current.RPMSDataTable(strRpc, "tmp_SiteParametersSave");
+            }
+            catch (GalvoZa.BMXNet.BMXNetException ex)
+            {
+                // The server refused a value: its message says which; the dialog stays open.
+                MessageBox.Show(this, ex.Message, "RPMS iCare", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
             if (dt.Rows.Count == 0 || iCareUtilities.RowToValInt(dt.Rows[0], "RESULT") != 1)
             {
                 MessageBox.Show(this, "Error: Unable to save the site parameters, please try again later.", "RPMS iCare", MessageBoxButtons.OK, MessageBoxIcon.Warning);

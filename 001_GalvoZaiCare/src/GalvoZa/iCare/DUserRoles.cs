@@ -107,10 +107,19 @@ namespace GalvoZa.iCare
             foreach (DataRow dr in dtRoles.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Modified))
             {
                 string strKeys = string.Join("\u001C", securityKeys.Select(k => k + "=" + ((bool)dr[k] ? "Y" : "N")));
-                DataTable dt = iCareDocumentManager.Current.RPMSDataTable("BQI SET USER ROLES^" + dr["USER_IEN"] + "^" + strKeys, "tmp_UserRoles");
-                if (dt.Rows.Count == 0 || iCareUtilities.RowToValInt(dt.Rows[0], "RESULT") != 1)
+                try
                 {
-                    failed.Add(dr["USER_NAME"].ToString());
+                    DataTable dt = iCareDocumentManager.Current.RPMSDataTable("BQI SET USER ROLES^" + dr["USER_IEN"] + "^" + strKeys, "tmp_UserRoles");
+                    if (dt.Rows.Count == 0 || iCareUtilities.RowToValInt(dt.Rows[0], "RESULT") != 1)
+                    {
+                        failed.Add(dr["USER_NAME"].ToString());
+                        bAllSaved = false;
+                    }
+                }
+                catch (GalvoZa.BMXNet.BMXNetException ex)
+                {
+                    // The server refused the change: its message goes beside the user's name.
+                    failed.Add(dr["USER_NAME"] + " -- " + ex.Message);
                     bAllSaved = false;
                 }
                 // The logged-in user's own keys are read again at their next check, so the menus
