@@ -766,9 +766,7 @@ namespace GalvoZa.iCare
                     dmb.Refresh();
                     dmb.Update();
 
-                    // This lookup is by PANEL_IEN, not PANEL_ID. IENs from different owners can be
-                    // the same, so the first row with a matching IEN is the one stamped.
-                    var row = this.GetSourceRowForPanel(intPanelIEN.ToString(), "PANEL_IEN");
+                    var row = this.GetSourceRowForPanel(strPanelID);
                     if (row != null)
                     {
                         row["DTM_LAST_OPEN"] = iCareUtilities.GetServerDateTime();

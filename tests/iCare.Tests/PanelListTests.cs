@@ -530,5 +530,19 @@ namespace iCare.Tests
             }
             Assert.Equal("DIABETES FOLLOW-UP", shown);
         }
+
+        [Fact]
+        public void OpeningASharedPanelStampsItsOwnLastOpenedNotTheSameNumberedPanelOfMine()
+        {
+            Start();
+            // TALLIS's CEDAR FLATS CHILDREN and MARSH's DIABETES FOLLOW-UP are both panel 2.
+            Select("CEDAR FLATS CHILDREN");
+            using (new Modals(Reply(DialogResult.OK)))
+            {
+                Click("Open Selected Panels");
+            }
+            Assert.NotEqual("", Row("CEDAR FLATS CHILDREN").Cells["DTM_LAST_OPEN"].Text);
+            Assert.Equal("", Row("DIABETES FOLLOW-UP").Cells["DTM_LAST_OPEN"].Text);
+        }
     }
 }
