@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Init;
