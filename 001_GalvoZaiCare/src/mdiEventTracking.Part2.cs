@@ -428,6 +428,7 @@ namespace GalvoZa.iCare
             // ugdTrackedEvents
             // 
             this.ugdTrackedEvents.AllowDrop = true;
+            this.utbmMDIMerge.SetContextMenuUltra(this.ugdTrackedEvents, "Tracked Events");
             this.ugdTrackedEvents.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
             this.ugdTrackedEvents.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
             this.ugdTrackedEvents.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;

@@ -76,6 +76,21 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void TrackedEventsRightClickMenuOpensTheSelectedEventsWorksheet()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+                Select(tracked, "3");
+                ContextMenuStrip menu = tracked.ContextMenuStrip;
+                menu.Show(tracked, new System.Drawing.Point(10, 10));
+                ToolStripItem open = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Open CMET Worksheet");
+                List<string> met = Answering(() => { menu.Close(); open.PerformClick(); }, f => f.DialogResult = DialogResult.Cancel);
+                Assert.Equal("DGenEditForm: CMET Worksheet", met.First());
+            }
+        }
+
+        [Fact]
         public void PlannedEventsListShowsTheFollowUpsToCome()
         {
             using (mdiEventTracking tab = Open())
