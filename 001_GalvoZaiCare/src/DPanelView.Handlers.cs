@@ -128,7 +128,10 @@ namespace GalvoZa.iCare
                     strKey = "Diagnostic Tag Glossary";
                     break;
                 case "Add":
-                    if (utcPanelView.ActiveTab.Key == "Diagnostic Tags") strKey = "DT Add Tag";
+                    strKey = utcPanelView.ActiveTab.Key == "Diagnostic Tags" ? "DT Add Tag" : "Add Patient";
+                    break;
+                case "Remove":
+                    strKey = "Remove Patient";
                     break;
                 case "CopyGPRAPatients":
                     strKey = "Copy Patient(s)";

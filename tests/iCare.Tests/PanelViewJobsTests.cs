@@ -760,5 +760,56 @@ namespace iCare.Tests
                     && r.Cells["DIAG_CAT_IEN"].Value.ToString() == tag && r.Cells["STATUS"].Value.ToString() == "A");
             }
         }
+
+        /// <summary>The Consults toolbar's Remove (key "Remove") runs the menu's Remove Patient on that tab.</summary>
+        [Fact]
+        public void ConsultsToolbarRemoveTakesTheSelectedPatientOffThePanel()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                tabs.SelectedTab = tabs.Tabs["Consults"];
+                WaitForLoad(view);
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdConsults");
+                Select(ugd, ugd.Rows.ToList().FindIndex(r => r.Cells["DFN"].Text == "1001"));
+                var tools = Field<UltraToolbarsManager>(view, "utbmConsults");
+
+                List<string> met = Answering(() => Call(view, "utbmConsults_ToolClick", tools, new ToolClickEventArgs(tools.Tools["Remove"], null)), f => f.DialogResult = DialogResult.Yes);
+
+                Assert.Equal("MessageBox: Remove the 1 selected patient(s) from this panel?", met.Single());
+                WaitForLoad(view);
+                Assert.Equal(new[] { "1009 PULMONOLOGY COMPLETE" }, Cells(Field<UltraGrid>(view, "ugdConsults"), "DFN,SERVICE,CONS_STATUS"));
+            }
+        }
+
+        /// <summary>The Referrals toolbar's Add (key "Add", outside Diagnostic Tags) runs the menu's Add Patient on that tab.</summary>
+        [Fact]
+        public void ReferralsToolbarAddAddsTheFoundPatientToThePanel()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                tabs.SelectedTab = tabs.Tabs["Referrals"];
+                WaitForLoad(view);
+                var tools = Field<UltraToolbarsManager>(view, "utbmReferrals");
+
+                List<string> met = Answering(() => Call(view, "utbmReferrals_ToolClick", tools, new ToolClickEventArgs(tools.Tools["Add"], null)), f =>
+                {
+                    Field<TextBox>(f, "txtSearch").Text = "BRANTLEY";
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Call(f, "ubtnFindPatient_Click", null, EventArgs.Empty);
+                        Call(f, "ubtnSelect_Click", null, EventArgs.Empty);
+                        f.Close();
+                    }));
+                });
+
+                Assert.StartsWith("DSelectPatient", met.Single());
+                WaitForLoad(view);
+                Assert.Contains("1002 OPTOMETRY ACTIVE", Cells(Field<UltraGrid>(view, "ugdReferrals"), "DFN,REFERRED_TO,REF_STATUS"));
+            }
+        }
     }
 }
