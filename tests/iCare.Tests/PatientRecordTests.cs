@@ -232,6 +232,27 @@ namespace iCare.Tests
             }
         }
 
+        /// <summary>R06: the pointer over a measure's name shows its help text (GPRAHELP, by MEAS_IEN) as the tooltip.</summary>
+        [Fact]
+        public void R06_PointerOverAMeasureShowsItsHelpText()
+        {
+            using (DPatientView view = OpenOn(1001, "Patient GPRA"))
+            {
+                view.Show();
+                Application.DoEvents();
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdPatientGPRA");
+                DataGridView shown = ugd.Controls.OfType<DataGridView>().Single();
+                UltraGridRow row = ugd.Rows.Single(r => r.Cells["CODE"].Text == "G_DEPS");
+                System.Drawing.Rectangle box = shown.GetCellDisplayRectangle(shown.Columns["TEXT"].Index, row.VisibleIndex, false);
+
+                Run(() => Call(shown, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, box.X + 5, box.Y + 5, 0)));
+
+                ToolTip tip = Field<ToolTip>(view, "ttpGPRA");
+                Assert.Equal("Depression Screening", tip.ToolTipTitle);
+                Assert.Equal("Patients 12 and over screened for depression in the year.", tip.GetToolTip(ugd));
+            }
+        }
+
         [Fact]
         public void R06_RecalcReloadsTheMeasuresStampedWithTheRun()
         {

@@ -360,7 +360,8 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn^year: the national measures the patient falls in (age and sex of gpra_measures.txt) and whether
+        /// <summary>^dfn^year: the national measures the patient falls in (age and sex of gpra_measures.txt), by MEAS_IEN (the
+        /// key of their GPRAHELP text, which the record's tooltip reads), and whether
         /// each is met (gpra_met.txt); a deceased patient or another year is refused.</summary>
         private static DataTable GpraDetail(RpcCall call)
         {
@@ -372,14 +373,14 @@ namespace RpmsServer.Rpcs
             }
             DataRow patient = Population.Patient(call, dfn);
             int age = Population.AgeIn((DateTime)patient["DOB"], "YRS");
-            DataTable result = Results.Table("CODE", "CATEGORY", "CLIN_GROUP", "TEXT", "MET", "LAST_UPDATE:D");
+            DataTable result = Results.Table("MEAS_IEN", "CODE", "CATEGORY", "CLIN_GROUP", "TEXT", "MET", "LAST_UPDATE:D");
             foreach (DataRow m in call.Data.Table("gpra_measures").Rows)
             {
                 string sex = Results.Str(m, "SEX");
                 if (age >= (int)m["MIN_AGE"] && age <= (int)m["MAX_AGE"] && (sex.Length == 0 || sex == Results.Str(patient, "SEX")))
                 {
                     bool met = call.Data.Table("gpra_met").Rows.Cast<DataRow>().Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MEAS_IEN") == Results.Str(m, "MEAS_IEN"));
-                    result.Rows.Add(m["CODE"], m["CATEGORY"], m["CLIN_GROUP"], m["INDICATOR"], met ? "YES" : "NO", LastRun(call, dfn, "GPRA", (DateTime)run["LAST_UPDATE_END_DATETIME"]));
+                    result.Rows.Add(m["MEAS_IEN"], m["CODE"], m["CATEGORY"], m["CLIN_GROUP"], m["INDICATOR"], met ? "YES" : "NO", LastRun(call, dfn, "GPRA", (DateTime)run["LAST_UPDATE_END_DATETIME"]));
                 }
             }
             return result;
