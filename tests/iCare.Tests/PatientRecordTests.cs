@@ -677,6 +677,13 @@ namespace iCare.Tests
                 {
                     Assert.Contains("Asthma Action Plan: the patient's plan", MainToolsTests.TextOf(glossary));
                 }
+                // The next register's glossary reads the same table: its own rows.
+                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV"));
+                Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Glossary"), null)));
+                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text.Contains("'HMS'")))
+                {
+                    Assert.Contains("HMS Register: patients on the HIV", MainToolsTests.TextOf(glossary));
+                }
             }
         }
 

@@ -61,8 +61,8 @@ namespace GalvoZa.iCare.Documentation.Glossaries
             }
 
             DataTable table;
-            // A table already in the global data set is reused as stored, so AfterTableRetrieved
-            // runs only on the first fetch for that TableName.
+            // A table already in the global data set is reused as stored; AfterTableRetrieved runs
+            // on every build, since documents sharing a TableName (the registers') each filter it.
             if (iCareDocumentManager.Current.GlobalDataSet.Tables.Contains(TableName))
             {
                 table = iCareDocumentManager.Current.GlobalDataSet.Tables[TableName];
@@ -81,9 +81,8 @@ namespace GalvoZa.iCare.Documentation.Glossaries
                 {
                     LogService.LogDebug($"Retrieving glossary table took {(postTableGet - preTableGet).TotalMilliseconds}ms", null);
                 }
-
-                table = AfterTableRetrieved(table);
             }
+            table = AfterTableRetrieved(table);
 
             var sb = new StringBuilder();
 
