@@ -979,7 +979,8 @@ namespace GalvoZa.iCare
 
         /// <summary>
         /// Shows one of the three CMET event lists. The event grids are bound to the table itself
-        /// (ResetNonPatientListTabs clears them as tables) and their Tag reads "Loaded".
+        /// (ResetNonPatientListTabs clears them as tables) and their Tag reads "Loaded"; the columns
+        /// take their captions from the list's column definitions.
         /// </summary>
         private void AsyncEventsProcessComplete(DataTable dtTarget, bool bOrigDirtyFlagValue, string strTabKey, string strTableName, UltraGrid ugd, ViewLayoutType vType)
         {
@@ -989,6 +990,14 @@ namespace GalvoZa.iCare
             ugd.DataSource = dtGridData;
             ugd.Tag = "Loaded";
             iCareUtilities.SetUGDisplayFormats(ugd);
+            foreach (UltraGridColumn col in ugd.Rows.Band.Columns)
+            {
+                string strCaption = iCareUtilities.LayoutCodetoDisplayName(vType, col.Key);
+                if (strCaption.Length > 0)
+                {
+                    col.Header.Caption = strCaption;
+                }
+            }
             ApplyGridLayout(ugd, vType, bOrigDirtyFlagValue);
             SelectFirstRow(ugd);
             iCareUtilities.UpdateStatusBarRowCounts(ugd, ustsPanelView);

@@ -2,7 +2,8 @@
 // either a template (TEMPL_IEN) or its own column list DISPLAY_ORDER with SORT_ORDER/SORT_DIRECTION, lists
 // joined by GS), the users' named layout templates (data/layouts.txt), the system default layouts
 // (data/layout_defaults.txt) and the patient list columns the layouts can name (data/tables/VIEW.txt:
-// CODE and the patient field SOURCE it shows).
+// CODE and the patient field SOURCE it shows). The columns of the care management and CMET lists, each with
+// the layout type of its default layout, are data/care_mgmt_columns.txt.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -26,6 +27,9 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET REMINDERS VIEW", c => SystemDefault(c, "R"));
             registry.Add("BQI GET GPRA MEASURE LIST", GetGpraColumns);
             registry.Add("BQI GET REMINDERS LIST", GetReminderColumns);
+            registry.Add("BQI GET CARE MGMT LIST", GetCareMgmtColumns);
+            registry.Add("BQI GET CARE MGMT VIEW", ListDefault);
+            registry.Add("BQI GET CMET VIEW", ListDefault);
         }
 
         private static DataRow Template(RpcCall call, string ien)
@@ -323,6 +327,31 @@ namespace RpmsServer.Rpcs
                 result.Rows.Add(column["CODE"], column["DISPLAY_NAME"], column["COLUMN_SIZE"], column["TYPE"], "", "", "");
             }
             return result;
+        }
+
+        /// <summary>^Patient GS list name: the columns a layout of that care management or CMET list can show: CODE,
+        /// DISPLAY_NAME, COLUMN_SIZE, TYPE, CATEGORY, CLIN_GROUP.</summary>
+        private static DataTable GetCareMgmtColumns(RpcCall call)
+        {
+            string name = CareMgmtList(call, call.RequiredPiece(1, "the list").Split(RpcCall.GS).Last())["LIST"].ToString();
+            return Results.Select(call.Data.Table("care_mgmt_columns"), r => Results.Str(r, "LIST") == name, "LIST", "LAYOUT_TYPE");
+        }
+
+        /// <summary>^^^list name: the system default layout of the list's layout type.</summary>
+        private static DataTable ListDefault(RpcCall call)
+        {
+            return SystemDefault(call, Results.Str(CareMgmtList(call, call.RequiredPiece(3, "the list")), "LAYOUT_TYPE"));
+        }
+
+        /// <summary>The first column row of a care management or CMET list.</summary>
+        private static DataRow CareMgmtList(RpcCall call, string name)
+        {
+            DataRow row = call.Data.Table("care_mgmt_columns").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "LIST") == name);
+            if (row == null)
+            {
+                throw new RpcException("Invalid parameter: " + name + " is not a care management list.");
+            }
+            return row;
         }
 
         /// <summary>One row DISPLAY_ORDER, SORT_ORDER, SORT_DIRECTION: the system default layout of a type.</summary>

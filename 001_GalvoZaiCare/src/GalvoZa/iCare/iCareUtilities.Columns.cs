@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using GalvoZa.iCare.Layout;
 
 namespace GalvoZa.iCare
 {
@@ -48,6 +49,14 @@ namespace GalvoZa.iCare
         public static string MeasureCodetoDisplayName(string code)
         {
             return ColumnValue(RPMSGetGlobalTable("MeasuresColumnNames"), code, "DISPLAY_NAME");
+        }
+
+        /// <summary>
+        /// The caption of a column of a layout type's column list (the type's ColumnRpc), or "".
+        /// </summary>
+        public static string LayoutCodetoDisplayName(ViewLayoutType type, string code)
+        {
+            return ColumnValue(ColumnDefinitions(type.ColumnRpc()), code, "DISPLAY_NAME");
         }
 
         public static string FamilyHistorytoDisplayName(string code)
