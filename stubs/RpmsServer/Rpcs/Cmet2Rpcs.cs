@@ -3,7 +3,8 @@
 // neither empty nor TICKLER, i.e. not still due). Community taxonomies of the CMET filters are tables/COMMTX
 // (one row per taxonomy: IEN, COMM_TAX_NAME) with their communities in comm_taxonomy_members.txt (IEN,
 // COMMUNITY = community name of tables/ALLCOMM).
-// The CMET worksheet of an event: its comment and whether a follow-up is recommended (data/cmet_worksheet.txt),
+// The CMET worksheet of an event: its comment, whether a follow-up is recommended, who tracked the event, the day,
+// and when its findings are due (data/cmet_worksheet.txt),
 // the event's state (O/C), close reason and state comment (on the event), and its findings, follow-ups and
 // notifications (data/cmet_findings.txt, cmet_followups.txt, cmet_notifications.txt, keyed by CMIEN); an
 // entry saved (not marked in error) marks the event's FINDINGS / FOLLOW_UPS / NOTIFICATIONS column CHECK (entered).
@@ -53,6 +54,7 @@ namespace RpmsServer.Rpcs
                     }
                     e["STATUS"] = "T";
                     e["STATE"] = "O";
+                    Tracked(call, ien, "");
                     break;
                 case "T":
                     if (Results.Str(e, "STATE") != "O")
@@ -123,16 +125,50 @@ namespace RpmsServer.Rpcs
             DataRow e = CmetRpcs.Event(call, ien);
             DataRow patient = Population.Patient(call, Results.Str(e, "DFN"));
             DataRow type = CmetRpcs.EventType(call, Results.Str(e, "EVENT_TYPE"));
-            DataRow sheet = call.Data.Table("cmet_worksheet").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien);
+            DataRow sheet = call.Data.Table("cmet_worksheet").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien)
+                ?? call.Data.Table("cmet_worksheet").NewRow();
             DateTime dob = (DateTime)patient["DOB"];
             int age = DateTime.Today.Year - dob.Year - (DateTime.Today.DayOfYear < dob.DayOfYear ? 1 : 0);
             DataTable result = Results.Table("CMIEN", "PN", "HRN", "DOB", "SX", "AGE", "BTPWCAT", "BTPWPRC", "BTPWPDT", "BTPEVCOM",
-                "BTPWSTGE", "BTPCLREA", "BTPOTCOM", "BTPWFLUN");
+                "BTPWSTGE", "BTPCLREA", "BTPOTCOM", "BTPWFLUN", "BTPWETBY", "BTPWETDT", "BTPWPREV", "BTPWHIST", "BTPWREC", "BTPWRDUE:D");
             result.Rows.Add(ien, patient["NAME"], patient["HRN"], dob.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), patient["SEX"],
                 age.ToString(CultureInfo.InvariantCulture), type["CATEGORY"], type["Column1"],
-                CmetRpcs.EventDate(e).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), sheet == null ? "" : sheet["BTPEVCOM"],
-                e["STATE"], e["CLOSE_REASON"], e["STATUS_COMMENT"], sheet == null ? "" : sheet["BTPWFLUN"]);
+                DateText(CmetRpcs.EventDate(e)), sheet["BTPEVCOM"], e["STATE"], e["CLOSE_REASON"],
+                e["STATUS_COMMENT"], sheet["BTPWFLUN"], People.Name(call, Results.Str(sheet, "BTPWETBY")), DateText(sheet["BTPWETDT"]),
+                CmetRpcs.Previous(call, Results.Str(e, "PREV_IEN")), DateText(e["LAST_MODIFIED_DT"]),
+                Results.Str(e, "RESULT").Length == 0 ? "" : DateText(CmetRpcs.EventDate(e)), sheet["BTPWRDUE"]);
             return result;
+        }
+
+        private static string DateText(object value)
+        {
+            return value == DBNull.Value ? "" : ((DateTime)value).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The event's worksheet row (a new one when it has none yet).</summary>
+        private static DataRow Sheet(RpcCall call, string ien)
+        {
+            DataTable sheets = call.Data.Table("cmet_worksheet");
+            DataRow sheet = sheets.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien);
+            if (sheet == null)
+            {
+                sheet = sheets.NewRow();
+                sheet["CMIEN"] = ien;
+                sheets.Rows.Add(sheet);
+            }
+            return sheet;
+        }
+
+        /// <summary>Keeps on the event's worksheet who tracked it, the day, and when its findings are due (MM/dd/yyyy, or
+        /// none).</summary>
+        internal static void Tracked(RpcCall call, string ien, string due)
+        {
+            DataRow sheet = Sheet(call, ien);
+            DateTime date;
+            sheet["BTPWETBY"] = call.Duz;
+            sheet["BTPWETDT"] = DateTime.Today;
+            sheet["BTPWRDUE"] = DateTime.TryParse(due, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? (object)date : DBNull.Value;
+            call.Data.Save("cmet_worksheet");
         }
 
         /// <summary>^form^A|E^CMET IEN^BTPEVCOM=comment FS BTPWFLUN=Y|N FS BTPWSTGE=O|C FS BTPCLREA=close reason FS
@@ -180,14 +216,8 @@ namespace RpmsServer.Rpcs
                 return PatientRecord2Rpcs.Refused(refused);
             }
 
-            DataTable sheets = call.Data.Table("cmet_worksheet");
-            DataRow sheet = sheets.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMIEN") == ien);
-            if (sheet == null)
-            {
-                sheet = sheets.NewRow();
-                sheet["CMIEN"] = ien;
-                sheets.Rows.Add(sheet);
-            }
+            DataRow sheet = Sheet(call, ien);
+            DataTable sheets = sheet.Table;
             foreach (KeyValuePair<string, string> pair in pairs.Where(p => sheets.Columns.Contains(p.Key) && p.Key != "CMIEN"))
             {
                 sheet[pair.Key] = pair.Value;

@@ -96,12 +96,17 @@ namespace RpmsServer.Rpcs
             }
             DataRow e = Event(call, ien);
             string comment;
+            string due;
+            if (status == "T" && Results.Str(e, "STATUS") != "T")
+            {
+                Cmet2Rpcs.Tracked(call, ien, pairs.TryGetValue("DUEDT", out due) ? due : "");
+            }
             e["STATUS"] = status;
             e["STATUS_COMMENT"] = pairs.TryGetValue("COMMENT", out comment) ? comment : "";
             e["STATE"] = status == "T" ? (Results.Str(e, "STATE").Length > 0 ? e["STATE"] : "O") : "";
             if (status == "T" && Results.Str(e, "FINDINGS").Length == 0)
             {
-                // Findings are due from now on (DUEDT).
+                // Findings are due from now on (DUEDT, kept on the worksheet).
                 e["FINDINGS"] = "TICKLER";
             }
             e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
@@ -337,7 +342,7 @@ namespace RpmsServer.Rpcs
             return PanelCell(Results.Str(e, "RESULT"), Link(e));
         }
 
-        private static string Previous(RpcCall call, string ien)
+        internal static string Previous(RpcCall call, string ien)
         {
             DataRow prev = call.Data.Table("cmet_events").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CMET_IEN") == ien);
             return prev == null ? "" : Results.Str(EventType(call, Results.Str(prev, "EVENT_TYPE")), "Column1") + " " + EventDate(prev).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
