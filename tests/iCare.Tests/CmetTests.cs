@@ -454,6 +454,59 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void TheWorksheetOfAnEventJustTrackedShowsWhoTrackedItAndWhenItsFindingsAreDue()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "7");
+                DateTime due = DateTime.Today.AddDays(20);
+                string[] header = null;
+                object findingsDue = null;
+                var shown = new List<Form>();
+                Answering(() => Call(tab, "QueuedEventAction", "Track"), f =>
+                {
+                    if (f is DQueuedEventsTrack)
+                    {
+                        Field<DateTimePicker>(f, "dtpFindingsDate").Value = due;
+                        Field<CheckBox>(f, "chkEnterFindings").Checked = true;
+                        Ok(f);
+                        return;
+                    }
+                    shown.Add(f);
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    header = new[] { "BTPWETBY", "BTPWETDT", "BTPWPREV", "BTPWHIST", "BTPWREC" }.Select(c => edit.GetControl(c).Text).ToArray();
+                    header[4] = header[4] == edit.GetControl("BTPWPDT").Text ? "event date" : header[4];
+                    findingsDue = ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)edit.GetControl("BTPWRDUE")).Value;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+
+                shown.ForEach(f => f.Dispose());
+                string today = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                Assert.Equal(new[] { "MARSH,ELENA", today, "", today, "event date" }, header);
+                Assert.Equal(due, findingsDue);
+            }
+        }
+
+        [Fact]
+        public void PointingAtATrackedEventsHeaderShowsItsColumnHelp()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                tab.utcEvents.SelectedTab = tab.utcEvents.Tabs[1];
+                UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
+                Application.DoEvents();
+                DataGridView view = tracked.Controls.OfType<DataGridView>().Single();
+                int findings = view.Columns["FINDINGS"].Index;
+                System.Drawing.Rectangle header = view.GetCellDisplayRectangle(findings, -1, false);
+
+                Call(view, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, header.X + 5, header.Y + 5, 0));
+
+                Assert.StartsWith("Whether the findings have been entered", Field<ToolTip>(tab, "ttpTrackedEvents").GetToolTip(tracked));
+            }
+        }
+
+        [Fact]
         public void TheWorksheetClosesTheEventOnlyWithAReasonAndKeepsTheFollowUpChoice()
         {
             using (mdiEventTracking tab = Open())

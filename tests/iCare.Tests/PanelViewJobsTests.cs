@@ -537,6 +537,30 @@ namespace iCare.Tests
             }
         }
 
+        [Fact]
+        public void TrackedEventsGridShowsTheColumnsOfItsLayoutUnderTheirNames()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.RefreshTrackedEvents();
+                WaitForLoad(view);
+                string[] listed = null;
+                List<string> met = Click(view, "Tracked Events Layout", f =>
+                {
+                    var shown = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp");
+                    listed = shown.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray();
+                    f.DialogResult = DialogResult.Cancel;
+                });
+
+                Assert.Equal("DViewLayout", met.Single().Split(':')[0]);
+                Assert.Contains("Preceding Event", listed);
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdTrackedEvents");
+                Assert.Equal(listed, ugd.Rows.Band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden && c.Header.Caption.Length > 0)
+                    .OrderBy(c => c.Header.VisiblePosition).Select(c => c.Header.Caption));
+            }
+        }
+
         /// <summary>
         /// Answers the Designated Provider form with the role and provider given and presses its
         /// Apply; returns the error shown beside the role (the form stays open on an error and is
