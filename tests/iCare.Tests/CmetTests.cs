@@ -489,6 +489,30 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void AWorksheetSavedWithoutAFindingsDueDateKeepsItEmpty()
+        {
+            TestSite.LogIn();
+            var shown = new List<Form>();
+            Answering(() => CMETUtilities.CMETWorksheet("8", 1011, "", "", CMETCalledFrom.iCareMain), f =>
+            {
+                if (!(f is DGenEditForm))
+                {
+                    f.DialogResult = DialogResult.Yes; // save to RPMS
+                    return;
+                }
+                shown.Add(f);
+                DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                edit.GetControl("BTPEVCOM").Text = "bone density reviewed";
+                f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
+            });
+
+            shown.ForEach(f => f.Dispose());
+            DataRow sheet = TestSite.Server("BTPW GET EVENT^8").Rows[0];
+            Assert.Equal("bone density reviewed", sheet["BTPEVCOM"]);
+            Assert.Equal(DBNull.Value, sheet["BTPWRDUE"]);
+        }
+
+        [Fact]
         public void PointingAtATrackedEventsHeaderShowsItsColumnHelp()
         {
             using (mdiEventTracking tab = Open())

@@ -220,7 +220,7 @@ namespace RpmsServer.Rpcs
             DataTable sheets = sheet.Table;
             foreach (KeyValuePair<string, string> pair in pairs.Where(p => sheets.Columns.Contains(p.Key) && p.Key != "CMIEN"))
             {
-                sheet[pair.Key] = pair.Value;
+                sheet[pair.Key] = pair.Value.Length == 0 ? (object)DBNull.Value : pair.Value;
             }
             call.Data.Save("cmet_worksheet");
 
