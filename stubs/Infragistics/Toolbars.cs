@@ -96,9 +96,36 @@ namespace Infragistics.Win.UltraWinToolbars
         public override Size GetPreferredSize(Size constrainingSize)
         {
             Size size = base.GetPreferredSize(constrainingSize);
+            if (Control.AutoSize) Control.Size = size; // a strip does not size an auto-sized control (a panel's layout would)
             return new Size(Math.Max(size.Width, Control.Width), size.Height);
         }
-    }
+
+        /// <summary>The control stays on its item when the form's scaling moves it, and takes the strip's colour for a
+        /// transparent one (Mono paints the strip's other items' text through it).</summary>
+        protected override void OnSubscribeControlEvents(Control control)
+        {
+            base.OnSubscribeControlEvents(control);
+            control.LocationChanged += (s, e) => { if (Parent != null && control.Parent == Parent) OnBoundsChanged(); };
+            control.BackColorChanged += (s, e) => OnParentChanged(Parent, Parent);
+        }
+
+        protected override void OnParentChanged(ToolStrip oldParent, ToolStrip newParent)
+        {
+            if (newParent != null && Control.BackColor == Color.Transparent) Control.BackColor = newParent.BackColor;
+            if (oldParent == newParent) return;
+            base.OnParentChanged(oldParent, newParent);
+            if (oldParent != null) oldParent.VisibleChanged -= TakeBack;
+            if (newParent != null) newParent.VisibleChanged += TakeBack;
+        }
+
+        /// <summary>A control that tools of several bars host (Community Alerts' header on its Alerts and History bars)
+        /// shows on the bar that comes on screen.</summary>
+        private void TakeBack(object sender, EventArgs e)
+        {
+            if (sender != Parent || !Parent.Visible || Control.Parent == Parent || Control.IsDisposed) return;
+            base.OnParentChanged(null, Parent);
+            OnBoundsChanged();
+        }    }
 
     /// <summary>A separator that lets the manager's DrawFilter paint it.</summary>
     internal sealed class FilteredSeparator : ToolStripSeparator

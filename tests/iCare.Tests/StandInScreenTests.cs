@@ -130,7 +130,8 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>Issue 30.4: the Community Alerts window's header on its toolbar is as wide as its whole text.</summary>
+        /// <summary>Issue 30.4: the Community Alerts window's header on its toolbar is as wide as its whole text; the
+        /// Community Alerts tab's header shows whole on the toolbar of the Alerts and the History tab, whichever is chosen.</summary>
         [Fact]
         public void CommunityAlertsHeaderShowsItsWholeText()
         {
@@ -142,6 +143,19 @@ namespace iCare.Tests
                 Label header = Field<Label>(dlg, "ulblCommunityAlertsHeader");
                 Assert.StartsWith("Community Alerts from ", header.Text);
                 Assert.True(header.Width >= header.PreferredWidth);
+            }
+            using (var tab = new mdiCommunityAlerts())
+            {
+                tab.Show();
+                tab.InitializeForm();
+                Label header = Field<Label>(tab, "ulblCommunityAlertsHeader");
+                var tabs = Field<UltraTabControl>(tab, "utcCommunityAlerts");
+                foreach (string key in new[] { "Alerts", "History", "Alerts" })
+                {
+                    tabs.SelectedTab = tabs.Tabs[key];
+                    Application.DoEvents();
+                    Assert.True(tabs.SelectedTab.TabPage.Contains(header) && header.Visible && header.Width >= header.PreferredWidth, key);
+                }
             }
         }
 
