@@ -227,8 +227,8 @@ namespace iCare.Tests
 
             var saved = new PnlDocument(101, ien, true);
             Assert.Equal(new[] { "1" }, saved.Filters["LAB"].FilterValues);
-            // Hemoglobin A1c in the last year: 1001 only.
-            Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
+            // Hemoglobin A1c in the last year: 1001, 1006 and 1014.
+            Assert.Equal(new[] { "1001", "1006", "1014" }, PanelDefTests.Patients(saved));
 
             Reopen(ien, dlg =>
             {
@@ -237,7 +237,7 @@ namespace iCare.Tests
                 Assert.Equal(new[] { "HEMOGLOBIN A1C" }, tree.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
                 Field<CheckBox>(labs, "chkLabNOTOperator").Checked = true;
             });
-            // With NOT: every patient but the one with that lab.
+            // With NOT: every patient but those with that lab.
             saved = new PnlDocument(101, ien, true);
             Assert.Equal(new[] { "Y" }, saved.Filters["LNOT"].FilterValues);
             List<string> patients = PanelDefTests.Patients(saved).ToList();
@@ -394,8 +394,8 @@ namespace iCare.Tests
             var saved = new PnlDocument(101, ien, true);
             Assert.Equal(new[] { "39;ATXAX(" }, saved.Filters["HFTX"].FilterValues);
             Assert.Equal(new[] { "41;ATXAX(" }, saved.Filters["MEDTAX"].FilterValues);
-            // Tobacco use in the last year: 1005 and 1007 (1003's is older); metformin: 1001 and 1005.
-            Assert.Equal(new[] { "1005" }, PanelDefTests.Patients(saved));
+            // Tobacco use in the last year: 1001, 1004, 1005, 1007, 1010 and 1015 (1003's is older); metformin: 1001 and 1005.
+            Assert.Equal(new[] { "1001", "1005" }, PanelDefTests.Patients(saved));
 
             // Shown again, then the health factors dropped for the diabetes problem taxonomy: 1001.
             Reopen(ien, dlg =>

@@ -222,7 +222,7 @@ namespace iCare.Tests
         public void R06_NationalMeasuresTabShowsTheMeasuresThePatientFallsIn()
         {
             // By age and sex: 1001 (a woman over 85) falls in two measures and meets both, 1002 (a man under 75) in four.
-            foreach (var p in new[] { Tuple.Create(1001, "G_DEPS,G_TOB", "YES,YES"), Tuple.Create(1002, "G_DMA1C,G_DEPS,G_TOB,G_BPC", "YES,NO,NO,YES") })
+            foreach (var p in new[] { Tuple.Create(1001, "G_DEPS,G_TOB", "YES,YES"), Tuple.Create(1002, "G_DMA1C,G_DEPS,G_TOB,G_BPC", "NO,NO,NO,YES") })
             {
                 using (DPatientView view = OpenOn(p.Item1, "Patient GPRA"))
                 {
@@ -256,10 +256,13 @@ namespace iCare.Tests
         [Fact]
         public void R06_RecalcReloadsTheMeasuresStampedWithTheRun()
         {
+            // 1002's blood pressure, controlled at 122/78 (gpra_rules.txt: below 140), is 150/95 today.
             using (DPatientView view = OpenOn(1002, "Patient GPRA"))
             {
+                Server("BQI ADD NEW VFILE ENTRY^1002^10^N^VISIT_DATE=" + DateTime.Today.ToString("MM/dd/yyyy") + "^TYPE_DESC=BP\u001cVALUE=150/95");
+                Assert.Equal("NO,NO,NO,YES", Cells(view, "ugdPatientGPRA", "MET"));
                 Run(() => Call(view, "utbmGPRA_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Recalc"), null)));
-                Assert.Equal("G_DMA1C,G_DEPS,G_TOB,G_BPC", Cells(view, "ugdPatientGPRA", "CODE"));
+                Assert.Equal("NO,NO,NO,NO", Cells(view, "ugdPatientGPRA", "MET"));
                 Assert.Contains("current as of: " + DateTime.Today.ToString("MMM dd, yyyy"), Field<Control>(view, "tftNatlMeasures").Text);
             }
         }

@@ -2,7 +2,7 @@
 // snapshot (CMET events and reproductive factors) and PCC data. Data: referrals.txt, orders.txt, consults.txt
 // (DAYS_AGO), problems.txt, cmet_events.txt, pcc_entries.txt (one row per V-file entry: VFILE = the PCC type),
 // patient_household.txt (household, detail demographics and names), family_history.txt, reminders.txt, gpra_measures.txt/gpra_met.txt, trmt_prompts.txt, bh_forms.txt, report_list.txt,
-// the patient's refreshes of reminders (due dates from reminder_rules.txt), prompts (trmt_prompt_rules.txt) and measures, each
+// the patient's refreshes of reminders (due dates from reminder_rules.txt), prompts (trmt_prompt_rules.txt) and measures (gpra_rules.txt), each
 // stamped in refresh_runs.txt,
 // and the field definitions of the edit forms, vfile_display.txt (FORM = the name the client asks for).
 using System;
@@ -50,7 +50,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI PATIENT TRMT PROMPTS", TreatmentPrompts);
             registry.Add("BQI GET LAST TRMT RUN", LastRun);
             registry.Add("BQI GET PATIENT GPRA DETAIL", GpraDetail);
-            registry.Add("BQI GPRA POPULATE BY PATIENT", c => Stamped(c, Dfn(c), "GPRA"));
+            registry.Add("BQI GPRA POPULATE BY PATIENT", PopulateGpra);
             registry.Add("BQI REPORT LIST", c => Results.Select(c.Data.Table("report_list"), r => Results.Str(r, "REGISTER") == c.Piece(1), "REGISTER"));
             registry.Add("FENRAZO BH GET SUICIDE FORMS", c => Renamed(Dated(c, "bh_forms", "DATE_OF_ACT", "FORM_TYPE", "PROVIDER_BY", "OUTCOME", "FORM_IEN"), "FORM_IEN", "HIDE_IEN"));
             foreach (string[] kind in PccKinds)
@@ -285,8 +285,7 @@ namespace RpmsServer.Rpcs
             foreach (DataRow reminder in call.Data.Table("reminders").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
             {
                 DataRow rule = call.Data.Table("reminder_rules").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CODE") == Results.Str(reminder, "CODE"));
-                DataRow last = rule == null ? null : call.Data.Table("pcc_entries").Rows.Cast<DataRow>().Where(e => Results.Str(e, "DFN") == dfn
-                    && Results.Str(e, "VFILE") == Results.Str(rule, "VFILE") && Results.Str(e, "ITEM") == Results.Str(rule, "ITEM")).OrderByDescending(FlagRpcs.DaysAgo).FirstOrDefault();
+                DataRow last = rule == null ? null : Newest(call, dfn, rule);
                 if (last != null)
                 {
                     reminder["DUE_IN_DAYS"] = (FlagRpcs.DaysAgo(last).AddDays((int)rule["EVERY_DAYS"]) - DateTime.Today).Days;
@@ -294,6 +293,39 @@ namespace RpmsServer.Rpcs
             }
             call.Data.Save("reminders");
             return Stamped(call, dfn, "REMINDERS");
+        }
+
+        /// <summary>The patient's newest PCC entry of the rule's VFILE and ITEM (none: null).</summary>
+        private static DataRow Newest(RpcCall call, string dfn, DataRow rule)
+        {
+            return call.Data.Table("pcc_entries").Rows.Cast<DataRow>().Where(e => Results.Str(e, "DFN") == dfn
+                && Results.Str(e, "VFILE") == Results.Str(rule, "VFILE") && Results.Str(e, "ITEM") == Results.Str(rule, "ITEM")).OrderByDescending(FlagRpcs.DaysAgo).FirstOrDefault();
+        }
+
+        /// <summary>^dfn: the patient's met measures anew (gpra_met.txt, with the entry that meets each): a measure of
+        /// gpra_rules.txt whose denominator holds the patient is met by the newest entry of its VFILE and ITEM when that
+        /// is within WITHIN_DAYS and its value (the leading number) below BELOW, where one is set; stamps the run.</summary>
+        private static DataTable PopulateGpra(RpcCall call)
+        {
+            string dfn = Dfn(call);
+            DataRow patient = Population.Patient(call, dfn);
+            DataTable met = call.Data.Table("gpra_met");
+            met.Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn).ToList().ForEach(r => r.Delete());
+            foreach (DataRow rule in call.Data.Table("gpra_rules").Rows)
+            {
+                DataRow measure = call.Data.Table("gpra_measures").Rows.Cast<DataRow>().First(m => Results.Str(m, "MEAS_IEN") == Results.Str(rule, "MEAS_IEN"));
+                DataRow last = Newest(call, dfn, rule);
+                decimal value;
+                if (MeasureRpcs.InDenominator(measure, patient) && last != null && FlagRpcs.DaysAgo(last) >= DateTime.Today.AddDays(-(int)rule["WITHIN_DAYS"])
+                    && (rule["BELOW"] == DBNull.Value || decimal.TryParse(Results.Str(last, "VALUE").Split('/')[0], NumberStyles.Number, CultureInfo.InvariantCulture, out value)
+                    && value < (decimal)rule["BELOW"]))
+                {
+                    met.Rows.Add(dfn, rule["MEAS_IEN"], last["ENTRY_IEN"]);
+                }
+            }
+            met.AcceptChanges();
+            call.Data.Save("gpra_met");
+            return Stamped(call, dfn, "GPRA");
         }
 
         /// <summary>^dfn: the patient's prompts anew: each of trmt_prompt_rules.txt whose ICD begins one of the patient's
@@ -362,7 +394,7 @@ namespace RpmsServer.Rpcs
 
         /// <summary>^dfn^year: the national measures the patient falls in (age and sex of gpra_measures.txt), by MEAS_IEN (the
         /// key of their GPRAHELP text, which the record's tooltip reads), and whether
-        /// each is met (gpra_met.txt); a deceased patient or another year is refused.</summary>
+        /// each is met (gpra_met.txt) with the entry that meets it (ADHERENCE_VAL); a deceased patient or another year is refused.</summary>
         private static DataTable GpraDetail(RpcCall call)
         {
             string dfn = Dfn(call);
@@ -373,14 +405,17 @@ namespace RpmsServer.Rpcs
             }
             DataRow patient = Population.Patient(call, dfn);
             int age = Population.AgeIn((DateTime)patient["DOB"], "YRS");
-            DataTable result = Results.Table("MEAS_IEN", "CODE", "CATEGORY", "CLIN_GROUP", "TEXT", "MET", "LAST_UPDATE:D");
+            DataTable result = Results.Table("MEAS_IEN", "CODE", "CATEGORY", "CLIN_GROUP", "TEXT", "MET", "ADHERENCE_VAL", "LAST_UPDATE:D");
             foreach (DataRow m in call.Data.Table("gpra_measures").Rows)
             {
                 string sex = Results.Str(m, "SEX");
                 if (age >= (int)m["MIN_AGE"] && age <= (int)m["MAX_AGE"] && (sex.Length == 0 || sex == Results.Str(patient, "SEX")))
                 {
-                    bool met = call.Data.Table("gpra_met").Rows.Cast<DataRow>().Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MEAS_IEN") == Results.Str(m, "MEAS_IEN"));
-                    result.Rows.Add(m["MEAS_IEN"], m["CODE"], m["CATEGORY"], m["CLIN_GROUP"], m["INDICATOR"], met ? "YES" : "NO", LastRun(call, dfn, "GPRA", (DateTime)run["LAST_UPDATE_END_DATETIME"]));
+                    DataRow met = call.Data.Table("gpra_met").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "MEAS_IEN") == Results.Str(m, "MEAS_IEN"));
+                    DataRow entry = met == null ? null : call.Data.Table("pcc_entries").Rows.Cast<DataRow>().FirstOrDefault(e => Results.Str(e, "ENTRY_IEN") == Results.Str(met, "ENTRY_IEN"));
+                    result.Rows.Add(m["MEAS_IEN"], m["CODE"], m["CATEGORY"], m["CLIN_GROUP"], m["INDICATOR"], met != null ? "YES" : "NO",
+                        entry == null ? "" : (Results.Str(entry, "ITEM") + " " + Results.Str(entry, "VALUE")).Trim() + " (" + FlagRpcs.DaysAgo(entry).ToString("MMM dd, yyyy", CultureInfo.InvariantCulture) + ")",
+                        LastRun(call, dfn, "GPRA", (DateTime)run["LAST_UPDATE_END_DATETIME"]));
                 }
             }
             return result;
