@@ -660,16 +660,31 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void R14_RegisterRemindersSayWhenThePatientIsNotInTheDenominator()
+        public void R14_RegisterRemindersShowTheRegistersOwnReminders()
         {
             using (DPatientView view = OpenOn(1002, "Registers"))
             {
                 ComboBox registers = Field<ComboBox>(view, "cboRegisters");
-                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Diabetes"));
                 var tabs = Field<UltraTabControl>(view, "utcRegisters");
                 List<string> met = Run(() => tabs.SelectedTab = tabs.Tabs["Reminders"]);
-                Assert.Equal(new[] { "MessageBox: ASTHMA Reminders will not display for this patient because he/she does not have a diagnostic tag or register status for ASTHMA." }, met);
+                Assert.Equal(new[] { "MessageBox: DIABETES Reminders will not display for this patient because he/she does not have a diagnostic tag or register status for DIABETES." }, met);
+                Assert.Equal("R_DMBP,R_DMEYE", Cells(view, "ugdRegReminders", "REM_CODE"));
                 Assert.Contains("current as of: " + DateTime.Today.ToString("MMM dd, yyyy"), Field<Control>(view, "tftbRegReminders").Text);
+            }
+        }
+
+        [Fact]
+        public void R14_ChoosingARegisterRecomputesItsReminders()
+        {
+            // 1002's blood pressure was taken 14 days ago: the register's check falls due 180 days after it.
+            using (DPatientView view = OpenOn(1002, "Registers"))
+            {
+                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Diabetes"));
+                DataRow bp = Server("BQI PATIENT NATIONAL REMINDERS^1002").Rows.Cast<DataRow>().Single(r => r["REM_CODE"].ToString() == "R_DMBP");
+                Assert.Equal(DateTime.Today.AddDays(166), bp["REM_NEXT"]);
+                Assert.Equal(DateTime.Today, ((DateTime)bp["LAST_UPDATED"]).Date);
             }
         }
 

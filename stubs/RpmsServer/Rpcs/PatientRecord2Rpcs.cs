@@ -34,7 +34,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI UPDATE REPRODUCTIVE FACS", UpdateReproductive);
             registry.Add("BQI ADD NEW VFILE ENTRY", AddVFileEntry);
             registry.Add("BQI GET REG DATA BY PATIENT", GetRegisterData);
-            registry.Add("BQI REFRESH PATIENT CARE MGT", c => { RegisterOf(c); return Results.Result(1); });
+            registry.Add("BQI REFRESH PATIENT CARE MGT", c => PatientTabRpcs.RefreshRegisterReminders(c, RegisterOf(c)));
             registry.Add("BTPW CREATE CHART REVIEW", CreateChartReview);
             registry.Add("BTPW GET TIU TITLES", c => Results.Select(c.Data.Table("tiu_titles"), r => true, "CLASS"));
             registry.Add("BTPW GET TIU TEMP TOP", c => Templates(c, ""));

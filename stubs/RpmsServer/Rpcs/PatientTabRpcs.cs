@@ -2,7 +2,7 @@
 // snapshot (CMET events and reproductive factors) and PCC data. Data: referrals.txt, orders.txt, consults.txt
 // (DAYS_AGO), problems.txt, cmet_events.txt, pcc_entries.txt (one row per V-file entry: VFILE = the PCC type),
 // patient_household.txt (household, detail demographics and names), family_history.txt, reminders.txt, gpra_measures.txt/gpra_met.txt, trmt_prompts.txt, bh_forms.txt, report_list.txt,
-// the patient's refreshes of reminders (due dates from reminder_rules.txt), prompts (trmt_prompt_rules.txt) and measures (gpra_rules.txt), each
+// the patient's refreshes of reminders (due dates from reminder_rules.txt, also a register's alone), prompts (trmt_prompt_rules.txt) and measures (gpra_rules.txt), each
 // stamped in refresh_runs.txt,
 // and the field definitions of the edit forms, vfile_display.txt (FORM = the name the client asks for).
 using System;
@@ -277,22 +277,45 @@ namespace RpmsServer.Rpcs
             return DateTime.Today.AddDays(-(int)run["DAYS_AGO"]).Add(TimeSpan.Parse(Results.Str(run, "TIME")));
         }
 
-        /// <summary>^dfn: each of the patient's reminders falls due EVERY_DAYS after the newest PCC entry that meets it
-        /// (reminder_rules.txt: CODE, VFILE, ITEM; none: its due date stays); stamps the run.</summary>
+        /// <summary>^dfn: the patient's reminders anew (Recomputed, every rule); stamps the run.</summary>
         private static DataTable RefreshReminders(RpcCall call)
         {
             string dfn = Dfn(call);
-            foreach (DataRow reminder in call.Data.Table("reminders").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            Recomputed(call, dfn, null);
+            return Stamped(call, dfn, "REMINDERS");
+        }
+
+        /// <summary>^dfn^register (BQI REFRESH PATIENT CARE MGT): the patient's reminders of that register anew; stamps the
+        /// register's run.</summary>
+        internal static DataTable RefreshRegisterReminders(RpcCall call, DataRow register)
+        {
+            string dfn = Dfn(call);
+            Recomputed(call, dfn, Results.Str(register, "REG_NAME"));
+            return Stamped(call, dfn, "REG " + Results.Str(register, "REG_NAME"));
+        }
+
+        /// <summary>Each reminder of reminder_rules.txt (those of the register, when one is named) falls due EVERY_DAYS after
+        /// the patient's newest PCC entry that meets it (none: its due date stays); a register's reminder is added, due
+        /// today, for a patient active on that register (register_patients.txt) who lacks it.</summary>
+        private static void Recomputed(RpcCall call, string dfn, string register)
+        {
+            DataTable reminders = call.Data.Table("reminders");
+            foreach (DataRow rule in call.Data.Table("reminder_rules").Rows.Cast<DataRow>().Where(r => register == null || Results.Str(r, "REGISTER") == register))
             {
-                DataRow rule = call.Data.Table("reminder_rules").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "CODE") == Results.Str(reminder, "CODE"));
-                DataRow last = rule == null ? null : Newest(call, dfn, rule);
-                if (last != null)
+                DataRow reminder = reminders.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "CODE") == Results.Str(rule, "CODE"));
+                string on = Results.Str(rule, "REGISTER");
+                if (reminder == null && on.Length > 0 && call.Data.Table("register_patients").Rows.Cast<DataRow>().Any(r => Results.Str(r, "DFN") == dfn
+                    && Results.Str(r, "REG_IEN") == Results.Str(RegisterRpcs.Register(call, on), "REG_IEN") && Results.Str(r, "STATUS_CODE") == "A"))
+                {
+                    reminder = reminders.Rows.Add(dfn, rule["CODE"], 0);
+                }
+                DataRow last = Newest(call, dfn, rule);
+                if (reminder != null && last != null)
                 {
                     reminder["DUE_IN_DAYS"] = (FlagRpcs.DaysAgo(last).AddDays((int)rule["EVERY_DAYS"]) - DateTime.Today).Days;
                 }
             }
             call.Data.Save("reminders");
-            return Stamped(call, dfn, "REMINDERS");
         }
 
         /// <summary>The patient's newest PCC entry of the rule's VFILE and ITEM (none: null).</summary>
@@ -347,7 +370,8 @@ namespace RpmsServer.Rpcs
             return Stamped(call, dfn, "TRMT");
         }
 
-        /// <summary>^dfn: the patient's reminders (reminders.txt, names and groups from tables/REMCODE): CATEGORY,
+        /// <summary>^dfn: the patient's reminders (reminders.txt, names and groups from tables/REMCODE; a register's reminder
+        /// under the category and group of its register in tables/REGTAB, as of the later of the two runs): CATEGORY,
         /// CLIN_GROUP, REM_CODE, REM_DESC, REM_LAST, REM_NEXT, REM_DUE, LAST_UPDATED (the run) and DISPLAY_ORDER (the
         /// register tab sorts on it).</summary>
         private static DataTable Reminders(RpcCall call)
@@ -359,9 +383,12 @@ namespace RpmsServer.Rpcs
             foreach (DataRow r in call.Data.Table("reminders").Rows.Cast<DataRow>().Where(x => Results.Str(x, "DFN") == dfn))
             {
                 DataRow code = codes.Rows.Cast<DataRow>().FirstOrDefault(c => Results.Str(c, "IEN") == Results.Str(r, "CODE"));
+                DataRow rule = call.Data.Table("reminder_rules").Rows.Cast<DataRow>().FirstOrDefault(x => Results.Str(x, "CODE") == Results.Str(r, "CODE"));
+                DataRow tab = rule == null ? null : call.Data.Table("tables/REGTAB").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "REGISTER") == Results.Str(rule, "REGISTER"));
                 DateTime due = DateTime.Today.AddDays((int)r["DUE_IN_DAYS"]);
-                result.Rows.Add("EHR Clinical Reminders", code == null ? "" : code["NEW CLINICAL GROUP"], r["CODE"], code == null ? r["CODE"] : code["Column1"],
-                    DBNull.Value, due, due, run, result.Rows.Count + 1);
+                result.Rows.Add(tab == null ? "EHR Clinical Reminders" : tab["REMINDER_CATEGORY"], tab != null ? tab["REMINDER_CLIN_GROUP"] : code == null ? "" : code["NEW CLINICAL GROUP"],
+                    r["CODE"], code == null ? r["CODE"] : code["Column1"], DBNull.Value, due, due,
+                    tab == null ? run : new[] { run, LastRun(call, dfn, "REG " + Results.Str(rule, "REGISTER"), run) }.Max(), result.Rows.Count + 1);
             }
             return result;
         }
