@@ -21,6 +21,22 @@ namespace GalvoZa.iCare
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel ultraStatusPanel6 = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel ultraStatusPanel7 = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel ultraStatusPanel8 = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
+            Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand2 = new Infragistics.Win.UltraWinGrid.UltraGridBand("Band 0", -1);
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn200 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("CATEGORY");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn201 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("EVENT");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn202 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("EVNT_DATE");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn203 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("PATIENT_NAME");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn214 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("HRN");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn204 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("SENS_FLAG");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn205 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("STATE");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn206 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("RESULT");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn207 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("INTERPRETATION");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn208 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("FINDINGS");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn209 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("FOLLOW_UPS");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn210 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("NOTIFICATIONS");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn211 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("PRECEDING_EVENT");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn212 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("OVERDUE");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn213 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("COMMUNITY");
             // 
             // _pnlQueuedEventsGrid_Toolbars_Dock_Area_Right
             // 
@@ -429,6 +445,37 @@ namespace GalvoZa.iCare
             // 
             this.ugdTrackedEvents.AllowDrop = true;
             this.utbmMDIMerge.SetContextMenuUltra(this.ugdTrackedEvents, "Tracked Events");
+            ultraGridColumn200.Header.Caption = "Category";
+            ultraGridColumn201.Header.Caption = "Event Name";
+            ultraGridColumn202.Header.Caption = "Event Date";
+            ultraGridColumn203.Header.Caption = "Patient Name";
+            ultraGridColumn204.Hidden = true;
+            ultraGridColumn205.Header.Caption = "State";
+            ultraGridColumn206.Header.Caption = "Result";
+            ultraGridColumn207.Header.Caption = "Interpretation";
+            ultraGridColumn208.Header.Caption = "Findings";
+            ultraGridColumn209.Header.Caption = "Follow-ups";
+            ultraGridColumn210.Header.Caption = "Notifications";
+            ultraGridColumn211.Header.Caption = "Preceding Event";
+            ultraGridColumn212.Header.Caption = "Overdue";
+            ultraGridColumn213.Header.Caption = "Community";
+            ultraGridBand2.Columns.AddRange(new object[] {
+            ultraGridColumn200,
+            ultraGridColumn201,
+            ultraGridColumn202,
+            ultraGridColumn203,
+            ultraGridColumn214,
+            ultraGridColumn204,
+            ultraGridColumn205,
+            ultraGridColumn206,
+            ultraGridColumn207,
+            ultraGridColumn208,
+            ultraGridColumn209,
+            ultraGridColumn210,
+            ultraGridColumn211,
+            ultraGridColumn212,
+            ultraGridColumn213});
+            this.ugdTrackedEvents.DisplayLayout.BandsSerializer.Add(ultraGridBand2);
             this.ugdTrackedEvents.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
             this.ugdTrackedEvents.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
             this.ugdTrackedEvents.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;

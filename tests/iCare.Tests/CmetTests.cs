@@ -72,6 +72,9 @@ namespace iCare.Tests
 
                 // The saved filter: open events of the last 3 months (not 5, closed; not 8, older; not 1, pending).
                 Assert.Equal(new[] { "3", "4" }, Column(grid, "HIDE_CMET_IEN").OrderBy(i => i));
+                // Its columns show under their names, as on the Events and Follow-up grids.
+                Assert.Equal("Patient Name", grid.Rows.Band.Columns["PATIENT_NAME"].Header.Caption);
+                Assert.True(grid.Rows.Band.Columns["SENS_FLAG"].Hidden);
             }
         }
 
