@@ -94,6 +94,27 @@ namespace iCare.Tests
             Assert.Equal("D", patientList.SortDir);
         }
 
+        [Fact]
+        public void DefinitionDetailsConsultsLayoutButtonOpensItsColumns()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef(new PnlDocument(101, 1, true), "Layouts", false))
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                var tabs = Field<UltraTabControl>(dlg, "utcPanelDef");
+                tabs.SelectedTab = tabs.Tabs["Layouts"];
+                TabLayouts layouts = All(dlg).OfType<TabLayouts>().Single();
+                string[] listed = null;
+                List<string> met = Answering(() => Call(layouts, "ubtnEditLayoutOption_Click", Field<Control>(layouts, "ubtnEditDDConsultsLayout"), EventArgs.Empty), f =>
+                {
+                    listed = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp").Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray();
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal(new[] { "DViewLayout" }, met.Select(m => m.Split(':')[0]));
+                Assert.Equal(new[] { "Patient Name", "HRN", "Sex", "Age", "DOB", "Matched On" }, listed);
+            }
+        }
+
         private static TabAutoRepopulate OpenAutoRefresh(DPanelDef dlg)
         {
             Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);

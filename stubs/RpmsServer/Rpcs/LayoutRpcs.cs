@@ -343,10 +343,10 @@ namespace RpmsServer.Rpcs
             return SystemDefault(call, Results.Str(CareMgmtList(call, call.RequiredPiece(3, "the list")), "LAYOUT_TYPE"));
         }
 
-        /// <summary>The first column row of a care management or CMET list.</summary>
+        /// <summary>The first column row of a care management or CMET list (a Definition Details view may name its list without " DD").</summary>
         private static DataRow CareMgmtList(RpcCall call, string name)
         {
-            DataRow row = call.Data.Table("care_mgmt_columns").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "LIST") == name);
+            DataRow row = call.Data.Table("care_mgmt_columns").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "LIST") == name || Results.Str(r, "LIST") == name + " DD");
             if (row == null)
             {
                 throw new RpcException("Invalid parameter: " + name + " is not a care management list.");
