@@ -63,9 +63,7 @@ namespace RpmsServer.Rpcs
         private static DataTable Denominator(RpcCall call)
         {
             string dfn = PatientRecordRpcs.Dfn(call);
-            string hms = Results.Str(call.Data.Table("registers").Rows.Cast<DataRow>().First(r => Results.Str(r, "REG_NAME") == "HMS"), "REG_IEN");
-            bool on = call.Data.Table("register_patients").Rows.Cast<DataRow>()
-                .Any(r => Results.Str(r, "REG_IEN") == hms && Results.Str(r, "DFN") == dfn && Results.Str(r, "STATUS_CODE") == "A");
+            bool on = RegisterRpcs.IsActive(call, dfn, "HMS");
             DataTable result = Results.Table("DENOMINATOR");
             result.Rows.Add("HIV/AIDS=" + (on ? "Y" : "N"));
             return result;

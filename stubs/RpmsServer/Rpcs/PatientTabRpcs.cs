@@ -304,8 +304,7 @@ namespace RpmsServer.Rpcs
             {
                 DataRow reminder = reminders.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "CODE") == Results.Str(rule, "CODE"));
                 string on = Results.Str(rule, "REGISTER");
-                if (reminder == null && on.Length > 0 && call.Data.Table("register_patients").Rows.Cast<DataRow>().Any(r => Results.Str(r, "DFN") == dfn
-                    && Results.Str(r, "REG_IEN") == Results.Str(RegisterRpcs.Register(call, on), "REG_IEN") && Results.Str(r, "STATUS_CODE") == "A"))
+                if (reminder == null && on.Length > 0 && RegisterRpcs.IsActive(call, dfn, on))
                 {
                     reminder = reminders.Rows.Add(dfn, rule["CODE"], 0);
                 }

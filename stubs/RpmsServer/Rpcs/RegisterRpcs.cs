@@ -180,6 +180,14 @@ namespace RpmsServer.Rpcs
             return row;
         }
 
+        /// <summary>Whether the patient is active (STATUS_CODE A) on the register of that IEN or name.</summary>
+        public static bool IsActive(RpcCall call, string dfn, string register)
+        {
+            string ien = Results.Str(Register(call, register), "REG_IEN");
+            return call.Data.Table("register_patients").Rows.Cast<DataRow>()
+                .Any(r => Results.Str(r, "REG_IEN") == ien && Results.Str(r, "DFN") == dfn && Results.Str(r, "STATUS_CODE") == "A");
+        }
+
         /// <summary>The DFNs on the register named by REG, narrowed by SUBREG and STAT when given.</summary>
         public static HashSet<string> RegisterPatients(RpcCall call, List<KeyValuePair<string, string[]>> parms)
         {
