@@ -1004,14 +1004,15 @@ namespace Infragistics.Win.UltraWinGrid
         private Image CellImage(UltraGridCell cell)
         {
             object image = null;
+            ValueListItem item;
             if (cell.HasAppearance && cell.Appearance.Image != null)
                 image = cell.Appearance.Image;
             else if (cell.Row.HasAppearance && cell.Row.Appearance.Image != null)
                 image = cell.Row.Appearance.Image;
             else if (cell.Column.HasCellAppearance && cell.Column.CellAppearance.Image != null)
                 image = cell.Column.CellAppearance.Image;
-            else if (ValueListItemOf(cell) != null)
-                image = ValueListItemOf(cell).Appearance.Image;
+            else if ((item = ValueListItemOf(cell)) != null)
+                image = item.Appearance.Image;
             Image asImage = image as Image;
             if (asImage != null || image == null || ImageList == null)
                 return asImage;
@@ -1033,8 +1034,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (cell.HasAppearance && cell.Appearance.ImageHAlign != HAlign.Default)
                 return cell.Appearance.ImageHAlign;
-            if (ValueListItemOf(cell) != null && ValueListItemOf(cell).Appearance.Image != null)
-                return ValueListItemOf(cell).Appearance.ImageHAlign;
+            ValueListItem item = ValueListItemOf(cell);
+            if (item != null && item.Appearance.Image != null)
+                return item.Appearance.ImageHAlign;
             if (cell.Column.HasCellAppearance)
                 return cell.Column.CellAppearance.ImageHAlign;
             return HAlign.Default;

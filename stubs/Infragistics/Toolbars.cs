@@ -125,7 +125,8 @@ namespace Infragistics.Win.UltraWinToolbars
             if (sender != Parent || !Parent.Visible || Control.Parent == Parent || Control.IsDisposed) return;
             base.OnParentChanged(null, Parent);
             OnBoundsChanged();
-        }    }
+        }
+    }
 
     /// <summary>A separator that lets the manager's DrawFilter paint it.</summary>
     internal sealed class FilteredSeparator : ToolStripSeparator

@@ -68,9 +68,14 @@ namespace RpmsServer
             {
                 foreach (DataRow row in table.Rows)
                 {
-                    if (row.RowState != DataRowState.Deleted && row["DATE"] != DBNull.Value && !row["DAYS_AGO"].Equals((DateTime.Today - ((DateTime)row["DATE"]).Date).Days))
+                    if (row.RowState == DataRowState.Deleted || row["DATE"] == DBNull.Value)
                     {
-                        row["DAYS_AGO"] = (DateTime.Today - ((DateTime)row["DATE"]).Date).Days;
+                        continue;
+                    }
+                    int daysAgo = (DateTime.Today - ((DateTime)row["DATE"]).Date).Days;
+                    if (!row["DAYS_AGO"].Equals(daysAgo))
+                    {
+                        row["DAYS_AGO"] = daysAgo;
                     }
                 }
             }
