@@ -609,12 +609,7 @@ namespace GalvoZa.iCare
                                 strCodeType = iCareUtilities.RowToValStr(rw, "CODE_TYPE");
                                 if (dr.Table.Columns[strCode].DataType == typeof(System.DateTime))
                                 {
-                                    if (dr[strCode] == DBNull.Value)
-                                    {
-                                        // an empty date is sent empty, not as the year 1
-                                        strFieldValue = string.Empty;
-                                    }
-                                    else if (strCodeType == "A" || strCode.Contains("DATETIME"))
+                                    if (strCodeType == "A" || strCode.Contains("DATETIME"))
                                     {
                                         // SPECIAL - for DATE & TIME fields
                                         strFieldValue = iCareUtilities.RowToValDT(dr, strCode).ToString(iCareUtilities.DateTimeDispFormat());

@@ -494,22 +494,24 @@ namespace iCare.Tests
                     shown.Add(f);
                     DGenEdit edit = ((DGenEditForm)f).GenEditControl;
                     header = new[] { "BTPWETBY", "BTPWETDT", "BTPWPREV", "BTPWHIST", "BTPWREC" }.Select(c => edit.GetControl(c).Text).ToArray();
-                    header[4] = header[4] == edit.GetControl("BTPWPDT").Text ? "event date" : header[4];
                     findingsDue = ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)edit.GetControl("BTPWRDUE")).Value;
                     f.DialogResult = DialogResult.Cancel;
                 });
 
                 shown.ForEach(f => f.Dispose());
                 string today = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                Assert.Equal(new[] { "MARSH,ELENA", today, "", today, "event date" }, header);
+                string resulted = DateTime.Today.AddDays(-3).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                Assert.Equal(new[] { "MARSH,ELENA", today, "", today, resulted }, header);
                 Assert.Equal(due, findingsDue);
             }
         }
 
         [Fact]
-        public void AWorksheetSavedWithoutAFindingsDueDateKeepsItEmpty()
+        public void AWorksheetKeepsItsFollowUpAndNotificationDueDatesAndAFindingsDueDateNeverFilledInEmpty()
         {
             TestSite.LogIn();
+            DateTime followUp = DateTime.Today.AddDays(14);
+            DateTime notify = DateTime.Today.AddDays(21);
             var shown = new List<Form>();
             Answering(() => CMETUtilities.CMETWorksheet("8", 1011, "", "", CMETCalledFrom.iCareMain), f =>
             {
@@ -521,6 +523,8 @@ namespace iCare.Tests
                 shown.Add(f);
                 DGenEdit edit = ((DGenEditForm)f).GenEditControl;
                 edit.GetControl("BTPEVCOM").Text = "bone density reviewed";
+                ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)edit.GetControl("BTPWFDUE")).Value = followUp;
+                ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)edit.GetControl("BTPWNDUE")).Value = notify;
                 f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
             });
 
@@ -528,6 +532,48 @@ namespace iCare.Tests
             DataRow sheet = TestSite.Server("BTPW GET EVENT^8").Rows[0];
             Assert.Equal("bone density reviewed", sheet["BTPEVCOM"]);
             Assert.Equal(DBNull.Value, sheet["BTPWRDUE"]);
+            Assert.Equal(new object[] { followUp, notify }, new[] { sheet["BTPWFDUE"], sheet["BTPWNDUE"] });
+        }
+
+        [Fact]
+        public void TheWorksheetsResultDateLinkShowsTheLabResultAndItsAuditHistoryLinkTheEventsChanges()
+        {
+            TestSite.LogIn();
+            var shown = new List<Form>();
+            string resultDate = null;
+            string lab = null;
+            string[] history = null;
+            List<string> met = Answering(() => CMETUtilities.CMETWorksheet("4", 1002, "", "", CMETCalledFrom.iCareMain), f =>
+            {
+                shown.Add(f);
+                if (f is DTextView)
+                {
+                    lab = MainToolsTests.TextOf(f);
+                    f.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                if (f is DGridView)
+                {
+                    history = ((DGridView)f).FormDataTable.Rows.Cast<DataRow>().Select(r => r["BTPWLMBY"] + " " + r["BTPWLMCH"]).ToArray();
+                    f.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                resultDate = edit.GetControl("BTPWREC").Text;
+                f.BeginInvoke(new Action(() =>
+                {
+                    edit.ulblUltraLink_Click(edit.GetControl("BTPWREC"), EventArgs.Empty);
+                    edit.ulblUltraLink_Click(edit.GetControl("BTPWHIST"), EventArgs.Empty);
+                    Call(edit, "ubtnCancel_Click", null, EventArgs.Empty);
+                }));
+            });
+
+            shown.ForEach(f => f.Dispose());
+            Assert.Equal(new[] { "DGenEditForm: CMET Worksheet", "DTextView: Lab Detail", "DGridView: CMET Audit History" }, met);
+            // Event 4's result (lab entry 30) came 6 days ago.
+            Assert.Equal(DateTime.Today.AddDays(-6).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), resultDate);
+            Assert.Contains("POSITIVE", lab);
+            Assert.Equal(new[] { "TALLIS,OWEN Status: TRACKED" }, history);
         }
 
         [Fact]

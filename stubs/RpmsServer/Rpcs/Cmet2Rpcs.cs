@@ -4,7 +4,8 @@
 // (one row per taxonomy: IEN, COMM_TAX_NAME) with their communities in comm_taxonomy_members.txt (IEN,
 // COMMUNITY = community name of tables/ALLCOMM).
 // The CMET worksheet of an event: its comment, whether a follow-up is recommended, who tracked the event, the day,
-// and when its findings are due (data/cmet_worksheet.txt),
+// and when its findings, follow-up decision and notification are due (data/cmet_worksheet.txt), its result's date
+// (RESULT_DAYS_AGO of the event) linking to the result (the worksheet's HIDE_RESULT: text FS link),
 // the event's state (O/C), close reason and state comment (on the event), and its findings, follow-ups and
 // notifications (data/cmet_findings.txt, cmet_followups.txt, cmet_notifications.txt, keyed by CMIEN); an
 // entry saved (not marked in error) marks the event's FINDINGS / FOLLOW_UPS / NOTIFICATIONS column CHECK (entered).
@@ -82,7 +83,7 @@ namespace RpmsServer.Rpcs
                 note["BTPWSIGN"] = value("TIUDA").Length > 0 ? "Y" : "";
                 call.Data.Save("cmet_notifications");
             }
-            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            CmetRpcs.Modified(call, e, "Batch: " + value("BTPWFNDG"));
             call.Data.Save("cmet_events");
             return Results.Result(1);
         }
@@ -130,13 +131,15 @@ namespace RpmsServer.Rpcs
             DateTime dob = (DateTime)patient["DOB"];
             int age = DateTime.Today.Year - dob.Year - (DateTime.Today.DayOfYear < dob.DayOfYear ? 1 : 0);
             DataTable result = Results.Table("CMIEN", "PN", "HRN", "DOB", "SX", "AGE", "BTPWCAT", "BTPWPRC", "BTPWPDT", "BTPEVCOM",
-                "BTPWSTGE", "BTPCLREA", "BTPOTCOM", "BTPWFLUN", "BTPWETBY", "BTPWETDT", "BTPWPREV", "BTPWHIST", "BTPWREC", "BTPWRDUE:D");
+                "BTPWSTGE", "BTPCLREA", "BTPOTCOM", "BTPWFLUN", "BTPWETBY", "BTPWETDT", "BTPWPREV", "BTPWHIST", "BTPWREC", "HIDE_RESULT",
+                "BTPWRDUE:D", "BTPWFDUE:D", "BTPWNDUE:D");
             result.Rows.Add(ien, patient["NAME"], patient["HRN"], dob.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), patient["SEX"],
                 age.ToString(CultureInfo.InvariantCulture), type["CATEGORY"], type["Column1"],
                 DateText(CmetRpcs.EventDate(e)), sheet["BTPEVCOM"], e["STATE"], e["CLOSE_REASON"],
                 e["STATUS_COMMENT"], sheet["BTPWFLUN"], People.Name(call, Results.Str(sheet, "BTPWETBY")), DateText(sheet["BTPWETDT"]),
                 CmetRpcs.Previous(call, Results.Str(e, "PREV_IEN")), DateText(e["LAST_MODIFIED_DT"]),
-                Results.Str(e, "RESULT").Length == 0 ? "" : DateText(CmetRpcs.EventDate(e)), sheet["BTPWRDUE"]);
+                e["RESULT_DAYS_AGO"] == DBNull.Value ? "" : DateText(DateTime.Today.AddDays(-(int)e["RESULT_DAYS_AGO"])), CmetRpcs.MainLink(e),
+                sheet["BTPWRDUE"], sheet["BTPWFDUE"], sheet["BTPWNDUE"]);
             return result;
         }
 
@@ -220,7 +223,16 @@ namespace RpmsServer.Rpcs
             DataTable sheets = sheet.Table;
             foreach (KeyValuePair<string, string> pair in pairs.Where(p => sheets.Columns.Contains(p.Key) && p.Key != "CMIEN"))
             {
-                sheet[pair.Key] = pair.Value.Length == 0 ? (object)DBNull.Value : pair.Value;
+                DateTime date;
+                if (sheets.Columns[pair.Key].DataType == typeof(DateTime))
+                {
+                    // A date before 1700 cannot be filed (a date never filled in comes as the year 1): none.
+                    sheet[pair.Key] = DateTime.TryParse(pair.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) && date.Year >= 1700 ? (object)date : DBNull.Value;
+                }
+                else
+                {
+                    sheet[pair.Key] = pair.Value.Length == 0 ? (object)DBNull.Value : pair.Value;
+                }
             }
             call.Data.Save("cmet_worksheet");
 
@@ -242,7 +254,7 @@ namespace RpmsServer.Rpcs
                 bool entered = call.Data.Table("cmet_followups").Rows.Cast<DataRow>().Any(r => Results.Str(r, "CMIEN") == ien && Results.Str(r, "BTPWFLER") != "Y");
                 e["FOLLOW_UPS"] = entered ? "CHECK" : "TICKLER";
             }
-            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            CmetRpcs.Modified(call, e, "Worksheet saved");
             call.Data.Save("cmet_events");
             return Results.Result(1);
         }

@@ -3,7 +3,8 @@
 // tracked events), follow-up events to come are data/cmet_planned.txt (DAYS_AHEAD days after today), event
 // types tables/BTPWPRC (CATEGORY = name of a tables/BTPWCAT row), close reasons cmet_close_reasons.txt; an event's
 // result links to its lab result or radiology case (LINK: L: or R: and the ENTRY_IEN of pcc_entries.txt) or else to
-// its visit (VISIT_IEN of visits.txt). Events are locked per session while one is changed.
+// its visit (VISIT_IEN of visits.txt). Events are locked per session while one is changed; each change is kept in
+// the event's audit history (data/cmet_audit.txt).
 // The lists (filters in piece 3, after "^^^"; the panel view's list: piece 4) take NAME=value filters joined by FS (several values joined by GS): STATUS, STATE, TMFRAME,
 // CAT (category IENs), COMM (community IENs) or COMMTX (community taxonomy IENs of tables/COMMTX; their
 // communities in comm_taxonomy_members.txt), CMIEN (one event).
@@ -32,6 +33,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BTPW UPDATE CMET TEMP", UpdateStatus);
             registry.Add("BTPW CLOSE EVENT", CloseEvent);
             registry.Add("BTPW REOPEN CLOSED EVENT", ReopenEvent);
+            registry.Add("BTPW GET AUDIT HISTORY", AuditHistory);
         }
 
         /// <summary>CMET IEN -> the session changing that event.</summary>
@@ -45,6 +47,27 @@ namespace RpmsServer.Rpcs
                 throw new RpcException("Invalid parameter: event " + ien + " does not exist.");
             }
             return row;
+        }
+
+        /// <summary>Stamps the event as changed now by the user, and keeps the change in its audit history
+        /// (data/cmet_audit.txt).</summary>
+        internal static void Modified(RpcCall call, DataRow e, string change)
+        {
+            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            call.Data.Table("cmet_audit").Rows.Add(e["CMET_IEN"], e["LAST_MODIFIED_DT"], call.Duz, change);
+            call.Data.Save("cmet_audit");
+        }
+
+        /// <summary>^CMET IEN: the event's audit history, newest first (when, who, what).</summary>
+        private static DataTable AuditHistory(RpcCall call)
+        {
+            string ien = Results.Str(Event(call, call.RequiredPiece(1, "the event")), "CMET_IEN");
+            DataTable result = Results.Table("BTPWLMDT:D", "BTPWLMBY", "BTPWLMCH");
+            foreach (DataRow row in call.Data.Table("cmet_audit").Rows.Cast<DataRow>().Where(r => Results.Str(r, "CMIEN") == ien).OrderByDescending(r => (DateTime)r["BTPWLMDT"]))
+            {
+                result.Rows.Add(row["BTPWLMDT"], People.Name(call, Results.Str(row, "BTPWLMBY")), row["BTPWLMCH"]);
+            }
+            return result;
         }
 
         /// <summary>^dfn^lock type^CMET IEN: RESULT 1, or 0 with MESSAGE naming the user changing the event.</summary>
@@ -109,7 +132,7 @@ namespace RpmsServer.Rpcs
                 // Findings are due from now on (DUEDT, kept on the worksheet).
                 e["FINDINGS"] = "TICKLER";
             }
-            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            Modified(call, e, "Status: " + CodeText(call, "tables/BTPWSTAT", status));
             call.Data.Save("cmet_events");
             // A tracked event keeps its IEN here: the client opens the worksheet of TRACKED_CMET_IEN.
             DataTable result = Results.Table("RESULT:I", "TRACKED_CMET_IEN");
@@ -133,7 +156,7 @@ namespace RpmsServer.Rpcs
             e["STATE"] = "C";
             e["CLOSE_REASON"] = reason;
             e["STATUS_COMMENT"] = call.Piece(3);
-            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            Modified(call, e, "Closed: " + reason);
             call.Data.Save("cmet_events");
             return Results.Result(1);
         }
@@ -149,7 +172,7 @@ namespace RpmsServer.Rpcs
             e["STATE"] = "O";
             e["CLOSE_REASON"] = "";
             e["STATUS_COMMENT"] = call.Piece(2);
-            e["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
+            Modified(call, e, "Reopened");
             call.Data.Save("cmet_events");
             return Results.Result(1);
         }
@@ -324,7 +347,7 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>The result with its link for the CMET tab: text FS link.</summary>
-        private static string MainLink(DataRow e)
+        internal static string MainLink(DataRow e)
         {
             return Link(e).Length == 0 ? Results.Str(e, "RESULT") : Results.Str(e, "RESULT") + RpcCall.FS + Link(e);
         }
@@ -504,8 +527,8 @@ namespace RpmsServer.Rpcs
             row["RESULT"] = "";
             row["STATUS"] = "P";
             row["STATUS_COMMENT"] = call.Piece(4);
-            row["LAST_MODIFIED_DT"] = PanelDefRpcs.Now();
             events.Rows.Add(row);
+            Modified(call, row, "Added by hand");
             call.Data.Save("cmet_events");
             return Results.Result(1);
         }
