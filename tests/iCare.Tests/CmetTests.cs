@@ -725,6 +725,7 @@ namespace iCare.Tests
                 UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
                 Select(queued, "1", "7"); // two pending mammograms
                 var shown = new List<Form>();
+                string[] selected = null;
 
                 List<string> met = Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f =>
                 {
@@ -735,11 +736,18 @@ namespace iCare.Tests
                     }
                     shown.Add(f);
                     DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    selected = ((MultipleItemEditor)edit.GetControl("SELEVT")).UltraGrid.Rows.Cast<UltraGridRow>()
+                        .Select(r => r.Cells["SEX"].Text + " " + r.Cells["EVTDATE"].Text).OrderBy(t => t).ToArray();
                     f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
                 });
 
                 shown.ForEach(f => f.Dispose());
                 Assert.Equal(new[] { "DGenEditForm: MAMMOGRAM", "MessageBox: This data will be saved for all selected records. Do you want to proceed?" }, met);
+                DateTime[] dates = { DateTime.Today.AddDays(-12), DateTime.Today.AddDays(-5) };
+                Assert.Equal(dates.Select(d => "F " + d.ToString("MMM dd, yyyy", System.Globalization.CultureInfo.InvariantCulture)).OrderBy(t => t), selected);
+                UltraGrid planned = Load(tab.ugdPlannedEvents, () => tab.GetPlannedEventsAsync(false));
+                Assert.Equal(dates.Select(d => d.AddYears(1)), planned.Rows.Cast<UltraGridRow>().Where(r => new[] { "1", "7" }.Contains(Convert.ToString(r.Cells["HIDE_PREVIOUS_EVENT"].Value)))
+                    .Select(r => (DateTime)r.Cells["PLANNED_EVNT_DATE"].Value).OrderBy(d => d));
                 foreach (string ien in new[] { "1", "7" })
                 {
                     DataRow tracked = Server("TRACKED", "CMIEN=" + ien)[ien];

@@ -1,6 +1,6 @@
 // Stand-in RPMS server: care management event tracking (CMET). Events are data/cmet_events.txt (EVENT_DATE,
 // or DAYS_AGO days before today for the seed rows; STATUS P/T/N = pending, tracked, not tracked; STATE O/C of
-// tracked events), follow-up events to come are data/cmet_planned.txt (DAYS_AHEAD days after today), event
+// tracked events), follow-up events to come are data/cmet_planned.txt (DUE_DATE, or DAYS_AHEAD days after today), event
 // types tables/BTPWPRC (CATEGORY = name of a tables/BTPWCAT row), close reasons cmet_close_reasons.txt; an event's
 // result links to its lab result or radiology case (LINK: L: or R: and the ENTRY_IEN of pcc_entries.txt) or else to
 // its visit (VISIT_IEN of visits.txt). Events are locked per session while one is changed; each change is kept in
@@ -335,9 +335,35 @@ namespace RpmsServer.Rpcs
                     : throw new RpcException("Invalid timeframe " + frame + ".");
             }
             return call.Data.Table("cmet_planned").Rows.Cast<DataRow>()
-                .Where(p => DateTime.Today.AddDays((int)p["DAYS_AHEAD"]) <= end && (patients == null || patients.Contains(Results.Str(p, "DFN")))
+                .Where(p => Due(p) <= end && (patients == null || patients.Contains(Results.Str(p, "DFN")))
                     && Allowed(call, filters, Population.Patient(call, Results.Str(p, "DFN")), EventType(call, Results.Str(p, "EVENT_TYPE"))))
                 .ToList();
+        }
+
+        private static DateTime Due(DataRow planned)
+        {
+            return planned["DUE_DATE"] != DBNull.Value ? (DateTime)planned["DUE_DATE"] : DateTime.Today.AddDays((int)planned["DAYS_AHEAD"]);
+        }
+
+        /// <summary>Plans the follow-up of an event "n DAY(S)|WEEK(S)|MONTH(S)|YEAR(S)" after its date: an event of the
+        /// same type, due then.</summary>
+        internal static void Plan(RpcCall call, DataRow e, string after)
+        {
+            string[] parts = after.Trim().ToUpperInvariant().Split(' ');
+            int number;
+            if (parts.Length != 2 || !int.TryParse(parts[0], NumberStyles.None, CultureInfo.InvariantCulture, out number))
+            {
+                throw new RpcException("Invalid parameter: follow up in " + after + ".");
+            }
+            string unit = parts[1].TrimEnd('S');
+            DateTime date = EventDate(e);
+            DateTime due = unit == "DAY" ? date.AddDays(number) : unit == "WEEK" ? date.AddDays(7 * number)
+                : unit == "MONTH" ? date.AddMonths(number) : unit == "YEAR" ? date.AddYears(number)
+                : throw new RpcException("Invalid parameter: follow up in " + after + ".");
+            DataTable planned = call.Data.Table("cmet_planned");
+            planned.Rows.Add(PatientRecord2Rpcs.NextIen(planned, "PLAN_IEN").ToString(CultureInfo.InvariantCulture), e["DFN"], e["EVENT_TYPE"], DBNull.Value,
+                e["CMET_IEN"], "", due);
+            call.Data.Save("cmet_planned");
         }
 
         /// <summary>What an event's result links to: its LINK (L: lab, R: radiology), else V:visit IEN; "" for none.</summary>
@@ -377,7 +403,7 @@ namespace RpmsServer.Rpcs
             DataTable result = panel
                 ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWQCAT", "BTPWQENM", "BTPWQEDT:D", "BTPWQRES", "BTPWQSTS",
                     "HIDE_BTPWQENM", "HIDE_BTPWQEDT:D", "HIDE_BTPWQSTS", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN")
-                : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SENS_FLAG", "RESULT", "HIDE_RESULT", "STATUS", "STATUS_COMMENT",
+                : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SEX", "SENS_FLAG", "RESULT", "HIDE_RESULT", "STATUS", "STATUS_COMMENT",
                     "DCAT", "COMMUNITY", "LAST_MODIFIED_DT:D", "HIDE_DFN", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_BTPWQENM", "HIDE_BTPWQEDT:D", "HIDE_BTPWQSTS");
             foreach (DataRow e in events)
             {
@@ -391,7 +417,7 @@ namespace RpmsServer.Rpcs
                 }
                 else
                 {
-                    result.Rows.Add(type["CATEGORY"], type["Column1"], EventDate(e), patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), e["RESULT"], MainLink(e), status, e["STATUS_COMMENT"],
+                    result.Rows.Add(type["CATEGORY"], type["Column1"], EventDate(e), patient["NAME"], patient["HRN"], patient["SEX"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), e["RESULT"], MainLink(e), status, e["STATUS_COMMENT"],
                         "", patient["COMMUNITY"], e["LAST_MODIFIED_DT"], e["DFN"], e["CMET_IEN"], e["EVENT_TYPE"], type["Column1"], EventDate(e), status);
                 }
             }
@@ -457,7 +483,7 @@ namespace RpmsServer.Rpcs
             {
                 DataRow patient = Population.Patient(call, Results.Str(p, "DFN"));
                 DataRow type = EventType(call, Results.Str(p, "EVENT_TYPE"));
-                DateTime due = DateTime.Today.AddDays((int)p["DAYS_AHEAD"]);
+                DateTime due = Due(p);
                 string previous = Previous(call, Results.Str(p, "PREV_IEN"));
                 if (panel)
                 {
