@@ -15,21 +15,14 @@ namespace GalvoZa.iCare
             Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utbRemindersAgg");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_0 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Copy Patient(s)");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Layout");
             Infragistics.Win.UltraWinToolbars.ControlContainerTool controlContainerTool1_2 = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("RemindersAggHeader");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_3 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Background Jobs");
             Infragistics.Win.UltraWinToolbars.LabelTool labelTool1_4 = new Infragistics.Win.UltraWinToolbars.LabelTool("Spacer");
             Infragistics.Win.UltraWinToolbars.ControlContainerTool controlContainerTool1_5 = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("ugtb1");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_6 = new Infragistics.Win.UltraWinToolbars.ButtonTool("GPRA Help");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_r0 = new Infragistics.Win.UltraWinToolbars.ButtonTool("GPRA Help");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_r0 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Glossary");
             Infragistics.Win.UltraWinToolbars.ControlContainerTool controlContainerTool1_r1 = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("ugtb1");
             Infragistics.Win.UltraWinToolbars.LabelTool labelTool1_r2 = new Infragistics.Win.UltraWinToolbars.LabelTool("Spacer");
             Infragistics.Win.UltraWinToolbars.ControlContainerTool controlContainerTool1_r3 = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("RemindersAggHeader");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_r4 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Copy Patient(s)");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_r5 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Cut Patient(s)");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_r6 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Paste Patient(s)");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_r7 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Layout");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1_r8 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Background Jobs");
             Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utbGPRA");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool2_0 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Copy Patient(s)");
@@ -114,13 +107,10 @@ namespace GalvoZa.iCare
             controlContainerTool1_5.ControlName = "ugdtRemindersAgg";
             controlContainerTool1_5.InstanceProps.Width = 95;
             ultraToolbar1.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            buttonTool1_0,
-            buttonTool1_1,
             controlContainerTool1_2,
             buttonTool1_3,
             labelTool1_4,
-            controlContainerTool1_5,
-            buttonTool1_6});
+            controlContainerTool1_5});
             ultraToolbar1.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
             ultraToolbar1.Settings.AllowHiding = Infragistics.Win.DefaultableBoolean.False;
             ultraToolbar1.Settings.FillEntireRow = Infragistics.Win.DefaultableBoolean.True;
@@ -135,13 +125,6 @@ namespace GalvoZa.iCare
             labelTool1_r2.SharedPropsInternal.Spring = true;
             controlContainerTool1_r3.ControlName = "ulblRemindersAggHeader";
             controlContainerTool1_r3.SharedPropsInternal.Width = 8;
-            buttonTool1_r4.SharedPropsInternal.Caption = "Copy Patient(s)";
-            buttonTool1_r4.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
-            buttonTool1_r5.SharedPropsInternal.Caption = "Cut Patient(s)";
-            buttonTool1_r5.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlX;
-            buttonTool1_r6.SharedPropsInternal.Caption = "Paste Patient(s)";
-            buttonTool1_r6.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
-            buttonTool1_r7.SharedPropsInternal.Caption = "&Layout";
             buttonTool1_r8.SharedPropsInternal.ToolTipText = "Check status of background jobs";
             buttonTool1_r8.SharedPropsInternal.ToolTipTitle = "Background Jobs";
             this.utbmRemindersAgg.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
@@ -149,10 +132,6 @@ namespace GalvoZa.iCare
             controlContainerTool1_r1,
             labelTool1_r2,
             controlContainerTool1_r3,
-            buttonTool1_r4,
-            buttonTool1_r5,
-            buttonTool1_r6,
-            buttonTool1_r7,
             buttonTool1_r8});
             this.utbmRemindersAgg.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.utbmRemindersAgg_ToolClick);
             // 

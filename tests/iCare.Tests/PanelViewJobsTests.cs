@@ -835,5 +835,27 @@ namespace iCare.Tests
                 Assert.Contains("1002 OPTOMETRY ACTIVE", Cells(Field<UltraGrid>(view, "ugdReferrals"), "DFN,REFERRED_TO,REF_STATUS"));
             }
         }
+
+        /// <summary>The Reminders Aggregated toolbar carries no patient tools, and its Glossary is the Reminders one.</summary>
+        [Fact]
+        public void RemindersAggregatedToolbarGlossaryShowsTheRemindersGlossary()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                tabs.SelectedTab = tabs.Tabs["Reminders Agg"];
+                WaitForLoad(view);
+                var tools = Field<UltraToolbarsManager>(view, "utbmRemindersAgg");
+                Assert.DoesNotContain(tools.Toolbars[0].Tools, t => t.Key == "Copy Patient(s)" || t.Key == "Layout");
+                // Made by the program's start; the glossaries keep their tables in it.
+                iCareDocumentManager.Current.GlobalDataSet = new DataSet("GlobalDataSet");
+                Call(view, "utbmRemindersAgg_ToolClick", tools, new ToolClickEventArgs(tools.Tools["Glossary"], null));
+                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text == "RPMS iCare - Reminders Glossary"))
+                {
+                    Assert.Contains("Reminder Name: Blood pressure check", MainToolsTests.TextOf(glossary));
+                }
+            }
+        }
     }
 }
