@@ -303,6 +303,14 @@ namespace GalvoZa.iCare
                         ForwardToolClick(utbmPlannedEvents, strKey, utbmPlannedEvents_ToolClick);
                         break;
                     #endregion
+
+                    default:
+                        // A register report of Care Mgmt > Main > Reports carries its report row in its Tag.
+                        if (e.Tool.SharedProps.Tag != null)
+                        {
+                            ForwardToolClick(utbmRegMain, strKey, utbmRegData_ToolClick);
+                        }
+                        break;
                 }
             }
             catch (Exception ex)

@@ -703,6 +703,21 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R14_CareMgmtMenuReportIsMadeFromThePatientsData()
+        {
+            using (DPatientView view = OpenOn(1002, "Registers"))
+            {
+                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                string report = null;
+                var menu = Field<UltraToolbarsManager>(view, "utbmPatientMain");
+                ToolBase plan = ((PopupMenuTool)menu.Tools["RegReports"]).Tools["Asthma Action Plan"];
+                Run(() => Call(view, "utbmPatientMain_ToolClick", menu, new ToolClickEventArgs(plan, null)), f => { report = MainToolsTests.TextOf(f); Ok(f); });
+                Assert.Contains("J45.909  Asthma, uncomplicated", report);
+            }
+        }
+
+        [Fact]
         public void R14_RegisterGlossaryShowsTheRegistersText()
         {
             using (DPatientView view = OpenOn(1002, "Registers"))
