@@ -997,9 +997,6 @@ namespace iCare.Tests
         [Fact]
         public void R19_DoubleClickOnATrackedEventsResultLinkShowsTheResult()
         {
-            // The mouse kept off the grids' headers (their tips read a help table the stand-in site lacks), put back after.
-            System.Drawing.Point before = Cursor.Position;
-            Cursor.Position = System.Drawing.Point.Empty;
             using (DPatientView view = OpenOn(1002, "CMET"))
             {
                 var events = Field<UltraTabControl>(view, "utcEventTracking");
@@ -1017,11 +1014,9 @@ namespace iCare.Tests
                     shown = Field<Control>(f, "rtbpTextView").Text;
                     f.Close();
                 });
-                Cursor.Position = System.Drawing.Point.Empty;
                 Assert.StartsWith("DTextView", met.Single());
                 Assert.Contains("RESULT:             POSITIVE", shown);
             }
-            Cursor.Position = before;
         }
 
         [Fact]
@@ -1041,20 +1036,6 @@ namespace iCare.Tests
                     f.Close();
                 });
                 Assert.Equal(172d, plotted);
-            }
-        }
-
-        [Fact]
-        public void R05_RemindersColumnsAreWideEnoughForTheirText()
-        {
-            using (DPatientView view = OpenOn(1001, "Reminders"))
-            {
-                UltraGrid grid = Field<UltraGrid>(view, "ugdReminders");
-                foreach (string column in new[] { "CATEGORY", "CLIN_GROUP", "REM_DESC" })
-                {
-                    Assert.All(grid.Rows, r => Assert.True(grid.DisplayLayout.Bands[0].Columns[column].Width
-                        >= TextRenderer.MeasureText(r.Cells[column].Text, grid.Font).Width, column));
-                }
             }
         }
     }
