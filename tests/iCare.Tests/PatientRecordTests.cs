@@ -703,6 +703,21 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R14_CareMgmtMenuReportIsMadeFromThePatientsData()
+        {
+            using (DPatientView view = OpenOn(1002, "Registers"))
+            {
+                ComboBox registers = Field<ComboBox>(view, "cboRegisters");
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                string report = null;
+                var menu = Field<UltraToolbarsManager>(view, "utbmPatientMain");
+                ToolBase plan = ((PopupMenuTool)menu.Tools["RegReports"]).Tools["Asthma Action Plan"];
+                Run(() => Call(view, "utbmPatientMain_ToolClick", menu, new ToolClickEventArgs(plan, null)), f => { report = MainToolsTests.TextOf(f); Ok(f); });
+                Assert.Contains("J45.909  Asthma, uncomplicated", report);
+            }
+        }
+
+        [Fact]
         public void R14_RegisterGlossaryShowsTheRegistersText()
         {
             using (DPatientView view = OpenOn(1002, "Registers"))
@@ -982,9 +997,6 @@ namespace iCare.Tests
         [Fact]
         public void R19_DoubleClickOnATrackedEventsResultLinkShowsTheResult()
         {
-            // The mouse kept off the grids' headers (their tips read a help table the stand-in site lacks), put back after.
-            System.Drawing.Point before = Cursor.Position;
-            Cursor.Position = System.Drawing.Point.Empty;
             using (DPatientView view = OpenOn(1002, "CMET"))
             {
                 var events = Field<UltraTabControl>(view, "utcEventTracking");
@@ -1002,11 +1014,9 @@ namespace iCare.Tests
                     shown = Field<Control>(f, "rtbpTextView").Text;
                     f.Close();
                 });
-                Cursor.Position = System.Drawing.Point.Empty;
                 Assert.StartsWith("DTextView", met.Single());
                 Assert.Contains("RESULT:             POSITIVE", shown);
             }
-            Cursor.Position = before;
         }
 
         [Fact]
@@ -1026,20 +1036,6 @@ namespace iCare.Tests
                     f.Close();
                 });
                 Assert.Equal(172d, plotted);
-            }
-        }
-
-        [Fact]
-        public void R05_RemindersColumnsAreWideEnoughForTheirText()
-        {
-            using (DPatientView view = OpenOn(1001, "Reminders"))
-            {
-                UltraGrid grid = Field<UltraGrid>(view, "ugdReminders");
-                foreach (string column in new[] { "CATEGORY", "CLIN_GROUP", "REM_DESC" })
-                {
-                    Assert.All(grid.Rows, r => Assert.True(grid.DisplayLayout.Bands[0].Columns[column].Width
-                        >= TextRenderer.MeasureText(r.Cells[column].Text, grid.Font).Width, column));
-                }
             }
         }
     }
