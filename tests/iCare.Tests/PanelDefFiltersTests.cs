@@ -194,6 +194,13 @@ namespace iCare.Tests
             Assert.Equal(new[] { "2\u0019NUMMEAS=>180" }, saved.Filters["MEAS"].FilterValues);
             // Weights of the last year: 1001 172, 1002 201.
             Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
+
+            // Modify: the saved range shows again (a one-box measurement's empty second box was refused).
+            Reopen(ien, dlg =>
+            {
+                var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(PanelDefTests.OpenFilter<FilterMeasurements>(dlg, "Measurements"), "ugdMeasurementValueRanges");
+                Assert.Equal("greater than 180", ranges.Rows.Single().Cells["QUAL"].Text + " " + ranges.Rows.Single().Cells["FROM"].Text);
+            });
         }
 
         /// <summary>Answers the lab test tree picker as a user does: the tests of these codes are
