@@ -476,6 +476,26 @@ namespace iCare.Tests
             }
         }
 
+        /// <summary>R12: the pointer over a tag's name shows its help text (DXHELP) as the tooltip.</summary>
+        [Fact]
+        public void R12_PointerOverATagNameShowsItsHelpText()
+        {
+            using (DPatientView view = OpenOn(1002, "Diagnostic Tags"))
+            {
+                view.Show();
+                Application.DoEvents();
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdDxTagFactors");
+                DataGridView shown = ugd.Controls.OfType<DataGridView>().Single();
+                System.Drawing.Rectangle box = shown.GetCellDisplayRectangle(shown.Columns["DIAG_CAT_IEN"].Index, ugd.Rows[0].VisibleIndex, false);
+
+                Run(() => Call(shown, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, box.X + 5, box.Y + 5, 0)));
+
+                ToolTip tip = Field<ToolTip>(view, "ttpCoverSheet");
+                Assert.Equal("Diabetes", tip.ToolTipTitle);
+                Assert.Equal("Tagged when diabetes is on the problem list or a diabetes lab is abnormal twice.", tip.GetToolTip(ugd));
+            }
+        }
+
         [Fact]
         public void R12_RecalcProposesTheTagOfAProblemThatHasNone()
         {

@@ -25,6 +25,19 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI GET DX CAT HISTORY", c => History(c, false));
             registry.Add("BQI GET DX CAT HIS DETAIL", c => History(c, true));
             registry.Add("BQI POPULATE DX CAT BY PATIENT", Recalculate);
+            registry.Add("BQI GET DX CAT HELP TEXT", HelpText);
+        }
+
+        /// <summary>^tag IEN: DIAG_CAT (the tag's name) and DESC_TEXT of its help text (tables/DXHELP).</summary>
+        private static DataTable HelpText(RpcCall call)
+        {
+            string ien = Results.Str(Tag(call, call.RequiredPiece(1, "the diagnostic tag")), "IEN");
+            DataTable result = Results.Table("DIAG_CAT", "DESC_TEXT");
+            foreach (DataRow help in call.Data.Table("tables/DXHELP").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DIAG_IEN") == ien))
+            {
+                result.Rows.Add(help["TAG_NAME"], help["DESC_TEXT"]);
+            }
+            return result;
         }
 
         private static DataRow Tag(RpcCall call, string ienOrName)
