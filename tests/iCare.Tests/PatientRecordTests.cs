@@ -970,17 +970,17 @@ namespace iCare.Tests
                         }
                         f.BeginInvoke((MethodInvoker)(() =>
                         {
-                            // The case manager's row (1002 has none: its row is empty): QUIMBY,SARA (105) takes the role, and the edits are saved.
+                            // The case manager's row (1002 has none: its row is empty): FENWICK,RUTH (103, a nurse of the user list the picker shows) takes the role, and the edits are saved.
                             DGenEdit edit = form.GenEditControl;
                             edit.bsGenEdit.Position = edit.FormDataTable.Rows.IndexOf(edit.FormDataTable.Rows.Cast<DataRow>().First(r => r["BQIPROLE"].ToString() == "CASE MANAGER"));
-                            ((ComboBox)edit.GetControl("BQIPROV")).SelectedValue = "105";
+                            ((ComboBox)edit.GetControl("BQIPROV")).SelectedValue = "103";
                             Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
                             Call(edit, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
                         }));
                     });
                     Assert.StartsWith("DGenEditForm: Edit Providers", met[0]);
-                    Assert.Contains(Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Cast<DataRow>(), r => r["BQIPROLE"].ToString() == "CASE MANAGER" && r["BQIPROV"].ToString() == "QUIMBY,SARA");
-                    Assert.Contains(Field<UltraGrid>(view, "ugdProviders").Rows, r => r.Cells["BQIPROV"].Text == "QUIMBY,SARA");
+                    Assert.Contains(Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Cast<DataRow>(), r => r["BQIPROLE"].ToString() == "CASE MANAGER" && r["BQIPROV"].ToString() == "FENWICK,RUTH");
+                    Assert.Contains(Field<UltraGrid>(view, "ugdProviders").Rows, r => r.Cells["BQIPROV"].Text == "FENWICK,RUTH");
                 }
             }
         }

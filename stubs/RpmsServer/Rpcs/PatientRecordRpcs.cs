@@ -242,7 +242,7 @@ namespace RpmsServer.Rpcs
             {
                 throw new RpcException("Invalid parameter: provider role " + call.Piece(3) + ".");
             }
-            if (provider != "@" && !call.Data.Table("providers").Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == provider))
+            if (provider != "@" && !call.Data.Table("tables/USERS").Rows.Cast<DataRow>().Any(r => Results.Str(r, "IEN") == provider))
             {
                 throw new RpcException("Invalid parameter: provider " + provider + " does not exist.");
             }
