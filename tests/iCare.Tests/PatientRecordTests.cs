@@ -405,6 +405,46 @@ namespace iCare.Tests
             }
         }
 
+        /// <summary>R11: an exam is entered like a measurement, and a second entry saved in the same window keeps the patient.</summary>
+        [Fact]
+        public void R11_AddPccEntrySavesTwoExamsInOneWindow()
+        {
+            using (DPatientView view = OpenOn(1001, "PCC"))
+            {
+                ComboBox type = Field<ComboBox>(view, "cboType");
+                Run(() => type.SelectedIndex = type.FindStringExact("Exams"));
+                int before = Rows(view, "ugdPCC");
+                List<string> met = Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Event"), null)), f =>
+                {
+                    if (!(f is DPccEdit))
+                    {
+                        f.DialogResult = (Message(f) ?? "").Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
+                        return;
+                    }
+                    f.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        Control panel = Field<Control>(f, "tblpPCCPanel");
+                        foreach (string exam in new[] { "EYE EXAM", "HEARING EXAM" })
+                        {
+                            if (exam != "EYE EXAM")
+                            {
+                                // Add New starts the next record (the save leaves the last one shown).
+                                Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Add Event"), null));
+                            }
+                            panel.Controls["TYPE_DESC"].Text = exam;
+                            panel.Controls["VALUE"].Text = "NORMAL";
+                            Call(f, "ubtnApply_Click", null, EventArgs.Empty);
+                            Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
+                        }
+                        f.Close();
+                    }));
+                });
+                Assert.StartsWith("DPccEdit", met[0]);
+                Assert.Equal(before + 2, Rows(view, "ugdPCC"));
+                Assert.Contains("HEARING EXAM", Cells(view, "ugdPCC", "TYPE_DESC"));
+            }
+        }
+
         [Fact]
         public void R11_LabTypeShowsEachResultWithItsRange()
         {
