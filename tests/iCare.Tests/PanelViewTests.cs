@@ -147,14 +147,17 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void DefinitionDetailsShowWhatEachPatientMatchedOn()
+        public void DefinitionDetailsShowWhatEachPatientMatchedOnAndOpenTheirLayout()
         {
             TestSite.LogIn();
+            // Weights (measurement 2) besides the age and community, which are no Definition Details list.
+            Server("BQI SET PANEL FILTERS^101^2^AGE='<18YRS\u001cCOMM=2\u001cMEAS=2");
             using (DPanelView view = Open(101, 2))
             {
                 var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
                 tabs.SelectedTab = tabs.Tabs["Definition Details"];
                 var groups = Field<ComboBox>(view, "cboDefinitionDetailsGroup");
+                Assert.Equal(new[] { "Measurements" }, groups.Items.Cast<DataRowView>().Select(r => r["NAME"].ToString()));
                 if (groups.SelectedIndex == -1)
                 {
                     groups.SelectedIndex = 0;
@@ -165,7 +168,12 @@ namespace iCare.Tests
                 string patients = string.Join(",", view.Panel.PatientList.Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()));
                 Assert.True(ugd.Rows.Count > 1);
                 Assert.All(ugd.Rows, r => Assert.Contains(r.Cells["DFN"].Text, patients));
-                Assert.True(ugd.Rows.Band.Columns.Exists("MATCHED_ON"));
+                Assert.Contains(ugd.Rows, r => r.Cells["MATCHED_ON"].Text == "WEIGHT");
+
+                var tools = Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(view, "utbmDefinitionDetails");
+                var met = Answering(() => Call(view, "utbmDefinitionDetails_ToolClick", tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools["Layout"], null)),
+                    f => f.DialogResult = DialogResult.Cancel);
+                Assert.Equal("DViewLayout", met.Single().Split(':')[0]);
             }
         }
 

@@ -547,6 +547,18 @@ namespace RpmsServer.Rpcs
             }).ToList();
         }
 
+        /// <summary>The names of the entries of a record filter of the definition (key, in its filters all) that the
+        /// patient has records of, within the filter's timeframe and ranges.</summary>
+        public static string MatchedEntries(RpcCall call, string key, List<KeyValuePair<string, string[]>> all, DataRow patient)
+        {
+            RecordFilter kind = RecordFilters[key];
+            DataTable lookup = call.Data.Table(kind.Lookup);
+            List<KeyValuePair<string, string[]>> have = all.Where(f => f.Key != kind.Not).ToList();
+            return string.Join(", ", all.Where(f => f.Key == key).SelectMany(f => f.Value).Where(v => v.Length > 0)
+                .Where(v => Records(call, kind, new[] { v }, have, new List<DataRow> { patient }).Count > 0)
+                .Select(v => Results.Str(lookup.Rows.Cast<DataRow>().First(r => Results.Str(r, "IEN") == v.Split((char)25)[0]), "Column1")));
+        }
+
         /// <summary>Whether a record's VALUE is in a measurement's range "NUMMEAS=..." (as the panel definition writes it:
         /// &lt;, &gt;, =, '&lt; at least, '&gt; at most; two bounds joined by ~ are both met ('&lt;a~'&gt;b, in range) or either
         /// (&lt;a~&gt;b, out of range)); every record is when no range is given.</summary>

@@ -199,26 +199,43 @@ namespace RpmsServer.Rpcs
             call.Data.Save("panel_user");
         }
 
-        /// <summary>^owner^ien: IEN, NAME of each criterion of the panel's definition (none: no definition
-        /// details to show).</summary>
+        /// <summary>Record filter of a definition -> the mnemonic of its Definition Details layout and the list's name.</summary>
+        private static readonly Dictionary<string, string[]> DetailLists = new Dictionary<string, string[]>
+        {
+            { "PROB", new[] { "PR", "Problems" } },
+            { "POV", new[] { "DX", "POVs" } },
+            { "LAB", new[] { "LA", "Lab Tests" } },
+            { "VACC", new[] { "VC", "Vaccinations" } },
+            { "ALLERGY", new[] { "AL", "Allergies" } },
+            { "CPT", new[] { "CP", "CPTs" } },
+            { "MEAS", new[] { "MS", "Measurements" } },
+            { "EXAM", new[] { "EX", "Exams" } },
+            { "HFACT", new[] { "HF", "Health Factors" } },
+            { "EDUC", new[] { "ED", "Pt Education" } },
+        };
+
+        /// <summary>^owner^ien: IEN (the mnemonic of a Definition Details layout), NAME of each record filter of the
+        /// panel's definition (none: no definition details to show).</summary>
         private static DataTable GetMatchCriteria(RpcCall call)
         {
             DataRow panel = PanelDefRpcs.Panel(call, false);
             DataTable result = Results.Table("IEN", "NAME");
-            foreach (KeyValuePair<string, string> criterion in Population.Criteria(call, panel))
+            foreach (KeyValuePair<string, string[]> filter in PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS")).Where(f => DetailLists.ContainsKey(f.Key)))
             {
-                result.Rows.Add(criterion.Key, criterion.Value);
+                result.Rows.Add(DetailLists[filter.Key][0], DetailLists[filter.Key][1]);
             }
             return result;
         }
 
         /// <summary>^owner^ien^criterion (an IEN of BQI GET MATCH CRITERIA DROP): per patient of the panel DFN,
-        /// PATIENT_NAME, HRN, SEX, AGE, DOB and MATCHED_ON, the patient's value for that criterion.</summary>
+        /// PATIENT_NAME, HRN, SEX, AGE, DOB and MATCHED_ON, the entries of that filter the patient has records of.</summary>
         private static DataTable GetMatchDetails(RpcCall call)
         {
             DataRow panel = PanelDefRpcs.Panel(call, false);
             string criterion = call.RequiredPiece(3, "the criterion");
-            if (!Population.Criteria(call, panel).Any(c => c.Key == criterion))
+            List<KeyValuePair<string, string[]>> filters = PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS"));
+            string key = filters.Select(f => f.Key).FirstOrDefault(k => DetailLists.ContainsKey(k) && DetailLists[k][0] == criterion);
+            if (key == null)
             {
                 throw new RpcException("Invalid parameter: the panel's definition has no criterion " + criterion + ".");
             }
@@ -228,7 +245,7 @@ namespace RpmsServer.Rpcs
             {
                 DataRow patient = Population.Patient(call, Results.Str(member, "DFN"));
                 result.Rows.Add(member["DFN"], patient["NAME"], patient["HRN"], patient["SEX"], Population.AgeText(patient), patient["DOB"],
-                    Population.MatchedOn(call, panel, criterion, patient, Results.Str(member, "MANUAL")));
+                    Results.Str(member, "MANUAL") == "A" ? "Added by hand" : PanelDef2Sources.MatchedEntries(call, key, filters, patient));
             }
             return result;
         }
@@ -554,38 +571,6 @@ namespace RpmsServer.Rpcs
             }
             string[] types = parms.Where(p => p.Key == "TYPE").SelectMany(p => p.Value).ToArray();
             return providers.Length == 0 ? "" : prefix + (types.Length > 0 ? string.Join("/", types) + " " : "") + string.Join(" or ", providers);
-        }
-
-        /// <summary>What of the patient a criterion of the definition looks at.</summary>
-        public static string MatchedOn(RpcCall call, DataRow panel, string criterion, DataRow patient, string manual)
-        {
-            if (manual == "A")
-            {
-                return "Added by hand";
-            }
-            switch (criterion)
-            {
-                case "SEX":
-                    return Results.Str(patient, "SEX");
-                case "AGE":
-                    return AgeText(patient);
-                case "DBFROM":
-                case "DBTHRU":
-                    return patient["DOB"] == DBNull.Value ? "" : ((DateTime)patient["DOB"]).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-                case "COMM":
-                    return Results.Str(patient, "COMMUNITY");
-                case "PLIDEN":
-                    return string.Join(", ", PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS")).Where(f => f.Key == "PLIDEN").SelectMany(f => f.Value)
-                        .Select(v => FilterPanel(call, v)).Where(p => p != null &&
-                            PanelDefRpcs.Rows(call, "panel_patients", Results.Str(p, "OWNER"), Results.Str(p, "PANEL_IEN")).Any(r => Results.Str(r, "DFN") == Results.Str(patient, "DFN")))
-                        .Select(p => Results.Str(p, "PANEL_NAME")));
-                case "MYPAT":
-                case "SOURCE":
-                    return "DPCP " + People.Name(call, Results.Str(patient, "DPCP")) + ", primary " + People.Name(call, Results.Str(patient, "PRIMARY_PROVIDER")) +
-                        (Results.Str(patient, "CASE_MANAGER").Length > 0 ? ", case manager " + People.Name(call, Results.Str(patient, "CASE_MANAGER")) : "");
-                default:
-                    return "";
-            }
         }
 
         /// <summary>The panel's definition in words (GENERATED_DESCRIPTION).</summary>
