@@ -405,6 +405,46 @@ namespace iCare.Tests
             }
         }
 
+        /// <summary>R11: an exam is entered like a measurement, and a second entry saved in the same window keeps the patient.</summary>
+        [Fact]
+        public void R11_AddPccEntrySavesTwoExamsInOneWindow()
+        {
+            using (DPatientView view = OpenOn(1001, "PCC"))
+            {
+                ComboBox type = Field<ComboBox>(view, "cboType");
+                Run(() => type.SelectedIndex = type.FindStringExact("Exams"));
+                int before = Rows(view, "ugdPCC");
+                List<string> met = Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Event"), null)), f =>
+                {
+                    if (!(f is DPccEdit))
+                    {
+                        f.DialogResult = (Message(f) ?? "").Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
+                        return;
+                    }
+                    f.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        Control panel = Field<Control>(f, "tblpPCCPanel");
+                        foreach (string exam in new[] { "EYE EXAM", "HEARING EXAM" })
+                        {
+                            if (exam != "EYE EXAM")
+                            {
+                                // Add New starts the next record (the save leaves the last one shown).
+                                Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Add Event"), null));
+                            }
+                            panel.Controls["TYPE_DESC"].Text = exam;
+                            panel.Controls["VALUE"].Text = "NORMAL";
+                            Call(f, "ubtnApply_Click", null, EventArgs.Empty);
+                            Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
+                        }
+                        f.Close();
+                    }));
+                });
+                Assert.StartsWith("DPccEdit", met[0]);
+                Assert.Equal(before + 2, Rows(view, "ugdPCC"));
+                Assert.Contains("HEARING EXAM", Cells(view, "ugdPCC", "TYPE_DESC"));
+            }
+        }
+
         [Fact]
         public void R11_LabTypeShowsEachResultWithItsRange()
         {
@@ -473,6 +513,26 @@ namespace iCare.Tests
                 {
                     Assert.Equal(p.Item2, Cells(view, "ugdDxTagFactors", "DIAG_CAT_IEN"));
                 }
+            }
+        }
+
+        /// <summary>R12: the pointer over a tag's name shows its help text (DXHELP) as the tooltip.</summary>
+        [Fact]
+        public void R12_PointerOverATagNameShowsItsHelpText()
+        {
+            using (DPatientView view = OpenOn(1002, "Diagnostic Tags"))
+            {
+                view.Show();
+                Application.DoEvents();
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdDxTagFactors");
+                DataGridView shown = ugd.Controls.OfType<DataGridView>().Single();
+                System.Drawing.Rectangle box = shown.GetCellDisplayRectangle(shown.Columns["DIAG_CAT_IEN"].Index, ugd.Rows[0].VisibleIndex, false);
+
+                Run(() => Call(shown, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, box.X + 5, box.Y + 5, 0)));
+
+                ToolTip tip = Field<ToolTip>(view, "ttpCoverSheet");
+                Assert.Equal("Diabetes", tip.ToolTipTitle);
+                Assert.Equal("Tagged when diabetes is on the problem list or a diabetes lab is abnormal twice.", tip.GetToolTip(ugd));
             }
         }
 
@@ -965,17 +1025,17 @@ namespace iCare.Tests
                         }
                         f.BeginInvoke((MethodInvoker)(() =>
                         {
-                            // The case manager's row (1002 has none: its row is empty): QUIMBY,SARA (105) takes the role, and the edits are saved.
+                            // The case manager's row (1002 has none: its row is empty): FENWICK,RUTH (103, a nurse of the user list the picker shows) takes the role, and the edits are saved.
                             DGenEdit edit = form.GenEditControl;
                             edit.bsGenEdit.Position = edit.FormDataTable.Rows.IndexOf(edit.FormDataTable.Rows.Cast<DataRow>().First(r => r["BQIPROLE"].ToString() == "CASE MANAGER"));
-                            ((ComboBox)edit.GetControl("BQIPROV")).SelectedValue = "105";
+                            ((ComboBox)edit.GetControl("BQIPROV")).SelectedValue = "103";
                             Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
                             Call(edit, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
                         }));
                     });
                     Assert.StartsWith("DGenEditForm: Edit Providers", met[0]);
-                    Assert.Contains(Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Cast<DataRow>(), r => r["BQIPROLE"].ToString() == "CASE MANAGER" && r["BQIPROV"].ToString() == "QUIMBY,SARA");
-                    Assert.Contains(Field<UltraGrid>(view, "ugdProviders").Rows, r => r.Cells["BQIPROV"].Text == "QUIMBY,SARA");
+                    Assert.Contains(Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Cast<DataRow>(), r => r["BQIPROLE"].ToString() == "CASE MANAGER" && r["BQIPROV"].ToString() == "FENWICK,RUTH");
+                    Assert.Contains(Field<UltraGrid>(view, "ugdProviders").Rows, r => r.Cells["BQIPROV"].Text == "FENWICK,RUTH");
                 }
             }
         }
