@@ -121,7 +121,7 @@ namespace iCare.Tests
             TestSite.LogIn();
             using (DPanelView view = Open(101, 3))
             {
-                RegisterMain(view, "ASTHMA");
+                RegisterMain(view, "Asthma");
                 var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcRegister");
                 tabs.SelectedTab = tabs.Tabs["Reminders"];
                 WaitForLoad(view);
@@ -445,12 +445,34 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void RegisterLayoutOpensWithTheRegistersColumns()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 3))
+            {
+                foreach (string register in new[] { "Asthma", "DIABETES", "HIV Management System" })
+                {
+                    RegisterMain(view, register);
+                    string[] listed = null;
+                    List<string> met = Click(view, "Register Layout", f =>
+                    {
+                        listed = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp").Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray();
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    Assert.Equal(new[] { "DViewLayout" }, met.Select(m => m.Split(':')[0]));
+                    Assert.Equal(new[] { "Patient Name", "Register Status", "Status Date" }, listed.Where(c => c == "Patient Name" || c.Contains("Status")));
+                    Assert.Equal(register == "HIV Management System", Field<UltraToolbarsManager>(view, "utbmPanelView").Tools["HMS Help"].SharedProps.Visible);
+                }
+            }
+        }
+
+        [Fact]
         public void RegisterBatchEditSetsTheFieldOfEachSelectedPatient()
         {
             TestSite.LogIn();
             using (DPanelView view = Open(101, 3))
             {
-                UltraGrid ugd = RegisterMain(view, "ASTHMA");
+                UltraGrid ugd = RegisterMain(view, "Asthma");
                 Assert.Equal(2, ugd.Rows.Count);
                 Select(ugd, 0, 1);
 
@@ -469,7 +491,7 @@ namespace iCare.Tests
                     }
                 });
 
-                Assert.Equal(new[] { "DRegBatchEdit: Batch Update ASTHMA Data" }, met);
+                Assert.Equal(new[] { "DRegBatchEdit: Batch Update Asthma Data" }, met);
                 DataTable saved = Server("BQI GET REG DATA BY PANEL^101^3^ASTHMA");
                 Assert.Equal(2, saved.Rows.Count);
                 Assert.All(saved.Rows.Cast<DataRow>(), r => Assert.Equal("DECEASED", r["REG_STATUS"].ToString()));
@@ -485,7 +507,7 @@ namespace iCare.Tests
             TestSite.LogIn();
             using (DPanelView view = Open(101, 3))
             {
-                UltraGrid ugd = RegisterMain(view, "ASTHMA");
+                UltraGrid ugd = RegisterMain(view, "Asthma");
                 Select(ugd, 0, 1);
 
                 List<string> met = Click(view, "Register Update", f =>

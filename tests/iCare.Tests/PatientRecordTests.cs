@@ -708,20 +708,20 @@ namespace iCare.Tests
             using (DPatientView view = OpenOn(1002, "Registers"))
             {
                 ComboBox registers = Field<ComboBox>(view, "cboRegisters");
-                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Diabetes"));
                 // Made by the program's start; the glossaries keep their tables in it.
                 iCareDocumentManager.Current.GlobalDataSet = new DataSet("GlobalDataSet");
                 Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Glossary"), null)));
-                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text.Contains("'ASTHMA'")))
+                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text.Contains("'DIABETES'")))
                 {
-                    Assert.Contains("Asthma Action Plan: the patient's plan", MainToolsTests.TextOf(glossary));
+                    Assert.Contains("Diabetes Register: patients on the site diabetes register", MainToolsTests.TextOf(glossary));
                 }
-                // The next register's glossary reads the same table: its own rows.
-                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV"));
+                // The HIV register has a glossary of its own.
+                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV/AIDS"));
                 Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Glossary"), null)));
-                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text.Contains("'HMS'")))
+                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text == "RPMS iCare - HIV/AIDS / Care Management Glossary"))
                 {
-                    Assert.Contains("HMS Register: patients on the HIV", MainToolsTests.TextOf(glossary));
+                    Assert.Contains("Viral Load: the latest HIV-1 RNA result", MainToolsTests.TextOf(glossary));
                 }
             }
         }
@@ -732,7 +732,7 @@ namespace iCare.Tests
             using (DPatientView view = OpenOn(1010, "Registers"))
             {
                 ComboBox registers = Field<ComboBox>(view, "cboRegisters");
-                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV"));
+                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV/AIDS"));
                 Assert.StartsWith("*** HMS PATIENT SUMMARY ***\nJASPERS,JONAH", Field<Control>(view, "rtbpRegMain").Text);
             }
         }

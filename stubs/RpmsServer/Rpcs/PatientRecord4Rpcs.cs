@@ -63,7 +63,7 @@ namespace RpmsServer.Rpcs
         private static DataTable Denominator(RpcCall call)
         {
             string dfn = PatientRecordRpcs.Dfn(call);
-            bool on = RegisterRpcs.IsActive(call, dfn, "HMS");
+            bool on = RegisterRpcs.IsActive(call, dfn, "HIV Management System");
             DataTable result = Results.Table("DENOMINATOR");
             result.Rows.Add("HIV/AIDS=" + (on ? "Y" : "N"));
             return result;

@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace RpmsServer.Rpcs
@@ -26,6 +27,22 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI REGISTER REMIND BY PANEL", GetRegisterRemindersByPanel);
             registry.Add("BQI CREATE REGISTER", CreateRegister);
             registry.Add("BQI ADD PATIENTS TO REGISTER", AddPatientsToRegister);
+            registry.Add("BQI GET LAST CARE MGT RUN", LastCareMgtRun);
+        }
+
+        /// <summary>LAST_RUN_DATETIME: when the care management data was last computed: the newest register refresh of a
+        /// patient (refresh_runs.txt KIND "REG ..."), else the site's nightly run (reminder_run.txt).</summary>
+        private static DataTable LastCareMgtRun(RpcCall call)
+        {
+            DataRow nightly = call.Data.Table("reminder_run").Rows[0];
+            DateTime last = FlagRpcs.DaysAgo(nightly).Add(TimeSpan.Parse(Results.Str(nightly, "TIME"), CultureInfo.InvariantCulture));
+            foreach (DataRow run in call.Data.Table("refresh_runs").Rows.Cast<DataRow>().Where(r => Results.Str(r, "KIND").StartsWith("REG ")))
+            {
+                last = new[] { last, (DateTime)run["LAST_RUN"] }.Max();
+            }
+            DataTable result = Results.Table("LAST_RUN_DATETIME:D");
+            result.Rows.Add(last);
+            return result;
         }
 
         /// <summary>^name^description: a new case management register (tables/ACM): RESULT, MSG, REG_IEN.</summary>
