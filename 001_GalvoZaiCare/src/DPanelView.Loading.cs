@@ -655,6 +655,12 @@ namespace GalvoZa.iCare
                     UltraGridColumn gridCol = ugd.Rows.Band.Columns[col];
                     gridCol.Hidden = false;
                     gridCol.Header.VisiblePosition = intVizPos++;
+                    // As the patient list's: the caption is the layout type's column list name.
+                    string strCaption = iCareUtilities.LayoutCodetoDisplayName(vType, col);
+                    if (strCaption.Length > 0 && gridCol.Header.Appearance.Image == null)
+                    {
+                        gridCol.Header.Caption = strCaption;
+                    }
                 }
             }
             UpdateColOrder(ugd);

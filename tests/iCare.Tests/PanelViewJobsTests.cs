@@ -430,6 +430,51 @@ namespace iCare.Tests
             }
         }
 
+        [Fact]
+        public void TabGridsShowTheirLayoutsCaptionsAndName()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                var utc = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                utc.SelectedTab = utc.Tabs["Reminders"];
+                WaitForLoad(view);
+                Assert.Equal(new[] { "Patient Name", "HRN", "Age", "Hemoglobin A1c", "Influenza vaccine", "Blood pressure check" }, Captions(Field<UltraGrid>(view, "ugdReminders")));
+                utc.SelectedTab = utc.Tabs["Consults"];
+                WaitForLoad(view);
+                // The user's own columns: the Consults layout without Service.
+                Click(view, "Consults Layout", f =>
+                {
+                    if (f is DViewLayout)
+                    {
+                        Field<RadioButton>(f, "radCustom").Checked = true;
+                        var shown = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp");
+                        shown.SelectedNodes.Clear();
+                        shown.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => n.Text == "Service").Selected = true;
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Call(f, "ubtnRemfromDisp_Click", f, EventArgs.Empty);
+                            Call(f, "ubtnSave_Click", f, EventArgs.Empty);
+                        }));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                });
+                WaitForLoad(view);
+                Assert.Equal(new[] { "Patient Name", "HRN", "Date", "Status" }, Captions(Field<UltraGrid>(view, "ugdConsults")));
+                Assert.StartsWith("Layout: Customized", Field<Infragistics.Win.UltraWinStatusBar.UltraStatusBar>(view, "ustsPanelView").Panels["Layout"].Text);
+            }
+        }
+
+        /// <summary>The captions of the grid's shown columns, in order (the indicator columns have none).</summary>
+        private static string[] Captions(UltraGrid grid)
+        {
+            return grid.Rows.Band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden && c.Header.Caption.Length > 0)
+                .OrderBy(c => c.Header.VisiblePosition).Select(c => c.Header.Caption).ToArray();
+        }
+
         /// <summary>
         /// Opens the panel's Registers tab on the register whose REGISTER is given.
         /// </summary>

@@ -83,12 +83,14 @@ namespace GalvoZa.iCare
                 return;
             }
 
+            // As the patient list's: a layout of the panel's own columns (no template name) is
+            // "Customized"; the server names a type the panel has no layout of "System Default".
             string name = "System Default";
             foreach (PnlLayout layout in panel.Layouts)
             {
-                if (layout.LayoutType == layoutType && !string.IsNullOrEmpty(layout.TemplateName))
+                if (layout.LayoutType == layoutType)
                 {
-                    name = layout.TemplateName;
+                    name = layout.IsLayoutDirty ? "Customized (edited)" : string.IsNullOrEmpty(layout.TemplateName) ? "Customized" : layout.TemplateName;
                     break;
                 }
             }
