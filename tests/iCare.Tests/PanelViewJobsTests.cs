@@ -469,7 +469,7 @@ namespace iCare.Tests
         }
 
         /// <summary>The captions of the grid's shown columns, in order (the indicator columns have none).</summary>
-        private static string[] Captions(UltraGrid grid)
+        internal static string[] Captions(UltraGrid grid)
         {
             return grid.Rows.Band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden && c.Header.Caption.Length > 0)
                 .OrderBy(c => c.Header.VisiblePosition).Select(c => c.Header.Caption).ToArray();

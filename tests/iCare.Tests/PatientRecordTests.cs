@@ -320,10 +320,21 @@ namespace iCare.Tests
             {
                 using (DPatientView view = OpenOn(p.Item1, "Referrals"))
                 {
-                    Assert.Equal(p.Item2, Cells(view, "ugdRefs", "REFERRED_TO"));
+                    Assert.Equal(p.Item2, Cells(view, "ugdRefs", "VENDOR"));
                     Select(view, "Orders");
                     Assert.Equal(p.Item3, Cells(view, "ugdOrders", "WHAT"));
                 }
+            }
+        }
+
+        [Fact]
+        public void R08_R09_ReferralsAndConsultsTakeTheirGridsCaptions()
+        {
+            using (DPatientView view = OpenOn(1002, "Referrals"))
+            {
+                Assert.Equal(new[] { "Initiated Date", "Purpose of Referral", "Outside Vendor", "RCIS Status" }, PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdRefs")));
+                Select(view, "Consults");
+                Assert.Equal(new[] { "Consult Date", "To Service", "Status", "Urgency", "Purpose" }, PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdConsults")));
             }
         }
 
@@ -334,7 +345,7 @@ namespace iCare.Tests
             {
                 using (DPatientView view = OpenOn(p.Item1, "Consults"))
                 {
-                    Assert.Equal(p.Item2, Cells(view, "ugdConsults", "SERVICE"));
+                    Assert.Equal(p.Item2, Cells(view, "ugdConsults", "CNSERV"));
                 }
             }
         }

@@ -27,9 +27,11 @@ namespace RpmsServer.Rpcs
 
         public void Register(RpcRegistry registry)
         {
-            registry.Add("BQI PATIENT REFERRALS", c => Dated(c, "referrals", "INITIAL_DATE", "REFERRED_TO", "REF_REASON", "REF_STATUS", "REF_PRIORITY"));
+            registry.Add("BQI PATIENT REFERRALS", c => Renamed(Dated(c, "referrals", "INITIAL_DATE", "REF_IEN", "REFERRED_TO", "REF_REASON", "REF_STATUS"),
+                "REFERRED_TO", "VENDOR", "REF_REASON", "PURPOSE", "REF_STATUS", "REF_STAT"));
             registry.Add("BQI PATIENT ORDERS", Orders);
-            registry.Add("FENRAZO PATIENT CONSULTS", c => Dated(c, "consults", "CNDATE", "SERVICE", "CONS_REASON", "CONS_STATUS", "URGENCY"));
+            registry.Add("FENRAZO PATIENT CONSULTS", c => Renamed(Dated(c, "consults", "CNDATE", "CONS_IEN", "SERVICE", "CONS_REASON", "CONS_STATUS", "URGENCY"),
+                "CONS_IEN", "CON_IEN", "SERVICE", "CNSERV", "CONS_REASON", "CNPURP", "CONS_STATUS", "CNSTAT", "URGENCY", "CNURG"));
             registry.Add("BQI ACTIVE PROBLEM LIST", ActiveProblems);
             registry.Add("BQI PATIENT PROBLEM LIST", Problems);
             registry.Add("BTPW GET PATIENT SNAPSHOT", Snapshot);
