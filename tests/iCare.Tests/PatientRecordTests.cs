@@ -977,6 +977,29 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R21_EditProvidersListsTheRolesAndProviders()
+        {
+            using (DPatientView view = OpenOn(1002, "Cover Sheet"))
+            {
+                string[] captions = null;
+                Run(() => Call(view, "ubtnProviderEdit_Click", null, EventArgs.Empty), f =>
+                {
+                    if (!(f is DGenEditForm form))
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    f.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        captions = PanelViewJobsTests.Captions(form.GenEditControl.PendingDataGrid);
+                        f.DialogResult = DialogResult.Cancel;
+                    }));
+                });
+                Assert.Equal(new[] { "Provider Role", "Provider Name" }, captions);
+            }
+        }
+
+        [Fact]
         public void R26_AddNoteIsRefusedUntilTheUserHasDefaultClinics()
         {
             using (DPatientView view = OpenOn(1001, "Cover Sheet"))

@@ -68,7 +68,7 @@ namespace iCare.Tests
                     f.BeginInvoke(new Action(() =>
                     {
                         DGenEdit edit = form.GenEditControl;
-                        ClickCell(edit.PendingDataGrid.Rows.First(r => r.Cells["BQIPROLE"].Text == "PRIMARY PROVIDER").Cells["BQILVDT"]);
+                        ClickCell(edit.PendingDataGrid.Rows.First(r => r.Cells["BQIPROLE"].Text == "PRIMARY PROVIDER").Cells["BQIPROLE"]);
                         ((ComboBox)edit.GetControl("BQIPROV")).SelectedValue = "105";
                         Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
                         Call(edit, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
