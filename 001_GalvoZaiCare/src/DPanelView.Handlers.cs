@@ -899,7 +899,8 @@ namespace GalvoZa.iCare
 
         /// <summary>
         /// Tag and status codes show by name: the tag's name is also the key its patients are
-        /// locked by.
+        /// locked by. DIAG_CAT_IEN, which the designer band lacks, is read, not shown: the band
+        /// shows the tag as TAG_NAME.
         /// </summary>
         private void ugdDiagnosticTags_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
@@ -911,6 +912,7 @@ namespace GalvoZa.iCare
             if (band.Columns.Exists("DIAG_CAT_IEN") && band.Columns["DIAG_CAT_IEN"].ValueList == null)
             {
                 band.Columns["DIAG_CAT_IEN"].ValueList = CodeValueList(iCareUtilities.RPMSGetGlobalTable("DxCats", false), "IEN", "Column1");
+                band.Columns["DIAG_CAT_IEN"].Hidden = true;
             }
             if (band.Columns.Exists("STATUS") && band.Columns["STATUS"].ValueList == null)
             {

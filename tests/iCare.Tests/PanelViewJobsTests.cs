@@ -465,6 +465,12 @@ namespace iCare.Tests
                 WaitForLoad(view);
                 Assert.Equal(new[] { "Patient Name", "HRN", "Date", "Status" }, Captions(Field<UltraGrid>(view, "ugdConsults")));
                 Assert.StartsWith("Layout: Customized", Field<Infragistics.Win.UltraWinStatusBar.UltraStatusBar>(view, "ustsPanelView").Panels["Layout"].Text);
+                // The diagnostic tags grid has its designer band's captions, the tag by its name only.
+                view.RefreshDiagnosticTags();
+                WaitForLoad(view);
+                string[] tags = Captions(Field<UltraGrid>(view, "ugdDiagnosticTags"));
+                Assert.Contains("Tag Name", tags);
+                Assert.DoesNotContain("DIAG_CAT_IEN", tags);
             }
         }
 
