@@ -615,6 +615,20 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R19_CmetEventGridsShowTheirOwnColumns()
+        {
+            using (DPatientView view = OpenOn(1002, "CMET"))
+            {
+                Assert.Equal(new[] { "Category", "Event Name", "Event Date", "Result", "Status", "Status Comment", "Last Modified Date" },
+                    PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdQueuedEvents")));
+                var events = Field<UltraTabControl>(view, "utcEventTracking");
+                Run(() => events.SelectedTab = events.Tabs["Tracked Events"]);
+                Assert.Equal(new[] { "Category", "1 - Event", "Event Date", "Result", "2 - Finding(s)", "Interpretation", "3 - Follow-up(s)", "4 - Patient Notification(s)", "State" },
+                    PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdTrackedEvents")));
+            }
+        }
+
+        [Fact]
         public void R19_PastEventsListThePatientsEventsAndTheChoiceKeepsTheOpenOrClosedOnes()
         {
             foreach (var p in new[] { Tuple.Create(1002, "Open", "Close", "POSITIVE"), Tuple.Create(1013, "Close", "Open", "ASC-US") })

@@ -154,20 +154,32 @@ namespace RpmsServer.Rpcs
             return Results.Result(1);
         }
 
-        /// <summary>^dfn^Q|T|N[^filters]: the patient's queued, tracked or planned (follow-up) events.</summary>
+        /// <summary>^dfn^Q|T|N[^filters]: the patient's queued, tracked or planned (follow-up) events, without the
+        /// columns of the patient (name, HRN, community ...) and the other columns that the lists of many patients
+        /// carry and the record's grids have none of (the queued event type, the tracked preceding event, overdue).</summary>
         private static DataTable GetByPatient(RpcCall call)
         {
             string dfn = call.RequiredPiece(1, "the patient");
             Population.Patient(call, dfn);
             HashSet<string> patient = new HashSet<string> { dfn };
             Dictionary<string, string[]> filters = Filters(call, 3);
+            DataTable result;
             switch (call.Piece(2))
             {
-                case "Q": return Queued(call, Events(call, filters, patient, "STATUS"), false);
-                case "T": return Tracked(call, Events(call, filters, patient, "STATE"), false);
-                case "N": return Planned(call, PlannedRows(call, filters, patient), false);
+                case "Q": result = Queued(call, Events(call, filters, patient, "STATUS"), false); break;
+                case "T": result = Tracked(call, Events(call, filters, patient, "STATE"), false); break;
+                case "N": result = Planned(call, PlannedRows(call, filters, patient), false); break;
+                default: throw new RpcException("Invalid parameter: event list " + call.Piece(2) + ".");
             }
-            throw new RpcException("Invalid parameter: event list " + call.Piece(2) + ".");
+            foreach (string column in new[] { "PATIENT_NAME", "HRN", "SENS_FLAG", "DCAT", "COMMUNITY", "HIDE_DFN", "HIDE_BTPWQENM", "HIDE_BTPWQEDT", "HIDE_BTPWQSTS",
+                call.Piece(2) == "Q" ? "HIDE_EVENTTYPE_IEN" : "", call.Piece(2) == "T" ? "PRECEDING_EVENT" : "", "OVERDUE" })
+            {
+                if (result.Columns.Contains(column))
+                {
+                    result.Columns.Remove(column);
+                }
+            }
+            return result;
         }
 
         /// <summary>^dfn^: the patient's events, past and present: CATEGORY, EVNT_DATE, EVENT, RESULT, HIDE_RESULT (text FS
