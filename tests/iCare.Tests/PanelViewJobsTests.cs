@@ -121,7 +121,7 @@ namespace iCare.Tests
             TestSite.LogIn();
             using (DPanelView view = Open(101, 3))
             {
-                RegisterMain(view, "ASTHMA");
+                RegisterMain(view, "Asthma");
                 var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcRegister");
                 tabs.SelectedTab = tabs.Tabs["Reminders"];
                 WaitForLoad(view);
@@ -430,6 +430,57 @@ namespace iCare.Tests
             }
         }
 
+        [Fact]
+        public void TabGridsShowTheirLayoutsCaptionsAndName()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                var utc = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                utc.SelectedTab = utc.Tabs["Reminders"];
+                WaitForLoad(view);
+                Assert.Equal(new[] { "Patient Name", "HRN", "Age", "Hemoglobin A1c", "Influenza vaccine", "Blood pressure check" }, Captions(Field<UltraGrid>(view, "ugdReminders")));
+                utc.SelectedTab = utc.Tabs["Consults"];
+                WaitForLoad(view);
+                // The user's own columns: the Consults layout without Service.
+                Click(view, "Consults Layout", f =>
+                {
+                    if (f is DViewLayout)
+                    {
+                        Field<RadioButton>(f, "radCustom").Checked = true;
+                        var shown = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp");
+                        shown.SelectedNodes.Clear();
+                        shown.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => n.Text == "Service").Selected = true;
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Call(f, "ubtnRemfromDisp_Click", f, EventArgs.Empty);
+                            Call(f, "ubtnSave_Click", f, EventArgs.Empty);
+                        }));
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                });
+                WaitForLoad(view);
+                Assert.Equal(new[] { "Patient Name", "HRN", "Date", "Status" }, Captions(Field<UltraGrid>(view, "ugdConsults")));
+                Assert.StartsWith("Layout: Customized", Field<Infragistics.Win.UltraWinStatusBar.UltraStatusBar>(view, "ustsPanelView").Panels["Layout"].Text);
+                // The diagnostic tags grid has its designer band's captions, the tag by its name only.
+                view.RefreshDiagnosticTags();
+                WaitForLoad(view);
+                string[] tags = Captions(Field<UltraGrid>(view, "ugdDiagnosticTags"));
+                Assert.Contains("Tag Name", tags);
+                Assert.DoesNotContain("DIAG_CAT_IEN", tags);
+            }
+        }
+
+        /// <summary>The captions of the grid's shown columns, in order (the indicator columns have none).</summary>
+        internal static string[] Captions(UltraGrid grid)
+        {
+            return grid.Rows.Band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden && c.Header.Caption.Length > 0)
+                .OrderBy(c => c.Header.VisiblePosition).Select(c => c.Header.Caption).ToArray();
+        }
+
         /// <summary>
         /// Opens the panel's Registers tab on the register whose REGISTER is given.
         /// </summary>
@@ -445,12 +496,34 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void RegisterLayoutOpensWithTheRegistersColumns()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 3))
+            {
+                foreach (string register in new[] { "Asthma", "DIABETES", "HIV Management System" })
+                {
+                    RegisterMain(view, register);
+                    string[] listed = null;
+                    List<string> met = Click(view, "Register Layout", f =>
+                    {
+                        listed = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp").Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray();
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    Assert.Equal(new[] { "DViewLayout" }, met.Select(m => m.Split(':')[0]));
+                    Assert.Equal(new[] { "Patient Name", "Register Status", "Status Date" }, listed.Where(c => c == "Patient Name" || c.Contains("Status")));
+                    Assert.Equal(register == "HIV Management System", Field<UltraToolbarsManager>(view, "utbmPanelView").Tools["HMS Help"].SharedProps.Visible);
+                }
+            }
+        }
+
+        [Fact]
         public void RegisterBatchEditSetsTheFieldOfEachSelectedPatient()
         {
             TestSite.LogIn();
             using (DPanelView view = Open(101, 3))
             {
-                UltraGrid ugd = RegisterMain(view, "ASTHMA");
+                UltraGrid ugd = RegisterMain(view, "Asthma");
                 Assert.Equal(2, ugd.Rows.Count);
                 Select(ugd, 0, 1);
 
@@ -469,7 +542,7 @@ namespace iCare.Tests
                     }
                 });
 
-                Assert.Equal(new[] { "DRegBatchEdit: Batch Update ASTHMA Data" }, met);
+                Assert.Equal(new[] { "DRegBatchEdit: Batch Update Asthma Data" }, met);
                 DataTable saved = Server("BQI GET REG DATA BY PANEL^101^3^ASTHMA");
                 Assert.Equal(2, saved.Rows.Count);
                 Assert.All(saved.Rows.Cast<DataRow>(), r => Assert.Equal("DECEASED", r["REG_STATUS"].ToString()));
@@ -485,7 +558,7 @@ namespace iCare.Tests
             TestSite.LogIn();
             using (DPanelView view = Open(101, 3))
             {
-                UltraGrid ugd = RegisterMain(view, "ASTHMA");
+                UltraGrid ugd = RegisterMain(view, "Asthma");
                 Select(ugd, 0, 1);
 
                 List<string> met = Click(view, "Register Update", f =>

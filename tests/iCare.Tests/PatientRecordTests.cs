@@ -320,10 +320,21 @@ namespace iCare.Tests
             {
                 using (DPatientView view = OpenOn(p.Item1, "Referrals"))
                 {
-                    Assert.Equal(p.Item2, Cells(view, "ugdRefs", "REFERRED_TO"));
+                    Assert.Equal(p.Item2, Cells(view, "ugdRefs", "VENDOR"));
                     Select(view, "Orders");
                     Assert.Equal(p.Item3, Cells(view, "ugdOrders", "WHAT"));
                 }
+            }
+        }
+
+        [Fact]
+        public void R08_R09_ReferralsAndConsultsTakeTheirGridsCaptions()
+        {
+            using (DPatientView view = OpenOn(1002, "Referrals"))
+            {
+                Assert.Equal(new[] { "Initiated Date", "Purpose of Referral", "Outside Vendor", "RCIS Status" }, PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdRefs")));
+                Select(view, "Consults");
+                Assert.Equal(new[] { "Consult Date", "To Service", "Status", "Urgency", "Purpose" }, PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdConsults")));
             }
         }
 
@@ -334,7 +345,7 @@ namespace iCare.Tests
             {
                 using (DPatientView view = OpenOn(p.Item1, "Consults"))
                 {
-                    Assert.Equal(p.Item2, Cells(view, "ugdConsults", "SERVICE"));
+                    Assert.Equal(p.Item2, Cells(view, "ugdConsults", "CNSERV"));
                 }
             }
         }
@@ -664,6 +675,20 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R19_CmetEventGridsShowTheirOwnColumns()
+        {
+            using (DPatientView view = OpenOn(1002, "CMET"))
+            {
+                Assert.Equal(new[] { "Category", "Event Name", "Event Date", "Result", "Status", "Status Comment", "Last Modified Date" },
+                    PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdQueuedEvents")));
+                var events = Field<UltraTabControl>(view, "utcEventTracking");
+                Run(() => events.SelectedTab = events.Tabs["Tracked Events"]);
+                Assert.Equal(new[] { "Category", "1 - Event", "Event Date", "Result", "2 - Finding(s)", "Interpretation", "3 - Follow-up(s)", "4 - Patient Notification(s)", "State" },
+                    PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdTrackedEvents")));
+            }
+        }
+
+        [Fact]
         public void R19_PastEventsListThePatientsEventsAndTheChoiceKeepsTheOpenOrClosedOnes()
         {
             foreach (var p in new[] { Tuple.Create(1002, "Open", "Close", "POSITIVE"), Tuple.Create(1013, "Close", "Open", "ASC-US") })
@@ -783,20 +808,20 @@ namespace iCare.Tests
             using (DPatientView view = OpenOn(1002, "Registers"))
             {
                 ComboBox registers = Field<ComboBox>(view, "cboRegisters");
-                Run(() => registers.SelectedIndex = registers.FindStringExact("Asthma"));
+                Run(() => registers.SelectedIndex = registers.FindStringExact("Diabetes"));
                 // Made by the program's start; the glossaries keep their tables in it.
                 iCareDocumentManager.Current.GlobalDataSet = new DataSet("GlobalDataSet");
                 Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Glossary"), null)));
-                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text.Contains("'ASTHMA'")))
+                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text.Contains("'DIABETES'")))
                 {
-                    Assert.Contains("Asthma Action Plan: the patient's plan", MainToolsTests.TextOf(glossary));
+                    Assert.Contains("Diabetes Register: patients on the site diabetes register", MainToolsTests.TextOf(glossary));
                 }
-                // The next register's glossary reads the same table: its own rows.
-                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV"));
+                // The HIV register has a glossary of its own.
+                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV/AIDS"));
                 Run(() => Call(view, "utbmRegData_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Glossary"), null)));
-                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text.Contains("'HMS'")))
+                using (DTextView glossary = Application.OpenForms.OfType<DTextView>().Single(v => v.Text == "RPMS iCare - HIV/AIDS / Care Management Glossary"))
                 {
-                    Assert.Contains("HMS Register: patients on the HIV", MainToolsTests.TextOf(glossary));
+                    Assert.Contains("Viral Load: the latest HIV-1 RNA result", MainToolsTests.TextOf(glossary));
                 }
             }
         }
@@ -807,7 +832,7 @@ namespace iCare.Tests
             using (DPatientView view = OpenOn(1010, "Registers"))
             {
                 ComboBox registers = Field<ComboBox>(view, "cboRegisters");
-                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV"));
+                Run(() => registers.SelectedIndex = registers.FindStringExact("HIV/AIDS"));
                 Assert.StartsWith("*** HMS PATIENT SUMMARY ***\nJASPERS,JONAH", Field<Control>(view, "rtbpRegMain").Text);
             }
         }
@@ -1037,6 +1062,29 @@ namespace iCare.Tests
                     Assert.Contains(Server("BQI PATIENT PROVIDERS^" + dfn).Rows.Cast<DataRow>(), r => r["BQIPROLE"].ToString() == "CASE MANAGER" && r["BQIPROV"].ToString() == "FENWICK,RUTH");
                     Assert.Contains(Field<UltraGrid>(view, "ugdProviders").Rows, r => r.Cells["BQIPROV"].Text == "FENWICK,RUTH");
                 }
+            }
+        }
+
+        [Fact]
+        public void R21_EditProvidersListsTheRolesAndProviders()
+        {
+            using (DPatientView view = OpenOn(1002, "Cover Sheet"))
+            {
+                string[] captions = null;
+                Run(() => Call(view, "ubtnProviderEdit_Click", null, EventArgs.Empty), f =>
+                {
+                    if (!(f is DGenEditForm form))
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    f.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        captions = PanelViewJobsTests.Captions(form.GenEditControl.PendingDataGrid);
+                        f.DialogResult = DialogResult.Cancel;
+                    }));
+                });
+                Assert.Equal(new[] { "Provider Role", "Provider Name" }, captions);
             }
         }
 
