@@ -426,9 +426,9 @@ namespace iCare.Tests
             panel.NeedsPopulate = true;
             panel.Save(false, false, false);
 
-            // Influenza overdue: 1001, 1002, 1009 and 1013; only 1001 and 1002 had two visits in
-            // the last 12 months.
-            Assert.Equal(new[] { "1001", "1002" }, Patients(new PnlDocument(101, panel.PanelIEN, true)));
+            // Influenza overdue: 1002, 1009 and 1013 (1001's was given 100 days ago); only 1002 had two
+            // visits in the last 12 months.
+            Assert.Equal(new[] { "1002" }, Patients(new PnlDocument(101, panel.PanelIEN, true)));
         }
 
         private static void SetProviders(DPanelDef dlg, string ien)

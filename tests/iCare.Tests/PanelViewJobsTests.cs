@@ -83,16 +83,17 @@ namespace iCare.Tests
         [Fact]
         public void RemindersTabShowsThePanelsPatientsReminders()
         {
-            // Each patient's influenza vaccine is due DUE_IN_DAYS from today (reminders.txt); 1001's blood pressure check too.
-            Assert.Equal(new[] { "1001 " + Day(-20) + " " + Day(30), "1005 " + Day(60) + " ", "1009 " + Day(-3) + " ", "1013 " + Day(-1) + " ",
+            // Each patient's influenza vaccine is due DUE_IN_DAYS from today (reminders.txt); 1001's blood pressure check too:
+            // his flu shot was 100 days ago (due every 365 days), his blood pressure 3 days ago (every 180).
+            Assert.Equal(new[] { "1001 " + Day(265) + " " + Day(177), "1005 " + Day(60) + " ", "1009 " + Day(-3) + " ", "1013 " + Day(-1) + " ",
                 "1017 " + Day(7) + " ", "1021  ", "1025  ", "1029  " }, Loaded("Reminders", "ugdReminders", "DFN,R_FLU,R_BP"));
         }
 
         [Fact]
         public void RemindersAggregatedTabCountsThePanelsReminders()
         {
-            // Of five influenza reminders three are overdue; the blood pressure check is not due yet.
-            Assert.Equal(new[] { "Blood pressure check 1 0", "Hemoglobin A1c 0 0", "Influenza vaccine 5 3" }, Loaded("Reminders Agg", "ugdRemindersAgg", "REMINDER,PATIENTS,DUE"));
+            // Of five influenza reminders two are overdue; the blood pressure check is not due yet.
+            Assert.Equal(new[] { "Blood pressure check 1 0", "Hemoglobin A1c 0 0", "Influenza vaccine 5 2" }, Loaded("Reminders Agg", "ugdRemindersAgg", "REMINDER,PATIENTS,DUE"));
         }
 
         [Fact]

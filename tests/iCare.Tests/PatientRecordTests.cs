@@ -214,6 +214,7 @@ namespace iCare.Tests
             {
                 UltraGridRow bp = Field<UltraGrid>(view, "ugdReminders").Rows.Single(r => r.Cells["REM_CODE"].Text == "R_BP");
                 Assert.Equal(DateTime.Today.AddDays(177), bp.Cells["REM_NEXT"].Value);
+                Assert.Equal(DateTime.Today.AddDays(-3), bp.Cells["REM_LAST"].Value);
                 Assert.Contains("current as of: " + DateTime.Today.ToString("MMM dd, yyyy"), Field<Control>(view, "tftReminders").Text);
             }
         }

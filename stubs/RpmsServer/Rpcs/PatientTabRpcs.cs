@@ -371,7 +371,7 @@ namespace RpmsServer.Rpcs
 
         /// <summary>^dfn: the patient's reminders (reminders.txt, names and groups from tables/REMCODE; a register's reminder
         /// under the category and group of its register in tables/REGTAB, as of the later of the two runs): CATEGORY,
-        /// CLIN_GROUP, REM_CODE, REM_DESC, REM_LAST, REM_NEXT, REM_DUE, LAST_UPDATED (the run) and DISPLAY_ORDER (the
+        /// CLIN_GROUP, REM_CODE, REM_DESC, REM_LAST (the newest entry that met it), REM_NEXT, REM_DUE, LAST_UPDATED (the run) and DISPLAY_ORDER (the
         /// register tab sorts on it).</summary>
         private static DataTable Reminders(RpcCall call)
         {
@@ -385,8 +385,9 @@ namespace RpmsServer.Rpcs
                 DataRow rule = call.Data.Table("reminder_rules").Rows.Cast<DataRow>().FirstOrDefault(x => Results.Str(x, "CODE") == Results.Str(r, "CODE"));
                 DataRow tab = rule == null ? null : call.Data.Table("tables/REGTAB").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "REGISTER") == Results.Str(rule, "REGISTER"));
                 DateTime due = DateTime.Today.AddDays((int)r["DUE_IN_DAYS"]);
+                DataRow last = rule == null ? null : Newest(call, dfn, rule);
                 result.Rows.Add(tab == null ? "EHR Clinical Reminders" : tab["REMINDER_CATEGORY"], tab != null ? tab["REMINDER_CLIN_GROUP"] : code == null ? "" : code["NEW CLINICAL GROUP"],
-                    r["CODE"], code == null ? r["CODE"] : code["Column1"], DBNull.Value, due, due,
+                    r["CODE"], code == null ? r["CODE"] : code["Column1"], last == null ? (object)DBNull.Value : FlagRpcs.DaysAgo(last), due, due,
                     tab == null ? run : new[] { run, LastRun(call, dfn, "REG " + Results.Str(rule, "REGISTER"), run) }.Max(), result.Rows.Count + 1);
             }
             return result;
