@@ -9,7 +9,8 @@
 // Filters applied: SEX, AGE (<n, >n, =n, '<n (at least), '>n (at most) with YRS/MOS/DYS; two strict bounds
 // mean out of range), DBFROM/DBTHRU, COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
 // and PLIDEN (the patients of another panel: owner SUB panel name); PanelDef2Rpcs.cs and PanelDef3Rpcs.cs apply more. Other filters
-// are stored but not applied.
+// are stored but not applied. The definition in words (Criteria, GENERATED_DESCRIPTION) names each filter by its
+// caption of data/panel_filters.txt and its values by their names in the filter's lookup table.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -538,11 +539,45 @@ namespace RpmsServer.Rpcs
                         break;
                     case "PLIDEN": text = "On panel: " + string.Join(", ", filter.Value.Select(v => v.Substring(v.IndexOf((char)26) + 1))); break;
                     case "COMMTYP": continue;
-                    default: text = filter.Key + ": " + string.Join(", ", filter.Value); break;
+                    default: text = InWords(call, filter.Key, filter.Value); break;
                 }
                 list.Add(new KeyValuePair<string, string>(filter.Key, text));
             }
             return list;
+        }
+
+        /// <summary>A filter in words: its CAPTION of data/panel_filters.txt and each value by its name in the filter's
+        /// LOOKUP table (the row whose IEN, CODE or TAXONOMY_IEN it is: Column1, else the first other column), with the
+        /// parts that follow it after \x19 (NAME=values joined by \x18) in brackets likewise; a value of no table reads
+        /// &amp; as all, Y as Yes and a comparison ('&lt;n at least, '&gt;n at most, two joined by ~) in signs.</summary>
+        private static string InWords(RpcCall call, string key, string[] values)
+        {
+            DataRow filter = call.Data.Table("panel_filters").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "FILTER") == key);
+            if (filter == null)
+            {
+                return key + ": " + string.Join(", ", values);
+            }
+            DataTable table = Results.Str(filter, "LOOKUP").Length > 0 ? call.Data.Table(Results.Str(filter, "LOOKUP")) : null;
+            return Results.Str(filter, "CAPTION") + ": " + string.Join(", ", values.Select(value =>
+            {
+                string[] parts = value.Split((char)25);
+                return Named(table, parts[0]) + string.Concat(parts.Skip(1).Select(part => part.IndexOf('=') > 0
+                    ? " (" + InWords(call, part.Substring(0, part.IndexOf('=')), part.Substring(part.IndexOf('=') + 1).Split((char)24)) + ")" : ""));
+            }));
+        }
+
+        private static string Named(DataTable table, string value)
+        {
+            if (table == null)
+            {
+                return value == "&" ? "all" : value == "Y" ? "Yes" : value == "N" ? "No" : string.Join(value.StartsWith("'") ? " and " : " or ",
+                    value.Split('~').Select(v => v.Replace("'<", ">=").Replace("'>", "<=")));
+            }
+            string[] keys = { "IEN", "CODE", "TAXONOMY_IEN" };
+            DataRow row = table.Rows.Cast<DataRow>().FirstOrDefault(r => keys.Any(k => table.Columns.Contains(k) && Results.Str(r, k) == value));
+            DataColumn name = table.Columns.Contains("Column1") ? table.Columns["Column1"]
+                : table.Columns.Cast<DataColumn>().FirstOrDefault(c => !keys.Contains(c.ColumnName) && c.ColumnName != "MEAS_IEN");
+            return row == null || name == null ? value : Results.Str(row, name.ColumnName);
         }
 
         private static string Provs(RpcCall call, string prefix, List<KeyValuePair<string, string[]>> parms)
@@ -588,10 +623,10 @@ namespace RpmsServer.Rpcs
             }
         }
 
-        /// <summary>The panel's definition in words (GENERATED_DESCRIPTION).</summary>
+        /// <summary>The panel's definition in words (GENERATED_DESCRIPTION), a line for each criterion.</summary>
         public static string Describe(RpcCall call, DataRow panel)
         {
-            return string.Join("; ", Criteria(call, panel).Select(c => c.Value));
+            return string.Concat(Criteria(call, panel).Select(c => c.Value + "\n"));
         }
     }
 }
