@@ -468,11 +468,18 @@ namespace iCare.Tests
         [Fact]
         public void R12_DiagnosticTagsTabShowsTheTags()
         {
-            foreach (var p in new[] { Tuple.Create(1002, "Diabetes"), Tuple.Create(1001, "Hypertension") })
+            foreach (var p in new[] { Tuple.Create(1002, "Diabetes", ""), Tuple.Create(1001, "Hypertension", "POV: I10 Essential hypertension") })
             {
                 using (DPatientView view = OpenOn(p.Item1, "Diagnostic Tags"))
                 {
                     Assert.Equal(p.Item2, Cells(view, "ugdDxTagFactors", "DIAG_CAT_IEN"));
+                    // The tag's newest factor (a problem or visit coded under the tag's ICD); 1002's diabetes has none.
+                    Assert.Equal(p.Item3, Cells(view, "ugdDxTagFactors", "FACTOR"));
+                    if (p.Item1 == 1001)
+                    {
+                        Assert.Equal(DateTime.Today.AddDays(-3), Field<UltraGrid>(view, "ugdDxTagFactors").Rows[0].Cells["VISIT_DATETIME"].Value);
+                        Assert.Equal("I10", Cells(view, "ugdDxTagFactors", "COMPLIANCE_VALUE"));
+                    }
                 }
             }
         }

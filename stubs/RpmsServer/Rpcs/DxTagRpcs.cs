@@ -235,14 +235,14 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>The patient's problems and visits coded under the ICD given: FACTOR, PROBVISIT, PROB_VISIT_IEN,
-        /// COMPLIANCE_VALUE (none kept), VISIT_DATETIME.</summary>
-        private static List<object[]> Factors(RpcCall call, string dfn, string icd)
+        /// COMPLIANCE_VALUE (the code that meets the tag's ICD), VISIT_DATETIME.</summary>
+        internal static List<object[]> Factors(RpcCall call, string dfn, string icd)
         {
             Func<DataRow, bool> coded = r => Results.Str(r, "DFN") == dfn && icd.Length > 0 && Results.Str(r, "ICD").StartsWith(icd, StringComparison.Ordinal);
             return call.Data.Table("problems").Rows.Cast<DataRow>().Where(coded)
-                .Select(p => new object[] { "Problem List: " + Results.Str(p, "ICD") + " " + Results.Str(p, "NARRATIVE"), "PROBLEM", "P" + Results.Str(p, "PBLIEN"), "", FlagRpcs.DaysAgo(p) })
+                .Select(p => new object[] { "Problem List: " + Results.Str(p, "ICD") + " " + Results.Str(p, "NARRATIVE"), "PROBLEM", "P" + Results.Str(p, "PBLIEN"), Results.Str(p, "ICD"), FlagRpcs.DaysAgo(p) })
                 .Concat(call.Data.Table("visits").Rows.Cast<DataRow>().Where(coded)
-                .Select(v => new object[] { "POV: " + Results.Str(v, "ICD") + " " + Results.Str(v, "POV"), "VISIT", "V" + Results.Str(v, "VISIT_IEN"), "", FlagRpcs.DaysAgo(v) }))
+                .Select(v => new object[] { "POV: " + Results.Str(v, "ICD") + " " + Results.Str(v, "POV"), "VISIT", "V" + Results.Str(v, "VISIT_IEN"), Results.Str(v, "ICD"), FlagRpcs.DaysAgo(v) }))
                 .ToList();
         }
     }

@@ -269,8 +269,9 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn: the patient's diagnostic tags: DIAG_CAT_IEN, STATUS (code), FACTOR, VISIT_DATETIME,
-        /// COMPLIANCE_VALUE, CAT_LAST_UPDATED, STATUS_LASTUPDATE, UPDATED_BY, COMMENT, OTHER_COMMENT.</summary>
+        /// <summary>^dfn: the patient's diagnostic tags: DIAG_CAT_IEN, STATUS (code), FACTOR, VISIT_DATETIME and
+        /// COMPLIANCE_VALUE of the tag's newest factor (DxTagRpcs.Factors; none: empty), CAT_LAST_UPDATED, STATUS_LASTUPDATE,
+        /// UPDATED_BY, COMMENT, OTHER_COMMENT.</summary>
         private static DataTable GetDxTags(RpcCall call)
         {
             string dfn = Dfn(call);
@@ -278,7 +279,9 @@ namespace RpmsServer.Rpcs
                 "STATUS_LASTUPDATE:D", "UPDATED_BY", "COMMENT", "OTHER_COMMENT");
             foreach (DataRow t in call.Data.Table("dx_tags").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
             {
-                result.Rows.Add(t["TAG_IEN"], t["STATUS"], "", DBNull.Value, "", t["DATE_LASTUPDATE"], t["DATE_LASTUPDATE"],
+                string icd = Results.Str(call.Data.Table("tables/DXCAT").Rows.Cast<DataRow>().First(r => Results.Str(r, "IEN") == Results.Str(t, "TAG_IEN")), "ICD");
+                object[] factor = DxTagRpcs.Factors(call, dfn, icd).OrderByDescending(f => f[4]).FirstOrDefault() ?? new object[] { "", "", "", "", DBNull.Value };
+                result.Rows.Add(t["TAG_IEN"], t["STATUS"], factor[0], factor[4], factor[3], t["DATE_LASTUPDATE"], t["DATE_LASTUPDATE"],
                     People.Name(call, Results.Str(t, "UPDATED_BY")), t["COMMENT"], t["OTHER_COMMENT"]);
             }
             return result;
