@@ -154,8 +154,8 @@ namespace iCare.Tests
 
             var saved = new PnlDocument(101, ien, true);
             Assert.Equal(new[] { "2\u0019DXSTAT=P\u0018A" }, saved.Filters["DXCAT"].FilterValues);
-            // Diabetes is accepted for 1002 and proposed for 1010 (dx_tags.txt).
-            Assert.Equal(new[] { "1002", "1010" }, PanelDefTests.Patients(saved));
+            // Diabetes is accepted for 1002; 1010's, proposed with no factor, is no longer valid (dx_tags.txt).
+            Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
             // The panel's properties put the tag and its statuses in words, a line each, as the list's tooltip does.
             using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
             {

@@ -183,6 +183,16 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R03_SnapshotListsNoTagWithoutAFactor()
+        {
+            // 1009's asthma tag was proposed with no asthma problem or visit: the nightly run found it no longer valid.
+            using (DPatientView view = OpenOn(1009, "Patient Snapshot"))
+            {
+                Assert.Equal(0, Rows(view, "ugdSnapDiagTags"));
+            }
+        }
+
+        [Fact]
         public void R04_FlagsTabShowsThePatientsFlags()
         {
             foreach (var p in new[] { Tuple.Create(1002, 2), Tuple.Create(1001, 1) })
