@@ -166,6 +166,8 @@ namespace iCare.Tests
             DataRow note = Server("BQI PATIENT DOCUMENTS^1001^ALL").Select("TIUDA = '" + tiuda + "'").Single();
             Assert.Equal("CHART REVIEW NOTE", note["TITLE"]);
             Assert.Equal("COMPLETED", note["STATUS"]);
+            // Dated when it was saved, not at a fixed hour of the day.
+            Assert.Equal(DateTime.Now, (DateTime)note["DATETIME"], TimeSpan.FromMinutes(5));
             Assert.Equal("Your mammogram is overdue.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 

@@ -158,7 +158,7 @@ namespace RpmsServer.Rpcs
             addendum["TIUDA"] = ien;
             addendum["DFN"] = note["DFN"];
             addendum["DAYS_AGO"] = 0;
-            addendum["DATE"] = DateTime.Today;
+            addendum["DATE"] = DateTime.Now;
             addendum["CLASS"] = note["CLASS"];
             addendum["TITLE"] = "ADDENDUM";
             addendum["SUBJECT"] = "Addendum to document " + tiuda;

@@ -21,7 +21,7 @@ namespace RpmsServer.Rpcs
             string text = PatientRecord2Rpcs.NoteBody(call, 7);
             DataTable documents = call.Data.Table("documents");
             string tiuda = PatientRecord2Rpcs.NextIen(documents, "TIUDA").ToString();
-            documents.Rows.Add(tiuda, dfn, 0, title["CLASS"], title["TITLE"], call.Piece(4), "UNSIGNED", call.Duz, text)["DATE"] = DateTime.Today;
+            documents.Rows.Add(tiuda, dfn, 0, title["CLASS"], title["TITLE"], call.Piece(4), "UNSIGNED", call.Duz, text)["DATE"] = DateTime.Now;
             call.Data.Save("documents");
             DataTable result = Results.Table("TIUDA", "BTPWVIEN");
             result.Rows.Add(tiuda, "");

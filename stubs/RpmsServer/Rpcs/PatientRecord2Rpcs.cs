@@ -401,7 +401,7 @@ namespace RpmsServer.Rpcs
             {
                 tiuda = NextIen(documents, "TIUDA").ToString();
                 note = documents.Rows.Add(tiuda, dfn, 0, "", "", "", "UNSIGNED", call.Duz, "");
-                note["DATE"] = DateTime.Today;
+                note["DATE"] = DateTime.Now;
             }
             note["CLASS"] = title["CLASS"];
             note["TITLE"] = title["TITLE"];

@@ -260,7 +260,7 @@ namespace RpmsServer.Rpcs
             DataTable result = Results.Table("DATETIME:D", "TIUDA", "DFN", "CLASS", "TITLE", "SUBJECT", "STATUS", "AUTHOR");
             foreach (DataRow d in call.Data.Table("documents").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn).OrderBy(r => (int)r["DAYS_AGO"]))
             {
-                DateTime date = FlagRpcs.DaysAgo(d).AddHours(10);
+                DateTime date = d["DATE"] == DBNull.Value ? FlagRpcs.DaysAgo(d).AddHours(10) : (DateTime)d["DATE"];
                 if (date >= start)
                 {
                     result.Rows.Add(date, d["TIUDA"], dfn, d["CLASS"], d["TITLE"], d["SUBJECT"], d["STATUS"], People.Name(call, Results.Str(d, "AUTHOR")));
