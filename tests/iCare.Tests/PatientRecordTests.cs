@@ -419,7 +419,7 @@ namespace iCare.Tests
         [Fact]
         public void R11_LabTypeShowsEachResultWithItsRange()
         {
-            foreach (var p in new[] { Tuple.Create(1001, "HEMOGLOBIN A1C", "H"), Tuple.Create(1002, "LIPID PANEL,FECAL OCCULT BLOOD", ",") })
+            foreach (var p in new[] { Tuple.Create(1001, "HEMOGLOBIN A1C", "H"), Tuple.Create(1002, "LDL CHOLESTEROL,FECAL OCCULT BLOOD", "H,") })
             {
                 using (DPatientView view = OpenOn(p.Item1, "PCC"))
                 {
@@ -427,6 +427,8 @@ namespace iCare.Tests
                     Run(() => type.SelectedIndex = type.FindStringExact("Lab"));
                     Assert.Equal(p.Item2, Cells(view, "ugdPCC", "LAB_TEST"));
                     Assert.Equal(p.Item3, Cells(view, "ugdPCC", "LAB_NRMABN"));
+                    // The lipid panel (LDL 131) shows as its test under the panel's name; the others are single tests.
+                    Assert.Equal(p.Item1 == 1001 ? "" : "LIPID PANEL,", Cells(view, "ugdPCC", "PAR_PANEL_NAME"));
                 }
             }
         }

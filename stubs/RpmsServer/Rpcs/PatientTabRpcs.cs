@@ -6,6 +6,7 @@
 // stamped in refresh_runs.txt,
 // and the field definitions of the edit forms, vfile_display.txt (FORM = the name the client asks for).
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -188,7 +189,8 @@ namespace RpmsServer.Rpcs
 
         /// <summary>^dfn^timeframe: the patient's V-file entries of one PCC type within the timeframe, with the visit of
         /// their day (VISIT_IEN): EVENT_VISIT_DATETIME, TYPE_DESC, VALUE, PROVIDER, ENTRY_IEN; labs under the lab grid's
-        /// columns (LAB_*; units and range from tables/LABTEST, PANEL_FLAG N: a single test, not a panel).</summary>
+        /// columns (LAB_*; units and range from tables/LABTEST); a panel comes as its row (PANEL_FLAG Y, which the tab hides) and a
+        /// row for each of its tests (PARENT_IEN, PAR_PANEL_NAME the panel), a single test as one row (PANEL_FLAG N).</summary>
         private static DataTable Pcc(RpcCall call, string vfile)
         {
             string dfn = Dfn(call);
@@ -210,8 +212,14 @@ namespace RpmsServer.Rpcs
                 if (vfile == "Lab")
                 {
                     DataRow test = LabTest(call, Results.Str(e, "ITEM"));
-                    result.Rows.Add(date, e["ITEM"], e["VALUE"], Results.Str(test, "UNITS"), Results.Str(test, "RANGE"), Abnormal(e, test), provider,
-                        visit == null ? "" : visit["VISIT_IEN"], e["ENTRY_IEN"], "", "", "", "N");
+                    List<KeyValuePair<DataRow, string>> parts = Components(call, e);
+                    result.Rows.Add(date, e["ITEM"], e["VALUE"], Results.Str(test, "UNITS"), Results.Str(test, "RANGE"), Abnormal(Results.Str(e, "VALUE"), test), provider,
+                        visit == null ? "" : visit["VISIT_IEN"], e["ENTRY_IEN"], "", "", "", parts.Count > 0 ? "Y" : "N");
+                    foreach (KeyValuePair<DataRow, string> part in parts)
+                    {
+                        result.Rows.Add(date, part.Key["Column1"], part.Value, Results.Str(part.Key, "UNITS"), Results.Str(part.Key, "RANGE"), Abnormal(part.Value, part.Key), provider,
+                            visit == null ? "" : visit["VISIT_IEN"], e["ENTRY_IEN"], e["ENTRY_IEN"], e["ITEM"], "", "N");
+                    }
                 }
                 else
                 {
@@ -219,6 +227,27 @@ namespace RpmsServer.Rpcs
                 }
             }
             return result;
+        }
+
+        /// <summary>The results of a lab panel (an item that is no test of tables/LABTEST, whose value gives its tests'
+        /// results as CODE value pairs: LIPID PANEL, LDL 131): each test with its value; none for a single test.</summary>
+        private static List<KeyValuePair<DataRow, string>> Components(RpcCall call, DataRow entry)
+        {
+            List<KeyValuePair<DataRow, string>> parts = new List<KeyValuePair<DataRow, string>>();
+            string[] words = Results.Str(entry, "VALUE").Split(' ');
+            if (LabTest(call, Results.Str(entry, "ITEM"))["IEN"] != DBNull.Value)
+            {
+                return parts;
+            }
+            for (int i = 0; i + 1 < words.Length; i += 2)
+            {
+                DataRow test = call.Data.Table("tables/LABTEST").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "CODE") == words[i]);
+                if (test != null)
+                {
+                    parts.Add(new KeyValuePair<DataRow, string>(test, words[i + 1]));
+                }
+            }
+            return parts;
         }
 
         /// <summary>The lab test of tables/LABTEST named (an empty row when the site has no such test).</summary>
@@ -229,11 +258,11 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>H or L when a lab value falls above or below the test's RANGE (low-high), N within it; "" when either is no number.</summary>
-        internal static string Abnormal(DataRow entry, DataRow test)
+        internal static string Abnormal(string result, DataRow test)
         {
             string[] range = Results.Str(test, "RANGE").Split('-');
             decimal value, low, high;
-            if (range.Length != 2 || !decimal.TryParse(Results.Str(entry, "VALUE"), NumberStyles.Number, CultureInfo.InvariantCulture, out value)
+            if (range.Length != 2 || !decimal.TryParse(result, NumberStyles.Number, CultureInfo.InvariantCulture, out value)
                 || !decimal.TryParse(range[0], NumberStyles.Number, CultureInfo.InvariantCulture, out low) || !decimal.TryParse(range[1], NumberStyles.Number, CultureInfo.InvariantCulture, out high))
             {
                 return "";

@@ -93,7 +93,7 @@ namespace RpmsServer.Rpcs
             if (vfile == "Lab")
             {
                 DataRow test = PatientTabRpcs.LabTest(call, Results.Str(entry, "ITEM"));
-                sb.AppendLine("RESULT:             " + (Results.Str(entry, "VALUE") + " " + Results.Str(test, "UNITS")).Trim() + "  " + PatientTabRpcs.Abnormal(entry, test));
+                sb.AppendLine("RESULT:             " + (Results.Str(entry, "VALUE") + " " + Results.Str(test, "UNITS")).Trim() + "  " + PatientTabRpcs.Abnormal(Results.Str(entry, "VALUE"), test));
                 sb.AppendLine("REFERENCE RANGE:    " + Results.Str(test, "RANGE"));
             }
             else
