@@ -183,6 +183,16 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R03_SnapshotListsNoTagWithoutAFactor()
+        {
+            // 1009's asthma tag was proposed with no asthma problem or visit: the nightly run found it no longer valid.
+            using (DPatientView view = OpenOn(1009, "Patient Snapshot"))
+            {
+                Assert.Equal(0, Rows(view, "ugdSnapDiagTags"));
+            }
+        }
+
+        [Fact]
         public void R04_FlagsTabShowsThePatientsFlags()
         {
             foreach (var p in new[] { Tuple.Create(1002, 2), Tuple.Create(1001, 1) })
@@ -214,6 +224,7 @@ namespace iCare.Tests
             {
                 UltraGridRow bp = Field<UltraGrid>(view, "ugdReminders").Rows.Single(r => r.Cells["REM_CODE"].Text == "R_BP");
                 Assert.Equal(DateTime.Today.AddDays(177), bp.Cells["REM_NEXT"].Value);
+                Assert.Equal(DateTime.Today.AddDays(-3), bp.Cells["REM_LAST"].Value);
                 Assert.Contains("current as of: " + DateTime.Today.ToString("MMM dd, yyyy"), Field<Control>(view, "tftReminders").Text);
             }
         }
@@ -459,7 +470,7 @@ namespace iCare.Tests
         [Fact]
         public void R11_LabTypeShowsEachResultWithItsRange()
         {
-            foreach (var p in new[] { Tuple.Create(1001, "HEMOGLOBIN A1C", "H"), Tuple.Create(1002, "LIPID PANEL,FECAL OCCULT BLOOD", ",") })
+            foreach (var p in new[] { Tuple.Create(1001, "HEMOGLOBIN A1C", "H"), Tuple.Create(1002, "LDL CHOLESTEROL,FECAL OCCULT BLOOD", "H,") })
             {
                 using (DPatientView view = OpenOn(p.Item1, "PCC"))
                 {
@@ -467,6 +478,8 @@ namespace iCare.Tests
                     Run(() => type.SelectedIndex = type.FindStringExact("Lab"));
                     Assert.Equal(p.Item2, Cells(view, "ugdPCC", "LAB_TEST"));
                     Assert.Equal(p.Item3, Cells(view, "ugdPCC", "LAB_NRMABN"));
+                    // The lipid panel (LDL 131) shows as its test under the panel's name; the others are single tests.
+                    Assert.Equal(p.Item1 == 1001 ? "" : "LIPID PANEL,", Cells(view, "ugdPCC", "PAR_PANEL_NAME"));
                 }
             }
         }
@@ -518,11 +531,18 @@ namespace iCare.Tests
         [Fact]
         public void R12_DiagnosticTagsTabShowsTheTags()
         {
-            foreach (var p in new[] { Tuple.Create(1002, "Diabetes"), Tuple.Create(1001, "Hypertension") })
+            foreach (var p in new[] { Tuple.Create(1002, "Diabetes", ""), Tuple.Create(1001, "Hypertension", "POV: I10 Essential hypertension") })
             {
                 using (DPatientView view = OpenOn(p.Item1, "Diagnostic Tags"))
                 {
                     Assert.Equal(p.Item2, Cells(view, "ugdDxTagFactors", "DIAG_CAT_IEN"));
+                    // The tag's newest factor (a problem or visit coded under the tag's ICD); 1002's diabetes has none.
+                    Assert.Equal(p.Item3, Cells(view, "ugdDxTagFactors", "FACTOR"));
+                    if (p.Item1 == 1001)
+                    {
+                        Assert.Equal(DateTime.Today.AddDays(-3), Field<UltraGrid>(view, "ugdDxTagFactors").Rows[0].Cells["VISIT_DATETIME"].Value);
+                        Assert.Equal("I10", Cells(view, "ugdDxTagFactors", "COMPLIANCE_VALUE"));
+                    }
                 }
             }
         }
