@@ -194,7 +194,7 @@ namespace RpmsServer.Rpcs
                 case "N": result = Planned(call, PlannedRows(call, filters, patient), false); break;
                 default: throw new RpcException("Invalid parameter: event list " + call.Piece(2) + ".");
             }
-            foreach (string column in new[] { "PATIENT_NAME", "HRN", "SENS_FLAG", "DCAT", "COMMUNITY", "HIDE_DFN", "HIDE_BTPWQENM", "HIDE_BTPWQEDT", "HIDE_BTPWQSTS",
+            foreach (string column in new[] { "PATIENT_NAME", "HRN", "SEX", "SENS_FLAG", "DCAT", "COMMUNITY", "HIDE_DFN", "HIDE_BTPWQENM", "HIDE_BTPWQEDT", "HIDE_BTPWQSTS",
                 call.Piece(2) == "Q" ? "HIDE_EVENTTYPE_IEN" : "", call.Piece(2) == "T" ? "PRECEDING_EVENT" : "", "OVERDUE" })
             {
                 if (result.Columns.Contains(column))
