@@ -96,17 +96,25 @@ namespace Infragistics.Win.UltraWinToolbars
         public override Size GetPreferredSize(Size constrainingSize)
         {
             Size size = base.GetPreferredSize(constrainingSize);
-            if (Control.AutoSize) Control.Size = size; // a strip does not size an auto-sized control (a panel's layout would)
             return new Size(Math.Max(size.Width, Control.Width), size.Height);
         }
 
-        /// <summary>The control stays on its item when the form's scaling moves it, and takes the strip's colour for a
-        /// transparent one (Mono paints the strip's other items' text through it).</summary>
+        /// <summary>An auto-sized control takes its size when its text or font changes (a strip does not size it, as a
+        /// panel's layout would); the control stays on its item when the form's scaling moves it.</summary>
         protected override void OnSubscribeControlEvents(Control control)
         {
             base.OnSubscribeControlEvents(control);
             control.LocationChanged += (s, e) => { if (Parent != null && control.Parent == Parent) OnBoundsChanged(); };
-            control.BackColorChanged += (s, e) => OnParentChanged(Parent, Parent);
+            control.TextChanged += (s, e) => AutoSizeControl();
+            control.FontChanged += (s, e) => AutoSizeControl();
+        }
+
+        private void AutoSizeControl()
+        {
+            // Mono's Size setter left the header of the Community Alerts tab 1 px wide: width and height are set one by one.
+            if (!Control.AutoSize) return;
+            Control.Width = Control.PreferredSize.Width;
+            Control.Height = Control.PreferredSize.Height;
         }
 
         protected override void OnParentChanged(ToolStrip oldParent, ToolStrip newParent)

@@ -738,6 +738,22 @@ namespace iCare.Tests
             Assert.Equal(title, main.Text);
             Assert.True(main.Visible);
         }
+
+        /// <summary>Issue 35.1: a user with no flags chosen for display opens the Flag List tab and refreshes it: the tab
+        /// shows its header and the window answers again.</summary>
+        [Fact]
+        public void FlagListOfAUserWithNoFlagsShownShowsItsHeader()
+        {
+            Open("ICUSER2", "ICUSER2!");
+            main.ultraMDIDiCareMain.TabGroups["Main"].Tabs["Flags"].Activate();
+            var answered = System.Diagnostics.Stopwatch.StartNew();
+            Click("Refresh");
+            WaitUntil(() => Field<Control>(main.fal, "lblFlagHeader").Text != "");
+            // Laying out the header on the tab's toolbar took a minute of spinning, the window frozen meanwhile.
+            Assert.True(answered.Elapsed < TimeSpan.FromSeconds(10), answered.Elapsed.ToString());
+            Assert.StartsWith("Flag data current as of: ", Field<Control>(main.fal, "lblFlagHeader").Text);
+        }
+
             /// <summary>M13: a copy from a patient grid (Flags) is audited as patient data with the copied patients' DFNs.</summary>
         [Fact]
         public void CopyFromTheFlagsGridAuditsTheCopiedPatients()
