@@ -867,9 +867,10 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Place of the column among the band's columns not hidden, those of a hidden group too.</summary>
         public int VisiblePositionWithinBand
         {
-            get { return column.Band == null ? visiblePosition : column.Band.Columns.OrderedVisible().IndexOf(column); }
+            get { return column.Band == null ? visiblePosition : column.Band.Columns.Ordered().Where(c => !c.Hidden).ToList().IndexOf(column); }
         }
 
         internal void CopyFrom(ColumnHeader src)
