@@ -904,8 +904,8 @@ namespace Infragistics.Win.UltraWinGrid
             else
             {
                 string text = cell.FormatValue(cell.Value);
-                if (text.Length == 0 && ValueListItemOf(cell) != null && CellImage(cell) == null)
-                    text = cell.Value.ToString(); // a value-list item shown by an image it lacks shows its value
+                if (text.Length == 0 && ValueListItemOf(cell) != null && !HasVisiblePixel(CellImage(cell)))
+                    text = cell.Value.ToString(); // a value-list item shown by an image it lacks, or a blank one, shows its value
                 DataGridViewComboBoxColumn combo = view.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
                 if (combo != null && !combo.Items.Contains(text))
                     combo.Items.Add(text);
@@ -1021,6 +1021,20 @@ namespace Infragistics.Win.UltraWinGrid
             if (image is string && ImageList.Images.ContainsKey((string)image))
                 return ImageList.Images[(string)image];
             return null;
+        }
+
+        /// <summary>Whether the image has a pixel that is not transparent (the forms' image lists are blank placeholders:
+        /// their pictures are not in the sources).</summary>
+        private static bool HasVisiblePixel(Image image)
+        {
+            Bitmap bitmap = image as Bitmap;
+            if (bitmap == null)
+                return image != null;
+            for (int y = 0; y < bitmap.Height; y++)
+                for (int x = 0; x < bitmap.Width; x++)
+                    if (bitmap.GetPixel(x, y).A != 0)
+                        return true;
+            return false;
         }
 
         /// <summary>The item of the cell's value list that holds its value (its image is drawn in the cell).</summary>

@@ -109,6 +109,29 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1009 MAMMOGRAM SCREENING OPEN", "1013 PAP SMEAR CLOSED" }, Loaded("CMET", "ugdTrackedEvents", "HIDE_DFN,BTPWTENM,BTPWTSTA", "utcEventTrackingOptions", "Tracked Events"));
         }
 
+        /// <summary>Issue 36.2: a tracked event's findings, follow-ups and notifications cells show their codes.</summary>
+        [Fact]
+        public void CmetTrackedEventsShowTheirFindingsFollowUpsAndNotifications()
+        {
+            TestSite.LogIn();
+            using (DPanelView view = Open(101, 1))
+            {
+                view.Show();
+                var utc = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
+                utc.SelectedTab = utc.Tabs["CMET"];
+                WaitForLoad(view);
+                utc = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcEventTrackingOptions");
+                utc.SelectedTab = utc.Tabs["Tracked Events"];
+                WaitForLoad(view);
+                Application.DoEvents();
+                UltraGrid grid = Field<UltraGrid>(view, "ugdTrackedEvents");
+                DataGridView shown = grid.Controls.OfType<DataGridView>().Single();
+                UltraGridRow row = grid.Rows.Single(r => r.Cells["HIDE_DFN"].Text == "1009");
+                Assert.Equal(new[] { "CHECK", "TICKLER", "N/A" }, new[] { "BTPWTFND", "BTPWTFUP", "BTPWTNOT" }
+                    .Select(c => shown.Rows[row.VisibleIndex].Cells[shown.Columns[c].Index].FormattedValue));
+            }
+        }
+
         [Fact]
         public void CmetFollowUpsTabListsThePanelsEventsToCome()
         {
