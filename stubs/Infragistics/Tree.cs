@@ -387,13 +387,14 @@ namespace Infragistics.Win.UltraWinTree
             view.AfterCheck += (s, e) => { if (syncing == 0 && e.Node.Tag is UltraTreeNode n) n.CheckedState = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked; };
             view.BeforeExpand += (s, e) =>
             {
-                if (syncing > 0 || !(e.Node.Tag is UltraTreeNode n)) return;
-                if (!OnBeforeExpand(n)) { e.Cancel = true; return; }
+                if (syncing > 0 || !(e.Node.Tag is UltraTreeNode n) || n.Expanded) return;
+                e.Cancel = true; // the node's Expanded asks the program's BeforeExpand once and expands the view's node itself
                 n.Expanded = true;
             };
             view.AfterCollapse += (s, e) => { if (syncing == 0 && e.Node.Tag is UltraTreeNode n) n.Expanded = false; };
             view.NodeMouseClick += (s, e) =>
             {
+                if (view.HitTest(e.Location).Location == TreeViewHitTestLocations.PlusMinus) return; // the expander only expands
                 if (e.Node.Tag is UltraTreeNode n && (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right))
                 {
                     bool extended = Override.SelectionType == SelectType.Extended || Override.SelectionType == SelectType.ExtendedAutoDrag;
