@@ -475,13 +475,16 @@ namespace iCare.Tests
             search.Hide();
         }
 
-        /// <summary>M13: Copy Rows puts the selected rows on the clipboard (as an HTML table) and audits the copy.</summary>
-        [Fact]
-        public void CopyRowsPutsTheSelectedRowsOnTheClipboard()
+        /// <summary>M13: Copy Rows puts the selected rows on the clipboard (as an HTML table) and audits the copy;
+        /// issue 36.1: also for a user without the flag indicator, whose panel list hides its Flags group.</summary>
+        [Theory]
+        [InlineData("ICMGR1", "YOUNG WOMEN OUTREACH")]
+        [InlineData("ICUSER2", "MY PATIENTS")]
+        public void CopyRowsPutsTheSelectedRowsOnTheClipboard(string user, string panel)
         {
-            Open();
-            PanelGrid.Rows.First(r => r.Cells["PANEL_NAME"].Text == "YOUNG WOMEN OUTREACH").Selected = true;
-            Click("GridCopy");
+            Open(user, user + "!");
+            PanelGrid.Rows.First(r => r.Cells["PANEL_NAME"].Text == panel).Selected = true;
+            Assert.Empty(Click("GridCopy"));
 
             // Mono's clipboard keeps text, RTF and images only, so the HTML table cannot be read
             // back here; the audit entry is written once it is on the clipboard.
@@ -738,6 +741,22 @@ namespace iCare.Tests
             Assert.Equal(title, main.Text);
             Assert.True(main.Visible);
         }
+
+        /// <summary>Issue 35.1: a user with no flags chosen for display opens the Flag List tab and refreshes it: the tab
+        /// shows its header and the window answers again.</summary>
+        [Fact]
+        public void FlagListOfAUserWithNoFlagsShownShowsItsHeader()
+        {
+            Open("ICUSER2", "ICUSER2!");
+            main.ultraMDIDiCareMain.TabGroups["Main"].Tabs["Flags"].Activate();
+            var answered = System.Diagnostics.Stopwatch.StartNew();
+            Click("Refresh");
+            WaitUntil(() => Field<Control>(main.fal, "lblFlagHeader").Text != "");
+            // Laying out the header on the tab's toolbar took a minute of spinning, the window frozen meanwhile.
+            Assert.True(answered.Elapsed < TimeSpan.FromSeconds(10), answered.Elapsed.ToString());
+            Assert.StartsWith("Flag data current as of: ", Field<Control>(main.fal, "lblFlagHeader").Text);
+        }
+
             /// <summary>M13: a copy from a patient grid (Flags) is audited as patient data with the copied patients' DFNs.</summary>
         [Fact]
         public void CopyFromTheFlagsGridAuditsTheCopiedPatients()
