@@ -113,8 +113,19 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             // Mono's Size setter left the header of the Community Alerts tab 1 px wide: width and height are set one by one.
             if (!Control.AutoSize) return;
+            FitBar();
             Control.Width = Control.PreferredSize.Width;
             Control.Height = Control.PreferredSize.Height;
+        }
+
+        /// <summary>The bar is as tall as its tallest tool, as the real bar is (Mono's strip keeps its own height and cuts an
+        /// auto-sized control that grew).</summary>
+        private void FitBar()
+        {
+            if (Parent == null) return;
+            Parent.Height = Parent.Items.Cast<ToolStripItem>().Where(i => i.Available && i != this).Select(i => i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical)
+                .Concat(new[] { Control.PreferredSize.Height + Margin.Vertical }).Max() + Parent.Padding.Vertical;
+            (Parent.Parent as UltraToolbarsDockArea)?.FitToStrips();
         }
 
         protected override void OnParentChanged(ToolStrip oldParent, ToolStrip newParent)
