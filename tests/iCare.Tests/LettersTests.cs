@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -104,6 +105,7 @@ namespace iCare.Tests
         {
             string tiuda = null;
             bool purposeTakesFocus = false;
+            bool purposeBesideItsLabel = false;
             List<string> met;
             var codes = new Queue<string>(new[] { "WRONG1", "MARSH123" });
             using (DPatientView view = PatientRecordTests.OpenOn(1001, "Cover Sheet"))
@@ -134,6 +136,9 @@ namespace iCare.Tests
                                 // (each takes the focus as it is clicked).
                                 DGenEdit edit = form.GenEditControl;
                                 Control purpose = edit.GetControl("PURPOSE");
+                                // The box stands beside its label, as the user reads them.
+                                Rectangle label = edit.TableLayoutPanel.Controls["lblPURPOSE"].Bounds;
+                                purposeBesideItsLabel = purpose.Left >= label.Right && purpose.Top < label.Bottom && label.Top < purpose.Bottom;
                                 purposeTakesFocus = purpose.Focus();
                                 purpose.Text = "Overdue mammogram";
                                 foreach (Button button in new[] { (Button)edit.GetControl("BTPWLNK"), edit.Controls.Find("ubtnApply", true).OfType<Button>().Single() })
@@ -160,6 +165,7 @@ namespace iCare.Tests
                 }
             }
             Assert.True(purposeTakesFocus);
+            Assert.True(purposeBesideItsLabel);
             // The wrong code was refused with its message; the right one signed the note.
             Assert.Contains("MessageBox: Invalid electronic signature.  Try again?", met);
             Assert.Empty(codes);

@@ -18,5 +18,47 @@ namespace GalvoZa.iCare
         {
             container?.Add(this);
         }
+
+        protected override ControlCollection CreateControlsInstance()
+        {
+            return new DBLayoutControlCollection(this);
+        }
+
+        /// <summary>
+        /// Mono's error provider puts the icon of each field it checks (hidden while there is no error) into the
+        /// field's parent, where the table gave it the next cell and moved every later field one cell on (a label
+        /// with its box on the next row). The icon goes onto the table's parent instead, over the table beside its
+        /// field, as the provider's window does elsewhere.
+        /// </summary>
+        private class DBLayoutControlCollection : TableLayoutControlCollection
+        {
+            public DBLayoutControlCollection(TableLayoutPanel container) : base(container)
+            {
+            }
+
+            private bool IsErrorIcon(Control control)
+            {
+                return control.GetType().DeclaringType == typeof(ErrorProvider) && Owner.Parent != null;
+            }
+
+            public override void Add(Control value)
+            {
+                if (!IsErrorIcon(value))
+                {
+                    base.Add(value);
+                    return;
+                }
+                Owner.Parent.Controls.Add(value);
+                value.BringToFront();
+            }
+
+            public override void SetChildIndex(Control child, int newIndex)
+            {
+                if (!IsErrorIcon(child))
+                {
+                    base.SetChildIndex(child, newIndex);
+                }
+            }
+        }
     }
 }
