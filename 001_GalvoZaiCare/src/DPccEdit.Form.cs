@@ -30,6 +30,27 @@ namespace GalvoZa.iCare
             this.DocManager = docMgr;
             this.Patient = patient;
             this.m_strPCCType = strPCCType;
+            // Add, Add New and Save start the next record with bsPCC.AddNew(), which on .NET makes
+            // the new record current; Mono's leaves the old one current and the new one uncommitted
+            // (a later removal drops it), so the record added is made current here.
+            bsPCC.ListChanged += (sender, e) =>
+            {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded)
+                {
+                    bsPCC.Position = e.NewIndex;
+                }
+            };
+        }
+
+        /// <summary>
+        /// The form is shown modal: .NET closes a modal form without validating its fields (the
+        /// closing handler deals with an unfinished record), while Mono refuses to close it while a
+        /// required field is empty, as on the blank record the form starts on and after Add or Save.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+            base.OnFormClosing(e);
         }
 
         /// <summary>

@@ -448,11 +448,6 @@ namespace iCare.Tests
                         Control panel = Field<Control>(f, "tblpPCCPanel");
                         foreach (string exam in new[] { "EYE EXAM", "HEARING EXAM" })
                         {
-                            if (exam != "EYE EXAM")
-                            {
-                                // Add New starts the next record (the save leaves the last one shown).
-                                Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Add Event"), null));
-                            }
                             panel.Controls["TYPE_DESC"].Text = exam;
                             panel.Controls["VALUE"].Text = "NORMAL";
                             Call(f, "ubtnApply_Click", null, EventArgs.Empty);
@@ -464,6 +459,42 @@ namespace iCare.Tests
                 Assert.StartsWith("DPccEdit", met[0]);
                 Assert.Equal(before + 2, Rows(view, "ugdPCC"));
                 Assert.Contains("HEARING EXAM", Cells(view, "ugdPCC", "TYPE_DESC"));
+            }
+        }
+
+        /// <summary>R11: after an exam is saved, the next entry, made after changing the PCC type, is filed under that type.</summary>
+        [Fact]
+        public void R11_AddPccEventAfterSavingFilesTheNextEntryUnderTheChangedType()
+        {
+            using (DPatientView view = OpenOn(1001, "PCC"))
+            {
+                ComboBox type = Field<ComboBox>(view, "cboType");
+                Run(() => type.SelectedIndex = type.FindStringExact("Exams"));
+                Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Event"), null)), f =>
+                {
+                    if (!(f is DPccEdit))
+                    {
+                        f.DialogResult = (Message(f) ?? "").Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
+                        return;
+                    }
+                    f.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        foreach (string[] entry in new[] { new[] { "Exams", "EYE EXAM", "NORMAL" }, new[] { "Immunizations", "HEPATITIS B", "GIVEN" } })
+                        {
+                            ComboBox pccType = Field<ComboBox>(f, "cboPCCType");
+                            pccType.SelectedIndex = pccType.FindStringExact(entry[0]);
+                            Control panel = Field<Control>(f, "tblpPCCPanel");
+                            panel.Controls["TYPE_DESC"].Text = entry[1];
+                            panel.Controls["VALUE"].Text = entry[2];
+                            Call(f, "ubtnApply_Click", null, EventArgs.Empty);
+                            Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
+                        }
+                        f.Close();
+                    }));
+                });
+                Assert.DoesNotContain("HEPATITIS B", Cells(view, "ugdPCC", "TYPE_DESC"));
+                Run(() => type.SelectedIndex = type.FindStringExact("Immunizations"));
+                Assert.Contains("HEPATITIS B", Cells(view, "ugdPCC", "TYPE_DESC"));
             }
         }
 
