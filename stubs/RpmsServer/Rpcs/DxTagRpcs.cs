@@ -40,7 +40,7 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        private static DataRow Tag(RpcCall call, string ienOrName)
+        internal static DataRow Tag(RpcCall call, string ienOrName)
         {
             DataRow tag = call.Data.Table("tables/DXCAT").Rows.Cast<DataRow>().FirstOrDefault(r =>
                 Results.Str(r, "IEN") == ienOrName || string.Equals(Results.Str(r, "Column1"), ienOrName, StringComparison.OrdinalIgnoreCase));

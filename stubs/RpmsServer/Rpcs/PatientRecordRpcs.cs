@@ -251,6 +251,12 @@ namespace RpmsServer.Rpcs
             return Results.Result(1);
         }
 
+        /// <summary>When a document was written: the time it was saved (DATE), else 10:00 of its day (the seed's notes).</summary>
+        internal static DateTime DocumentDate(DataRow document)
+        {
+            return document["DATE"] == DBNull.Value ? FlagRpcs.DaysAgo(document).AddHours(10) : (DateTime)document["DATE"];
+        }
+
         /// <summary>^dfn[^timeframe T-nM or ALL]: the patient's documents, newest first.</summary>
         private static DataTable GetDocuments(RpcCall call)
         {
@@ -260,7 +266,7 @@ namespace RpmsServer.Rpcs
             DataTable result = Results.Table("DATETIME:D", "TIUDA", "DFN", "CLASS", "TITLE", "SUBJECT", "STATUS", "AUTHOR");
             foreach (DataRow d in call.Data.Table("documents").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn).OrderBy(r => (int)r["DAYS_AGO"]))
             {
-                DateTime date = d["DATE"] == DBNull.Value ? FlagRpcs.DaysAgo(d).AddHours(10) : (DateTime)d["DATE"];
+                DateTime date = DocumentDate(d);
                 if (date >= start)
                 {
                     result.Rows.Add(date, d["TIUDA"], dfn, d["CLASS"], d["TITLE"], d["SUBJECT"], d["STATUS"], People.Name(call, Results.Str(d, "AUTHOR")));
@@ -279,7 +285,7 @@ namespace RpmsServer.Rpcs
                 "STATUS_LASTUPDATE:D", "UPDATED_BY", "COMMENT", "OTHER_COMMENT");
             foreach (DataRow t in call.Data.Table("dx_tags").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
             {
-                string icd = Results.Str(call.Data.Table("tables/DXCAT").Rows.Cast<DataRow>().First(r => Results.Str(r, "IEN") == Results.Str(t, "TAG_IEN")), "ICD");
+                string icd = Results.Str(DxTagRpcs.Tag(call, Results.Str(t, "TAG_IEN")), "ICD");
                 object[] factor = DxTagRpcs.Factors(call, dfn, icd).OrderByDescending(f => f[4]).FirstOrDefault() ?? new object[] { "", "", "", "", DBNull.Value };
                 result.Rows.Add(t["TAG_IEN"], t["STATUS"], factor[0], factor[4], factor[3], t["DATE_LASTUPDATE"], t["DATE_LASTUPDATE"],
                     People.Name(call, Results.Str(t, "UPDATED_BY")), t["COMMENT"], t["OTHER_COMMENT"]);

@@ -155,7 +155,7 @@ namespace RpmsServer.Rpcs
                 throw new RpcException("Invalid parameter: document " + tiuda + " does not exist.");
             }
             DataRow patient = Population.Patient(call, Results.Str(doc, "DFN"));
-            return Report(Results.Str(doc, "TITLE") + "    " + (doc["DATE"] == DBNull.Value ? FlagRpcs.DaysAgo(doc).AddHours(10) : (DateTime)doc["DATE"]).ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture) + Environment.NewLine +
+            return Report(Results.Str(doc, "TITLE") + "    " + PatientRecordRpcs.DocumentDate(doc).ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture) + Environment.NewLine +
                 "PATIENT: " + Results.Str(patient, "NAME") + Environment.NewLine +
                 "SUBJECT: " + Results.Str(doc, "SUBJECT") + Environment.NewLine + Environment.NewLine +
                 Results.Str(doc, "TEXT") + Environment.NewLine + Environment.NewLine +
