@@ -3,11 +3,13 @@
 // each optionally typed as NAME:I (Int32), NAME:N (Decimal), NAME:D (DateTime, yyyy-MM-ddTHH:mm:ss);
 // the other lines are rows. Fields are joined by tabs, with \\ \t \n \r escaped and \0 for no value.
 // Changed tables are written back when the server was started with a data folder. The site's rows are dated
-// DAYS_AGO days before today; a row saved through iCare also keeps its date (DATE), from which its DAYS_AGO is
+// DAYS_AGO days before today, or in a date column as days from today with the time, as FileMan takes them
+// (T-8@14:05, T+2); a row saved through iCare also keeps its date (DATE), from which its DAYS_AGO is
 // counted, so that it does not move when the day turns.
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using BMXNet;
@@ -133,7 +135,10 @@ namespace RpmsServer
                 DataRow row = table.NewRow();
                 for (int c = 0; c < table.Columns.Count; c++)
                 {
-                    row[c] = BMXNetLib.Decode(c < fields.Length ? fields[c] : "", table.Columns[c].DataType);
+                    string field = c < fields.Length ? fields[c] : "";
+                    string[] day = table.Columns[c].DataType == typeof(DateTime) && field.StartsWith("T") ? field.Substring(1).Split('@') : null;
+                    row[c] = day == null ? BMXNetLib.Decode(field, table.Columns[c].DataType)
+                        : DateTime.Today.AddDays(int.Parse(day[0], CultureInfo.InvariantCulture)).Add(day.Length > 1 ? TimeSpan.Parse(day[1], CultureInfo.InvariantCulture) : TimeSpan.Zero);
                 }
                 table.Rows.Add(row);
             }

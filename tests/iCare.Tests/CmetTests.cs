@@ -645,7 +645,7 @@ namespace iCare.Tests
                 try
                 {
                     // Event 4 has its finding and follow-up; its patient is told by phone.
-                    iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW UPDATE CMET SUB WRKSHT^Notifications^A^4^BTPNDTM=12/10/2026\u001CBTPWPNOT=PHONE CALL");
+                    iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW UPDATE CMET SUB WRKSHT^Notifications^A^4^BTPNDTM=" + DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "\u001CBTPWPNOT=PHONE CALL");
                     UltraGrid tracked = Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false));
                     Select(tracked, "4");
                     var shown = new List<Form>();
