@@ -763,6 +763,40 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void ABatchWhoseFollowUpPeriodCannotBeReadIsRefusedAndWritesNothing()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI SET USER PREFS^P^FLLOC=1");
+                UltraGrid queued = Load(tab.ugdQueuedEvents, () => tab.GetQueuedEventsAsync(false));
+                Select(queued, "1", "7"); // two pending mammograms
+                var shown = new List<Form>();
+
+                Exception refused = Record.Exception(() => Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f =>
+                {
+                    if (!(f is DGenEditForm))
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    shown.Add(f);
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    edit.GetControl("BTPWFLUP").Text = "1 YR";
+                    f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
+                }));
+
+                shown.ForEach(f => f.Dispose());
+                Assert.Contains("follow up in 1 YR", refused.InnerException.Message);
+                foreach (string ien in new[] { "1", "7" })
+                {
+                    Assert.Equal("PENDING", Server("QUEUED", "CMIEN=" + ien)[ien]["STATUS"]);
+                    Assert.Empty(iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FINDINGS^" + ien).Rows);
+                    Assert.Empty(iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FOLLOWUPS^" + ien).Rows);
+                }
+            }
+        }
+
+        [Fact]
         public void ABatchWithALetterTypeMakesAndSignsALetterForEachPatient()
         {
             using (mdiEventTracking tab = Open())

@@ -47,6 +47,11 @@ namespace RpmsServer.Rpcs
                 string v;
                 return pairs.TryGetValue(name, out v) ? v : "";
             };
+            if (value("BTPWFNDG").Length == 0)
+            {
+                throw new RpcException("Invalid parameter: the finding is required.");
+            }
+            DateTime due = value("BTPWFLUP").Length > 0 ? CmetRpcs.FollowUpDue(e, value("BTPWFLUP")) : DateTime.MinValue;
             switch (call.Piece(1))
             {
                 case "Q":
@@ -67,15 +72,11 @@ namespace RpmsServer.Rpcs
                 default:
                     throw new RpcException("Invalid parameter: the batch type must be Q or T.");
             }
-            if (value("BTPWFNDG").Length == 0)
-            {
-                throw new RpcException("Invalid parameter: the finding is required.");
-            }
             AddEntry(call, "Findings", e, "BTPFNDTM", "BTPWFNDG", value("BTPWFNDG"));
             if (value("BTPWFLUP").Length > 0)
             {
                 AddEntry(call, "Follow-Ups", e, "BTPFLDTM", "BTPWFLUP", value("BTPWFLUP"));
-                CmetRpcs.Plan(call, e, value("BTPWFLUP"));
+                CmetRpcs.Plan(call, e, due);
             }
             if (value("BTPWPNOT").Length > 0)
             {

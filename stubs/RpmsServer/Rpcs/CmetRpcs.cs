@@ -357,9 +357,8 @@ namespace RpmsServer.Rpcs
             return planned["DUE_DATE"] != DBNull.Value ? (DateTime)planned["DUE_DATE"] : DateTime.Today.AddDays((int)planned["DAYS_AHEAD"]);
         }
 
-        /// <summary>Plans the follow-up of an event "n DAY(S)|WEEK(S)|MONTH(S)|YEAR(S)" after its date: an event of the
-        /// same type, due then.</summary>
-        internal static void Plan(RpcCall call, DataRow e, string after)
+        /// <summary>When the follow-up of an event "n DAY(S)|WEEK(S)|MONTH(S)|YEAR(S)" after its date is due.</summary>
+        internal static DateTime FollowUpDue(DataRow e, string after)
         {
             string[] parts = after.Trim().ToUpperInvariant().Split(' ');
             int number;
@@ -372,6 +371,12 @@ namespace RpmsServer.Rpcs
             DateTime due = unit == "DAY" ? date.AddDays(number) : unit == "WEEK" ? date.AddDays(7 * number)
                 : unit == "MONTH" ? date.AddMonths(number) : unit == "YEAR" ? date.AddYears(number)
                 : throw new RpcException("Invalid parameter: follow up in " + after + ".");
+            return due;
+        }
+
+        /// <summary>Plans the follow-up of an event: an event of the same type, due then.</summary>
+        internal static void Plan(RpcCall call, DataRow e, DateTime due)
+        {
             DataTable planned = call.Data.Table("cmet_planned");
             planned.Rows.Add(PatientRecord2Rpcs.NextIen(planned, "PLAN_IEN").ToString(CultureInfo.InvariantCulture), e["DFN"], e["EVENT_TYPE"], DBNull.Value,
                 e["CMET_IEN"], "", due);
