@@ -468,6 +468,8 @@ namespace iCare.Tests
                 Assert.Equal("seen by radiology", sheet["BTPEVCOM"]);
                 DataTable saved = iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FINDINGS^3");
                 Assert.Equal(new[] { "BI-RADS 0: ADDITIONAL IMAGING NEEDED", "DIAGNOSTIC MAMMOGRAM ORDERED" }, saved.Rows.Cast<DataRow>().Select(r => r["BTPWFNDG"].ToString()));
+                // The finding added on the worksheet is in the event's audit history.
+                Assert.Contains("Findings added", TestSite.Server("BTPW GET AUDIT HISTORY^3").Rows.Cast<DataRow>().Select(r => r["BTPWLMCH"]));
             }
         }
 

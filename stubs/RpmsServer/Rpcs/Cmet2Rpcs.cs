@@ -311,6 +311,8 @@ namespace RpmsServer.Rpcs
                     {
                         entries.Rows.Remove(entry);
                         call.Data.Save(list[0]);
+                        CmetRpcs.Modified(call, e, form + " deleted");
+                        call.Data.Save("cmet_events");
                         return Results.Result(1);
                     }
                     break;
@@ -333,8 +335,9 @@ namespace RpmsServer.Rpcs
             if (Results.Str(entry, list[3]) != "Y")
             {
                 e[list[2]] = "CHECK";
-                call.Data.Save("cmet_events");
             }
+            CmetRpcs.Modified(call, e, form + (call.Piece(2) == "A" ? " added" : " changed"));
+            call.Data.Save("cmet_events");
             return Results.Result(1);
         }
 
