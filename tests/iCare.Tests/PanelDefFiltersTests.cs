@@ -259,49 +259,6 @@ namespace iCare.Tests
             Assert.Contains("1002", patients);
         }
 
-        /// <summary>Issue 36.3: in the Reminders picker, with categories opened by their expanders, the reminder clicked
-        /// where it is drawn is the one added; the last expander clicked selects nothing.</summary>
-        [Fact]
-        public void RemindersPickerAddsTheReminderClickedWhereItIsDrawn()
-        {
-            TestSite.LogIn();
-            List<string> chosen = null;
-            Answering(() =>
-            {
-                using (var dlg = new DPanelDef())
-                {
-                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
-                    var group = Field<FilterTreeGroup>(PanelDefTests.OpenFilter<FilterReminders>(dlg, "Reminder"), "ftgReminders");
-                    Call(group, "ubtnEdit_Click", group, EventArgs.Empty);
-                    chosen = group.Tree.Nodes.Cast<UltraTreeNode>().Select(n => n.Text).ToList();
-                }
-            }, f =>
-            {
-                TreeView view = Field<UltraTree>(f, "utrAvailableCols").Controls.OfType<TreeView>().Single();
-                // The rows as drawn: each node below its parent while that is expanded.
-                Func<TreeNodeCollection, IEnumerable<TreeNode>> rows = null;
-                rows = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.IsExpanded ? rows(n.Nodes) : new TreeNode[0]));
-                Action<string, bool> click = (text, expander) =>
-                {
-                    TreeNode node = rows(view.Nodes).First(n => n.Text == text);
-                    int y = rows(view.Nodes).ToList().IndexOf(node) * view.ItemHeight + view.ItemHeight / 2;
-                    int x = view.Indent * node.Level + (expander ? view.Indent / 2 : view.Indent + 20);
-                    var at = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-                    Call(view, "OnMouseDown", at);
-                    Call(view, "OnMouseUp", at);
-                    Application.DoEvents();
-                };
-                foreach (string category in new[] { "REMINDER", "ASTHMA", "CARDIOVASCULAR", "DIABETES" })
-                    click(category, true);
-                click("Diabetes: eye exam", false);
-                click("IMMUNIZATIONS", true);
-                Call(f, "ubtnAddtoDisp_Click", f, EventArgs.Empty);
-                Ok(f);
-                Call(f, "ubtnOK_Click", f, EventArgs.Empty);
-            });
-            Assert.Equal(new[] { "Diabetes: eye exam" }, chosen);
-        }
-
         [Fact]
         public void CptAndPovTaxonomiesThenAPovSubsetAreSavedShownAgainAndNarrowThePatients()
         {

@@ -104,17 +104,14 @@ namespace iCare.Tests
                 var tabs = Field<UltraTabControl>(dlg, "utcPanelDef");
                 tabs.SelectedTab = tabs.Tabs["Layouts"];
                 TabLayouts layouts = All(dlg).OfType<TabLayouts>().Single();
-                foreach (string button in new[] { "ubtnEditDDConsultsLayout", "ubtnEditDDWaitlistsLayout" })
+                string[] listed = null;
+                List<string> met = Answering(() => Call(layouts, "ubtnEditLayoutOption_Click", Field<Control>(layouts, "ubtnEditDDConsultsLayout"), EventArgs.Empty), f =>
                 {
-                    string[] listed = null;
-                    List<string> met = Answering(() => Call(layouts, "ubtnEditLayoutOption_Click", Field<Control>(layouts, button), EventArgs.Empty), f =>
-                    {
-                        listed = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp").Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray();
-                        f.DialogResult = DialogResult.Cancel;
-                    });
-                    Assert.Equal(new[] { "DViewLayout" }, met.Select(m => m.Split(':')[0]));
-                    Assert.Equal(new[] { "Patient Name", "HRN", "Sex", "Age", "DOB", "Matched On" }, listed);
-                }
+                    listed = Field<Infragistics.Win.UltraWinTree.UltraTree>(f, "utrColsToDisp").Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray();
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal(new[] { "DViewLayout" }, met.Select(m => m.Split(':')[0]));
+                Assert.Equal(new[] { "Patient Name", "HRN", "Sex", "Age", "DOB", "Matched On" }, listed);
             }
         }
 

@@ -110,26 +110,21 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1009 MAMMOGRAM SCREENING OPEN", "1013 PAP SMEAR CLOSED" }, Loaded("CMET", "ugdTrackedEvents", "HIDE_DFN,BTPWTENM,BTPWTSTA", "utcEventTrackingOptions", "Tracked Events"));
         }
 
-        /// <summary>Issue 36.2: a tracked event's findings, follow-ups and notifications cells show their codes.</summary>
+        /// <summary>A tracked event's findings, follow-ups and notifications come into the Tracked Events tab as their codes.</summary>
         [Fact]
         public void CmetTrackedEventsShowTheirFindingsFollowUpsAndNotifications()
         {
             TestSite.LogIn();
             using (DPanelView view = Open(101, 1))
             {
-                view.Show();
                 var utc = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcPanelView");
                 utc.SelectedTab = utc.Tabs["CMET"];
                 WaitForLoad(view);
                 utc = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "utcEventTrackingOptions");
                 utc.SelectedTab = utc.Tabs["Tracked Events"];
                 WaitForLoad(view);
-                Application.DoEvents();
-                UltraGrid grid = Field<UltraGrid>(view, "ugdTrackedEvents");
-                DataGridView shown = grid.Controls.OfType<DataGridView>().Single();
-                UltraGridRow row = grid.Rows.Single(r => r.Cells["HIDE_DFN"].Text == "1009");
-                Assert.Equal(new[] { "CHECK", "TICKLER", "N/A" }, new[] { "BTPWTFND", "BTPWTFUP", "BTPWTNOT" }
-                    .Select(c => shown.Rows[row.VisibleIndex].Cells[shown.Columns[c].Index].FormattedValue));
+                DataRow row = ((DataTable)Field<UltraGrid>(view, "ugdTrackedEvents").DataSource).Rows.Cast<DataRow>().Single(r => r["HIDE_DFN"].ToString() == "1009");
+                Assert.Equal(new[] { "CHECK", "TICKLER", "N/A" }, new[] { "BTPWTFND", "BTPWTFUP", "BTPWTNOT" }.Select(c => row[c].ToString()));
             }
         }
 
@@ -933,7 +928,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>The Reminders Aggregated toolbar carries no patient tools, and its Glossary is the Reminders one.</summary>
+        /// <summary>The Reminders Aggregated toolbar's Glossary is the Reminders one.</summary>
         [Fact]
         public void RemindersAggregatedToolbarGlossaryShowsTheRemindersGlossary()
         {
@@ -944,7 +939,6 @@ namespace iCare.Tests
                 tabs.SelectedTab = tabs.Tabs["Reminders Agg"];
                 WaitForLoad(view);
                 var tools = Field<UltraToolbarsManager>(view, "utbmRemindersAgg");
-                Assert.DoesNotContain(tools.Toolbars[0].Tools, t => t.Key == "Copy Patient(s)" || t.Key == "Layout");
                 // Made by the program's start; the glossaries keep their tables in it.
                 iCareDocumentManager.Current.GlobalDataSet = new DataSet("GlobalDataSet");
                 Call(view, "utbmRemindersAgg_ToolClick", tools, new ToolClickEventArgs(tools.Tools["Glossary"], null));

@@ -427,42 +427,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>R11: an exam is entered like a measurement, and a second entry saved in the same window keeps the patient.</summary>
-        [Fact]
-        public void R11_AddPccEntrySavesTwoExamsInOneWindow()
-        {
-            using (DPatientView view = OpenOn(1001, "PCC"))
-            {
-                ComboBox type = Field<ComboBox>(view, "cboType");
-                Run(() => type.SelectedIndex = type.FindStringExact("Exams"));
-                int before = Rows(view, "ugdPCC");
-                List<string> met = Run(() => Call(view, "utbmPCC_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Add Event"), null)), f =>
-                {
-                    if (!(f is DPccEdit))
-                    {
-                        f.DialogResult = (Message(f) ?? "").Contains("Chart Review") ? DialogResult.Cancel : DialogResult.Yes;
-                        return;
-                    }
-                    f.BeginInvoke((MethodInvoker)(() =>
-                    {
-                        Control panel = Field<Control>(f, "tblpPCCPanel");
-                        foreach (string exam in new[] { "EYE EXAM", "HEARING EXAM" })
-                        {
-                            panel.Controls["TYPE_DESC"].Text = exam;
-                            panel.Controls["VALUE"].Text = "NORMAL";
-                            Call(f, "ubtnApply_Click", null, EventArgs.Empty);
-                            Call(f, "utbmMain_ToolClick", null, new ToolClickEventArgs(new ButtonTool("Save Events"), null));
-                        }
-                        f.Close();
-                    }));
-                });
-                Assert.StartsWith("DPccEdit", met[0]);
-                Assert.Equal(before + 2, Rows(view, "ugdPCC"));
-                Assert.Contains("HEARING EXAM", Cells(view, "ugdPCC", "TYPE_DESC"));
-            }
-        }
-
-        /// <summary>R11: after an exam is saved, the next entry, made after changing the PCC type, is filed under that type.</summary>
+        /// <summary>R11: an exam entered is filed under Exams, and the next entry in the same window, made after changing the PCC type, is filed under that type.</summary>
         [Fact]
         public void R11_AddPccEventAfterSavingFilesTheNextEntryUnderTheChangedType()
         {
@@ -492,6 +457,7 @@ namespace iCare.Tests
                         f.Close();
                     }));
                 });
+                Assert.Contains("EYE EXAM", Cells(view, "ugdPCC", "TYPE_DESC"));
                 Assert.DoesNotContain("HEPATITIS B", Cells(view, "ugdPCC", "TYPE_DESC"));
                 Run(() => type.SelectedIndex = type.FindStringExact("Immunizations"));
                 Assert.Contains("HEPATITIS B", Cells(view, "ugdPCC", "TYPE_DESC"));

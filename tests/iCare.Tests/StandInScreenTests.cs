@@ -81,7 +81,7 @@ namespace iCare.Tests
 
         /// <summary>
         /// E2: a click on the CMET Tracked Events header shows the tracked list, whose findings, follow-ups and
-        /// notifications cells show their CHECK and TICKLER codes (issue 30.1).
+        /// notifications cells show their CHECK and TICKLER codes.
         /// </summary>
         [Fact]
         public void CmetTrackedEventsHeaderShowsTheTrackedListWithItsCodes()
@@ -103,7 +103,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>Issue 30.3: hovering a panel's name in the Panel List shows its properties tooltip.</summary>
+        /// <summary>Hovering a panel's name in the Panel List shows its properties tooltip.</summary>
         [Fact]
         public void PanelListNameHoverShowsItsPropertiesTooltip()
         {
@@ -130,7 +130,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>Issue 30.4: the Community Alerts window's header on its toolbar names its alerts; the
+        /// <summary>The Community Alerts window's header on its toolbar names its alerts; the
         /// Community Alerts tab's header shows on the toolbar of the Alerts and the History tab, whichever is chosen.</summary>
         [Fact]
         public void CommunityAlertsHeaderShowsItsText()
