@@ -161,6 +161,9 @@ namespace iCare.Tests
             {
                 string text = Field<TextBox>(properties, "txtDispGeneratedDescription").Text;
                 Assert.Contains("\r\nDiagnostic Tag: Diabetes (Status: PROPOSED, ACCEPTED)\r\n", text);
+                // The Inactive box left unchecked, and demo patients excluded, as the definition's controls put them.
+                Assert.Contains("\r\nInactive: No\r\n", text);
+                Assert.Contains("\r\nDemo: Exclude Demo Patients\r\n", text);
                 Assert.EndsWith("\r\n", text);
             }
         }
