@@ -357,7 +357,7 @@ namespace iCare.Tests
                 UltraGrid ugd = Field<UltraGrid>(view, "ugdDiagnosticTags");
                 var rows = ugd.Rows.Where(r => r.Cells["STATUS"].Value.ToString() != "A")
                     .GroupBy(r => r.Cells["DIAG_CAT_IEN"].Value.ToString()).OrderByDescending(g => g.Count()).First().Take(2).ToList();
-                string tag = rows[0].Cells["DIAG_CAT_IEN"].Value.ToString();
+                string tag = rows[0].Cells["DIAG_CAT_IEN"].Value.ToString(), reason = null;
                 string[] dfns = rows.Select(r => r.Cells["DFN"].Text).ToArray();
                 ugd.Selected.Rows.Clear();
                 rows.ForEach(r => r.Selected = true);
@@ -367,7 +367,9 @@ namespace iCare.Tests
                     if (f is DTagReason)
                     {
                         Control input = Field<Control>(f, "dblpTagInput");
-                        input.Controls["dblpReasons"].Controls.OfType<RadioButton>().First().Checked = true;
+                        RadioButton pick = input.Controls["dblpReasons"].Controls.OfType<RadioButton>().First();
+                        pick.Checked = true;
+                        reason = pick.Text;
                         input.Controls["rtbOther"].Text = "Reviewed with the provider";
                         f.BeginInvoke((Action)(() => Call(f, "ubtnOK_Click", f, EventArgs.Empty)));
                     }
@@ -379,8 +381,9 @@ namespace iCare.Tests
 
                 Assert.Equal("DTagReason", met[0].Split(':')[0]);
                 WaitForLoad(view);
-                Assert.All(dfns, d => Assert.Equal("A", Field<UltraGrid>(view, "ugdDiagnosticTags").Rows
-                    .Single(r => r.Cells["DFN"].Text == d && r.Cells["DIAG_CAT_IEN"].Value.ToString() == tag).Cells["STATUS"].Value.ToString()));
+                // The status, and the reason picked in its words.
+                Assert.All(dfns, d => Assert.Equal("A " + reason, string.Join(" ", new[] { "STATUS", "COMMENT" }.Select(c => Field<UltraGrid>(view, "ugdDiagnosticTags").Rows
+                    .Single(r => r.Cells["DFN"].Text == d && r.Cells["DIAG_CAT_IEN"].Value.ToString() == tag).Cells[c].Value))));
             }
         }
 

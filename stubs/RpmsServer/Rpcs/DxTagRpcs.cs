@@ -58,7 +58,7 @@ namespace RpmsServer.Rpcs
 
         /// <summary>^owner^ien^TAG=ien GS ien (none: every tag): one row per tag of each patient of the panel:
         /// DFN, PATIENT_NAME, HRN, DOB, SEX, DOD, AGE, TAG_NAME, TAG_IEN (= DIAG_CAT_IEN), STATUS (code),
-        /// DATE_LASTUPDATE, UPDATED_BY, COMMENT, OTHER_COMMENT, FLAG_INDICATOR, SENS_FLAG.</summary>
+        /// DATE_LASTUPDATE, UPDATED_BY, COMMENT (the reason's text of tables/TAGCOM), OTHER_COMMENT, FLAG_INDICATOR, SENS_FLAG.</summary>
         private static DataTable GetByPanel(RpcCall call)
         {
             DataRow panel = PanelDefRpcs.Panel(call, false);
@@ -83,7 +83,8 @@ namespace RpmsServer.Rpcs
                 DataRow patient = Population.Patient(call, dfn);
                 result.Rows.Add(dfn, patient["NAME"], patient["HRN"], patient["DOB"], patient["SEX"], "", Population.AgeText(patient),
                     Tag(call, ien)["Column1"], ien, ien, row["STATUS"], row["DATE_LASTUPDATE"], People.Name(call, Results.Str(row, "UPDATED_BY")),
-                    row["COMMENT"], row["OTHER_COMMENT"], flagged.Contains(dfn) ? "Y" : "", "");
+                    call.Data.Table("tables/TAGCOM").Rows.Cast<DataRow>().Where(r => Results.Str(r, "IEN") == Results.Str(row, "COMMENT")).Select(r => r["Column1"]).FirstOrDefault() ?? "",
+                    row["OTHER_COMMENT"], flagged.Contains(dfn) ? "Y" : "", "");
             }
             return result;
         }
