@@ -475,8 +475,9 @@ namespace iCare.Tests
                     Run(() => type.SelectedIndex = type.FindStringExact("Lab"));
                     Assert.Equal(p.Item2, Cells(view, "ugdPCC", "LAB_TEST"));
                     Assert.Equal(p.Item3, Cells(view, "ugdPCC", "LAB_NRMABN"));
-                    // The lipid panel (LDL 131) shows as its test under the panel's name; the others are single tests.
+                    // The lipid panel (LDL 131) shows as its test under the panel's name, in the Panel column; the others are single tests.
                     Assert.Equal(p.Item1 == 1001 ? "" : "LIPID PANEL,", Cells(view, "ugdPCC", "PAR_PANEL_NAME"));
+                    Assert.Contains("Panel", PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdPCC")));
                 }
             }
         }
