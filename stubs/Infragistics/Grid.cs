@@ -1078,11 +1078,11 @@ namespace Infragistics.Win.UltraWinGrid
             int arrowSpace = sort == SortIndicator.None ? 0 : 14;
             Rectangle textRect = new Rectangle(b.Left + 15, b.Top, Math.Max(0, b.Width - 19 - arrowSpace), b.Height);
             Font font = e.CellStyle.Font ?? Font;
-            Region clip = e.Graphics.Clip;
+            System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save(); // no Region is made (and left to the finalizer) on every header paint
             e.Graphics.IntersectClip(textRect); // a narrow column's caption stays in its header
             TextRenderer.DrawText(e.Graphics, column.Header.Caption, font, textRect, e.CellStyle.ForeColor,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
-            e.Graphics.Clip = clip;
+            e.Graphics.Restore(state);
             if (sort != SortIndicator.None)
             {
                 int x = b.Right - 12;
