@@ -463,8 +463,8 @@ namespace GalvoZa.iCare
         #region Private Methods
         /// <summary>
         /// Starts an async load of the flag table. Calls made while a load is in progress are
-        /// ignored. AlertsLoading is cleared only by UpdateAsyncFlagList or CancelFlagsAsync, so a
-        /// request that never returns leaves refresh blocked until it is cancelled.
+        /// ignored. AlertsLoading is cleared when no flags are chosen, or by UpdateAsyncFlagList or
+        /// CancelFlagsAsync, so a request that never returns leaves refresh blocked until it is cancelled.
         /// </summary>
         private void GetFlagsAsync(string strFlagType)
         {
@@ -496,6 +496,7 @@ namespace GalvoZa.iCare
                 if (ugdAlerts.DataSource != null)
                     dsFlags.Tables.Remove("AsyncFlags");
                 
+                AlertsLoading = false;
                 return;
             }
 

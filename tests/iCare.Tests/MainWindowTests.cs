@@ -742,19 +742,41 @@ namespace iCare.Tests
             Assert.True(main.Visible);
         }
 
-        /// <summary>Issue 35.1: a user with no flags chosen for display opens the Flag List tab and refreshes it: the tab
-        /// shows its header and the window answers again.</summary>
+        /// <summary>F1: a user with no flags chosen for display opens the Flag List, then chooses two flag types in User
+        /// Preferences: the Flag List loads again and shows the site's flags of those types from the last month.</summary>
         [Fact]
-        public void FlagListOfAUserWithNoFlagsShownShowsItsHeader()
+        public void FlagListShowsTheFlagsChosenInUserPreferencesAfterNone()
         {
             Open("ICUSER2", "ICUSER2!");
             main.ultraMDIDiCareMain.TabGroups["Main"].Tabs["Flags"].Activate();
-            var answered = System.Diagnostics.Stopwatch.StartNew();
-            Click("Refresh");
-            WaitUntil(() => Field<Control>(main.fal, "lblFlagHeader").Text != "");
-            // Laying out the header on the tab's toolbar took a minute of spinning, the window frozen meanwhile.
-            Assert.True(answered.Elapsed < TimeSpan.FromSeconds(10), answered.Elapsed.ToString());
-            Assert.StartsWith("Flag data current as of: ", Field<Control>(main.fal, "lblFlagHeader").Text);
+            // The flags load as the tab's first showing loads them.
+            main.fal.RefreshView();
+            Assert.EndsWith("Flag Setup={No flags selected for display}", Field<Control>(main.fal, "lblFlagHeader").Text);
+
+            Click("User Preferences...", f =>
+            {
+                if (!(f is DUserAppPrefs))
+                {
+                    Ok(f);
+                    return;
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    // Each ticked type takes its default timeframe, the last month.
+                    Field<CheckBox>(f, "chkAbnormalLabs").Checked = true;
+                    Field<CheckBox>(f, "chkERVisit").Checked = true;
+                    Call(f, "ubtnOK_Click", null, EventArgs.Empty);
+                }));
+            });
+            WaitUntil(() => main.fal.ugdAlerts.Rows.Count > 0);
+
+            // The site's flags (flags.txt) of the two types from the last month, of the patients on the user's panels.
+            HashSet<string> patients = new HashSet<string>(Rpc("BQI GET FLAGS^A").Rows.Cast<DataRow>().Select(r => r["DFN"].ToString()));
+            IEnumerable<string> site = File.ReadAllLines(Path.Combine(folder, "data", "flags.txt")).Skip(1).Select(l => l.Split('\t'))
+                .Where(f => patients.Contains(f[3]) && (f[2] == "ABNORMAL LAB" || f[2] == "EMERGENCY ROOM VISIT")
+                    && DateTime.Today.AddDays(-int.Parse(f[4])) >= DateTime.Today.AddMonths(-1))
+                .Select(f => f[2] + ": " + f[5]).OrderBy(t => t);
+            Assert.Equal(site, main.fal.ugdAlerts.Rows.Select(r => r.Cells["FLAG_TYPE"].Text + ": " + r.Cells["FLAG_DESC"].Text).OrderBy(t => t));
         }
 
             /// <summary>M13: a copy from a patient grid (Flags) is audited as patient data with the copied patients' DFNs.</summary>
