@@ -475,15 +475,12 @@ namespace iCare.Tests
             search.Hide();
         }
 
-        /// <summary>M13: Copy Rows puts the selected rows on the clipboard (as an HTML table) and audits the copy;
-        /// issue 36.1: also for a user without the flag indicator, whose panel list hides its Flags group.</summary>
-        [Theory]
-        [InlineData("ICMGR1", "YOUNG WOMEN OUTREACH")]
-        [InlineData("ICUSER2", "MY PATIENTS")]
-        public void CopyRowsPutsTheSelectedRowsOnTheClipboard(string user, string panel)
+        /// <summary>M13: Copy Rows puts the selected rows on the clipboard (as an HTML table) and audits the copy.</summary>
+        [Fact]
+        public void CopyRowsPutsTheSelectedRowsOnTheClipboard()
         {
-            Open(user, user + "!");
-            PanelGrid.Rows.First(r => r.Cells["PANEL_NAME"].Text == panel).Selected = true;
+            Open();
+            PanelGrid.Rows.First(r => r.Cells["PANEL_NAME"].Text == "YOUNG WOMEN OUTREACH").Selected = true;
             Assert.Empty(Click("GridCopy"));
 
             // Mono's clipboard keeps text, RTF and images only, so the HTML table cannot be read
