@@ -533,6 +533,38 @@ namespace iCare.Tests
             }
         }
 
+        /// <summary>
+        /// Glossaries opened one after another, each closed from its File menu before the next (the
+        /// CMET one twice), show their text without an error from the text box.
+        /// </summary>
+        [Fact]
+        public void GlossariesOpenOneAfterAnother()
+        {
+            DiCareMain main = LogIn();
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = error ?? e.Exception;
+            Application.ThreadException += handler;
+            try
+            {
+                foreach (string key in new[] { "Reminders Glossary", "CMET Glossary", "CMET Glossary" })
+                {
+                    Click(main, key);
+                    Application.DoEvents();
+                    DTextView view = Application.OpenForms.OfType<DTextView>().Single();
+                    Assert.Null(error);
+                    Assert.Contains(key == "CMET Glossary" ? "Tickler: a reminder raised" : "Reminder Name: Blood pressure check", TextOf(view));
+                    var menu = Field<UltraToolbarsManager>(view, "utbmTextViewMainMenu");
+                    Call(view, "utbm_ToolClick", menu, new ToolClickEventArgs(menu.Tools["Close"], null));
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+                Application.OpenForms.OfType<DTextView>().ToList().ForEach(v => v.Close());
+            }
+        }
+
         [Fact]
         public void AboutAndWhatsNewShowTheirText()
         {

@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace iCareCore.Controls
@@ -10,6 +12,26 @@ namespace iCareCore.Controls
     /// </summary>
     public class RichTextBoxEx : RichTextBox
     {
+        /// <summary>
+        /// Mono workaround: Mono's text layout (Line.RecalculateLine) looks a line's first font up in
+        /// a table that all its text boxes share, then adds that line's first font; rejoining wrapped
+        /// pieces (text set before the box has a window is first wrapped at a 96-pixel width) can change
+        /// the font in between, and when an earlier box (a glossary opened before) added it, the add
+        /// fails: "Item has already been added". Adding a font that is there keeps it.
+        /// </summary>
+        static RichTextBoxEx()
+        {
+            typeof(RichTextBox).Assembly.GetType("System.Windows.Forms.Line")?.GetField("kerning_fonts", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, new KerningFonts());
+        }
+
+        private class KerningFonts : Hashtable
+        {
+            public override void Add(object key, object value)
+            {
+                this[key] = value;
+            }
+        }
+
         /// <summary>
         /// Lays out the characters from charFrom up to charTo inside the page's margins and draws
         /// them unless measureOnly is set. Returns the index of the first character that did not
