@@ -38,9 +38,13 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTab Tab { get; }
     }
 
-    /// <summary>The page of one tab: holds the controls shown while the tab is selected.</summary>
+    /// <summary>The page of one tab: holds the controls shown while the tab is selected. It scrolls to content that
+    /// outgrows it: content that scales with its font grows under Mono's fonts (the panel definition's Layouts, 1075x656
+    /// in its designer, is 1254x706 on a page of 1079x671), and its last rows were cut off.</summary>
     public class UltraTabPageControl : Panel, ISupportInitialize
     {
+        public UltraTabPageControl() { AutoScroll = true; }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 

@@ -61,6 +61,30 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void WaitlistsRowOfTheLayoutsTabNamesItsLayoutAndCanBeScrolledTo()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef(new PnlDocument(101, 1, true), "Layouts", false))
+            {
+                dlg.Show();
+                var tabs = Field<UltraTabControl>(dlg, "utcPanelDef");
+                tabs.SelectedTab = tabs.Tabs["Layouts"];
+                Application.DoEvents();
+                TabLayouts layouts = All(dlg).OfType<TabLayouts>().Single();
+                // The layout the panel keeps for its Definition Details waitlists, as for the other rows.
+                Assert.Equal(Field<Label>(layouts, "lblDDVisitsLayout").Text, Field<Label>(layouts, "lblDDWaitlistsLayout").Text);
+                Assert.NotEqual("{Layout Name}", Field<Label>(layouts, "lblDDWaitlistsLayout").Text);
+                // The row comes into the tab's view, above the OK and Cancel buttons.
+                Control edit = Field<Control>(layouts, "ubtnEditDDWaitlistsLayout");
+                UltraTabPageControl page = tabs.Tabs["Layouts"].TabPage;
+                page.ScrollControlIntoView(edit);
+                Application.DoEvents();
+                Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(edit.RectangleToScreen(edit.ClientRectangle))));
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void PatientListLayoutChosenOnTheLayoutsTabIsSavedWithThePanel()
         {
             TestSite.LogIn();

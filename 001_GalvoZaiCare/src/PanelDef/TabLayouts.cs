@@ -234,7 +234,7 @@ namespace GalvoZa.iCare.PanelDef
         new GroupLookup("DDReminders", "RE", ubtnEditDDRemindersLayout, lblDDRemindersLayout),
         new GroupLookup("DDSchedAppts", "AP", ubtnEditDDSchedApptsLayout, lblDDSchedApptsLayout),
         new GroupLookup("DDVisits", "VS", ubtnEditDDVisitsLayout, lblDDVisitsLayout),
-        new GroupLookup("DDWaitLists", "WL", ubtnEditDDWaitlistsLayout, lblDDWaitlistsLayout),
+        new GroupLookup("DDWaitList", "WL", ubtnEditDDWaitlistsLayout, lblDDWaitlistsLayout),
       })
       {
         _layoutLabelLookup.Add(layouttype.Name, layouttype.Label);
@@ -584,7 +584,7 @@ namespace GalvoZa.iCare.PanelDef
             case "DDVisits":
               lblDDVisitsLayout.Text = name;
               break;
-            case "DDWaitLists":
+            case "DDWaitList":
               lblDDWaitlistsLayout.Text = name;
               break;
             case "Referrals":
