@@ -177,6 +177,63 @@ namespace iCare.Tests
             Assert.Equal("Your mammogram is overdue.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 
+        [Fact]
+        public void AddANoteRefusesAnEmptyPurposeWithItsErrorIconBesideTheBoxAndNoScrollBars()
+        {
+            string error = null;
+            Rectangle icon = Rectangle.Empty, box = Rectangle.Empty, create = Rectangle.Empty;
+            Size view = Size.Empty;
+            bool scrolls = true, stillOpen = false;
+            using (DPatientView patientView = PatientRecordTests.OpenOn(1001, "Cover Sheet"))
+            {
+                Server("BQI SET USER PREFS^P^CHLOC=1");
+                try
+                {
+                    Answering(() => Call(patientView, "ubtnAddNote_Click", null, EventArgs.Empty), f =>
+                    {
+                        if (f is DGenEditForm form)
+                        {
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                // OK with the purpose left empty.
+                                DGenEdit edit = form.GenEditControl;
+                                edit.Controls.Find("ubtnApply", true).OfType<Button>().Single().PerformClick();
+                                Application.DoEvents();
+                                stillOpen = f.Visible;
+                                Control purpose = edit.GetControl("PURPOSE");
+                                error = Field<ErrorProvider>(edit, "errorProvider1").GetError(purpose);
+                                // The shown icon, the box and the Create button as they stand in the fields' scrolling pane.
+                                var pane = (ScrollableControl)edit.TableLayoutPanel.Parent;
+                                Control shown = PanelDefJobsTests.All(f).Single(c => c.GetType().DeclaringType == typeof(ErrorProvider) && c.Visible);
+                                icon = pane.RectangleToClient(shown.Parent.RectangleToScreen(shown.Bounds));
+                                box = pane.RectangleToClient(purpose.Parent.RectangleToScreen(purpose.Bounds));
+                                Control button = edit.GetControl("BTPWLNK");
+                                create = pane.RectangleToClient(button.Parent.RectangleToScreen(button.Bounds));
+                                view = pane.ClientSize;
+                                scrolls = pane.HorizontalScroll.Visible || pane.VerticalScroll.Visible;
+                                f.DialogResult = DialogResult.Cancel;
+                            }));
+                        }
+                        else
+                        {
+                            Ok(f);
+                        }
+                    });
+                }
+                finally
+                {
+                    Server("BQI SET USER PREFS^P^CHLOC=@");
+                }
+            }
+            Assert.True(stillOpen);
+            Assert.Equal("A value is required in this field", error);
+            // The icon is seen whole beside the box (on its row, touching its side), and the fields need no scroll bars.
+            Assert.True(new Rectangle(Point.Empty, view).Contains(icon), icon + " out of " + view);
+            Assert.True(icon.Top < box.Bottom && box.Top < icon.Bottom && (icon.Left == box.Right || icon.Right == box.Left), icon + " beside " + box);
+            Assert.False(scrolls);
+            Assert.True(new Rectangle(Point.Empty, view).Contains(create), create + " out of " + view);
+        }
+
         /// <summary>Writes the letter as the user does (title by its TIEN, subject, text), saves it and closes the view.</summary>
         internal static void WriteLetter(DLetterView letter, string title, string subject, string text)
         {

@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace GalvoZa.iCare
@@ -28,7 +30,9 @@ namespace GalvoZa.iCare
         /// Mono's error provider puts the icon of each field it checks (hidden while there is no error) into the
         /// field's parent, where the table gave it the next cell and moved every later field one cell on (a label
         /// with its box on the next row). The icon goes onto the table's parent instead, over the table beside its
-        /// field, as the provider's window does elsewhere.
+        /// field, as the provider's window does elsewhere. The provider puts it at its field's right; for a field of the
+        /// last column that is past the table's edge (out of view, and the parent grew scroll bars), so such an icon
+        /// stands at the field's left.
         /// </summary>
         private class DBLayoutControlCollection : TableLayoutControlCollection
         {
@@ -50,6 +54,20 @@ namespace GalvoZa.iCare
                 }
                 Owner.Parent.Controls.Add(value);
                 value.BringToFront();
+                value.LocationChanged += Icon_LocationChanged;
+            }
+
+            private void Icon_LocationChanged(object sender, EventArgs e)
+            {
+                Control icon = (Control)sender;
+                if (icon.Right > Owner.ClientSize.Width)
+                {
+                    Control field = Owner.GetChildAtPoint(new Point(icon.Left - 1, icon.Top + icon.Height / 2));
+                    if (field != null)
+                    {
+                        icon.Left = field.Left - icon.Width;
+                    }
+                }
             }
 
             public override void SetChildIndex(Control child, int newIndex)
