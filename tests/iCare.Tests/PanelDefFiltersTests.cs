@@ -169,7 +169,8 @@ namespace iCare.Tests
         public void MeasurementValueRangeIsSavedAndKeepsThePatientsWithAValueInIt()
         {
             TestSite.LogIn();
-            string tip = null;
+            string tip = null, refusal = null;
+            bool closed = false, refusedOpen = false;
             // Weight (measurement 2), values over 180.
             int ien = SaveNewPanel("Paneldef Test Weight", dlg =>
             {
@@ -191,12 +192,23 @@ namespace iCare.Tests
                 tip = Field<ToolTip>(f, "ttpMeasurementFilter").GetToolTip(value);
                 var qualifier = Field<ComboBox>(f, "cboNumMeasurementQual");
                 qualifier.SelectedIndex = qualifier.FindStringExact("greater than");
+                // A weight over the bound is refused on OK with its icon, and the dialog stays open.
+                f.FormClosed += (s, e) => closed = true;
+                value.Focus();
+                value.Text = "2000";
+                var ok = Field<Button>(f, "ubtnOK");
+                ok.Focus();
+                ok.PerformClick();
+                refusal = Field<ErrorProvider>(f, "errVisitFilter").GetError(value);
+                refusedOpen = !closed;
                 value.Text = "180";
                 Call(f, "ubtnOK_Click", null, EventArgs.Empty);
             }, 2);
 
             // The bounds of a weight come from the server's measurement detail.
             Assert.Equal("Please enter a numeric value between 1 and 1500", tip);
+            Assert.Equal("Please enter a valid numeric measurement result value less than or equal to 1500.", refusal);
+            Assert.True(refusedOpen);
             var saved = new PnlDocument(101, ien, true);
             Assert.Equal(new[] { "2\u0019NUMMEAS=>180" }, saved.Filters["MEAS"].FilterValues);
             // Weights of the last year: 1001 172, 1002 201.
