@@ -182,8 +182,7 @@ namespace GalvoZa.iCare
 				{
 					// Spare rows (an empty row takes no height): Mono's table layout refuses a
 					// full-width control that does not fit in the rest of the last row instead of
-					// adding a row, and the error icons its error provider puts beside the fields
-					// shift the cells. A field takes at most a padded row and its own.
+					// adding a row. A field takes at most a padded row and its own.
 					tblpGenEditPanel.RowCount = tblpGenEditPanel.Controls.Count + 8*dtSorted.Rows.Count + 4;
 				}
 

@@ -344,10 +344,10 @@ namespace GalvoZa.iCare
             {
                 ((DataRowView)this.bsPCC.Current).Row["MODIFIED"] = "";
                 UpdateEditWindowButtons();
-                // Every field's error mark is cleared at once (clearing each child of the panel in
-                // turn never ends under Mono, whose error provider adds an icon control beside each
-                // control it is given).
-                errorProvider1.Clear();
+                foreach (Control ctl in tblpPCCPanel.Controls)
+                {
+                    errorProvider1.SetError(ctl, null);
+                }
                 foreach (DataRow dr in m_dsPCCEdit.Tables["Event Params"].Rows)
                 {
                     if (iCareUtilities.RowToValStr(dr, "CODE_TYPE") == "M")

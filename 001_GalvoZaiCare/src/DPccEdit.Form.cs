@@ -192,8 +192,7 @@ namespace GalvoZa.iCare
 
             tblpPCCPanel.SuspendLayout();
             // Spare rows (an empty row takes no height): Mono's table layout refuses a control
-            // that does not fit in the rows it has instead of adding one, and the error icons its
-            // error provider puts beside the fields take cells of their own.
+            // that does not fit in the rows it has instead of adding one.
             tblpPCCPanel.RowCount = tblpPCCPanel.Controls.Count + 4 * (dtVisit.Rows.Count + dtEvent.Rows.Count) + 4;
             int iCount = cboPCCType.TabIndex + 1;
             int iVisitStart = iCount;
