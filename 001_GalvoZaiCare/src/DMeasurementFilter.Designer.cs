@@ -112,6 +112,7 @@ namespace GalvoZa.iCare
             // 
             // ubtnOK
             // 
+            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ubtnOK.Location = new System.Drawing.Point(304, 250);
             this.ubtnOK.Name = "ubtnOK";
             this.ubtnOK.Size = new System.Drawing.Size(75, 23);

@@ -857,7 +857,8 @@ namespace GalvoZa.iCare
         {
             if (!ValidateForm())
             {
-                // The dialog stays open so the error icons stay visible.
+                // The OK button's designer DialogResult of OK would close the form. Resetting it
+                // to None keeps the dialog open so the error icons stay visible.
                 this.DialogResult = DialogResult.None;
             }
             else

@@ -78,6 +78,24 @@ namespace Infragistics.Win.Misc
                 TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
         }
 
+        /// <summary>
+        /// Mono's Button hands its DialogResult to its modal form before the Click handlers run, and Mono's Form closes
+        /// as soon as its result is set, so a handler that sets None to refuse comes too late. As on .NET, the handlers
+        /// run first with the button's result in the form (Mono's field, which does not close), and the form closes after
+        /// them with the result they leave; where a handler set one itself, Mono raises the close events only that once.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            DialogResult result = DialogResult;
+            if (result == DialogResult.None || form == null || !form.Modal) { base.OnClick(e); return; }
+            typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, result);
+            DialogResult = DialogResult.None;
+            base.OnClick(e);
+            DialogResult = result;
+            if (form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
+        }
+
         public AppearanceBase Appearance
         {
             get => appearance ?? (appearance = new Infragistics.Win.Appearance());
