@@ -83,7 +83,7 @@ namespace RpmsServer.Rpcs
                 DataRow patient = Population.Patient(call, dfn);
                 result.Rows.Add(dfn, patient["NAME"], patient["HRN"], patient["DOB"], patient["SEX"], "", Population.AgeText(patient),
                     Tag(call, ien)["Column1"], ien, ien, row["STATUS"], row["DATE_LASTUPDATE"], People.Name(call, Results.Str(row, "UPDATED_BY")),
-                    call.Data.Table("tables/TAGCOM").Rows.Cast<DataRow>().Where(r => Results.Str(r, "IEN") == Results.Str(row, "COMMENT")).Select(r => r["Column1"]).FirstOrDefault() ?? "",
+                    Population.Named(call.Data.Table("tables/TAGCOM"), Results.Str(row, "COMMENT")),
                     row["OTHER_COMMENT"], flagged.Contains(dfn) ? "Y" : "", "");
             }
             return result;

@@ -583,7 +583,7 @@ namespace RpmsServer.Rpcs
             }));
         }
 
-        private static string Named(DataTable table, string value)
+        internal static string Named(DataTable table, string value)
         {
             if (table == null)
             {
