@@ -494,7 +494,10 @@ namespace GalvoZa.iCare
                 // Drops the old table so the grid no longer shows stale rows. A later load creates
                 // it again.
                 if (ugdAlerts.DataSource != null)
+                {
                     dsFlags.Tables.Remove("AsyncFlags");
+                    ugdAlerts.DataSource = null;
+                }
                 
                 AlertsLoading = false;
                 return;

@@ -740,7 +740,8 @@ namespace iCare.Tests
         }
 
         /// <summary>F1: a user with no flags chosen for display opens the Flag List, then chooses two flag types in User
-        /// Preferences: the Flag List loads again and shows the site's flags of those types from the last month.</summary>
+        /// Preferences: the Flag List loads again and shows the site's flags of those types from the last month; with none
+        /// chosen again, its rows go and later loads keep its header.</summary>
         [Fact]
         public void FlagListShowsTheFlagsChosenInUserPreferencesAfterNone()
         {
@@ -774,6 +775,26 @@ namespace iCare.Tests
                     && DateTime.Today.AddDays(-int.Parse(f[4])) >= DateTime.Today.AddMonths(-1))
                 .Select(f => f[2] + ": " + f[5]).OrderBy(t => t);
             Assert.Equal(site, main.fal.ugdAlerts.Rows.Select(r => r.Cells["FLAG_TYPE"].Text + ": " + r.Cells["FLAG_DESC"].Text).OrderBy(t => t));
+
+            // None again: the old rows go, and a second load (a change of login, the tab's selection) keeps the header.
+            Click("User Preferences...", f =>
+            {
+                if (!(f is DUserAppPrefs))
+                {
+                    Ok(f);
+                    return;
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    Field<CheckBox>(f, "chkAbnormalLabs").Checked = false;
+                    Field<CheckBox>(f, "chkERVisit").Checked = false;
+                    Call(f, "ubtnOK_Click", null, EventArgs.Empty);
+                }));
+            });
+            main.fal.RefreshView();
+            main.fal.RefreshView();
+            Assert.EndsWith("Flag Setup={No flags selected for display}", Field<Control>(main.fal, "lblFlagHeader").Text);
+            Assert.Empty(main.fal.ugdAlerts.Rows);
         }
 
             /// <summary>M13: a copy from a patient grid (Flags) is audited as patient data with the copied patients' DFNs.</summary>
