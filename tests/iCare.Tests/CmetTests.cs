@@ -765,7 +765,7 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void ABatchWhoseFollowUpPeriodCannotBeReadIsRefusedAndWritesNothing()
+        public void ABatchWhoseFollowUpPeriodCannotBeReadKeepsTheFollowUpAndPlansNothing()
         {
             using (mdiEventTracking tab = Open())
             {
@@ -774,7 +774,7 @@ namespace iCare.Tests
                 Select(queued, "1", "7"); // two pending mammograms
                 var shown = new List<Form>();
 
-                Exception refused = Record.Exception(() => Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f =>
+                Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f =>
                 {
                     if (!(f is DGenEditForm))
                     {
@@ -785,16 +785,16 @@ namespace iCare.Tests
                     DGenEdit edit = ((DGenEditForm)f).GenEditControl;
                     edit.GetControl("BTPWFLUP").Text = "1 YR";
                     f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
-                }));
+                });
 
                 shown.ForEach(f => f.Dispose());
-                Assert.Contains("follow up in 1 YR", refused.InnerException.Message);
                 foreach (string ien in new[] { "1", "7" })
                 {
-                    Assert.Equal("PENDING", Server("QUEUED", "CMIEN=" + ien)[ien]["STATUS"]);
-                    Assert.Empty(iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FINDINGS^" + ien).Rows);
-                    Assert.Empty(iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FOLLOWUPS^" + ien).Rows);
+                    Assert.Equal("OPEN", Server("TRACKED", "CMIEN=" + ien)[ien]["STATE"]);
+                    Assert.Equal("1 YR", iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FOLLOWUPS^" + ien).Rows.Cast<DataRow>().Single()["BTPWFLUP"]);
                 }
+                UltraGrid planned = Load(tab.ugdPlannedEvents, () => tab.GetPlannedEventsAsync(false));
+                Assert.DoesNotContain(planned.Rows.Cast<UltraGridRow>(), r => new[] { "1", "7" }.Contains(Convert.ToString(r.Cells["HIDE_PREVIOUS_EVENT"].Value)));
             }
         }
 

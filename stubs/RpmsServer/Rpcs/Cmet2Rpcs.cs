@@ -35,8 +35,8 @@ namespace RpmsServer.Rpcs
 
         /// <summary>^Q|T^CMET IEN^BTPWFNDG=finding FS BTPWFLUP=follow up in FS BTPWPNOT=notification type FS TIUDA= FS BTPWVIEN=:
         /// a batch of normal results: a pending queued event (Q) is tracked, and the open tracked event gets the finding,
-        /// the follow-up (planned as a follow-up event) and the notification (with its signed letter, if any) as entered
-        /// on its worksheet. RESULT 1.</summary>
+        /// the follow-up (planned as a follow-up event when its period can be read) and the notification (with its signed
+        /// letter, if any) as entered on its worksheet. RESULT 1.</summary>
         private static DataTable UpdateBatch(RpcCall call)
         {
             string ien = call.RequiredPiece(2, "the event");
@@ -76,7 +76,10 @@ namespace RpmsServer.Rpcs
             if (value("BTPWFLUP").Length > 0)
             {
                 AddEntry(call, "Follow-Ups", e, "BTPFLDTM", "BTPWFLUP", value("BTPWFLUP"));
-                CmetRpcs.Plan(call, e, due);
+                if (due != DateTime.MinValue)
+                {
+                    CmetRpcs.Plan(call, e, due);
+                }
             }
             if (value("BTPWPNOT").Length > 0)
             {

@@ -357,20 +357,21 @@ namespace RpmsServer.Rpcs
             return planned["DUE_DATE"] != DBNull.Value ? (DateTime)planned["DUE_DATE"] : DateTime.Today.AddDays((int)planned["DAYS_AHEAD"]);
         }
 
-        /// <summary>When the follow-up of an event "n DAY(S)|WEEK(S)|MONTH(S)|YEAR(S)" after its date is due.</summary>
+        /// <summary>When the follow-up of an event "n DAY(S)|WEEK(S)|MONTH(S)|YEAR(S)" after its date is due; MinValue for a
+        /// period that can't be read.</summary>
         internal static DateTime FollowUpDue(DataRow e, string after)
         {
             string[] parts = after.Trim().ToUpperInvariant().Split(' ');
             int number;
             if (parts.Length != 2 || !int.TryParse(parts[0], NumberStyles.None, CultureInfo.InvariantCulture, out number))
             {
-                throw new RpcException("Invalid parameter: follow up in " + after + ".");
+                return DateTime.MinValue;
             }
             string unit = parts[1].TrimEnd('S');
             DateTime date = EventDate(e);
             DateTime due = unit == "DAY" ? date.AddDays(number) : unit == "WEEK" ? date.AddDays(7 * number)
                 : unit == "MONTH" ? date.AddMonths(number) : unit == "YEAR" ? date.AddYears(number)
-                : throw new RpcException("Invalid parameter: follow up in " + after + ".");
+                : DateTime.MinValue;
             return due;
         }
 
