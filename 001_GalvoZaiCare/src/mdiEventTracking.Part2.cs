@@ -27,6 +27,7 @@ namespace GalvoZa.iCare
             Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn202 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("EVNT_DATE");
             Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn203 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("PATIENT_NAME");
             Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn214 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("HRN");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn215 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("SEX");
             Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn204 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("SENS_FLAG");
             Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn205 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("STATE");
             Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn206 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("RESULT");
@@ -449,6 +450,7 @@ namespace GalvoZa.iCare
             ultraGridColumn201.Header.Caption = "Event Name";
             ultraGridColumn202.Header.Caption = "Event Date";
             ultraGridColumn203.Header.Caption = "Patient Name";
+            ultraGridColumn215.Header.Caption = "Sex";
             ultraGridColumn204.Hidden = true;
             ultraGridColumn205.Header.Caption = "State";
             ultraGridColumn206.Header.Caption = "Result";
@@ -465,6 +467,7 @@ namespace GalvoZa.iCare
             ultraGridColumn202,
             ultraGridColumn203,
             ultraGridColumn214,
+            ultraGridColumn215,
             ultraGridColumn204,
             ultraGridColumn205,
             ultraGridColumn206,

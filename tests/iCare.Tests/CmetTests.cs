@@ -74,6 +74,8 @@ namespace iCare.Tests
                 Assert.Equal(new[] { "3", "4" }, Column(grid, "HIDE_CMET_IEN").OrderBy(i => i));
                 // Its columns show under their names, as on the Events and Follow-up grids.
                 Assert.Equal("Patient Name", grid.Rows.Band.Columns["PATIENT_NAME"].Header.Caption);
+                Assert.Equal("Sex", grid.Rows.Band.Columns["SEX"].Header.Caption);
+                Assert.Equal(new[] { "3 F", "4 M" }, grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["HIDE_CMET_IEN"].Text + " " + r.Cells["SEX"].Text).OrderBy(t => t));
                 Assert.True(grid.Rows.Band.Columns["SENS_FLAG"].Hidden);
             }
         }

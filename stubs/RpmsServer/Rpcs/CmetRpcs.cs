@@ -450,7 +450,7 @@ namespace RpmsServer.Rpcs
                 ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWTCAT", "BTPWTENM", "BTPWTEDT:D", "BTPWTRES", "BTPWTINT",
                     "BTPWTFND", "BTPWTFUP", "BTPWTNOT", "BTPWTSTA", "BTPWTPEV",
                     "HIDE_BTPWTENM", "HIDE_BTPWTEDT:D", "HIDE_BTPWTSTA", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_PREVIOUS_EVENT")
-                : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SENS_FLAG", "STATE", "RESULT", "HIDE_RESULT", "INTERPRETATION", "HIDE_INTERPRETATION",
+                : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SEX", "SENS_FLAG", "STATE", "RESULT", "HIDE_RESULT", "INTERPRETATION", "HIDE_INTERPRETATION",
                     "FINDINGS", "HIDE_FINDINGS", "FOLLOW_UPS", "HIDE_FOLLOW_UPS", "NOTIFICATIONS", "HIDE_NOTIFICATIONS", "PRECEDING_EVENT", "OVERDUE", "COMMUNITY",
                     "HIDE_DFN", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN");
             foreach (DataRow e in events)
@@ -465,7 +465,7 @@ namespace RpmsServer.Rpcs
                 }
                 else
                 {
-                    values.AddRange(new object[] { type["CATEGORY"], type["Column1"], EventDate(e), patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), state });
+                    values.AddRange(new object[] { type["CATEGORY"], type["Column1"], EventDate(e), patient["NAME"], patient["HRN"], patient["SEX"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), state });
                 }
                 foreach (string part in parts)
                 {
