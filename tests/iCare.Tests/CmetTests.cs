@@ -74,6 +74,8 @@ namespace iCare.Tests
                 Assert.Equal(new[] { "3", "4" }, Column(grid, "HIDE_CMET_IEN").OrderBy(i => i));
                 // Its columns show under their names, as on the Events and Follow-up grids.
                 Assert.Equal("Patient Name", grid.Rows.Band.Columns["PATIENT_NAME"].Header.Caption);
+                Assert.Equal("Sex", grid.Rows.Band.Columns["SEX"].Header.Caption);
+                Assert.Equal(new[] { "3 F", "4 M" }, grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["HIDE_CMET_IEN"].Text + " " + r.Cells["SEX"].Text).OrderBy(t => t));
                 Assert.True(grid.Rows.Band.Columns["SENS_FLAG"].Hidden);
             }
         }
@@ -765,7 +767,7 @@ namespace iCare.Tests
         }
 
         [Fact]
-        public void ABatchWhoseFollowUpPeriodCannotBeReadIsRefusedAndWritesNothing()
+        public void ABatchWhoseFollowUpPeriodCannotBeReadKeepsTheFollowUpAndPlansNothing()
         {
             using (mdiEventTracking tab = Open())
             {
@@ -774,7 +776,7 @@ namespace iCare.Tests
                 Select(queued, "1", "7"); // two pending mammograms
                 var shown = new List<Form>();
 
-                Exception refused = Record.Exception(() => Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f =>
+                Answering(() => Call(tab, "BatchProcess", queued, Field<UltraStatusBar>(tab, "ustsQueuedEvents")), f =>
                 {
                     if (!(f is DGenEditForm))
                     {
@@ -785,16 +787,16 @@ namespace iCare.Tests
                     DGenEdit edit = ((DGenEditForm)f).GenEditControl;
                     edit.GetControl("BTPWFLUP").Text = "1 YR";
                     f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
-                }));
+                });
 
                 shown.ForEach(f => f.Dispose());
-                Assert.Contains("follow up in 1 YR", refused.InnerException.Message);
                 foreach (string ien in new[] { "1", "7" })
                 {
-                    Assert.Equal("PENDING", Server("QUEUED", "CMIEN=" + ien)[ien]["STATUS"]);
-                    Assert.Empty(iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FINDINGS^" + ien).Rows);
-                    Assert.Empty(iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FOLLOWUPS^" + ien).Rows);
+                    Assert.Equal("OPEN", Server("TRACKED", "CMIEN=" + ien)[ien]["STATE"]);
+                    Assert.Equal("1 YR", iCareDocumentManager.Current.RemoteSession.TableFromCommand("BTPW GET FOLLOWUPS^" + ien).Rows.Cast<DataRow>().Single()["BTPWFLUP"]);
                 }
+                UltraGrid planned = Load(tab.ugdPlannedEvents, () => tab.GetPlannedEventsAsync(false));
+                Assert.DoesNotContain(planned.Rows.Cast<UltraGridRow>(), r => new[] { "1", "7" }.Contains(Convert.ToString(r.Cells["HIDE_PREVIOUS_EVENT"].Value)));
             }
         }
 

@@ -357,20 +357,21 @@ namespace RpmsServer.Rpcs
             return planned["DUE_DATE"] != DBNull.Value ? (DateTime)planned["DUE_DATE"] : DateTime.Today.AddDays((int)planned["DAYS_AHEAD"]);
         }
 
-        /// <summary>When the follow-up of an event "n DAY(S)|WEEK(S)|MONTH(S)|YEAR(S)" after its date is due.</summary>
+        /// <summary>When the follow-up of an event "n DAY(S)|WEEK(S)|MONTH(S)|YEAR(S)" after its date is due; MinValue for a
+        /// period that can't be read.</summary>
         internal static DateTime FollowUpDue(DataRow e, string after)
         {
             string[] parts = after.Trim().ToUpperInvariant().Split(' ');
             int number;
             if (parts.Length != 2 || !int.TryParse(parts[0], NumberStyles.None, CultureInfo.InvariantCulture, out number))
             {
-                throw new RpcException("Invalid parameter: follow up in " + after + ".");
+                return DateTime.MinValue;
             }
             string unit = parts[1].TrimEnd('S');
             DateTime date = EventDate(e);
             DateTime due = unit == "DAY" ? date.AddDays(number) : unit == "WEEK" ? date.AddDays(7 * number)
                 : unit == "MONTH" ? date.AddMonths(number) : unit == "YEAR" ? date.AddYears(number)
-                : throw new RpcException("Invalid parameter: follow up in " + after + ".");
+                : DateTime.MinValue;
             return due;
         }
 
@@ -449,7 +450,7 @@ namespace RpmsServer.Rpcs
                 ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWTCAT", "BTPWTENM", "BTPWTEDT:D", "BTPWTRES", "BTPWTINT",
                     "BTPWTFND", "BTPWTFUP", "BTPWTNOT", "BTPWTSTA", "BTPWTPEV",
                     "HIDE_BTPWTENM", "HIDE_BTPWTEDT:D", "HIDE_BTPWTSTA", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_PREVIOUS_EVENT")
-                : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SENS_FLAG", "STATE", "RESULT", "HIDE_RESULT", "INTERPRETATION", "HIDE_INTERPRETATION",
+                : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SEX", "SENS_FLAG", "STATE", "RESULT", "HIDE_RESULT", "INTERPRETATION", "HIDE_INTERPRETATION",
                     "FINDINGS", "HIDE_FINDINGS", "FOLLOW_UPS", "HIDE_FOLLOW_UPS", "NOTIFICATIONS", "HIDE_NOTIFICATIONS", "PRECEDING_EVENT", "OVERDUE", "COMMUNITY",
                     "HIDE_DFN", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN");
             foreach (DataRow e in events)
@@ -464,7 +465,7 @@ namespace RpmsServer.Rpcs
                 }
                 else
                 {
-                    values.AddRange(new object[] { type["CATEGORY"], type["Column1"], EventDate(e), patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), state });
+                    values.AddRange(new object[] { type["CATEGORY"], type["Column1"], EventDate(e), patient["NAME"], patient["HRN"], patient["SEX"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), state });
                 }
                 foreach (string part in parts)
                 {
