@@ -64,8 +64,8 @@ namespace Infragistics.Win
             style = Apply(style, FontStyle.Underline, Underline);
             style = Apply(style, FontStyle.Strikeout, Strikeout);
             float size = SizeInPoints > 0 ? SizeInPoints : baseFont.SizeInPoints;
-            string name = string.IsNullOrEmpty(Name) ? baseFont.FontFamily.Name : Name;
-            if (style == baseFont.Style && size == baseFont.SizeInPoints && name == baseFont.FontFamily.Name)
+            string name = string.IsNullOrEmpty(Name) ? baseFont.Name : Name;
+            if (style == baseFont.Style && size == baseFont.SizeInPoints && name == baseFont.Name)
                 return baseFont;
             return new Font(name, size, style, GraphicsUnit.Point);
         }
