@@ -246,18 +246,39 @@ namespace iCare.Tests
         public void LabTestsPickedFromTheTreeAreSavedShownAgainAndNarrowThePatients()
         {
             TestSite.LogIn();
+            // Hemoglobin A1c, a value of at least 7.
             int ien = SaveNewPanel("Paneldef Test A1C", dlg =>
             {
                 var labs = PanelDefTests.OpenFilter<FilterLabs>(dlg, "Lab");
                 LastYear(labs, "radLabByTimeframe", "cboLabTimeframe");
                 Field<RadioButton>(labs, "radLabsByName").Checked = true;
                 Call(labs, "ubtnEditLabs_Click", null, EventArgs.Empty);
-            }, f => AddTests(f, "1"), 1);
+                Field<CheckBox>(labs, "chkLabResults").Checked = true;
+                var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(labs, "ugdLabResultRanges");
+                ranges.Selected.Rows.Add(ranges.Rows.Single());
+                Call(labs, "ubtnLabResultEdit_Click", null, EventArgs.Empty);
+            }, f =>
+            {
+                if (!(f is DLabFilter))
+                {
+                    AddTests(f, "1");
+                    return;
+                }
+                var qualifier = Field<ComboBox>(f, "cboNumLabQual");
+                qualifier.SelectedIndex = qualifier.FindStringExact("greater than or equal to");
+                Field<TextBox>(f, "txtNumLabs").Text = "7";
+                Call(f, "ubtnOK_Click", null, EventArgs.Empty);
+            }, 2);
 
             var saved = new PnlDocument(101, ien, true);
-            Assert.Equal(new[] { "1" }, saved.Filters["LAB"].FilterValues);
-            // Hemoglobin A1c in the last year: 1001, 1006 and 1014.
-            Assert.Equal(new[] { "1001", "1006", "1014" }, PanelDefTests.Patients(saved));
+            Assert.Equal(new[] { "1\u0019NUMLAB='<7" }, saved.Filters["LAB"].FilterValues);
+            // Hemoglobin A1c in the last year: 1001 7.4, 1006 6.8 and 1014 7.1.
+            Assert.Equal(new[] { "1001", "1014" }, PanelDefTests.Patients(saved));
+            // The panel's properties put the range in words.
+            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
+            {
+                Assert.Contains("\r\nLab Tests: HEMOGLOBIN A1C (Value: >=7)\r\n", Field<TextBox>(properties, "txtDispGeneratedDescription").Text);
+            }
 
             Reopen(ien, dlg =>
             {
@@ -266,11 +287,12 @@ namespace iCare.Tests
                 Assert.Equal(new[] { "HEMOGLOBIN A1C" }, tree.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
                 Field<CheckBox>(labs, "chkLabNOTOperator").Checked = true;
             });
-            // With NOT: every patient but those with that lab.
+            // With NOT: every patient but those with such a value.
             saved = new PnlDocument(101, ien, true);
             Assert.Equal(new[] { "Y" }, saved.Filters["LNOT"].FilterValues);
             List<string> patients = PanelDefTests.Patients(saved).ToList();
             Assert.DoesNotContain("1001", patients);
+            Assert.Contains("1006", patients);
             Assert.Contains("1002", patients);
         }
 

@@ -30,7 +30,7 @@
 // PVFROM/PVTHRU/PVRANGE, LFROM/LTHRU/LRANGE, VACFROM/VACTHRU/VACRANGE, CFROM/CTHRU/CRANGE) whose text holds
 // every word of an entry's name, or whose words the entry's name all holds; with the AND operator (PROP,
 // PVOP, LBOP, VACOP = "&") one such record for each entry. A MEAS value may carry the range its
-// records' VALUE must meet (\x19NUMMEAS=, see ValueRange). DXCAT: the patients with a diagnostic tag
+// records' VALUE must meet (\x19NUMMEAS=, a LAB value \x19NUMLAB=; see ValueRange). DXCAT: the patients with a diagnostic tag
 // (data/dx_tags.txt) of the filter, in one of its statuses when it names some. LIV/DEC (living, deceased:
 // Y keeps them) look at the date of death (data/patient_details.txt). ALNKN=Y: assessed as having no known
 // allergies (data/allergy_assessments.txt, NKA); ALNAS=Y: neither an allergy nor an assessment.
@@ -559,16 +559,16 @@ namespace RpmsServer.Rpcs
                 .Select(v => Results.Str(lookup.Rows.Cast<DataRow>().First(r => Results.Str(r, "IEN") == v.Split((char)25)[0]), "Column1")));
         }
 
-        /// <summary>Whether a record's VALUE is in a measurement's range "NUMMEAS=..." (as the panel definition writes it:
-        /// &lt;, &gt;, =, '&lt; at least, '&gt; at most; two bounds joined by ~ are both met ('&lt;a~'&gt;b, in range) or either
-        /// (&lt;a~&gt;b, out of range)); every record is when no range is given.</summary>
+        /// <summary>Whether a record's VALUE is in a measurement's range "NUMMEAS=..." or a lab's "NUMLAB=..." (as the panel
+        /// definition writes it: &lt;, &gt;, =, '&lt; at least, '&gt; at most; two bounds joined by ~ are both met ('&lt;a~'&gt;b,
+        /// in range) or either (&lt;a~&gt;b, out of range)); every record is when no range is given.</summary>
         private static Func<DataRow, bool> ValueRange(string spec)
         {
-            if (!spec.StartsWith("NUMMEAS=", StringComparison.Ordinal))
+            if (!spec.StartsWith("NUMMEAS=", StringComparison.Ordinal) && !spec.StartsWith("NUMLAB=", StringComparison.Ordinal))
             {
                 return r => true;
             }
-            string[] bounds = spec.Substring(8).Split('~');
+            string[] bounds = spec.Substring(spec.IndexOf('=') + 1).Split('~');
             Func<decimal, string, bool> holds = (v, bound) =>
             {
                 string op = bound.Substring(0, bound.StartsWith("'") ? 2 : 1);
