@@ -297,6 +297,35 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void RemindersPickedOverdueNarrowTheAdHocSearchToThePatientsWithThemOverdue()
+        {
+            TestSite.LogIn();
+            // Hemoglobin A1c and Diabetes: eye exam, overdue (the filter's default).
+            int ien = SaveNewPanel("Paneldef Test Reminders", dlg =>
+            {
+                var reminders = PanelDefTests.OpenFilter<FilterReminders>(dlg, "Reminder");
+                Call(Field<FilterTreeGroup>(reminders, "ftgReminders"), "ubtnEdit_Click", reminders, EventArgs.Empty);
+            }, f =>
+            {
+                // Under their category and clinical group.
+                foreach (UltraTreeNode reminder in Field<UltraTree>(f, "utrAvailableCols").Nodes.Cast<UltraTreeNode>()
+                    .SelectMany(c => c.Nodes.Cast<UltraTreeNode>()).SelectMany(g => g.Nodes.Cast<UltraTreeNode>()))
+                {
+                    reminder.Selected = reminder.Key.EndsWith(";R_A1C") || reminder.Key.EndsWith(";R_DMEYE");
+                }
+                Call(f, "ubtnAddtoDisp_Click", f, EventArgs.Empty);
+                Ok(f);
+                Call(f, "ubtnOK_Click", f, EventArgs.Empty);
+            }, 1);
+
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "R_A1C", "R_DMEYE" }, saved.Filters["REMCODE"].FilterValues.OrderBy(c => c));
+            Assert.Equal(new[] { "Y" }, saved.Filters["OVD"].FilterValues);
+            // Hemoglobin A1c overdue: 1002, 1010 and 1018; no eye exam is (reminders.txt).
+            Assert.Equal(new[] { "1002", "1010", "1018" }, PanelDefTests.Patients(saved));
+        }
+
+        [Fact]
         public void CptAndPovTaxonomiesThenAPovSubsetAreSavedShownAgainAndNarrowThePatients()
         {
             TestSite.LogIn();

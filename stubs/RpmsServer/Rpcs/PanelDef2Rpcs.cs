@@ -50,6 +50,7 @@
 // compared as AGE is. GPMEAS (a CRS measure CODE of data/gpra_measures.txt, then \x19SETGPRA= and the answers
 // joined by \x18): YES = met (gpra_met.txt), NO = of its denominator (age, sex) and not met, N/A = not of its
 // denominator, NDA = no data (none: the site has data for every patient); GPOP "&": each measure, else any.
+// REMCODE (with OVD, FUT, RMDFROM/RMDTHRU/RMDRANGE): the patients with such a reminder, as for "P" REMINDERS.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -198,6 +199,12 @@ namespace RpmsServer.Rpcs
                     int count = conditions.Count(c => problems.Any(t => SameName(c, t)));
                     return outOfRange ? values.Any(v => Compare(count, v)) : values.All(v => Compare(count, v));
                 }).ToList();
+            }
+            if (filter.Key == "REMCODE")
+            {
+                // Reminders as a filter of the ad hoc search: by the test of the REMINDERS source, without its visits and provider.
+                Func<string, bool> reminded = Reminded(call, all);
+                return patients.Where(p => reminded(Results.Str(p, "DFN"))).ToList();
             }
             if (filter.Key == "GPMEAS")
             {
@@ -666,6 +673,27 @@ namespace RpmsServer.Rpcs
                 return day >= visitFrom && day <= visitThru;
             }).ToList();
             string[] providers = Values(parms, "PROV");
+            Func<string, bool> reminded = Reminded(call, parms);
+            return patients.Where(p =>
+            {
+                string dfn = Results.Str(p, "DFN");
+                if (visits.Count(v => Results.Str(v, "DFN") == dfn) < minimum)
+                {
+                    return false;
+                }
+                if (providers.Length > 0 && !providers.Contains(Results.Str(p, "DPCP")) && !providers.Contains(Results.Str(p, "PRIMARY_PROVIDER")))
+                {
+                    return false;
+                }
+                return reminded(dfn);
+            }).ToList();
+        }
+
+        /// <summary>Whether a patient (DFN) has a reminder of REMCODE (any of them; none given: any reminder) that is
+        /// overdue (OVD=Y) or due within RMDFROM/RMDTHRU or RMDRANGE (FUT=Y); neither: whenever it is due.</summary>
+        private static Func<string, bool> Reminded(RpcCall call, List<KeyValuePair<string, string[]>> parms)
+        {
+            DateTime today = DateTime.Today;
             string[] codes = Values(parms, "REMCODE");
             bool overdue = Values(parms, "OVD").Contains("Y");
             bool due = Values(parms, "FUT").Contains("Y");
@@ -684,20 +712,11 @@ namespace RpmsServer.Rpcs
                 DateTime day = today.AddDays(days);
                 return (!overdue && !due) || (overdue && days < 0) || (due && days >= 0 && day >= dueFrom && day <= dueThru);
             }).ToList();
-            return patients.Where(p =>
+            return dfn =>
             {
-                string dfn = Results.Str(p, "DFN");
-                if (visits.Count(v => Results.Str(v, "DFN") == dfn) < minimum)
-                {
-                    return false;
-                }
-                if (providers.Length > 0 && !providers.Contains(Results.Str(p, "DPCP")) && !providers.Contains(Results.Str(p, "PRIMARY_PROVIDER")))
-                {
-                    return false;
-                }
                 List<string> held = reminders.Where(r => Results.Str(r, "DFN") == dfn).Select(r => Results.Str(r, "CODE")).ToList();
                 return codes.Length == 0 ? held.Count > 0 : codes.Any(held.Contains);
-            }).ToList();
+            };
         }
 
         private static string[] Values(List<KeyValuePair<string, string[]>> list, string name)
