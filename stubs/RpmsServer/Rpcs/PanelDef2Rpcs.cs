@@ -30,7 +30,7 @@
 // PVFROM/PVTHRU/PVRANGE, LFROM/LTHRU/LRANGE, VACFROM/VACTHRU/VACRANGE, CFROM/CTHRU/CRANGE) whose text holds
 // every word of an entry's name, or whose words the entry's name all holds; with the AND operator (PROP,
 // PVOP, LBOP, VACOP = "&") one such record for each entry. A MEAS value may carry the range its
-// records' VALUE must meet (\x19NUMMEAS=, see ValueRange). DXCAT: the patients with a diagnostic tag
+// records' VALUE must meet (\x19NUMMEAS=, a LAB value \x19NUMLAB=; see ValueRange). DXCAT: the patients with a diagnostic tag
 // (data/dx_tags.txt) of the filter, in one of its statuses when it names some. LIV/DEC (living, deceased:
 // Y keeps them) look at the date of death (data/patient_details.txt). ALNKN=Y: assessed as having no known
 // allergies (data/allergy_assessments.txt, NKA); ALNAS=Y: neither an allergy nor an assessment.
@@ -50,6 +50,7 @@
 // compared as AGE is. GPMEAS (a CRS measure CODE of data/gpra_measures.txt, then \x19SETGPRA= and the answers
 // joined by \x18): YES = met (gpra_met.txt), NO = of its denominator (age, sex) and not met, N/A = not of its
 // denominator, NDA = no data (none: the site has data for every patient); GPOP "&": each measure, else any.
+// REMCODE (with OVD, FUT, RMDFROM/RMDTHRU/RMDRANGE): the patients with such a reminder, as for "P" REMINDERS.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -198,6 +199,12 @@ namespace RpmsServer.Rpcs
                     int count = conditions.Count(c => problems.Any(t => SameName(c, t)));
                     return outOfRange ? values.Any(v => Compare(count, v)) : values.All(v => Compare(count, v));
                 }).ToList();
+            }
+            if (filter.Key == "REMCODE")
+            {
+                // Reminders as a filter of the ad hoc search: by the test of the REMINDERS source, without its visits and provider.
+                Func<string, bool> reminded = Reminded(call, all);
+                return patients.Where(p => reminded(Results.Str(p, "DFN"))).ToList();
             }
             if (filter.Key == "GPMEAS")
             {
@@ -559,16 +566,16 @@ namespace RpmsServer.Rpcs
                 .Select(v => Results.Str(lookup.Rows.Cast<DataRow>().First(r => Results.Str(r, "IEN") == v.Split((char)25)[0]), "Column1")));
         }
 
-        /// <summary>Whether a record's VALUE is in a measurement's range "NUMMEAS=..." (as the panel definition writes it:
-        /// &lt;, &gt;, =, '&lt; at least, '&gt; at most; two bounds joined by ~ are both met ('&lt;a~'&gt;b, in range) or either
-        /// (&lt;a~&gt;b, out of range)); every record is when no range is given.</summary>
+        /// <summary>Whether a record's VALUE is in a measurement's range "NUMMEAS=..." or a lab's "NUMLAB=..." (as the panel
+        /// definition writes it: &lt;, &gt;, =, '&lt; at least, '&gt; at most; two bounds joined by ~ are both met ('&lt;a~'&gt;b,
+        /// in range) or either (&lt;a~&gt;b, out of range)); every record is when no range is given.</summary>
         private static Func<DataRow, bool> ValueRange(string spec)
         {
-            if (!spec.StartsWith("NUMMEAS=", StringComparison.Ordinal))
+            if (!spec.StartsWith("NUMMEAS=", StringComparison.Ordinal) && !spec.StartsWith("NUMLAB=", StringComparison.Ordinal))
             {
                 return r => true;
             }
-            string[] bounds = spec.Substring(8).Split('~');
+            string[] bounds = spec.Substring(spec.IndexOf('=') + 1).Split('~');
             Func<decimal, string, bool> holds = (v, bound) =>
             {
                 string op = bound.Substring(0, bound.StartsWith("'") ? 2 : 1);
@@ -666,6 +673,27 @@ namespace RpmsServer.Rpcs
                 return day >= visitFrom && day <= visitThru;
             }).ToList();
             string[] providers = Values(parms, "PROV");
+            Func<string, bool> reminded = Reminded(call, parms);
+            return patients.Where(p =>
+            {
+                string dfn = Results.Str(p, "DFN");
+                if (visits.Count(v => Results.Str(v, "DFN") == dfn) < minimum)
+                {
+                    return false;
+                }
+                if (providers.Length > 0 && !providers.Contains(Results.Str(p, "DPCP")) && !providers.Contains(Results.Str(p, "PRIMARY_PROVIDER")))
+                {
+                    return false;
+                }
+                return reminded(dfn);
+            }).ToList();
+        }
+
+        /// <summary>Whether a patient (DFN) has a reminder of REMCODE (any of them; none given: any reminder) that is
+        /// overdue (OVD=Y) or due within RMDFROM/RMDTHRU or RMDRANGE (FUT=Y); neither: whenever it is due.</summary>
+        private static Func<string, bool> Reminded(RpcCall call, List<KeyValuePair<string, string[]>> parms)
+        {
+            DateTime today = DateTime.Today;
             string[] codes = Values(parms, "REMCODE");
             bool overdue = Values(parms, "OVD").Contains("Y");
             bool due = Values(parms, "FUT").Contains("Y");
@@ -684,20 +712,11 @@ namespace RpmsServer.Rpcs
                 DateTime day = today.AddDays(days);
                 return (!overdue && !due) || (overdue && days < 0) || (due && days >= 0 && day >= dueFrom && day <= dueThru);
             }).ToList();
-            return patients.Where(p =>
+            return dfn =>
             {
-                string dfn = Results.Str(p, "DFN");
-                if (visits.Count(v => Results.Str(v, "DFN") == dfn) < minimum)
-                {
-                    return false;
-                }
-                if (providers.Length > 0 && !providers.Contains(Results.Str(p, "DPCP")) && !providers.Contains(Results.Str(p, "PRIMARY_PROVIDER")))
-                {
-                    return false;
-                }
                 List<string> held = reminders.Where(r => Results.Str(r, "DFN") == dfn).Select(r => Results.Str(r, "CODE")).ToList();
                 return codes.Length == 0 ? held.Count > 0 : codes.Any(held.Contains);
-            }).ToList();
+            };
         }
 
         private static string[] Values(List<KeyValuePair<string, string[]>> list, string name)
