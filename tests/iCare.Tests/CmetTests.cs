@@ -476,6 +476,38 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void TheOnlyFindingMarkedEnteredInErrorMarksTheSavedFollowUpToo()
+        {
+            using (mdiEventTracking tab = Open())
+            {
+                Select(Load(tab.ugdTrackedEvents, () => tab.GetTrackedEventsAsync(false)), "4");
+                var shown = new List<Form>();
+                List<string> met = Answering(() => Call(tab, "OpenTrackedWorksheet"), f =>
+                {
+                    if (!(f is DGenEditForm))
+                    {
+                        f.DialogResult = DialogResult.Yes; // save to RPMS
+                        return;
+                    }
+                    shown.Add(f);
+                    DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                    var mie = (MultipleItemEditor)edit.GetControl("BTPWFIND");
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        typeof(CMETUtilities).GetMethod("UltraToolBarManager_ToolClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                            .Invoke(null, new object[] { mie.UltraToolBarManager, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(mie.UltraToolBarManager.Tools["Error"], null) });
+                        Call(edit, "ubtnApply_Click", null, EventArgs.Empty);
+                    }));
+                });
+
+                shown.ForEach(f => f.Dispose());
+                Assert.Equal(new[] { "DGenEditForm: CMET Worksheet", "MessageBox: This data will be saved to the RPMS server.\n\nDo you want to continue?" }, met);
+                Assert.Equal("Y", TestSite.Server("BTPW GET FINDINGS^4").Rows[0]["BTPWFNER"]);
+                Assert.Equal("Y", TestSite.Server("BTPW GET FOLLOWUPS^4").Rows[0]["BTPWFLER"]);
+            }
+        }
+
+        [Fact]
         public void TheWorksheetOfAnEventJustTrackedShowsWhoTrackedItAndWhenItsFindingsAreDue()
         {
             using (mdiEventTracking tab = Open())
