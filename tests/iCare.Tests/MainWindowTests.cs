@@ -751,7 +751,8 @@ namespace iCare.Tests
             main.fal.RefreshView();
             Assert.EndsWith("Flag Setup={No flags selected for display}", Field<Control>(main.fal, "lblFlagHeader").Text);
 
-            Click("User Preferences...", f =>
+            // Each ticked type takes its default timeframe, the last month.
+            Action<bool> chooseFlags = shown => Click("User Preferences...", f =>
             {
                 if (!(f is DUserAppPrefs))
                 {
@@ -760,12 +761,12 @@ namespace iCare.Tests
                 }
                 f.BeginInvoke(new Action(() =>
                 {
-                    // Each ticked type takes its default timeframe, the last month.
-                    Field<CheckBox>(f, "chkAbnormalLabs").Checked = true;
-                    Field<CheckBox>(f, "chkERVisit").Checked = true;
+                    Field<CheckBox>(f, "chkAbnormalLabs").Checked = shown;
+                    Field<CheckBox>(f, "chkERVisit").Checked = shown;
                     Call(f, "ubtnOK_Click", null, EventArgs.Empty);
                 }));
             });
+            chooseFlags(true);
             WaitUntil(() => main.fal.ugdAlerts.Rows.Count > 0);
 
             // The site's flags (flags.txt) of the two types from the last month, of the patients on the user's panels.
@@ -777,20 +778,7 @@ namespace iCare.Tests
             Assert.Equal(site, main.fal.ugdAlerts.Rows.Select(r => r.Cells["FLAG_TYPE"].Text + ": " + r.Cells["FLAG_DESC"].Text).OrderBy(t => t));
 
             // None again: the old rows go, and a second load (a change of login, the tab's selection) keeps the header.
-            Click("User Preferences...", f =>
-            {
-                if (!(f is DUserAppPrefs))
-                {
-                    Ok(f);
-                    return;
-                }
-                f.BeginInvoke(new Action(() =>
-                {
-                    Field<CheckBox>(f, "chkAbnormalLabs").Checked = false;
-                    Field<CheckBox>(f, "chkERVisit").Checked = false;
-                    Call(f, "ubtnOK_Click", null, EventArgs.Empty);
-                }));
-            });
+            chooseFlags(false);
             main.fal.RefreshView();
             main.fal.RefreshView();
             Assert.EndsWith("Flag Setup={No flags selected for display}", Field<Control>(main.fal, "lblFlagHeader").Text);
