@@ -100,70 +100,75 @@ namespace iCare.Tests
             Assert.Equal("Dear ARBOR,ANNA,\nOur records show that your Pap smear is due.\nPlease call the clinic to book it.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 
-        [Fact]
-        public void AddANoteTakesThePurposeAndCreatesTheChartReviewLetterSignedOnOkWithTheUsersCode()
+        /// <summary>Add Note on patient 1001's cover sheet, with the chart review clinic set as the user preferences dialog
+        /// saves it; answer takes each form shown.</summary>
+        private static List<string> AddNote(Action<Form> answer)
         {
-            string tiuda = null;
-            bool purposeTakesFocus = false;
-            bool purposeBesideItsLabel = false;
-            List<string> met;
-            var codes = new Queue<string>(new[] { "WRONG1", "MARSH123" });
             using (DPatientView view = PatientRecordTests.OpenOn(1001, "Cover Sheet"))
             {
-                // The chart review clinic, as the user preferences dialog saves it.
                 Server("BQI SET USER PREFS^P^CHLOC=1");
                 try
                 {
-                    met = Answering(() => Call(view, "ubtnAddNote_Click", null, EventArgs.Empty), f =>
-                    {
-                        if (f is DLetterView letter)
-                        {
-                            f.BeginInvoke((Action)(() => WriteLetter(letter, "71", "Chart review", "Your mammogram is overdue.")));
-                        }
-                        else if (f is DInputBox)
-                        {
-                            Ok(f, codes.Dequeue());
-                        }
-                        else if (Message(f)?.Contains("Try again?") == true)
-                        {
-                            f.DialogResult = DialogResult.Retry;
-                        }
-                        else if (f is DGenEditForm form)
-                        {
-                            f.BeginInvoke((Action)(() =>
-                            {
-                                // The user goes from the review date to the purpose, types it, then presses Create and OK
-                                // (each takes the focus as it is clicked).
-                                DGenEdit edit = form.GenEditControl;
-                                Control purpose = edit.GetControl("PURPOSE");
-                                // The box stands beside its label, as the user reads them.
-                                Rectangle label = edit.TableLayoutPanel.Controls["lblPURPOSE"].Bounds;
-                                purposeBesideItsLabel = purpose.Left >= label.Right && purpose.Top < label.Bottom && label.Top < purpose.Bottom;
-                                purposeTakesFocus = purpose.Focus();
-                                purpose.Text = "Overdue mammogram";
-                                foreach (Button button in new[] { (Button)edit.GetControl("BTPWLNK"), edit.Controls.Find("ubtnApply", true).OfType<Button>().Single() })
-                                {
-                                    button.Focus();
-                                    button.PerformClick();
-                                    tiuda = tiuda ?? ((DataRowView)edit.bsGenEdit.Current).Row["TIUDA"].ToString();
-                                }
-                                if (f.Visible)
-                                {
-                                    f.DialogResult = DialogResult.Cancel;
-                                }
-                            }));
-                        }
-                        else
-                        {
-                            Ok(f);
-                        }
-                    });
+                    return Answering(() => Call(view, "ubtnAddNote_Click", null, EventArgs.Empty), answer);
                 }
                 finally
                 {
                     Server("BQI SET USER PREFS^P^CHLOC=@");
                 }
             }
+        }
+
+        [Fact]
+        public void AddANoteTakesThePurposeAndCreatesTheChartReviewLetterSignedOnOkWithTheUsersCode()
+        {
+            string tiuda = null;
+            bool purposeTakesFocus = false;
+            bool purposeBesideItsLabel = false;
+            var codes = new Queue<string>(new[] { "WRONG1", "MARSH123" });
+            List<string> met = AddNote(f =>
+            {
+                if (f is DLetterView letter)
+                {
+                    f.BeginInvoke((Action)(() => WriteLetter(letter, "71", "Chart review", "Your mammogram is overdue.")));
+                }
+                else if (f is DInputBox)
+                {
+                    Ok(f, codes.Dequeue());
+                }
+                else if (Message(f)?.Contains("Try again?") == true)
+                {
+                    f.DialogResult = DialogResult.Retry;
+                }
+                else if (f is DGenEditForm form)
+                {
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        // The user goes from the review date to the purpose, types it, then presses Create and OK
+                        // (each takes the focus as it is clicked).
+                        DGenEdit edit = form.GenEditControl;
+                        Control purpose = edit.GetControl("PURPOSE");
+                        // The box stands beside its label, as the user reads them.
+                        Rectangle label = edit.TableLayoutPanel.Controls["lblPURPOSE"].Bounds;
+                        purposeBesideItsLabel = purpose.Left >= label.Right && purpose.Top < label.Bottom && label.Top < purpose.Bottom;
+                        purposeTakesFocus = purpose.Focus();
+                        purpose.Text = "Overdue mammogram";
+                        foreach (Button button in new[] { (Button)edit.GetControl("BTPWLNK"), edit.Controls.Find("ubtnApply", true).OfType<Button>().Single() })
+                        {
+                            button.Focus();
+                            button.PerformClick();
+                            tiuda = tiuda ?? ((DataRowView)edit.bsGenEdit.Current).Row["TIUDA"].ToString();
+                        }
+                        if (f.Visible)
+                        {
+                            f.DialogResult = DialogResult.Cancel;
+                        }
+                    }));
+                }
+                else
+                {
+                    Ok(f);
+                }
+            });
             Assert.True(purposeTakesFocus);
             Assert.True(purposeBesideItsLabel);
             // The wrong code was refused with its message; the right one signed the note.
@@ -184,47 +189,36 @@ namespace iCare.Tests
             Rectangle icon = Rectangle.Empty, box = Rectangle.Empty, create = Rectangle.Empty;
             Size view = Size.Empty;
             bool scrolls = true, stillOpen = false;
-            using (DPatientView patientView = PatientRecordTests.OpenOn(1001, "Cover Sheet"))
+            AddNote(f =>
             {
-                Server("BQI SET USER PREFS^P^CHLOC=1");
-                try
+                if (f is DGenEditForm form)
                 {
-                    Answering(() => Call(patientView, "ubtnAddNote_Click", null, EventArgs.Empty), f =>
+                    f.BeginInvoke((Action)(() =>
                     {
-                        if (f is DGenEditForm form)
-                        {
-                            f.BeginInvoke((Action)(() =>
-                            {
-                                // OK with the purpose left empty.
-                                DGenEdit edit = form.GenEditControl;
-                                edit.Controls.Find("ubtnApply", true).OfType<Button>().Single().PerformClick();
-                                Application.DoEvents();
-                                stillOpen = f.Visible;
-                                Control purpose = edit.GetControl("PURPOSE");
-                                error = Field<ErrorProvider>(edit, "errorProvider1").GetError(purpose);
-                                // The shown icon, the box and the Create button as they stand in the fields' scrolling pane.
-                                var pane = (ScrollableControl)edit.TableLayoutPanel.Parent;
-                                Control shown = PanelDefJobsTests.All(f).Single(c => c.GetType().DeclaringType == typeof(ErrorProvider) && c.Visible);
-                                icon = pane.RectangleToClient(shown.Parent.RectangleToScreen(shown.Bounds));
-                                box = pane.RectangleToClient(purpose.Parent.RectangleToScreen(purpose.Bounds));
-                                Control button = edit.GetControl("BTPWLNK");
-                                create = pane.RectangleToClient(button.Parent.RectangleToScreen(button.Bounds));
-                                view = pane.ClientSize;
-                                scrolls = pane.HorizontalScroll.Visible || pane.VerticalScroll.Visible;
-                                f.DialogResult = DialogResult.Cancel;
-                            }));
-                        }
-                        else
-                        {
-                            Ok(f);
-                        }
-                    });
+                        // OK with the purpose left empty.
+                        DGenEdit edit = form.GenEditControl;
+                        edit.Controls.Find("ubtnApply", true).OfType<Button>().Single().PerformClick();
+                        Application.DoEvents();
+                        stillOpen = f.Visible;
+                        Control purpose = edit.GetControl("PURPOSE");
+                        error = Field<ErrorProvider>(edit, "errorProvider1").GetError(purpose);
+                        // The shown icon, the box and the Create button as they stand in the fields' scrolling pane.
+                        var pane = (ScrollableControl)edit.TableLayoutPanel.Parent;
+                        Control shown = PanelDefJobsTests.All(f).Single(c => c.GetType().DeclaringType == typeof(ErrorProvider) && c.Visible);
+                        icon = pane.RectangleToClient(shown.Parent.RectangleToScreen(shown.Bounds));
+                        box = pane.RectangleToClient(purpose.Parent.RectangleToScreen(purpose.Bounds));
+                        Control button = edit.GetControl("BTPWLNK");
+                        create = pane.RectangleToClient(button.Parent.RectangleToScreen(button.Bounds));
+                        view = pane.ClientSize;
+                        scrolls = pane.HorizontalScroll.Visible || pane.VerticalScroll.Visible;
+                        f.DialogResult = DialogResult.Cancel;
+                    }));
                 }
-                finally
+                else
                 {
-                    Server("BQI SET USER PREFS^P^CHLOC=@");
+                    Ok(f);
                 }
-            }
+            });
             Assert.True(stillOpen);
             Assert.Equal("A value is required in this field", error);
             // The icon is seen whole beside the box (on its row, touching its side), and the fields need no scroll bars.
