@@ -107,7 +107,7 @@ namespace iCare.Tests
         [Fact]
         public void CmetTrackedEventsTabListsThePanelsTrackedEvents()
         {
-            Assert.Equal(new[] { "1009 MAMMOGRAM SCREENING OPEN", "1013 PAP SMEAR CLOSED" }, Loaded("CMET", "ugdTrackedEvents", "HIDE_DFN,BTPWTENM,BTPWTSTA", "utcEventTrackingOptions", "Tracked Events"));
+            Assert.Equal(new[] { "1009 F MAMMOGRAM SCREENING OPEN", "1013 F PAP SMEAR CLOSED" }, Loaded("CMET", "ugdTrackedEvents", "HIDE_DFN,SEX,BTPWTENM,BTPWTSTA", "utcEventTrackingOptions", "Tracked Events"));
         }
 
         /// <summary>A tracked event's findings, follow-ups and notifications come into the Tracked Events tab as their codes.</summary>
@@ -653,6 +653,8 @@ namespace iCare.Tests
                 List<UltraGridRow> rows = ugd.Rows.Where(r => r.Cells["HIDE_BTPWQSTS"].Text.ToUpper() != "TRACKED" && r.Cells["HIDE_BTPWQSTS"].Text.ToUpper() != "SUPERSEDED").Take(2).ToList();
                 Assert.Equal(2, rows.Count);
                 string[] events = rows.Select(r => r.Cells["HIDE_CMET_IEN"].Text).ToArray();
+                // Each row carries its patient's sex, which Batch Process shows.
+                Assert.All(rows, r => Assert.Equal("F", r.Cells["SEX"].Text));
                 ugd.Selected.Rows.Clear();
                 rows.ForEach(r => r.Selected = true);
 

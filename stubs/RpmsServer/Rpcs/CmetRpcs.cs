@@ -419,7 +419,7 @@ namespace RpmsServer.Rpcs
         private static DataTable Queued(RpcCall call, List<DataRow> events, bool panel)
         {
             DataTable result = panel
-                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWQCAT", "BTPWQENM", "BTPWQEDT:D", "BTPWQRES", "BTPWQSTS",
+                ? Results.Table("HIDE_DFN", "PN", "HRN", "SEX", "SENS_FLAG", "BTPWQCAT", "BTPWQENM", "BTPWQEDT:D", "BTPWQRES", "BTPWQSTS",
                     "HIDE_BTPWQENM", "HIDE_BTPWQEDT:D", "HIDE_BTPWQSTS", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN")
                 : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SEX", "SENS_FLAG", "RESULT", "HIDE_RESULT", "STATUS", "STATUS_COMMENT",
                     "DCAT", "COMMUNITY", "LAST_MODIFIED_DT:D", "HIDE_DFN", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_BTPWQENM", "HIDE_BTPWQEDT:D", "HIDE_BTPWQSTS");
@@ -430,7 +430,7 @@ namespace RpmsServer.Rpcs
                 string status = CodeText(call, "tables/BTPWSTAT", Results.Str(e, "STATUS"));
                 if (panel)
                 {
-                    result.Rows.Add(e["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], EventDate(e), PanelLink(e), status,
+                    result.Rows.Add(e["DFN"], patient["NAME"], patient["HRN"], patient["SEX"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], EventDate(e), PanelLink(e), status,
                         type["Column1"], EventDate(e), status, e["CMET_IEN"], e["EVENT_TYPE"]);
                 }
                 else
@@ -447,7 +447,7 @@ namespace RpmsServer.Rpcs
         {
             string[] parts = { "RESULT", "INTERPRETATION", "FINDINGS", "FOLLOW_UPS", "NOTIFICATIONS" };
             DataTable result = panel
-                ? Results.Table("HIDE_DFN", "PN", "HRN", "SENS_FLAG", "BTPWTCAT", "BTPWTENM", "BTPWTEDT:D", "BTPWTRES", "BTPWTINT",
+                ? Results.Table("HIDE_DFN", "PN", "HRN", "SEX", "SENS_FLAG", "BTPWTCAT", "BTPWTENM", "BTPWTEDT:D", "BTPWTRES", "BTPWTINT",
                     "BTPWTFND", "BTPWTFUP", "BTPWTNOT", "BTPWTSTA", "BTPWTPEV",
                     "HIDE_BTPWTENM", "HIDE_BTPWTEDT:D", "HIDE_BTPWTSTA", "HIDE_CMET_IEN", "HIDE_EVENTTYPE_IEN", "HIDE_PREVIOUS_EVENT")
                 : Results.Table("CATEGORY", "EVENT", "EVNT_DATE:D", "PATIENT_NAME", "HRN", "SEX", "SENS_FLAG", "STATE", "RESULT", "HIDE_RESULT", "INTERPRETATION", "HIDE_INTERPRETATION",
@@ -461,7 +461,7 @@ namespace RpmsServer.Rpcs
                 List<object> values = new List<object>();
                 if (panel)
                 {
-                    values.AddRange(new object[] { e["DFN"], patient["NAME"], patient["HRN"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], EventDate(e) });
+                    values.AddRange(new object[] { e["DFN"], patient["NAME"], patient["HRN"], patient["SEX"], PatientRecordRpcs.Sensitive(call, Results.Str(patient, "DFN")), type["CATEGORY"], type["Column1"], EventDate(e) });
                 }
                 else
                 {
