@@ -301,9 +301,12 @@ namespace iCare.Tests
         {
             TestSite.LogIn();
             // Hemoglobin A1c and Diabetes: eye exam, overdue (the filter's default).
-            int ien = SaveNewPanel("Paneldef Test Reminders", dlg =>
+            string other = "R_DMEYE";
+            bool useAnd = false;
+            Func<string, int> save = name => SaveNewPanel(name, dlg =>
             {
                 var reminders = PanelDefTests.OpenFilter<FilterReminders>(dlg, "Reminder");
+                Field<CheckBox>(reminders, "chkUseAnd").Checked = useAnd;
                 Call(Field<FilterTreeGroup>(reminders, "ftgReminders"), "ubtnEdit_Click", reminders, EventArgs.Empty);
             }, f =>
             {
@@ -311,18 +314,24 @@ namespace iCare.Tests
                 foreach (UltraTreeNode reminder in Field<UltraTree>(f, "utrAvailableCols").Nodes.Cast<UltraTreeNode>()
                     .SelectMany(c => c.Nodes.Cast<UltraTreeNode>()).SelectMany(g => g.Nodes.Cast<UltraTreeNode>()))
                 {
-                    reminder.Selected = reminder.Key.EndsWith(";R_A1C") || reminder.Key.EndsWith(";R_DMEYE");
+                    reminder.Selected = reminder.Key.EndsWith(";R_A1C") || reminder.Key.EndsWith(";" + other);
                 }
                 Call(f, "ubtnAddtoDisp_Click", f, EventArgs.Empty);
                 Ok(f);
                 Call(f, "ubtnOK_Click", f, EventArgs.Empty);
             }, 1);
+            int ien = save("Paneldef Test Reminders");
 
             var saved = new PnlDocument(101, ien, true);
             Assert.Equal(new[] { "R_A1C", "R_DMEYE" }, saved.Filters["REMCODE"].FilterValues.OrderBy(c => c));
             Assert.Equal(new[] { "Y" }, saved.Filters["OVD"].FilterValues);
             // Hemoglobin A1c overdue: 1002, 1010 and 1018; no eye exam is (reminders.txt).
             Assert.Equal(new[] { "1002", "1010", "1018" }, PanelDefTests.Patients(saved));
+
+            // Hemoglobin A1c and Influenza vaccine with Use AND: both overdue, only 1002.
+            other = "R_FLU";
+            useAnd = true;
+            Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(new PnlDocument(101, save("Paneldef Test Reminders AND"), true)));
         }
 
         [Fact]

@@ -11,7 +11,7 @@
 //   EDACU (visit and discharge types, acuity) are kept but narrow nothing, the visits carry none;
 //   "P" REMINDERS: the patients with at least PVISITS visits (data/visits.txt) within PFROM/PTHRU or
 //   PTMFRAME (tables/PTMFRAME), whose DPCP or primary provider is PROV when it is given, with a reminder
-//   (data/reminders.txt) of REMCODE (any of them) that is overdue (OVD=Y) or due within
+//   (data/reminders.txt) of REMCODE (any of them; each with RMOP "&") that is overdue (OVD=Y) or due within
 //   RMDFROM/RMDTHRU or RMDRANGE (FUT=Y; tables/RMDRANGE; a timeframe counts forward from today);
 //   "P" AD HOC SEARCH: every patient, which the filters then narrow.
 // APTYPE (appointment types: IENs of tables/APTYPE) keeps the appointments of those types (APPT_TYPE);
@@ -50,7 +50,7 @@
 // compared as AGE is. GPMEAS (a CRS measure CODE of data/gpra_measures.txt, then \x19SETGPRA= and the answers
 // joined by \x18): YES = met (gpra_met.txt), NO = of its denominator (age, sex) and not met, N/A = not of its
 // denominator, NDA = no data (none: the site has data for every patient); GPOP "&": each measure, else any.
-// REMCODE (with OVD, FUT, RMDFROM/RMDTHRU/RMDRANGE): the patients with such a reminder, as for "P" REMINDERS.
+// REMCODE (with OVD, FUT, RMDFROM/RMDTHRU/RMDRANGE, RMOP): the patients with such a reminder, as for "P" REMINDERS.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -689,7 +689,7 @@ namespace RpmsServer.Rpcs
             }).ToList();
         }
 
-        /// <summary>Whether a patient (DFN) has a reminder of REMCODE (any of them; none given: any reminder) that is
+        /// <summary>Whether a patient (DFN) has a reminder of REMCODE (any of them, each with RMOP "&amp;"; none given: any reminder) that is
         /// overdue (OVD=Y) or due within RMDFROM/RMDTHRU or RMDRANGE (FUT=Y); neither: whenever it is due.</summary>
         private static Func<string, bool> Reminded(RpcCall call, List<KeyValuePair<string, string[]>> parms)
         {
@@ -697,6 +697,7 @@ namespace RpmsServer.Rpcs
             string[] codes = Values(parms, "REMCODE");
             bool overdue = Values(parms, "OVD").Contains("Y");
             bool due = Values(parms, "FUT").Contains("Y");
+            bool each = Values(parms, "RMOP").Contains("&");
             DateTime dueFrom, dueThru;
             Window(call, parms, "RMDFROM", "RMDTHRU", "RMDRANGE", out dueFrom, out dueThru);
             if (Values(parms, "RMDRANGE").Length > 0)
@@ -715,7 +716,7 @@ namespace RpmsServer.Rpcs
             return dfn =>
             {
                 List<string> held = reminders.Where(r => Results.Str(r, "DFN") == dfn).Select(r => Results.Str(r, "CODE")).ToList();
-                return codes.Length == 0 ? held.Count > 0 : codes.Any(held.Contains);
+                return codes.Length == 0 ? held.Count > 0 : each ? codes.All(held.Contains) : codes.Any(held.Contains);
             };
         }
 
