@@ -566,7 +566,7 @@ namespace RpmsServer.Rpcs
         /// <summary>A filter in words: its CAPTION of data/panel_filters.txt and each value by its name in the filter's
         /// LOOKUP table (the row whose IEN, CODE or TAXONOMY_IEN it is: Column1, else the first other column), with the
         /// parts that follow it after \x19 (NAME=values joined by \x18) in brackets likewise; a value of no table reads
-        /// &amp; as all, Y as Yes and a comparison ('&lt;n at least, '&gt;n at most, two joined by ~) in signs.</summary>
+        /// &amp; as all, ! as any, Y as Yes and a comparison ('&lt;n at least, '&gt;n at most, two joined by ~) in signs.</summary>
         private static string InWords(RpcCall call, string key, string[] values)
         {
             DataRow filter = call.Data.Table("panel_filters").Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "FILTER") == key);
@@ -587,7 +587,7 @@ namespace RpmsServer.Rpcs
         {
             if (table == null)
             {
-                return value == "&" ? "all" : value == "Y" ? "Yes" : value == "N" ? "No" : string.Join(value.StartsWith("'") ? " and " : " or ",
+                return value == "&" ? "all" : value == "!" ? "any" : value == "Y" ? "Yes" : value == "N" ? "No" : string.Join(value.StartsWith("'") ? " and " : " or ",
                     value.Split('~').Select(v => v.Replace("'<", ">=").Replace("'>", "<=")));
             }
             string[] keys = { "IEN", "CODE", "TAXONOMY_IEN" };
