@@ -910,6 +910,12 @@ namespace GalvoZa.iCare
                 }
 
                 expander.Panel.Controls.Add(ctrl);
+                // A control taller than the box's panel grows the box so that all of it shows.
+                int iMissing = ctrl.Height - expander.Panel.ClientSize.Height;
+                if (iMissing > 0)
+                {
+                    expander.ExpandedSize = new Size(expander.ExpandedSize.Width, expander.ExpandedSize.Height + iMissing);
+                }
 
                 if (filter != null)
                 {
