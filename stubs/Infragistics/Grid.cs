@@ -1113,10 +1113,22 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell == null)
                 return;
             Image image = CellImage(cell);
-            if (image == null)
+            bool strikeout = e.CellStyle.Font != null && e.CellStyle.Font.Strikeout;
+            if (image == null && !strikeout)
                 return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
-            e.Graphics.DrawImage(image, CellImageRect(cell, image, e.CellBounds));
+            if (image != null)
+                e.Graphics.DrawImage(image, CellImageRect(cell, image, e.CellBounds));
+            if (strikeout)
+            {
+                // libgdiplus draws no strikeout line of a font: the line goes through the cell's text here.
+                int w = Math.Min(TextRenderer.MeasureText(Convert.ToString(e.FormattedValue), e.CellStyle.Font, Size.Empty, TextFormatFlags.NoPadding).Width, e.CellBounds.Width - 4);
+                string align = e.CellStyle.Alignment.ToString();
+                int x = align.EndsWith("Right") ? e.CellBounds.Right - 2 - w : align.EndsWith("Center") ? e.CellBounds.Left + (e.CellBounds.Width - w) / 2 : e.CellBounds.Left + e.CellStyle.Padding.Left + 2;
+                int y = e.CellBounds.Top + e.CellBounds.Height / 2;
+                using (Pen pen = new Pen((e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor))
+                    e.Graphics.DrawLine(pen, x, y, Math.Min(x + w, e.CellBounds.Right - 2), y);
+            }
             e.Handled = true;
         }
 
