@@ -167,9 +167,14 @@ namespace iCare.Tests
         [Fact]
         public void R03_SnapshotShowsEventsMeasuresAndReproductiveFactorsOfAWoman()
         {
+            // Only open tracked events are listed: not 1013's closed one nor 1001's pending one.
+            using (DPatientView view = OpenOn(1013, "Patient Snapshot"))
+            {
+                Assert.Equal(0, Rows(view, "ugdCMET"));
+            }
             using (DPatientView view = OpenOn(1001, "Patient Snapshot"))
             {
-                Assert.Equal(1, Rows(view, "ugdCMET"));
+                Assert.Equal(0, Rows(view, "ugdCMET"));
                 Assert.Equal(2, Rows(view, "ugdLastMeasurements"));
                 Assert.Equal(2, Rows(view, "ugdReproductiveFactors"));
             }

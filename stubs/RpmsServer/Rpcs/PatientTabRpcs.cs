@@ -149,7 +149,7 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^^^dfn: the patient's CMET events (snapshot): CATEGORY, PROCEDURE, PROC_DATE, RESULT, FINDINGS,
+        /// <summary>^^^dfn: the patient's open tracked CMET events (snapshot): CATEGORY, PROCEDURE, PROC_DATE, RESULT, FINDINGS,
         /// FOLLOW_UPS, NOTIFICATIONS.</summary>
         private static DataTable Snapshot(RpcCall call)
         {
@@ -157,7 +157,7 @@ namespace RpmsServer.Rpcs
             Population.Patient(call, dfn);
             DataTable types = call.Data.Table("tables/BTPWPRC");
             DataTable result = Results.Table("CATEGORY", "PROCEDURE", "PROC_DATE:D", "RESULT", "FINDINGS", "FOLLOW_UPS", "NOTIFICATIONS");
-            foreach (DataRow e in call.Data.Table("cmet_events").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn))
+            foreach (DataRow e in call.Data.Table("cmet_events").Rows.Cast<DataRow>().Where(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "STATUS") == "T" && Results.Str(r, "STATE") == "O"))
             {
                 DataRow type = types.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == Results.Str(e, "EVENT_TYPE"));
                 result.Rows.Add(type == null || !types.Columns.Contains("CATEGORY") ? "" : type["CATEGORY"], type == null ? "" : type["Column1"],
