@@ -321,6 +321,9 @@ namespace iCare.Tests
                     var timeframe = Field<ComboBox>(problems, "cboProblemTimeframe");
                     Call(problems, "cboProblemTimeframe_DropDown", timeframe, EventArgs.Empty);
                     SelectRow(timeframe, "Column1", "Last 12 months");
+                    // A modal window disables its owner form and enables it again: the range stays.
+                    dlg.Enabled = false;
+                    dlg.Enabled = true;
                     Field<RadioButton>(problems, "radProblemByName").Checked = true;
                     Call(problems, "ubtnEditProblems_Click", problems, EventArgs.Empty);
                     var gender = Field<ComboBox>(dlg, "cboGender2");

@@ -1199,12 +1199,12 @@ namespace GalvoZa.iCare.PanelDef {
             this.panelIsDefDirty(sender, e, true);
         }
         /// <summary>
-        /// On the "Definition2" tab only, disabling the range group clears the dates, resets a
+        /// On the "Definition2" tab only, locking the range group by an NA option clears the dates, resets a
         /// bound timeframe to blank, and turns off the code picks.
         /// </summary>
         private void ugbProblemRange_EnabledChanged(object sender, EventArgs e) {
             if(this._host.GetSelectedTabKey() == "Definition2") {
-                if(((UltraGroupBox)sender).Enabled == false) { //an NA option - clear out the range
+                if(((UltraGroupBox)sender).Enabled == false && (this.chkNoActiveProblems.Checked || this.chkNoDocumentedProblems.Checked || this.chkProblemListNotReviewed.Checked)) { //an NA option - clear out the range
                     this.udtProblemDateFrom.Value = null;
                     this.udtProblemDateTo.Value = null;
                     if(this.cboProblemTimeframe.DataSource != null) {
