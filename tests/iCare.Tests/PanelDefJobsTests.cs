@@ -260,6 +260,19 @@ namespace iCare.Tests
             Assert.Equal(new[] { "A" }, saved.Filters["RFSTAT"].FilterValues);
             // Completed consults: 1001, 1009 and 1018 (60 days ago); active referrals: 1002 and 1009.
             Assert.Equal(new[] { "1009" }, PanelDefTests.Patients(saved));
+
+            // Consults to the attention of ODELL (1001, 1009, 1018); referrals requested by PINE HOLLOW CLINIC (1002, 1014, 1018).
+            saved = SaveNew("Paneldef Test Consults Attention", dlg =>
+            {
+                Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+                var consults = PanelDefTests.OpenFilter<FilterConsults>(dlg, "Consults");
+                Within(Field<FilterDateGroup>(consults, "fdgRequestDate"), 90);
+                Call(consults, "btnConFilterListButton_Click", Field<Button>(consults, "btnAttention"), EventArgs.Empty);
+                var referrals = PanelDefTests.OpenFilter<FilterReferrals>(dlg, "Referrals");
+                Within(Field<FilterDateGroup>(referrals, "fdgReferralDate"), 90);
+                Call(referrals, "btnRefFilterListButton_Click", Field<Button>(referrals, "btnRefFacility"), EventArgs.Empty);
+            }, "104", "2");
+            Assert.Equal(new[] { "1018" }, PanelDefTests.Patients(saved));
         }
 
         /// <summary>Answers the pickers of a high-risk condition and CRS measure panel: the condition

@@ -37,14 +37,14 @@
 // TRIBE, RACE, ETHN, BEN: IENs of tables/TRIBE, RACE, ETHN, BEN whose names the patient's TRIBE, RACE,
 // ETHNICITY, BENEFICIARY (data/patients.txt) equal; EMPL=Y: the patients with an EMPLOYER.
 // Entry filters keep the patients with one entry that meets all of the group's values: consults (CD...,
-// data/consults.txt: CDFROM/CDTHRU/CDRANGE, CDTSRV service, CDSTAT status, CDURG urgency), referrals (RF...,
-// data/referrals.txt: RFFROM/RFTHRU/RFRANGE, RFSTAT, RFPRI, RFVEN vendor referred to) and the waitlist (W...,
+// data/consults.txt: CDFROM/CDTHRU/CDRANGE, CDTSRV service, CDSTAT status, CDURG urgency, CDPLAC place, CDATTEN
+// attention (DUZ), CDCFRM location sent from, CDOFAC ordering facility, CDPFRM sending provider (DUZ), CDSNOM), referrals
+// (RF..., data/referrals.txt: RFFROM/RFTHRU/RFRANGE, RFSTAT, RFPRI, RFVEN vendor referred to, RFTYPE, RFFAC requesting
+// facility, RFPROV referring provider (DUZ), RFPAY primary payer, RFSNOM) and the waitlist (W...,
 // data/waitlist.txt: added WAFROM.., removed WRFROM.., recall WCFROM.. dates; WCLN clinic, WPRI priority,
 // WAREAS/WRREAS reasons, WPROV provider, WAUSR/WRUSR users (DUZ), WNOPROV=Y no provider); a value names a row
 // of the lookup table (tables/<filter name>) by its key, whose name the entry holds. The entries carry no
-// request type, category, place, attention, sending side, SNOMED, visit type, ICD category, payer or type
-// (CDREQT, CDCAT, CDPLAC, CDATTEN, CDCFRM, CDOFAC, CDPFRM, CDSNOM, RFVIS, RFICD, RFPAY, RFTYPE, RFPROV, RFFAC,
-// RFSNOM): those narrow nothing.
+// request type, category, visit type or ICD category (CDREQT, CDCAT, RFVIS, RFICD): those narrow nothing.
 // HRISK and HRIMUNO (IENs of tables/HRISK, HRIMM): the patients with a problem (data/problems.txt, any date)
 // naming one of those conditions (HROP "&": each); HRNUM: the number of conditions of tables/HRISK they have,
 // compared as AGE is. GPMEAS (a CRS measure CODE of data/gpra_measures.txt, then \x19SETGPRA= and the answers
@@ -276,14 +276,24 @@ namespace RpmsServer.Rpcs
                 Records = "consults",
                 Keys = new[] { "CDFROM", "CDTHRU", "CDRANGE", "CDREQT", "CDCAT", "CDTSRV", "CDPLAC", "CDATTEN", "CDCFRM", "CDOFAC", "CDPFRM", "CDSNOM", "CDURG", "CDSTAT" },
                 Dates = new[] { Dated("CD", "DAYS_AGO", -1) },
-                Fields = new[] { Named("CDTSRV", "IEN", "DESC", "SERVICE"), Named("CDSTAT", "IEN", "DESC", "CONS_STATUS"), Named("CDURG", "IEN", "DESC", "URGENCY") },
+                Fields = new[]
+                {
+                    Named("CDTSRV", "IEN", "DESC", "SERVICE"), Named("CDSTAT", "IEN", "DESC", "CONS_STATUS"), Named("CDURG", "IEN", "DESC", "URGENCY"),
+                    Named("CDPLAC", "IEN", "DESC", "PLACE"), Named("CDATTEN", "IEN", null, "ATTENTION"), Named("CDCFRM", "IEN", "DESC", "SENT_FROM"),
+                    Named("CDOFAC", "IEN", "DESC", "ORDERING_FACILITY"), Named("CDPFRM", "IEN", null, "SENDING_PROVIDER"), Named("CDSNOM", "IEN", "DESC", "SNOMED"),
+                },
             },
             new EntryList
             {
                 Records = "referrals",
                 Keys = new[] { "RFFROM", "RFTHRU", "RFRANGE", "RFVIS", "RFPROV", "RFVEN", "RFSTAT", "RFICD", "RFSNOM", "RFPAY", "RFTYPE", "RFPRI", "RFFAC" },
                 Dates = new[] { Dated("RF", "DAYS_AGO", -1) },
-                Fields = new[] { Named("RFSTAT", "CODE", "Column1", "REF_STATUS"), Named("RFPRI", "CODE", "PRIORITY", "REF_PRIORITY"), Named("RFVEN", "IEN", "VENDOR", "REFERRED_TO") },
+                Fields = new[]
+                {
+                    Named("RFSTAT", "CODE", "Column1", "REF_STATUS"), Named("RFPRI", "CODE", "PRIORITY", "REF_PRIORITY"), Named("RFVEN", "IEN", "VENDOR", "REFERRED_TO"),
+                    Named("RFTYPE", "CODE", "Column1", "REF_TYPE"), Named("RFFAC", "IEN", "Column1", "REQUESTING_FACILITY"), Named("RFPROV", "IEN", null, "REF_PROVIDER"),
+                    Named("RFPAY", "CODE", "Column1", "PRIMARY_PAYER"), Named("RFSNOM", "ID", "DESCRIPTION", "SNOMED"),
+                },
             },
             new EntryList
             {
