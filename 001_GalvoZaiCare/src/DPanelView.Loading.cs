@@ -544,23 +544,24 @@ namespace GalvoZa.iCare
         }
 
         /// <summary>
-        /// A linked cell of the event lists comes as "text FS tooltip FS link": the text stays in
-        /// its column X and the rest goes to X_HIDDEN, as CMETUtilities does when it refreshes one
-        /// row (the tooltip and ViewSelectedResult read X_HIDDEN).
+        /// A linked cell of the event lists comes as "text FS tooltip FS link" (BTPWTINT as "text
+        /// 0x1A tooltip"): the text stays in its column X and the rest goes to X_HIDDEN, as
+        /// CMETUtilities does when it refreshes one row (the tooltip and ViewSelectedResult read X_HIDDEN).
         /// </summary>
         private static void SplitLinkedCells(DataTable dt)
         {
             foreach (DataColumn dc in dt.Columns.Cast<DataColumn>().ToList())
             {
+                char chSplit = dc.ColumnName == "BTPWTINT" ? '\u001A' : '\u001C';
                 if (dc.DataType != typeof(string) || dt.Columns.Contains(dc.ColumnName + "_HIDDEN")
-                    || !dt.Rows.Cast<DataRow>().Any(r => iCareUtilities.RowToValStr(r, dc.ColumnName).Contains("\u001C")))
+                    || !dt.Rows.Cast<DataRow>().Any(r => iCareUtilities.RowToValStr(r, dc.ColumnName).IndexOf(chSplit) != -1))
                 {
                     continue;
                 }
                 DataColumn dcHidden = dt.Columns.Add(dc.ColumnName + "_HIDDEN");
                 foreach (DataRow dr in dt.Rows)
                 {
-                    string[] strParts = iCareUtilities.RowToValStr(dr, dc.ColumnName).Split(new char[] { '\u001C' }, 2);
+                    string[] strParts = iCareUtilities.RowToValStr(dr, dc.ColumnName).Split(new char[] { chSplit }, 2);
                     if (strParts.Length == 2)
                     {
                         dr[dc] = strParts[0];

@@ -125,6 +125,27 @@ namespace iCare.Tests
                 WaitForLoad(view);
                 DataRow row = ((DataTable)Field<UltraGrid>(view, "ugdTrackedEvents").DataSource).Rows.Cast<DataRow>().Single(r => r["HIDE_DFN"].ToString() == "1009");
                 Assert.Equal(new[] { "CHECK", "TICKLER", "N/A" }, new[] { "BTPWTFND", "BTPWTFUP", "BTPWTNOT" }.Select(c => row[c].ToString()));
+
+                // Its worksheet saved from here (OK, Yes) refreshes the row, which still reads its interpretation.
+                UltraGrid ugd = Field<UltraGrid>(view, "ugdTrackedEvents");
+                Select(ugd, ugd.Rows.Single(r => r.Cells["HIDE_DFN"].Text == "1009").Index);
+                string[] loaded = { row["BTPWTINT"].ToString(), row["BTPWTINT_HIDDEN"].ToString() };
+                Form sheet = null;
+                Click(view, "Open CMET Worksheet", f =>
+                {
+                    if (f is DGenEditForm)
+                    {
+                        sheet = f;
+                        DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                        edit.GetControl("BTPEVCOM").Text = "seen by radiology";
+                        f.BeginInvoke(new Action(() => Call(edit, "ubtnApply_Click", null, EventArgs.Empty)));
+                        return;
+                    }
+                    f.DialogResult = DialogResult.Yes;
+                });
+                sheet.Dispose();
+                Assert.Equal(new[] { "ABNORMAL", "ABNORMAL" }, loaded);
+                Assert.Equal(loaded, new[] { row["BTPWTINT"].ToString(), row["BTPWTINT_HIDDEN"].ToString() });
             }
         }
 

@@ -403,6 +403,13 @@ namespace RpmsServer.Rpcs
             return text.Length == 0 ? "" : text + RpcCall.FS + text + RpcCall.FS + link;
         }
 
+        /// <summary>The interpretation cell of the panel view: text 0x1A tooltip; empty when there is none.</summary>
+        private static string PanelInterpretation(DataRow e)
+        {
+            string text = Results.Str(e, "INTERPRETATION");
+            return text.Length == 0 ? "" : text + '\u001A' + text;
+        }
+
         /// <summary>The result with its link for the panel view.</summary>
         private static string PanelLink(DataRow e)
         {
@@ -471,7 +478,7 @@ namespace RpmsServer.Rpcs
                 {
                     if (panel)
                     {
-                        values.Add(part == "RESULT" ? PanelLink(e) : PanelCell(Results.Str(e, part), ""));
+                        values.Add(part == "RESULT" ? PanelLink(e) : part == "INTERPRETATION" ? PanelInterpretation(e) : PanelCell(Results.Str(e, part), ""));
                         continue;
                     }
                     values.Add(e[part]);
