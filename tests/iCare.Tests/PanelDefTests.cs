@@ -320,6 +320,9 @@ namespace iCare.Tests
                     Field<RadioButton>(problems, "radProblemByTimeframe").Checked = true;
                     var timeframe = Field<ComboBox>(problems, "cboProblemTimeframe");
                     Call(problems, "cboProblemTimeframe_DropDown", timeframe, EventArgs.Empty);
+                    // The first timeframe past the blank entry counts: the codes open for it.
+                    SelectRow(timeframe, "Column1", "Last week");
+                    Assert.True(Field<Panel>(problems, "pnlProblems").Enabled);
                     SelectRow(timeframe, "Column1", "Last 12 months");
                     Field<RadioButton>(problems, "radProblemByName").Checked = true;
                     Call(problems, "ubtnEditProblems_Click", problems, EventArgs.Empty);

@@ -9,7 +9,7 @@
 // Filters applied: SEX, AGE (<n, >n, =n, '<n (at least), '>n (at most) with YRS/MOS/DYS; two strict bounds
 // mean out of range), DBFROM/DBTHRU, COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
 // and PLIDEN (the patients of another panel: owner SUB panel name); PanelDef2Rpcs.cs and PanelDef3Rpcs.cs apply more. Other filters
-// are stored but not applied. The definition in words (Criteria, GENERATED_DESCRIPTION) names each filter by its
+// are stored but not applied. The definition in words (Criteria, GENERATED_DESCRIPTION) names each filter with a value by its
 // caption of data/panel_filters.txt and its values by their names in the filter's lookup table.
 using System;
 using System.Collections.Generic;
@@ -541,7 +541,7 @@ namespace RpmsServer.Rpcs
             {
                 list.Add(new KeyValuePair<string, string>("SOURCE", source + Provs(call, ": ", PanelDefRpcs.ParseList(Results.Str(panel, "PARMS")))));
             }
-            foreach (KeyValuePair<string, string[]> filter in PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS")))
+            foreach (KeyValuePair<string, string[]> filter in PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS")).Where(f => f.Value.Any(v => v.Length > 0)))
             {
                 string text;
                 switch (filter.Key)
