@@ -91,12 +91,25 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>A control's item at least as wide as the control, which the tool's width sets (Mono sizes a user control by its docked children: 2 px).</summary>
     internal sealed class SizedControlHost : ToolStripControlHost
     {
-        public SizedControlHost(Control control) : base(control) { }
+        private int asked; // the height the program gave a hosted tree (the PCC tab's Related To tags); Mono's strip cut it to the bar
+        private bool placing; // the strip is placing the control
+
+        public SizedControlHost(Control control) : base(control)
+        {
+            VisibleChanged += (s, e) => { if (asked > 0) FitBar(); };
+        }
 
         public override Size GetPreferredSize(Size constrainingSize)
         {
             Size size = base.GetPreferredSize(constrainingSize);
-            return new Size(Math.Max(size.Width, Control.Width), size.Height);
+            return new Size(Math.Max(size.Width, Control.Width), Math.Max(size.Height, asked));
+        }
+
+        protected override void OnBoundsChanged()
+        {
+            placing = true;
+            base.OnBoundsChanged();
+            placing = false;
         }
 
         /// <summary>An auto-sized control takes its size when its text or font changes (a strip does not size it, as a
@@ -107,6 +120,13 @@ namespace Infragistics.Win.UltraWinToolbars
             control.LocationChanged += (s, e) => { if (Parent != null && control.Parent == Parent) OnBoundsChanged(); };
             control.TextChanged += (s, e) => AutoSizeControl();
             control.FontChanged += (s, e) => AutoSizeControl();
+            // A tree the program sizes to its nodes makes its bar as tall, as the real bar grows to its tallest tool.
+            control.SizeChanged += (s, e) =>
+            {
+                if (placing || !(control is Infragistics.Win.UltraWinTree.UltraTree) || control.Height == Height) return;
+                asked = control.Height;
+                FitBar();
+            };
         }
 
         private void AutoSizeControl()
@@ -122,10 +142,11 @@ namespace Infragistics.Win.UltraWinToolbars
         /// auto-sized control that grew).</summary>
         private void FitBar()
         {
-            if (Parent == null) return;
-            Parent.Height = Parent.Items.Cast<ToolStripItem>().Where(i => i.Available && i != this).Select(i => i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical)
-                .Concat(new[] { Control.PreferredSize.Height + Margin.Vertical }).Max() + Parent.Padding.Vertical;
-            (Parent.Parent as UltraToolbarsDockArea)?.FitToStrips();
+            ToolStrip bar = Parent ?? (asked > 0 ? Owner : null);
+            if (bar == null) return;
+            bar.Height = bar.Items.Cast<ToolStripItem>().Where(i => i.Available && i != this).Select(i => i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical)
+                .Concat(new[] { (Available || asked == 0 ? Math.Max(Control.PreferredSize.Height, asked) : 0) + Margin.Vertical }).Max() + bar.Padding.Vertical;
+            (bar.Parent as UltraToolbarsDockArea)?.FitToStrips();
         }
 
         protected override void OnParentChanged(ToolStrip oldParent, ToolStrip newParent)

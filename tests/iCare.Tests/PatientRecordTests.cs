@@ -9,6 +9,7 @@ using GalvoZa.iCare.Model;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
 using Xunit;
 using static iCare.Tests.TestSite;
 
@@ -484,6 +485,22 @@ namespace iCare.Tests
                     Assert.Equal(p.Item1 == 1001 ? "" : "LIPID PANEL,", Cells(view, "ugdPCC", "PAR_PANEL_NAME"));
                     Assert.Contains("Panel", PanelViewJobsTests.Captions(Field<UltraGrid>(view, "ugdPCC")));
                 }
+            }
+        }
+
+        [Fact]
+        public void R11_LabWithATagCheckedListsOnlyItsRelatedResults()
+        {
+            using (DPatientView view = OpenOn(1002, "PCC"))
+            {
+                ComboBox type = Field<ComboBox>(view, "cboType");
+                Run(() => type.SelectedIndex = type.FindStringExact("Lab"));
+                // Diabetes's lab groups (its taxonomies) hold LDL, not the fecal occult blood test; none checked: every result.
+                UltraTreeNode diabetes = Field<UltraTree>(view, "utrPCCFilters").Nodes["Diabetes"];
+                Run(() => diabetes.CheckedState = CheckState.Checked);
+                Assert.Equal("LDL CHOLESTEROL", Cells(view, "ugdPCC", "LAB_TEST"));
+                Run(() => diabetes.CheckedState = CheckState.Unchecked);
+                Assert.Equal("LDL CHOLESTEROL,FECAL OCCULT BLOOD", Cells(view, "ugdPCC", "LAB_TEST"));
             }
         }
 

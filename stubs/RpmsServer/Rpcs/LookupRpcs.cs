@@ -1,4 +1,5 @@
-// Stand-in RPMS server: lookup tables served from files: BQI GET TABLE^<code> (data/tables/<code>.txt),
+// Stand-in RPMS server: lookup tables served from files: BQI GET TABLE^<code> (data/tables/<code>.txt; PCCFLT, the
+// PCC tab's tag filters, is computed: PatientTabRpcs.TagFilters),
 // BQI GET TIMEFRAMES^<code> (data/timeframes/<code>.txt), the IPC release/view/measure/category lists
 // (data/ipc/) and the tables of the files the edit forms look up (data/vfile_tables.txt: FILE number, TABLE).
 using System;
@@ -11,7 +12,7 @@ namespace RpmsServer.Rpcs
     {
         public void Register(RpcRegistry registry)
         {
-            registry.Add("BQI GET TABLE", c => FromFolder(c, "tables"));
+            registry.Add("BQI GET TABLE", c => c.Piece(1) == "PCCFLT" ? PatientTabRpcs.TagFilters(c) : FromFolder(c, "tables"));
             registry.Add("BQI GET TIMEFRAMES", c => FromFolder(c, "timeframes"));
             registry.Add("BQI GET IPC RELEASES", c => Results.Select(c.Data.Table("ipc/releases"), null));
             registry.Add("BQI GET IPC VIEW", c => Results.Select(c.Data.Table("ipc/views"), null));

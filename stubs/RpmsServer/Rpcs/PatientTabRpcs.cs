@@ -1,6 +1,7 @@
 // Stand-in RPMS server: the patient record's tabs past the cover sheet: referrals, orders, consults, problem list,
 // snapshot (CMET events and reproductive factors) and PCC data. Data: referrals.txt, orders.txt, consults.txt
 // (DAYS_AGO), problems.txt, cmet_events.txt, pcc_entries.txt (one row per V-file entry: VFILE = the PCC type),
+// the tag filters of Lab and Medication (taxonomies.txt naming a diagnostic tag),
 // patient_household.txt (household, detail demographics and names), family_history.txt, reminders.txt, gpra_measures.txt/gpra_met.txt, trmt_prompts.txt, bh_forms.txt, report_list.txt,
 // the patient's refreshes of reminders (due dates from reminder_rules.txt, also a register's alone), prompts (trmt_prompt_rules.txt) and measures (gpra_rules.txt), each
 // stamped in refresh_runs.txt,
@@ -189,14 +190,16 @@ namespace RpmsServer.Rpcs
             return result;
         }
 
-        /// <summary>^dfn^timeframe: the patient's V-file entries of one PCC type within the timeframe, with the visit of
+        /// <summary>^dfn^timeframe[^tags]: the patient's V-file entries of one PCC type within the timeframe, with the visit of
         /// their day (VISIT_IEN): EVENT_VISIT_DATETIME, TYPE_DESC, VALUE, PROVIDER, ENTRY_IEN; labs under the lab grid's
         /// columns (LAB_*; units and range from tables/LABTEST); a panel comes as its row (PANEL_FLAG Y, which the tab hides) and a
-        /// row for each of its tests (PARENT_IEN, PAR_PANEL_NAME the panel), a single test as one row (PANEL_FLAG N).</summary>
+        /// row for each of its tests (PARENT_IEN, PAR_PANEL_NAME the panel), a single test as one row (PANEL_FLAG N). Checked
+        /// tags (Related) keep only the tests and drugs of their clinical groups.</summary>
         private static DataTable Pcc(RpcCall call, string vfile)
         {
             string dfn = Dfn(call);
             DateTime since = Since(call);
+            HashSet<string> related = Related(call, vfile);
             DataTable result = vfile == "Lab"
                 ? Results.Table("LAB_DATE:D", "LAB_TEST", "LAB_RSLT", "LAB_UNIT", "LAB_RANGE", "LAB_NRMABN", "LAB_ORD_PHYS", "VISIT_IEN", "LAB_IEN",
                     "PARENT_IEN", "PAR_PANEL_NAME", "SUB_PANEL_NAME", "PANEL_FLAG")
@@ -214,7 +217,11 @@ namespace RpmsServer.Rpcs
                 if (vfile == "Lab")
                 {
                     DataRow test = LabTest(call, Results.Str(e, "ITEM"));
-                    List<KeyValuePair<DataRow, string>> parts = Components(call, e);
+                    List<KeyValuePair<DataRow, string>> parts = Components(call, e).Where(p => related == null || related.Contains(Results.Str(p.Key, "Column1"))).ToList();
+                    if (related != null && !related.Contains(Results.Str(e, "ITEM")) && parts.Count == 0)
+                    {
+                        continue;
+                    }
                     result.Rows.Add(date, e["ITEM"], e["VALUE"], Results.Str(test, "UNITS"), Results.Str(test, "RANGE"), Abnormal(Results.Str(e, "VALUE"), test), provider,
                         visit == null ? "" : visit["VISIT_IEN"], e["ENTRY_IEN"], "", "", "", parts.Count > 0 ? "Y" : "N");
                     foreach (KeyValuePair<DataRow, string> part in parts)
@@ -223,12 +230,64 @@ namespace RpmsServer.Rpcs
                             visit == null ? "" : visit["VISIT_IEN"], e["ENTRY_IEN"], e["ENTRY_IEN"], e["ITEM"], "", "N");
                     }
                 }
-                else
+                else if (related == null || related.Contains(Results.Str(e, "ITEM")))
                 {
                     result.Rows.Add(date, e["ITEM"], e["VALUE"], provider, e["ENTRY_IEN"], visit == null ? "" : visit["VISIT_IEN"]);
                 }
             }
             return result;
+        }
+
+        /// <summary>The clinical groups of a PCC type related to the diagnostic tags: the taxonomies of its file (Lab 60,
+        /// Medication 50) that name a tag of tables/DXCAT (DX_TAG), as tag name, group (TAX_NAME) and the names of its tests or drugs.</summary>
+        private static IEnumerable<Tuple<string, string, HashSet<string>>> TagGroups(RpcCall call, string vfile)
+        {
+            string file = vfile == "Lab" ? "60" : "50";
+            foreach (DataRow taxonomy in call.Data.Table("taxonomies").Rows.Cast<DataRow>().Where(r => Results.Str(r, "FILE_NUM") == file))
+            {
+                DataRow tag = call.Data.Table("tables/DXCAT").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "IEN") == Results.Str(taxonomy, "DX_TAG"));
+                if (tag != null)
+                {
+                    yield return Tuple.Create(Results.Str(tag, "Column1"), Results.Str(taxonomy, "TAX_NAME"), TaxonomyRpcs.MemberNames(call, taxonomy));
+                }
+            }
+        }
+
+        /// <summary>BQI GET TABLE^PCCFLT: the tag filters of the PCC types with FILTER Y in tables/VFILE: VDEF_IEN (the type),
+        /// FILTER_NAME (the tag) and FILTER_CLINICAL_GROUP, one row per group of TagGroups.</summary>
+        internal static DataTable TagFilters(RpcCall call)
+        {
+            DataTable result = Results.Table("VDEF_IEN", "FILTER_NAME", "FILTER_CLINICAL_GROUP");
+            foreach (DataRow type in call.Data.Table("tables/VFILE").Rows.Cast<DataRow>().Where(r => Results.Str(r, "FILTER") == "Y"))
+            {
+                foreach (Tuple<string, string, HashSet<string>> group in TagGroups(call, Results.Str(type, "Column1")))
+                {
+                    result.Rows.Add(type["IEN"], group.Item1, group.Item2);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>Piece 3, the checked tags: REG=tag[\x19CGRP=group\x18group...], tags joined by \x1D (a tag alone: all its
+        /// groups): the names of the tests or drugs of those groups; null when it is empty (every row).</summary>
+        private static HashSet<string> Related(RpcCall call, string vfile)
+        {
+            string tags = call.Piece(3);
+            if (tags.Length == 0)
+            {
+                return null;
+            }
+            HashSet<string> names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (string tag in tags.Substring("REG=".Length).Split((char)29))
+            {
+                string[] parts = tag.Split((char)25);
+                string[] groups = parts.Length > 1 ? parts[1].Substring("CGRP=".Length).Split((char)24) : null;
+                foreach (Tuple<string, string, HashSet<string>> group in TagGroups(call, vfile).Where(g => g.Item1 == parts[0] && (groups == null || groups.Contains(g.Item2))))
+                {
+                    names.UnionWith(group.Item3);
+                }
+            }
+            return names;
         }
 
         /// <summary>The results of a lab panel (an item that is no test of tables/LABTEST, whose value gives its tests'

@@ -1,6 +1,7 @@
 // Stand-in RPMS server: taxonomies, as the taxonomy maintenance dialog edits them. A taxonomy is a row of
 // data/taxonomies.txt (TAX_IEN like "12;ATXLAB(", FILE_NUM = the file its entries come from, EDITABLE "N" = not
-// site editable); its entries are taxonomy_items.txt. Entry files: 60 lab tests (tables/LABTEST, shown as
+// site editable; DX_TAG = the diagnostic tag of tables/DXCAT whose labs or drugs it groups, kept from the client);
+// its entries are taxonomy_items.txt. Entry files: 60 lab tests (tables/LABTEST, shown as
 // NAME), 50 drugs (drug_file.txt), 9999999.05 communities (community_file.txt), and the files of the panel
 // filters' taxonomies (tables/CPTTAX, PRBTAX, VACTAX, EDTAX name them by TAX_IEN), shown as IVAL_DESC: 81 CPT
 // codes (tables/CPT), 80 diagnoses (tables/POVICD), 9999999.14 immunizations (tables/VAC), 9999999.09
@@ -21,7 +22,7 @@ namespace RpmsServer.Rpcs
     {
         public void Register(RpcRegistry registry)
         {
-            registry.Add("BQI GET TAXONOMIES", c => Results.Select(c.Data.Table("taxonomies"), null));
+            registry.Add("BQI GET TAXONOMIES", c => Results.Select(c.Data.Table("taxonomies"), null, "DX_TAG"));
             registry.Add("BQI GET TAXONOMY ITEMS", GetItems);
             registry.Add("BQI LOOKUP TAXONOMY ITEM", Lookup);
             registry.Add("BQI UPDATE TAXONOMY", Update);
@@ -89,6 +90,14 @@ namespace RpmsServer.Rpcs
         {
             return new HashSet<string>(call.Data.Table("taxonomy_items").Rows.Cast<DataRow>()
                 .Where(r => Results.Str(r, "TAX_IEN") == Results.Str(taxonomy, "TAX_IEN")).Select(r => Results.Str(r, "ITEM_IEN")));
+        }
+
+        /// <summary>The names of the taxonomy's entries (the column shown after IEN for its file).</summary>
+        internal static HashSet<string> MemberNames(RpcCall call, DataRow taxonomy)
+        {
+            HashSet<string> members = Members(call, taxonomy);
+            return new HashSet<string>(File(call, taxonomy).Rows.Cast<DataRow>().Where(r => members.Contains(Results.Str(r, "IEN"))).Select(r => r[1].ToString()),
+                StringComparer.OrdinalIgnoreCase);
         }
 
         /// <summary>^TAX_IEN: the taxonomy's entries (a community taxonomy's: its communities).</summary>
