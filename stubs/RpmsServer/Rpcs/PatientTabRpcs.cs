@@ -278,11 +278,12 @@ namespace RpmsServer.Rpcs
                 return null;
             }
             HashSet<string> names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            List<Tuple<string, string, HashSet<string>>> all = TagGroups(call, vfile).ToList();
             foreach (string tag in tags.Substring("REG=".Length).Split((char)29))
             {
                 string[] parts = tag.Split((char)25);
                 string[] groups = parts.Length > 1 ? parts[1].Substring("CGRP=".Length).Split((char)24) : null;
-                foreach (Tuple<string, string, HashSet<string>> group in TagGroups(call, vfile).Where(g => g.Item1 == parts[0] && (groups == null || groups.Contains(g.Item2))))
+                foreach (Tuple<string, string, HashSet<string>> group in all.Where(g => g.Item1 == parts[0] && (groups == null || groups.Contains(g.Item2))))
                 {
                     names.UnionWith(group.Item3);
                 }
