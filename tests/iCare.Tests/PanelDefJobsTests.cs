@@ -273,6 +273,18 @@ namespace iCare.Tests
                 Call(referrals, "btnRefFilterListButton_Click", Field<Button>(referrals, "btnRefFacility"), EventArgs.Empty);
             }, "104", "2");
             Assert.Equal(new[] { "1018" }, PanelDefTests.Patients(saved));
+
+            // Inpatient consults: 1001's and 1009's.
+            saved = SaveNew("Paneldef Test Consults Inpatient", dlg =>
+            {
+                Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+                var consults = PanelDefTests.OpenFilter<FilterConsults>(dlg, "Consults");
+                Within(Field<FilterDateGroup>(consults, "fdgRequestDate"), 90);
+                Field<RadioButton>(consults, "radCategoryInpatient").Checked = true;
+                var referrals = PanelDefTests.OpenFilter<FilterReferrals>(dlg, "Referrals");
+                Within(Field<FilterDateGroup>(referrals, "fdgReferralDate"), 90);
+            });
+            Assert.Equal(new[] { "1009" }, PanelDefTests.Patients(saved));
         }
 
         /// <summary>Answers the pickers of a high-risk condition and CRS measure panel: the condition

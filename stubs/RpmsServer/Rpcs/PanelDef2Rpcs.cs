@@ -37,14 +37,13 @@
 // TRIBE, RACE, ETHN, BEN: IENs of tables/TRIBE, RACE, ETHN, BEN whose names the patient's TRIBE, RACE,
 // ETHNICITY, BENEFICIARY (data/patients.txt) equal; EMPL=Y: the patients with an EMPLOYER.
 // Entry filters keep the patients with one entry that meets all of the group's values: consults (CD...,
-// data/consults.txt: CDFROM/CDTHRU/CDRANGE, CDTSRV service, CDSTAT status, CDURG urgency, CDPLAC place, CDATTEN
+// data/consults.txt: CDFROM/CDTHRU/CDRANGE, CDREQT request type and CDCAT category (codes; B keeps all), CDTSRV service, CDSTAT status, CDURG urgency, CDPLAC place, CDATTEN
 // attention (DUZ), CDCFRM location sent from, CDOFAC ordering facility, CDPFRM sending provider (DUZ), CDSNOM), referrals
 // (RF..., data/referrals.txt: RFFROM/RFTHRU/RFRANGE, RFSTAT, RFPRI, RFVEN vendor referred to, RFTYPE, RFFAC requesting
-// facility, RFPROV referring provider (DUZ), RFPAY primary payer, RFSNOM) and the waitlist (W...,
+// facility, RFPROV referring provider (DUZ), RFPAY primary payer, RFSNOM, RFVIS visit type (a code; B keeps all), RFICD) and the waitlist (W...,
 // data/waitlist.txt: added WAFROM.., removed WRFROM.., recall WCFROM.. dates; WCLN clinic, WPRI priority,
 // WAREAS/WRREAS reasons, WPROV provider, WAUSR/WRUSR users (DUZ), WNOPROV=Y no provider); a value names a row
-// of the lookup table (tables/<filter name>) by its key, whose name the entry holds. The entries carry no
-// request type, category, visit type or ICD category (CDREQT, CDCAT, RFVIS, RFICD): those narrow nothing.
+// of the lookup table (tables/<filter name>) by its key, whose name the entry holds.
 // HRISK and HRIMUNO (IENs of tables/HRISK, HRIMM): the patients with a problem (data/problems.txt, any date)
 // naming one of those conditions (HROP "&": each); HRNUM: the number of conditions of tables/HRISK they have,
 // compared as AGE is. GPMEAS (a CRS measure CODE of data/gpra_measures.txt, then \x19SETGPRA= and the answers
@@ -257,6 +256,7 @@ namespace RpmsServer.Rpcs
             public string KeyColumn;
             public string NameColumn;
             public string Column;
+            public string All;
         }
 
         private static EntryDate Dated(string prefix, string column, int sign)
@@ -267,6 +267,14 @@ namespace RpmsServer.Rpcs
         private static EntryField Named(string filter, string keyColumn, string nameColumn, string column)
         {
             return new EntryField { Filter = filter, Lookup = "tables/" + filter, KeyColumn = keyColumn, NameColumn = nameColumn, Column = column };
+        }
+
+        /// <summary>A field the entry holds as a CODE of the filter's table, whose B (Both) keeps every entry.</summary>
+        private static EntryField Coded(string filter, string column)
+        {
+            EntryField field = Named(filter, "CODE", null, column);
+            field.All = "B";
+            return field;
         }
 
         private static readonly EntryList[] EntryLists =
@@ -281,6 +289,7 @@ namespace RpmsServer.Rpcs
                     Named("CDTSRV", "IEN", "DESC", "SERVICE"), Named("CDSTAT", "IEN", "DESC", "CONS_STATUS"), Named("CDURG", "IEN", "DESC", "URGENCY"),
                     Named("CDPLAC", "IEN", "DESC", "PLACE"), Named("CDATTEN", "IEN", null, "ATTENTION"), Named("CDCFRM", "IEN", "DESC", "SENT_FROM"),
                     Named("CDOFAC", "IEN", "DESC", "ORDERING_FACILITY"), Named("CDPFRM", "IEN", null, "SENDING_PROVIDER"), Named("CDSNOM", "IEN", "DESC", "SNOMED"),
+                    Coded("CDREQT", "REQUEST_TYPE"), Coded("CDCAT", "CATEGORY"),
                 },
             },
             new EntryList
@@ -293,6 +302,7 @@ namespace RpmsServer.Rpcs
                     Named("RFSTAT", "CODE", "Column1", "REF_STATUS"), Named("RFPRI", "CODE", "PRIORITY", "REF_PRIORITY"), Named("RFVEN", "IEN", "VENDOR", "REFERRED_TO"),
                     Named("RFTYPE", "CODE", "Column1", "REF_TYPE"), Named("RFFAC", "IEN", "Column1", "REQUESTING_FACILITY"), Named("RFPROV", "IEN", null, "REF_PROVIDER"),
                     Named("RFPAY", "CODE", "Column1", "PRIMARY_PAYER"), Named("RFSNOM", "ID", "DESCRIPTION", "SNOMED"),
+                    Coded("RFVIS", "VISIT_TYPE"), Named("RFICD", "IEN", "CATEGORY", "ICD_CATEGORY"),
                 },
             },
             new EntryList
@@ -334,7 +344,7 @@ namespace RpmsServer.Rpcs
             foreach (EntryField field in list.Fields)
             {
                 string[] values = Values(all, field.Filter);
-                if (values.Length == 0)
+                if (values.Length == 0 || values.Contains(field.All))
                 {
                     continue;
                 }
