@@ -37,10 +37,11 @@
 // TRIBE, RACE, ETHN, BEN: IENs of tables/TRIBE, RACE, ETHN, BEN whose names the patient's TRIBE, RACE,
 // ETHNICITY, BENEFICIARY (data/patients.txt) equal; EMPL=Y: the patients with an EMPLOYER.
 // Entry filters keep the patients with one entry that meets all of the group's values: consults (CD...,
-// data/consults.txt: CDFROM/CDTHRU/CDRANGE, CDREQT request type and CDCAT category (codes; B keeps all), CDTSRV service, CDSTAT status, CDURG urgency, CDPLAC place, CDATTEN
-// attention (DUZ), CDCFRM location sent from, CDOFAC ordering facility, CDPFRM sending provider (DUZ), CDSNOM), referrals
-// (RF..., data/referrals.txt: RFFROM/RFTHRU/RFRANGE, RFSTAT, RFPRI, RFVEN vendor referred to, RFTYPE, RFFAC requesting
-// facility, RFPROV referring provider (DUZ), RFPAY primary payer, RFSNOM, RFVIS visit type (a code; B keeps all), RFICD) and the waitlist (W...,
+// data/consults.txt: CDFROM/CDTHRU/CDRANGE, CDREQT request type and CDCAT category (codes; B keeps all), CDTSRV
+// service, CDSTAT status, CDURG urgency, CDPLAC place, CDATTEN attention (DUZ), CDCFRM location sent from, CDOFAC
+// ordering facility, CDPFRM sending provider (DUZ), CDSNOM), referrals (RF..., data/referrals.txt: RFFROM/RFTHRU/RFRANGE,
+// RFSTAT, RFPRI, RFVEN vendor referred to, RFTYPE, RFFAC requesting facility, RFPROV referring provider (DUZ), RFPAY
+// primary payer, RFSNOM, RFVIS visit type (a code; B keeps all), RFICD ICD category) and the waitlist (W...,
 // data/waitlist.txt: added WAFROM.., removed WRFROM.., recall WCFROM.. dates; WCLN clinic, WPRI priority,
 // WAREAS/WRREAS reasons, WPROV provider, WAUSR/WRUSR users (DUZ), WNOPROV=Y no provider); a value names a row
 // of the lookup table (tables/<filter name>) by its key, whose name the entry holds.
