@@ -60,6 +60,7 @@ namespace GalvoZa.iCare
 						if (iCareDocs.Rows.Count == 1)
 						{
 							string varVal = iCareUtilities.RowToValStr(iCareDocs.Rows[0], "PARMS");
+							this.Clear();
 							this.ParseRPCString(varVal);
 						}
 					}

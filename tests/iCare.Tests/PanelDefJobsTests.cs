@@ -287,6 +287,34 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1009" }, PanelDefTests.Patients(saved));
         }
 
+        [Fact]
+        public void ReferralsTimeframeStaysChosenWhenTheSavedPanelIsModifiedTwice()
+        {
+            PnlDocument panel = SaveNew("Paneldef Test Referrals Twice", dlg =>
+            {
+                Field<RadioButton>(dlg, "radAdHoc2").Checked = true;
+                var dates = Field<FilterDateGroup>(PanelDefTests.OpenFilter<FilterReferrals>(dlg, "Referrals"), "fdgReferralDate");
+                Field<RadioButton>(dates, "radByTimeframe").Checked = true;
+                var timeframe = Field<ComboBox>(dates, "cboTimeframe");
+                timeframe.SelectedIndex = timeframe.FindStringExact("Last 24 months");
+            });
+            // As the panel window does: Modify, a change, OK (no nightly refresh, populate now); the
+            // dialog saves and reloads the panel it was handed, which the next Modify opens.
+            foreach (string visitType in new[] { "radVisitBoth", "radVisitInpatient" })
+            {
+                using (var dlg = new DPanelDef(panel, null, true))
+                {
+                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                    var referrals = PanelDefTests.OpenFilter<FilterReferrals>(dlg, "Referrals");
+                    Assert.Equal("Last 24 months", Field<FilterDateGroup>(referrals, "fdgReferralDate").SelectionHelper.Timeframe);
+                    Field<RadioButton>(referrals, visitType).Checked = true;
+                    Answering(() => Call(dlg, "ubtnSave_Click", dlg, EventArgs.Empty), f => f.DialogResult = DialogResult.No);
+                    panel = dlg.Panel;
+                }
+            }
+            Assert.Equal(new[] { "Last 24 months" }, panel.Filters["RFRANGE"].FilterValues);
+        }
+
         /// <summary>Answers the pickers of a high-risk condition and CRS measure panel: the condition
         /// picker with heart failure, the measure picker with Controlling High Blood Pressure and the
         /// measure's answers with this one added.</summary>

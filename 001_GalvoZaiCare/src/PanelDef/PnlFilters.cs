@@ -115,8 +115,9 @@ namespace GalvoZa.iCare.PanelDef
                if (dt.Rows.Count == 1)
                {
                   string RPCString = iCareUtilities.RowToValStr(dt.Rows[0], "FILTERS");
-                  // Parsed filters are added to whatever is already in the list, so loading twice
-                  // without clearing duplicates every filter.
+                  // The parsed filters replace those in the list, so a panel loaded again (as after
+                  // a save) does not hold each filter twice.
+                  this.Clear();
                   this.ParseRPCString(RPCString);
                }
             }
