@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using GalvoZa.iCare;
 using GalvoZa.iCare.Controls;
 using GalvoZa.iCare.PanelDef;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
 using static iCare.Tests.TestSite;
@@ -108,6 +109,64 @@ namespace iCare.Tests
                 Assert.Equal(new[] { "1" }, PanelDefTests.Iens(Field<ListBox>(PanelDefTests.OpenFilter<FilterEthnicity>(dlg, "Ethnicity"), "lstEthnicities")));
                 Assert.Equal(new[] { "1" }, PanelDefTests.Iens(Field<ListBox>(PanelDefTests.OpenFilter<FilterBeneficiary>(dlg, "Beneficiary"), "lstBeneficiaries")));
             }
+        }
+
+        [Fact]
+        public void VisitsOrdersAndNotesPickedWithTheirDatesNarrowThePatientsAndReadInWords()
+        {
+            TestSite.LogIn();
+            // A panel of one such filter: its picks, then each date group a timeframe (text) or the days from so many days ago to
+            // today; its patients and its properties in words.
+            (string, string) Saved<T>(string name, string box, string[] picks, params object[] dates) where T : ListAndDateFilter
+            {
+                int ien = SaveNewPanel(name, dlg =>
+                {
+                    var filter = PanelDefTests.OpenFilter<T>(dlg, box);
+                    var groups = Field<List<FilterDateGroup>>(filter, "_fdgDates");
+                    for (int i = 0; i < dates.Length; i++)
+                    {
+                        if (dates[i] is string timeframe)
+                        {
+                            Field<RadioButton>(groups[i], "radByTimeframe").Checked = true;
+                            Choose(Field<ComboBox>(groups[i], "cboTimeframe"), "Column1", timeframe);
+                            continue;
+                        }
+                        Field<RadioButton>(groups[i], "radByDate").Checked = true;
+                        Field<UltraDateTimeEditor>(groups[i], "udtStart").Value = DateTime.Today.AddDays(-(int)dates[i]);
+                        Field<UltraDateTimeEditor>(groups[i], "udtEnd").Value = DateTime.Today;
+                    }
+                    Call(Field<FilterListGroup>(filter, "_flgList"), "UbtnEdit_Click", null, EventArgs.Empty);
+                }, f =>
+                {
+                    // The picks highlighted together and added at once (Mono's ClearSelected between two adds keeps the first row).
+                    var available = Field<ListBox>(f, "lstAvailable");
+                    foreach (string ien in picks)
+                    {
+                        available.SetSelected(available.Items.Cast<DataRowView>().ToList().FindIndex(r => r["IEN"].ToString() == ien), true);
+                    }
+                    Call(f, "ubtnAdd_Click", f, EventArgs.Empty);
+                    Ok(f);
+                    Call(f, "ubtnOK_Click", f, EventArgs.Empty);
+                }, 1);
+                using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
+                {
+                    return (string.Join(" ", PanelDefTests.Patients(new PnlDocument(101, ien, true))), Field<TextBox>(properties, "txtDispGeneratedDescription").Text);
+                }
+            }
+
+            // General medicine or women's health in the last 3 months: 1001, 1002 (general), 1003, 1009, 1013, 1017; 1008's is older.
+            var visits = Saved<FilterVisits>("Paneldef Test Visits", "Visit", new[] { "1", "3" }, "Last 3 months");
+            Assert.Equal("1001 1002 1003 1009 1013 1017", visits.Item1);
+            Assert.Contains("\r\nVisit clinics: GENERAL MEDICINE, WOMENS HEALTH\r\nVisits within: Last 3 months\r\n", visits.Item2);
+            // Written or telephoned, started in the last 20 days and stopped in the last 30: 1006 (1010's started 25 days ago; 1002's, 1013's go on).
+            var orders = Saved<FilterOrders>("Paneldef Test Orders", "Orders", new[] { "1", "3" }, 20, 30);
+            Assert.Equal("1006", orders.Item1);
+            Assert.Contains("\r\nOrder nature: TELEPHONED, WRITTEN\r\n", orders.Item2);
+            Assert.Contains("\r\nOrders stopped through: " + DateTime.Today.ToString("MM/dd/yyyy"), orders.Item2);
+            // Diabetes or asthma notes of the last 30 days: 1002 (1001's diabetes note is 40 days old).
+            var notes = Saved<FilterNotes>("Paneldef Test Notes", "Notes", new[] { "2", "4" }, 30);
+            Assert.Equal("1002", notes.Item1);
+            Assert.Contains("\r\nNote titles: ASTHMA NOTE, DIABETES NOTE\r\nNotes from: ", notes.Item2);
         }
 
         [Fact]

@@ -22,11 +22,12 @@
 //   "P" EHR PERSONAL LIST: the patients on the lists EHRPLIEN (IENs of tables/EHRPL; data/ehr_personal_lists.txt).
 // Filters of the ad hoc search's record filters, applied by Population.Apply: PROB (problems), POV
 // (purposes of visit), LAB (lab tests, by code), VACC (immunizations), CPT and ALLERGY (data/allergies.txt,
-// undated), MEAS, EXAM, HFACT and EDUC (pcc_entries.txt: Measurement, Exams, Health Factors, Patient Education;
+// undated), VCLIN (visits to clinics of tables/CLIN, by CLINIC), DTITLE (notes, data/documents.txt, by TITLE), MEAS,
+// EXAM, HFACT and EDUC (pcc_entries.txt: Measurement, Exams, Health Factors, Patient Education;
 // MSFROM/MSTHRU/MSRANGE, EXFROM.., HFFROM.., EDUFROM..; MSOP, EXOP, HFOP, EDUOP; NOT = MSNOT, EXNOT, HFNOT,
 // EDUNOT, LNOT, VACNOT, CNOT keeps the patients without them) keep entries of a lookup table (a record may name an entry by
 // the table's CODE, as measurements are entered BP, WT); a patient passes who has a record within the filter's dates or
-// timeframe (PPFROM/PPTHRU/PRANGE,
+// timeframe (PPFROM/PPTHRU/PRANGE, VSFROM/VSTHRU/VSRANGE, NTFROM/NTTHRU/NTRANGE,
 // PVFROM/PVTHRU/PVRANGE, LFROM/LTHRU/LRANGE, VACFROM/VACTHRU/VACRANGE, CFROM/CTHRU/CRANGE) whose text holds
 // every word of an entry's name, or whose words the entry's name all holds; with the AND operator (PROP,
 // PVOP, LBOP, VACOP = "&") one such record for each entry. A MEAS value may carry the range its
@@ -41,9 +42,10 @@
 // service, CDSTAT status, CDURG urgency, CDPLAC place, CDATTEN attention (DUZ), CDCFRM location sent from, CDOFAC
 // ordering facility, CDPFRM sending provider (DUZ), CDSNOM), referrals (RF..., data/referrals.txt: RFFROM/RFTHRU/RFRANGE,
 // RFSTAT, RFPRI, RFVEN vendor referred to, RFTYPE, RFFAC requesting facility, RFPROV referring provider (DUZ), RFPAY
-// primary payer, RFSNOM, RFVIS visit type (a code; B keeps all), RFICD ICD category) and the waitlist (W...,
+// primary payer, RFSNOM, RFVIS visit type (a code; B keeps all), RFICD ICD category), the waitlist (W...,
 // data/waitlist.txt: added WAFROM.., removed WRFROM.., recall WCFROM.. dates; WCLN clinic, WPRI priority,
-// WAREAS/WRREAS reasons, WPROV provider, WAUSR/WRUSR users (DUZ), WNOPROV=Y no provider); a value names a row
+// WAREAS/WRREAS reasons, WPROV provider, WAUSR/WRUSR users (DUZ), WNOPROV=Y no provider) and orders (data/orders.txt:
+// started ORSTARTF/ORSTARTT/ORSRANGE, stopped ORSTOPF/ORSTOPT/ORPRANGE (STOP_DAYS_AGO); ORNAT nature); a value names a row
 // of the lookup table (tables/<filter name>) by its key, whose name the entry holds.
 // HRISK and HRIMUNO (IENs of tables/HRISK, HRIMM): the patients with a problem (data/problems.txt, any date)
 // naming one of those conditions (HROP "&": each); HRNUM: the number of conditions of tables/HRISK they have,
@@ -110,6 +112,8 @@ namespace RpmsServer.Rpcs
             { "EXAM", new RecordFilter { Lookup = "tables/EXAM", Records = "pcc_entries", VFile = "Exams", TextColumns = new[] { "ITEM" }, From = "EXFROM", Thru = "EXTHRU", Range = "EXRANGE", Operator = "EXOP", Not = "EXNOT" } },
             { "HFACT", new RecordFilter { Lookup = "tables/HFACT", Records = "pcc_entries", VFile = "Health Factors", TextColumns = new[] { "ITEM" }, From = "HFFROM", Thru = "HFTHRU", Range = "HFRANGE", Operator = "HFOP", Not = "HFNOT" } },
             { "EDUC", new RecordFilter { Lookup = "tables/EDUC", Records = "pcc_entries", VFile = "Patient Education", TextColumns = new[] { "ITEM" }, From = "EDUFROM", Thru = "EDUTHRU", Range = "EDURANGE", Operator = "EDUOP", Not = "EDUNOT" } },
+            { "VCLIN", new RecordFilter { Lookup = "tables/CLIN", Records = "visits", TextColumns = new[] { "CLINIC" }, From = "VSFROM", Thru = "VSTHRU", Range = "VSRANGE", Operator = "" } },
+            { "DTITLE", new RecordFilter { Lookup = "tables/DTITLE", Records = "documents", TextColumns = new[] { "TITLE" }, From = "NTFROM", Thru = "NTTHRU", Range = "NTRANGE", Operator = "" } },
         };
 
         /// <summary>Filters on what the patient file holds: the filter's values are IENs of the lookup table,
@@ -322,6 +326,17 @@ namespace RpmsServer.Rpcs
                     Named("WRREAS", "IEN", "Column1", "REMOVE_REASON"), Named("WPROV", "IEN", null, "PROVIDER"), Named("WAUSR", "IEN", null, "ADDED_BY"),
                     Named("WRUSR", "IEN", null, "REMOVED_BY"),
                 },
+            },
+            new EntryList
+            {
+                Records = "orders",
+                Keys = new[] { "ORNAT", "ORSTARTF", "ORSTARTT", "ORSRANGE", "ORSTOPF", "ORSTOPT", "ORPRANGE" },
+                Dates = new[]
+                {
+                    new EntryDate { From = "ORSTARTF", Thru = "ORSTARTT", Range = "ORSRANGE", Column = "DAYS_AGO", Sign = -1 },
+                    new EntryDate { From = "ORSTOPF", Thru = "ORSTOPT", Range = "ORPRANGE", Column = "STOP_DAYS_AGO", Sign = -1 },
+                },
+                Fields = new[] { Named("ORNAT", "IEN", "Column1", "NATURE") },
             },
         };
 
