@@ -140,7 +140,7 @@ namespace GalvoZa.iCare
 
                     // Binding to the cached selection's view means the list shows exactly the
                     // imported rows.
-                    lstDischargeAcuities.DataSource = _tableCache["SelectedERDischargeAcuities"].DefaultView;
+                    ValueListBinding.Bind(lstDischargeAcuities, _tableCache["SelectedERDischargeAcuities"].DefaultView);
                     lstDischargeAcuities.DisplayMember = "Column1";
                     lstDischargeAcuities.ValueMember = "IEN";
                     lstDischargeAcuities.Visible = true;
@@ -197,7 +197,7 @@ namespace GalvoZa.iCare
                         }
                     }
 
-                    lstVisitTypes.DataSource = _tableCache["SelectedERVisitTypes"].DefaultView;
+                    ValueListBinding.Bind(lstVisitTypes, _tableCache["SelectedERVisitTypes"].DefaultView);
                     lstVisitTypes.DisplayMember = "Column1";
                     lstVisitTypes.ValueMember = "IEN";
                     lstVisitTypes.Visible = true;

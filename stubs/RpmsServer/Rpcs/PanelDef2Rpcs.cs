@@ -8,7 +8,8 @@
 //   "P" ER VISITS: the patients with a visit to the EMERGENCY clinic (data/visits.txt, DAYS_AGO): today's
 //   with CURERV=Y, or one admitted within EAFROM/EATHRU or EARANGE and discharged within EDFROM/EDTHRU or
 //   EDRANGE (tables/EARANGE, EDRANGE; an ER visit of this site ends the day it starts); EVTYP, EDTYP and
-//   EDACU (visit and discharge types, acuity) are kept but narrow nothing, the visits carry none;
+//   EDACU (IENs of tables/EVTYP, EDTYP, EDACU) keep the visits of those VISIT_TYPE, DISCHARGE_TYPE and
+//   ACUITY (by name);
 //   "P" REMINDERS: the patients with at least PVISITS visits (data/visits.txt) within PFROM/PTHRU or
 //   PTMFRAME (tables/PTMFRAME), whose DPCP or primary provider is PROV when it is given, with a reminder
 //   (data/reminders.txt) of REMCODE (any of them; each with RMOP "&") that is overdue (OVD=Y) or due within
@@ -352,6 +353,15 @@ namespace RpmsServer.Rpcs
             },
         };
 
+        private static readonly EntryList ErVisitFields = new EntryList
+        {
+            Records = "visits",
+            Fields = new[]
+            {
+                Named("EVTYP", "IEN", "Column1", "VISIT_TYPE"), Named("EDTYP", "IEN", "Column1", "DISCHARGE_TYPE"), Named("EDACU", "IEN", "Column1", "ACUITY"),
+            },
+        };
+
         /// <summary>The entries whose fields hold what the values name (WNOPROV=Y: the waitlist entries of no
         /// provider); a value that names no row of its lookup table is refused.</summary>
         private static IEnumerable<DataRow> Entries(RpcCall call, EntryList list, List<KeyValuePair<string, string[]>> all)
@@ -680,7 +690,7 @@ namespace RpmsServer.Rpcs
             Window(call, parms, "EAFROM", "EATHRU", "EARANGE", out admitFrom, out admitThru);
             Window(call, parms, "EDFROM", "EDTHRU", "EDRANGE", out dischargeFrom, out dischargeThru);
             DateTime today = DateTime.Today;
-            HashSet<string> dfns = new HashSet<string>(call.Data.Table("visits").Rows.Cast<DataRow>()
+            HashSet<string> dfns = new HashSet<string>(Entries(call, ErVisitFields, parms)
                 .Where(r => string.Equals(Results.Str(r, "CLINIC"), "EMERGENCY", StringComparison.OrdinalIgnoreCase))
                 .Where(r =>
                 {
@@ -756,7 +766,7 @@ namespace RpmsServer.Rpcs
             };
         }
 
-        private static string[] Values(List<KeyValuePair<string, string[]>> list, string name)
+        internal static string[] Values(List<KeyValuePair<string, string[]>> list, string name)
         {
             return list.Where(p => p.Key == name).SelectMany(p => p.Value).Where(v => v.Length > 0).ToArray();
         }

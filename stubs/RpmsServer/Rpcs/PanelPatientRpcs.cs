@@ -2,15 +2,18 @@
 // "A" = added by hand, "R" = removed by hand and kept hidden) and how a panel is populated from its stored
 // definition over the site's patients (data/patients.txt):
 //   source type "Y": the owner's My Patients definition (PROV = DPCP, primary provider or case manager);
-//   "P" PATIENTS ASSIGNED TO: PROV (providers) with TYPE (DPCP, PRIM, PRSC, CMGR/SPEC) or NOTA=Y (no DPCP);
+//   "P" PATIENTS ASSIGNED TO: PROV (providers) or TEAM (its members: tables/TEAMS, data/team_members.txt) as TYPE
+//   DPCP, CMGR (case manager), PRIM, PRSC or SPEC (primary provider; PRIM and PRSC with at least PVISITS, PSVISITS
+//   visits (data/visits.txt) to those providers within PTMFRAME, PSTMFRAM; SPEC: only the providers whose CLASS
+//   (data/providers.txt) is a type of SPEC, tables/SPEC), or NOTA=Y (no DPCP);
 //   "P" naming a flag source (ABNORMAL LAB, ...): the patients with such a flag; "P" RPMS REGISTER PATIENTS: the
 //   patients on register REG (SUBREG, STAT); other sources: PanelDef2Rpcs.cs (all patients for the rest); "Q": the patients of the QMan template
 //   whose IEN is the source name; "M" (manual): population keeps the list as it is.
 // Filters applied: SEX, AGE (<n, >n, =n, '<n (at least), '>n (at most) with YRS/MOS/DYS; two strict bounds
 // mean out of range), DBFROM/DBTHRU, COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
 // and PLIDEN (the patients of another panel: owner SUB panel name); PanelDef2Rpcs.cs and PanelDef3Rpcs.cs apply more. Other filters
-// are stored but not applied. The definition in words (Criteria, GENERATED_DESCRIPTION) names each filter with a value by its
-// caption of data/panel_filters.txt and its values by their names in the filter's lookup table.
+// are stored but not applied. The definition in words (Criteria, GENERATED_DESCRIPTION) names each filter with a value, and
+// each source parameter that has one, by its caption of data/panel_filters.txt and its values by their names in its lookup table.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -336,7 +339,7 @@ namespace RpmsServer.Rpcs
             }
             else if (source == "PATIENTS ASSIGNED TO")
             {
-                patients = AssignedTo(parms, patients);
+                patients = AssignedTo(call, parms, patients);
             }
             else if (FlagSources.Contains(source))
             {
@@ -374,27 +377,41 @@ namespace RpmsServer.Rpcs
             return patients.Where(p => dfns.Contains(Results.Str(p, "DFN"))).ToList();
         }
 
-        private static List<DataRow> AssignedTo(List<KeyValuePair<string, string[]>> parms, List<DataRow> patients)
+        private static List<DataRow> AssignedTo(RpcCall call, List<KeyValuePair<string, string[]>> parms, List<DataRow> patients)
         {
             if (parms.Any(p => p.Key == "NOTA" && p.Value.Contains("Y")))
             {
                 return patients.Where(p => Results.Str(p, "DPCP") == "").ToList();
             }
-            string[] providers = parms.Where(p => p.Key == "PROV").SelectMany(p => p.Value).Where(v => v.Length > 0).ToArray();
-            if (providers.Length == 0)
+            // A team stands for its members.
+            string[] teams = PanelDef2Sources.Values(parms, "TEAM");
+            string[] providers = PanelDef2Sources.Values(parms, "PROV").Concat(call.Data.Table("team_members").Rows.Cast<DataRow>()
+                .Where(r => teams.Contains(Results.Str(r, "TEAM_IEN"))).Select(r => Results.Str(r, "DUZ"))).ToArray();
+            if (providers.Length == 0 && teams.Length == 0)
             {
                 return patients;
             }
-            List<string> columns = new List<string>();
-            foreach (string type in parms.Where(p => p.Key == "TYPE").SelectMany(p => p.Value))
+            // Specialty providers: those whose CLASS is a provider type of SPEC (tables/SPEC).
+            string[] kinds = PanelDef2Sources.Values(parms, "SPEC");
+            List<string> classes = call.Data.Table("tables/SPEC").Rows.Cast<DataRow>().Where(r => kinds.Contains(Results.Str(r, "IEN")))
+                .Select(r => Results.Str(r, "Column1")).ToList();
+            string[] specialists = providers.Where(d => kinds.Length == 0 || call.Data.Table("providers").Rows.Cast<DataRow>()
+                .Any(r => Results.Str(r, "IEN") == d && classes.Contains(Results.Str(r, "CLASS")))).ToArray();
+            List<Func<DataRow, bool>> roles = new List<Func<DataRow, bool>>();
+            foreach (string type in parms.Where(p => p.Key == "TYPE").SelectMany(p => p.Value).DefaultIfEmpty("DPCP"))
             {
-                columns.Add(type == "PRIM" || type == "PRSC" ? "PRIMARY_PROVIDER" : type == "CMGR" || type == "SPEC" ? "CASE_MANAGER" : "DPCP");
+                string column = type == "PRIM" || type == "PRSC" || type == "SPEC" ? "PRIMARY_PROVIDER" : type == "CMGR" ? "CASE_MANAGER" : "DPCP";
+                string[] whose = type == "SPEC" ? specialists : providers;
+                // Visit providers: at least that many visits to the providers within the timeframe.
+                string[] count = PanelDef2Sources.Values(parms, type == "PRIM" ? "PVISITS" : type == "PRSC" ? "PSVISITS" : "");
+                int minimum = count.Length > 0 ? int.Parse(count[0], CultureInfo.InvariantCulture) : 0;
+                DateTime from, thru;
+                PanelDef2Sources.Window(call, parms, "", "", type == "PRIM" ? "PTMFRAME" : type == "PRSC" ? "PSTMFRAM" : "", out from, out thru);
+                List<string> visited = call.Data.Table("visits").Rows.Cast<DataRow>().Where(v => providers.Contains(Results.Str(v, "PROVIDER"))
+                    && FlagRpcs.DaysAgo(v) >= from && FlagRpcs.DaysAgo(v) <= thru).Select(v => Results.Str(v, "DFN")).ToList();
+                roles.Add(p => whose.Contains(Results.Str(p, column)) && visited.Count(d => d == Results.Str(p, "DFN")) >= minimum);
             }
-            if (columns.Count == 0)
-            {
-                columns.Add("DPCP");
-            }
-            return patients.Where(p => columns.Any(c => providers.Contains(Results.Str(p, c)))).ToList();
+            return patients.Where(p => roles.Any(r => r(p))).ToList();
         }
 
         private static List<DataRow> Apply(RpcCall call, KeyValuePair<string, string[]> filter, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
@@ -539,7 +556,11 @@ namespace RpmsServer.Rpcs
             }
             else if (source.Length > 0)
             {
-                list.Add(new KeyValuePair<string, string>("SOURCE", source + Provs(call, ": ", PanelDefRpcs.ParseList(Results.Str(panel, "PARMS")))));
+                List<KeyValuePair<string, string[]>> parms = PanelDefRpcs.ParseList(Results.Str(panel, "PARMS"));
+                list.Add(new KeyValuePair<string, string>("SOURCE", source + Provs(call, ": ", parms)));
+                // The parameters with a caption, in words as the filters are.
+                list.AddRange(parms.Where(p => p.Value.Any(v => v.Length > 0) && call.Data.Table("panel_filters").Rows.Cast<DataRow>()
+                    .Any(r => Results.Str(r, "FILTER") == p.Key)).Select(p => new KeyValuePair<string, string>(p.Key, InWords(call, p.Key, p.Value))));
             }
             foreach (KeyValuePair<string, string[]> filter in PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS")).Where(f => f.Value.Any(v => v.Length > 0)))
             {
