@@ -355,6 +355,175 @@ namespace iCare.Tests
             Assert.Contains("1002", patients);
         }
 
+        /// <summary>The panel's definition in words, as its properties show it.</summary>
+        private static string Described(int ien)
+        {
+            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
+            {
+                return Field<TextBox>(properties, "txtDispGeneratedDescription").Text;
+            }
+        }
+
+        [Fact]
+        public void ProblemChecksSnomedsAndStatusesPickedNarrowThePatients()
+        {
+            TestSite.LogIn();
+            // Each problem check on its own: 1003 has no problem, 1004 only an inactive one; 1002's list is reviewed today,
+            // 1014's was over a year ago.
+            iCareDocumentManager.Current.RemoteSession.TableFromCommand("BQI UPDATE PRB LIST REV^1002^REVIEW_DATE=" + DateTime.Today.ToString("MM/dd/yyyy"));
+            int ien = 0;
+            Func<string, string[]> check = box => PanelDefTests.Patients(new PnlDocument(101, ien = SaveNewPanel("Paneldef Test " + box,
+                dlg => Field<CheckBox>(PanelDefTests.OpenFilter<FilterProblems>(dlg, "Problem"), box).Checked = true, f => Ok(f), 0), true));
+            string[] none = check("chkNoDocumentedProblems"), noActive = check("chkNoActiveProblems");
+            Assert.Contains("\r\nNo active problems: Yes\r\n", Described(ien));
+            string[] notReviewed = check("chkProblemListNotReviewed");
+            Assert.Contains("1003", none);
+            Assert.DoesNotContain("1004", none);
+            Assert.Equal(none.Concat(new[] { "1004" }).OrderBy(d => d), noActive);
+            Assert.All(new[] { "1001", "1002", "1008", "1014", "1016" }, d => Assert.DoesNotContain(d, noActive));
+            Assert.Contains("1014", notReviewed);
+            Assert.DoesNotContain("1002", notReviewed);
+
+            // Type 2 diabetes (1001, chronic) and asthma (1002, episodic) by SNOMED in the last year (listed by name), of the chronic status only.
+            var picks = new Queue<string[]>(new[] { new[] { "1", "3" } });
+            ien = SaveNewPanel("Paneldef Test Problem SNOMED", dlg =>
+            {
+                var problems = PanelDefTests.OpenFilter<FilterProblems>(dlg, "Problem");
+                LastYear(problems, "radProblemByTimeframe", "cboProblemTimeframe");
+                Field<RadioButton>(problems, "radProblemBySNOMED").Checked = true;
+                Call(problems, "ubtnEditProblemSNOMEDs_Click", null, EventArgs.Empty);
+                Call(problems, "ubtnEditProblemStatus_Click", null, EventArgs.Empty);
+            }, f =>
+            {
+                if (picks.Count > 0)
+                {
+                    PanelDefTests.Add(f, picks.Dequeue());
+                    return;
+                }
+                // The active statuses come chosen: keep CHRONIC.
+                var selected = Field<ListBox>(f, "lstSelected");
+                selected.ClearSelected();
+                for (int i = 0; i < selected.Items.Count; i++)
+                {
+                    selected.SetSelected(i, ((DataRowView)selected.Items[i])["IEN"].ToString() != "1");
+                }
+                Call(f, "ubtnRemove_Click", f, EventArgs.Empty);
+                Ok(f);
+                Call(f, "ubtnOK_Click", f, EventArgs.Empty);
+            }, 2);
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "3", "1" }, saved.Filters["PROBS"].FilterValues);
+            Assert.Equal(new[] { "1" }, saved.Filters["PRSTAT"].FilterValues);
+            Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
+            string text = Described(ien);
+            Assert.Contains("\r\nProblem SNOMED: 195967001 ASTHMA, 44054006 DIABETES MELLITUS TYPE 2\r\n", text);
+            Assert.Contains("\r\nProblem status: CHRONIC\r\n", text);
+
+            // Asthma by SNOMED as a purpose of visit in the last year: 1002.
+            ien = SaveNewPanel("Paneldef Test POV SNOMED", dlg =>
+            {
+                var povs = PanelDefTests.OpenFilter<FilterPOV>(dlg, "POV");
+                LastYear(povs, "radPOVByTimeframe", "cboPOVTimeframe");
+                Field<RadioButton>(povs, "radPOVBySNOMED").Checked = true;
+                Call(povs, "ubtnEditPOVSNOMEDs_Click", null, EventArgs.Empty);
+            }, f => PanelDefTests.Add(f, "3"), 1);
+            saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "3" }, saved.Filters["POVS"].FilterValues);
+            Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
+        }
+
+        [Fact]
+        public void ResultValuesVaccineGroupsHealthFactorCategoriesAndBloodPressuresNarrowThePatients()
+        {
+            TestSite.LogIn();
+            // Diabetic eye exams of the last year whose value is ABNORMAL: 1006 (1003's and 1009's were NORMAL).
+            int ien = SaveNewPanel("Paneldef Test Exam Values", dlg =>
+            {
+                var exams = PanelDefTests.OpenFilter<FilterExams>(dlg, "Exams");
+                LastYear(exams, "radExamsByTimeframe", "cboExamsTimeframe");
+                Call(exams, "ubtnEditExams_Click", null, EventArgs.Empty);
+                Field<CheckBox>(exams, "chkExamsValues").Checked = true;
+                var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(exams, "ugdExamsValueRanges");
+                ranges.Selected.Rows.Add(ranges.Rows.Single());
+                Call(exams, "ubtnExamsValueEdit_Click", null, EventArgs.Empty);
+            }, f =>
+            {
+                if (!(f is DExamFilter))
+                {
+                    PanelDefTests.Add(f, "1");
+                    return;
+                }
+                var values = Field<CheckedListBox>(f, "clbValues");
+                values.SetItemChecked(values.Items.IndexOf("ABNORMAL"), true);
+                Call(f, "btnOK_Click", null, EventArgs.Empty);
+            }, 2);
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "1\u0019SETEXAM=ABNORMAL" }, saved.Filters["EXAM"].FilterValues);
+            Assert.Equal(new[] { "1006" }, PanelDefTests.Patients(saved));
+            Assert.Contains("\r\nExams: DIABETIC EYE EXAM (Value: ABNORMAL)\r\n", Described(ien));
+
+            // Hepatitis B and pneumococcal vaccines of the last year: 1008 had both, 1012 only hepatitis B.
+            bool each = false;
+            Func<int> groups = () => SaveNewPanel("Paneldef Test Vaccine Groups" + (each ? " AND" : ""), dlg =>
+            {
+                var shots = PanelDefTests.OpenFilter<FilterImmunizations>(dlg, "Immunizations");
+                LastYear(shots, "radImmunizationsByTimeframe", "cboImmunizationsTimeframe");
+                Field<RadioButton>(shots, "radImmunizationsVacGrp").Checked = true;
+                Call(shots, "ubtnEditImmVacGrp_Click", null, EventArgs.Empty);
+                Field<CheckBox>(shots, "chkImmVacGrpOperator").Checked = each;
+            }, f => PanelDefTests.Add(f, "2", "4"), 1);
+            Assert.Equal(new[] { "1008", "1012" }, PanelDefTests.Patients(new PnlDocument(101, groups(), true)));
+            each = true;
+            ien = groups();
+            Assert.Equal(new[] { "&" }, new PnlDocument(101, ien, true).Filters["VAGOP"].FilterValues);
+            Assert.Equal(new[] { "1008" }, PanelDefTests.Patients(new PnlDocument(101, ien, true)));
+
+            // A tobacco and an activity level health factor of the last year, with AND: 1004 (never smoker, sedentary).
+            ien = SaveNewPanel("Paneldef Test Factor Categories", dlg =>
+            {
+                var factors = PanelDefTests.OpenFilter<FilterHealthFactors>(dlg, "Health");
+                LastYear(factors, "radHealthFactorsByTimeframe", "cboHealthFactorsTimeframe");
+                Field<RadioButton>(factors, "radHealthFactorsByCategory").Checked = true;
+                Call(factors, "ubtnHealthFactorsByCategoryEdit_Click", null, EventArgs.Empty);
+                Field<CheckBox>(factors, "chkHealthFactorsByCategoryUseAND").Checked = true;
+            }, f => PanelDefTests.Add(f, "1", "3"), 1);
+            saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "1", "3" }, saved.Filters["HFCAT"].FilterValues.OrderBy(v => v));
+            Assert.Equal(new[] { "1004" }, PanelDefTests.Patients(saved));
+
+            // Blood pressures of the last year at least 140 systolic AND at least 90 diastolic: 1001's 146/90 (1006's 140/88 is not).
+            ien = SaveNewPanel("Paneldef Test Blood Pressure", dlg =>
+            {
+                var measurements = PanelDefTests.OpenFilter<FilterMeasurements>(dlg, "Measurements");
+                LastYear(measurements, "radMeasurementByTimeframe", "cboMeasurementTimeframe");
+                Call(measurements, "ubtnEditMeasurements_Click", null, EventArgs.Empty);
+                Field<CheckBox>(measurements, "chkMeasurementValues").Checked = true;
+                var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(measurements, "ugdMeasurementValueRanges");
+                ranges.Selected.Rows.Add(ranges.Rows.Single());
+                Call(measurements, "ubtnMeasurementValueEdit_Click", null, EventArgs.Empty);
+            }, f =>
+            {
+                if (!(f is DMeasurementFilter))
+                {
+                    PanelDefTests.Add(f, "1");
+                    return;
+                }
+                foreach (string box in new[] { "", "2" })
+                {
+                    var qualifier = Field<ComboBox>(f, "cboNumMeasurementQual" + box);
+                    qualifier.SelectedIndex = qualifier.FindStringExact("greater than or equal to");
+                    Field<TextBox>(f, "txtNumMeasurements" + box).Text = box == "" ? "140" : "90";
+                }
+                Field<CheckBox>(f, "chkUseAND").Checked = true;
+                Call(f, "ubtnOK_Click", null, EventArgs.Empty);
+            }, 2);
+            saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "6\u0019NUMMEAS='<140", "7\u0019NUMMEAS='<90" }, saved.Filters["MEAS"].FilterValues);
+            Assert.Equal(new[] { "&" }, saved.Filters["BPOP"].FilterValues);
+            Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
+            Assert.Contains("\r\nBlood pressure values to match: all\r\n", Described(ien));
+        }
+
         [Fact]
         public void RemindersPickedOverdueNarrowTheAdHocSearchToThePatientsWithThemOverdue()
         {

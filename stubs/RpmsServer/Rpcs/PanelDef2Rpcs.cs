@@ -21,8 +21,9 @@
 //   DFROM/DTHRU or DRANGE; APROV (attending) and NURSE (DUZ), ATYP, DTYP, WARD, FTSPEC (IENs of tables/ATYP,
 //   DTYP, WARD, FTSPEC, by name) narrow the admissions;
 //   "P" EHR PERSONAL LIST: the patients on the lists EHRPLIEN (IENs of tables/EHRPL; data/ehr_personal_lists.txt).
-// Filters of the ad hoc search's record filters, applied by Population.Apply: PROB (problems), POV
-// (purposes of visit), LAB (lab tests, by code), VACC (immunizations), CPT and ALLERGY (data/allergies.txt,
+// Filters of the ad hoc search's record filters, applied by Population.Apply: PROB (problems), PROBS (their SNOMED,
+// tables/PRBSNO), POV (purposes of visit), POVS (their SNOMED, tables/POVSNO), LAB (lab tests, by code), VACC
+// (immunizations), VACGRP (vaccine groups, tables/VACGRP, by the vaccines' names; VAGOP), CPT and ALLERGY (data/allergies.txt,
 // undated), VCLIN (visits to clinics of tables/CLIN, by CLINIC), DTITLE (notes, data/documents.txt, by TITLE), MEAS,
 // EXAM, HFACT and EDUC (pcc_entries.txt: Measurement, Exams, Health Factors, Patient Education;
 // MSFROM/MSTHRU/MSRANGE, EXFROM.., HFFROM.., EDUFROM..; MSOP, EXOP, HFOP, EDUOP; NOT = MSNOT, EXNOT, HFNOT,
@@ -31,11 +32,15 @@
 // timeframe (PPFROM/PPTHRU/PRANGE, VSFROM/VSTHRU/VSRANGE, NTFROM/NTTHRU/NTRANGE,
 // PVFROM/PVTHRU/PVRANGE, LFROM/LTHRU/LRANGE, VACFROM/VACTHRU/VACRANGE, CFROM/CTHRU/CRANGE) whose text holds
 // every word of an entry's name, or whose words the entry's name all holds; with the AND operator (PROP,
-// PVOP, LBOP, VACOP = "&") one such record for each entry. A MEAS value may carry the range its
-// records' VALUE must meet (\x19NUMMEAS=, a LAB value \x19NUMLAB=; see ValueRange). DXCAT: the patients with a diagnostic tag
+// PVOP, LBOP, VACOP = "&") one such record for each entry; PRSTAT (IENs of tables/PRBSTAT) keeps the problems of those
+// status classes (CLASS). A MEAS value may carry the range its records' VALUE must meet (\x19NUMMEAS=, a LAB value
+// \x19NUMLAB=) or the result values it may be (\x19SETMEAS=, SETLAB=, SETEXAM=; see ValueRange); the two components of a
+// blood pressure (rows of tables/MEAS with its PARENT_IEN) meet their ranges on one record, both with BPOP (ABPOP for an
+// ankle's) "&", either with "!". DXCAT: the patients with a diagnostic tag
 // (data/dx_tags.txt) of the filter, in one of its statuses when it names some. LIV/DEC (living, deceased:
 // Y keeps them) look at the date of death (data/patient_details.txt). ALNKN=Y: assessed as having no known
-// allergies (data/allergy_assessments.txt, NKA); ALNAS=Y: neither an allergy nor an assessment.
+// allergies (data/allergy_assessments.txt, NKA); ALNAS=Y: neither an allergy nor an assessment. PRNDC=Y: no problem
+// (data/problems.txt); PRNAC=Y: no ACTIVE problem; PRNRV=Y: no PROBLEM LIST REVIEWED (data/problem_reviews.txt) in the last 365 days.
 // TRIBE, RACE, ETHN, BEN: IENs of tables/TRIBE, RACE, ETHN, BEN whose names the patient's TRIBE, RACE,
 // ETHNICITY, BENEFICIARY (data/patients.txt) equal; EMPL=Y: the patients with an EMPLOYER.
 // Entry filters keep the patients with one entry that meets all of the group's values: consults (CD...,
@@ -99,14 +104,21 @@ namespace RpmsServer.Rpcs
             public string Range;
             public string Operator;
             public string Not;
+            public EntryField[] Fields = new EntryField[0];
         }
+
+        /// <summary>PRSTAT: the status classes of tables/PRBSTAT a problem's CLASS is one of.</summary>
+        private static readonly EntryField[] ProblemStatuses = { new EntryField { Filter = "PRSTAT", Lookup = "tables/PRBSTAT", KeyColumn = "IEN", NameColumn = "Column1", Column = "CLASS" } };
 
         private static readonly Dictionary<string, RecordFilter> RecordFilters = new Dictionary<string, RecordFilter>
         {
-            { "PROB", new RecordFilter { Lookup = "tables/PROB", Records = "problems", TextColumns = new[] { "ICD", "NARRATIVE" }, From = "PPFROM", Thru = "PPTHRU", Range = "PRANGE", Operator = "PROP" } },
+            { "PROB", new RecordFilter { Lookup = "tables/PROB", Records = "problems", TextColumns = new[] { "ICD", "NARRATIVE" }, From = "PPFROM", Thru = "PPTHRU", Range = "PRANGE", Operator = "PROP", Fields = ProblemStatuses } },
+            { "PROBS", new RecordFilter { Lookup = "tables/PRBSNO", Records = "problems", TextColumns = new[] { "SNOMED" }, From = "PPFROM", Thru = "PPTHRU", Range = "PRANGE", Operator = "PROP", Fields = ProblemStatuses } },
             { "POV", new RecordFilter { Lookup = "tables/POVICD", Records = "visits", TextColumns = new[] { "ICD", "POV" }, From = "PVFROM", Thru = "PVTHRU", Range = "PVRANGE", Operator = "PVOP" } },
+            { "POVS", new RecordFilter { Lookup = "tables/POVSNO", Records = "visits", TextColumns = new[] { "SNOMED" }, From = "PVFROM", Thru = "PVTHRU", Range = "PVRANGE", Operator = "PVOP" } },
             { "LAB", new RecordFilter { Lookup = "tables/LABTEST", Records = "pcc_entries", VFile = "Lab", TextColumns = new[] { "ITEM" }, From = "LFROM", Thru = "LTHRU", Range = "LRANGE", Operator = "LBOP", Not = "LNOT" } },
             { "VACC", new RecordFilter { Lookup = "tables/VAC", Records = "pcc_entries", VFile = "Immunizations", TextColumns = new[] { "ITEM" }, From = "VACFROM", Thru = "VACTHRU", Range = "VACRANGE", Operator = "VACOP", Not = "VACNOT" } },
+            { "VACGRP", new RecordFilter { Lookup = "tables/VACGRP", Records = "pcc_entries", VFile = "Immunizations", TextColumns = new[] { "ITEM" }, From = "VACFROM", Thru = "VACTHRU", Range = "VACRANGE", Operator = "VAGOP", Not = "VACNOT" } },
             { "ALLERGY", new RecordFilter { Lookup = "tables/ALLERGY", Records = "allergies", TextColumns = new[] { "AGENT" }, Operator = "ALLOP" } },
             { "CPT", new RecordFilter { Lookup = "tables/CPT", Records = "pcc_entries", VFile = "CPT", TextColumns = new[] { "ITEM", "VALUE" }, From = "CFROM", Thru = "CTHRU", Range = "CRANGE", Operator = "", Not = "CNOT" } },
             { "MEAS", new RecordFilter { Lookup = "tables/MEAS", Records = "pcc_entries", VFile = "Measurement", TextColumns = new[] { "ITEM" }, From = "MSFROM", Thru = "MSTHRU", Range = "MSRANGE", Operator = "MSOP", Not = "MSNOT" } },
@@ -170,6 +182,18 @@ namespace RpmsServer.Rpcs
             if (filter.Key == "DXCAT")
             {
                 return DxTags(call, values, all, patients);
+            }
+            if (filter.Key == "PRNDC" || filter.Key == "PRNAC" || filter.Key == "PRNRV")
+            {
+                // No documented problems, no ACTIVE problem, or no PROBLEM LIST REVIEWED review in the last 365 days.
+                if (!values.Contains("Y"))
+                {
+                    return patients;
+                }
+                HashSet<string> have = new HashSet<string>(filter.Key == "PRNRV"
+                    ? call.Data.Table("problem_reviews").Rows.Cast<DataRow>().Where(r => Results.Str(r, "TYPE") == "PROBLEM LIST REVIEWED" && r["REVIEW_DATE"] != DBNull.Value && (DateTime)r["REVIEW_DATE"] >= DateTime.Today.AddDays(-365)).Select(r => Results.Str(r, "DFN"))
+                    : call.Data.Table("problems").Rows.Cast<DataRow>().Where(r => filter.Key == "PRNDC" || Results.Str(r, "STATUS") == "ACTIVE").Select(r => Results.Str(r, "DFN")));
+                return patients.Where(p => !have.Contains(Results.Str(p, "DFN"))).ToList();
             }
             EntryList group = EntryLists.FirstOrDefault(g => g.Keys.Contains(filter.Key));
             if (group != null)
@@ -548,18 +572,32 @@ namespace RpmsServer.Rpcs
             // may name it (a measurement BP for BLOOD PRESSURE).
             List<string[][]> entries = new List<string[][]>();
             List<Func<DataRow, bool>> ranges = new List<Func<DataRow, bool>>();
+            string lastParent = "";
             foreach (string value in values)
             {
                 // A lab value may carry its result ranges after a \x19, a measurement the range of its values.
                 string[] parts = value.Split((char)25);
                 string key = parts[0];
-                ranges.Add(ValueRange(parts.Length > 1 ? parts[1] : ""));
                 DataRow entry = lookup.Rows.Cast<DataRow>().FirstOrDefault(r => Results.Str(r, "IEN") == key ||
                     (lookup.Columns.Contains("CODE") && Results.Str(r, "CODE") == key));
                 if (entry == null)
                 {
                     throw new RpcException("Invalid parameter: " + key + " is not an entry of " + kind.Lookup.Substring(7) + ".");
                 }
+                // A diastolic component reads the part of a blood pressure after its '/'.
+                Func<DataRow, bool> range = ValueRange(parts.Length > 1 ? parts[1] : "", Results.Str(entry, "Column1").ToUpperInvariant().Contains("DIASTOLIC") ? 1 : 0);
+                // The two components of one measurement (PARENT_IEN) are one entry, their ranges joined on a record by
+                // BPOP (ABPOP for an ankle's): "&" both, "!" either.
+                string parent = lookup.Columns.Contains("PARENT_IEN") ? Results.Str(entry, "PARENT_IEN") : "";
+                string[] join = Values(all, lookup.Rows.Cast<DataRow>().Any(r => parent.Length > 0 && Results.Str(r, "IEN") == parent && Results.Str(r, "Column1").Contains("ANKLE")) ? "ABPOP" : "BPOP");
+                if (parent.Length > 0 && parent == lastParent && join.Length > 0)
+                {
+                    Func<DataRow, bool> first = ranges[ranges.Count - 1];
+                    ranges[ranges.Count - 1] = join[0] == "&" ? (Func<DataRow, bool>)(r => first(r) && range(r)) : r => first(r) || range(r);
+                    continue;
+                }
+                lastParent = parent;
+                ranges.Add(range);
                 entries.Add(lookup.Columns.Contains("CODE") && Results.Str(entry, "CODE").Length > 0
                     ? new[] { Words(Results.Str(entry, "Column1")), Words(Results.Str(entry, "CODE")) }
                     : new[] { Words(Results.Str(entry, "Column1")) });
@@ -575,7 +613,7 @@ namespace RpmsServer.Rpcs
                 Window(call, all, kind.From, kind.Thru, kind.Range, out from, out thru);
             }
             DateTime today = DateTime.Today;
-            List<DataRow> records = call.Data.Table(kind.Records).Rows.Cast<DataRow>()
+            List<DataRow> records = Entries(call, new EntryList { Records = kind.Records, Fields = kind.Fields }, all)
                 .Where(r => kind.VFile == null || Results.Str(r, "VFILE") == kind.VFile)
                 .Where(r =>
                 {
@@ -600,6 +638,12 @@ namespace RpmsServer.Rpcs
             }).ToList();
         }
 
+        /// <summary>The problems that PRSTAT (status classes of tables/PRBSTAT: CLASS) keeps.</summary>
+        public static IEnumerable<DataRow> Problems(RpcCall call, List<KeyValuePair<string, string[]>> all)
+        {
+            return Entries(call, new EntryList { Records = "problems", Fields = ProblemStatuses }, all);
+        }
+
         /// <summary>The names of the entries of a record filter of the definition (key, in its filters all) that the
         /// patient has records of, within the filter's timeframe and ranges.</summary>
         public static string MatchedEntries(RpcCall call, string key, List<KeyValuePair<string, string[]>> all, DataRow patient)
@@ -612,12 +656,19 @@ namespace RpmsServer.Rpcs
                 .Select(v => Results.Str(lookup.Rows.Cast<DataRow>().First(r => Results.Str(r, "IEN") == v.Split((char)25)[0]), "Column1")));
         }
 
-        /// <summary>Whether a record's VALUE is in a measurement's range "NUMMEAS=..." or a lab's "NUMLAB=..." (as the panel
+        /// <summary>Whether a record's VALUE (its part-th '/' piece) is in a measurement's range "NUMMEAS=..." or a lab's "NUMLAB=..." (as the panel
         /// definition writes it: &lt;, &gt;, =, '&lt; at least, '&gt; at most; two bounds joined by ~ are both met ('&lt;a~'&gt;b,
-        /// in range) or either (&lt;a~&gt;b, out of range)); every record is when no range is given.</summary>
-        private static Func<DataRow, bool> ValueRange(string spec)
+        /// in range) or either (&lt;a~&gt;b, out of range)), or is one of the result values "SETMEAS=", "SETLAB=", "SETEXAM="
+        /// (joined by \x18); every record is when no range is given.</summary>
+        private static Func<DataRow, bool> ValueRange(string spec, int part)
         {
-            if (!spec.StartsWith("NUMMEAS=", StringComparison.Ordinal) && !spec.StartsWith("NUMLAB=", StringComparison.Ordinal))
+            string name = spec.Substring(0, Math.Max(spec.IndexOf('='), 0));
+            if (name == "SETMEAS" || name == "SETLAB" || name == "SETEXAM")
+            {
+                string[] codes = spec.Substring(name.Length + 1).Split((char)24);
+                return r => codes.Contains(Results.Str(r, "VALUE"), StringComparer.OrdinalIgnoreCase);
+            }
+            if (name != "NUMMEAS" && name != "NUMLAB")
             {
                 return r => true;
             }
@@ -631,7 +682,7 @@ namespace RpmsServer.Rpcs
             return r =>
             {
                 decimal v;
-                return decimal.TryParse(Results.Str(r, "VALUE"), NumberStyles.Number, CultureInfo.InvariantCulture, out v)
+                return decimal.TryParse(Results.Str(r, "VALUE").Split('/').ElementAtOrDefault(part), NumberStyles.Number, CultureInfo.InvariantCulture, out v)
                     && (bounds[0].StartsWith("'") ? bounds.All(b => holds(v, b)) : bounds.Any(b => holds(v, b)));
             };
         }

@@ -11,7 +11,8 @@
 // patients given one of their drugs (pcc_entries.txt, Medication, ITEM = GENERIC NAME) within MDFROM/MDTHRU or
 // MDRANGE; PROBTX (diagnosis taxonomies, file 80) and PROBSB (a SNOMED subset) the patients with a problem
 // (problems.txt) coded as one of their tables/POVICD entries (the code before the name) within PPFROM/PPTHRU
-// or PRANGE. The problem statuses (PRSTAT) are kept but narrow nothing: the problems carry ACTIVE/INACTIVE.
+// or PRANGE, of the status classes PRSTAT names when it is given. HFCAT (IENs of tables/HFCAT) keeps the patients that
+// the HFACT record filter of the category's health factors (tables/HFACT CATEGORY) keeps; HFCOP "&": of each category.
 // COMMTX (a community taxonomy IEN of tables/COMMTX) keeps the patients living in one of its communities
 // (comm_taxonomy_members.txt, TaxonomyRpcs.cs).
 using System;
@@ -140,6 +141,21 @@ namespace RpmsServer.Rpcs
                 HashSet<string> communities = new HashSet<string>(values.SelectMany(v => TaxonomyRpcs.CommunityTaxonomyMembers(call, v)), StringComparer.OrdinalIgnoreCase);
                 return patients.Where(p => communities.Contains(Results.Str(p, "COMMUNITY"))).ToList();
             }
+            else if (filter.Key == "HFCAT")
+            {
+                // A category holds the health factors of tables/HFACT whose CATEGORY is its name; HFCOP "&": one of each category.
+                records = "HFACT";
+                foreach (string value in values)
+                {
+                    string category = Results.Str(Entry(call, "tables/HFCAT", value, "health factor category"), "Column1");
+                    string[] factors = call.Data.Table("tables/HFACT").Rows.Cast<DataRow>().Where(r => Results.Str(r, "CATEGORY") == category).Select(r => Results.Str(r, "IEN")).ToArray();
+                    if (all.Any(f => f.Key == "HFCOP" && f.Value.Contains("&")))
+                    {
+                        patients = factors.Length == 0 ? new List<DataRow>() : PanelDef2Sources.Filter(call, new KeyValuePair<string, string[]>(records, factors), all, patients);
+                    }
+                    entries.UnionWith(factors);
+                }
+            }
             else if (filter.Key == "EDUPICK" || filter.Key == "EDUTOP")
             {
                 records = "EDUC";
@@ -167,7 +183,7 @@ namespace RpmsServer.Rpcs
             DateTime from, thru;
             PanelDef2Sources.Window(call, all, fromName, thruName, rangeName, out from, out thru);
             DateTime today = DateTime.Today;
-            HashSet<string> dfns = new HashSet<string>(call.Data.Table(vfile == null ? "problems" : "pcc_entries").Rows.Cast<DataRow>()
+            HashSet<string> dfns = new HashSet<string>((vfile == null ? PanelDef2Sources.Problems(call, all) : call.Data.Table("pcc_entries").Rows.Cast<DataRow>())
                 .Where(r => vfile == null || Results.Str(r, "VFILE") == vfile)
                 .Where(r => names.Contains(Results.Str(r, column)))
                 .Where(r => today.AddDays(-(int)r["DAYS_AGO"]) >= from && today.AddDays(-(int)r["DAYS_AGO"]) <= thru)
