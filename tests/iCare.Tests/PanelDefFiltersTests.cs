@@ -228,6 +228,111 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void BirthMonthLanguageAndCommunicationThenDeathDatesCausesInactiveAndDemoNarrowThePatients()
+        {
+            TestSite.LogIn();
+            // Born in January: 1001, 1013, 1025; of them preferring the phone: 1001, 1013; and English: 1001 (patients.txt).
+            int ien = SaveNewPanel("Paneldef Test Birth Month", dlg =>
+            {
+                Field<RadioButton>(dlg, "radByBirthMonth").Checked = true;
+                Call(dlg, "cboByBirthMonth_DropDown", null, EventArgs.Empty);
+                Choose(Field<ComboBox>(dlg, "cboByBirthMonth"), "Column1", "January");
+                Call(dlg, "cboPrefCommMethod_DropDown", null, EventArgs.Empty);
+                Choose(Field<ComboBox>(dlg, "cboPrefCommMethod"), "Column1", "PHONE");
+                Call(dlg, "cboPrefLanguage_DropDown", null, EventArgs.Empty);
+                Choose(Field<ComboBox>(dlg, "cboPrefLanguage"), "Column1", "ENGLISH");
+            }, f => { }, 0);
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "1" }, saved.Filters["DMON"].FilterValues);
+            Assert.Equal(new[] { "P" }, saved.Filters["PCOMM"].FilterValues);
+            Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
+            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
+            {
+                string text = Field<TextBox>(properties, "txtDispGeneratedDescription").Text;
+                Assert.Contains("\r\nBirth month: January\r\nPreferred communication: PHONE\r\nPreferred language: ENGLISH\r\n", text + "\r\n");
+            }
+
+            // The deceased instead, who died in 2024 or 2025, the inactive and demo patients included: 1026 (died in March 2025 of
+            // heart disease and diabetes) and 1030 (a demo patient whose only HRN is inactive; died in August 2024 of cancer ...).
+            Func<Action<DPanelDef>, string[]> change = edit =>
+            {
+                var met = Answering(() => Reopen(ien, edit), f => { if (f is DValAddRemove) PanelDefTests.Add(f, "2"); else Ok(f); });
+                Assert.DoesNotContain(met, m => m.StartsWith("MessageBox"));
+                return PanelDefTests.Patients(new PnlDocument(101, ien, true));
+            };
+            Func<DPanelDef, FilterCategory> category = dlg => PanelDefTests.OpenFilter<FilterCategory>(dlg, "Category");
+            Func<DPanelDef, string, Infragistics.Win.UltraWinEditors.UltraDateTimeEditor> date = (dlg, name) => Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(category(dlg), name);
+            Func<DPanelDef, string, RadioButton> demo = (dlg, name) => Field<RadioButton>(PanelDefTests.OpenFilter<FilterDemo>(dlg, "Demo"), name);
+            Assert.Equal(new[] { "1026", "1030" }, change(dlg =>
+            {
+                Field<RadioButton>(dlg, "radByAge").Checked = true;
+                Field<ComboBox>(dlg, "cboPrefCommMethod").SelectedIndex = 0;
+                Field<ComboBox>(dlg, "cboPrefLanguage").SelectedIndex = 0;
+                Field<CheckBox>(category(dlg), "chkLiving").Checked = false;
+                Field<CheckBox>(category(dlg), "chkDeceased").Checked = true;
+                Field<CheckBox>(category(dlg), "chkInactive").Checked = true;
+                date(dlg, "udtDeceasedAsOf").Value = new DateTime(2024, 1, 1);
+                date(dlg, "udtDeceasedAsOfThru").Value = new DateTime(2025, 12, 31);
+                demo(dlg, "radDemoInclude").Checked = true;
+            }));
+            // Died in 2025: 1026; died from 2024 on, demo patients only: 1030; demo patients included, the inactive left out: 1026.
+            Assert.Equal(new[] { "1026" }, change(dlg => date(dlg, "udtDeceasedAsOf").Value = new DateTime(2025, 1, 1)));
+            Assert.Equal(new[] { "1030" }, change(dlg =>
+            {
+                date(dlg, "udtDeceasedAsOf").Value = new DateTime(2024, 1, 1);
+                demo(dlg, "radDemoOnly").Checked = true;
+            }));
+            Assert.Equal(new[] { "1026" }, change(dlg =>
+            {
+                demo(dlg, "radDemoInclude").Checked = true;
+                Field<CheckBox>(category(dlg), "chkInactive").Checked = false;
+            }));
+            // The inactive included again, who died of cancer: 1030.
+            Assert.Equal(new[] { "1030" }, change(dlg =>
+            {
+                Field<CheckBox>(category(dlg), "chkInactive").Checked = true;
+                Call(category(dlg), "ubtnEditCauseOfDeath_Click", null, EventArgs.Empty);
+            }));
+            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
+            {
+                string text = Field<TextBox>(properties, "txtDispGeneratedDescription").Text;
+                Assert.Contains("\r\nDeceased from: 01/01/2024\r\nDeceased through: 12/31/2025\r\nCauses of death: CANCER\r\n", text);
+                Assert.Contains("\r\nInactive: Yes\r\n", text);
+                Assert.Contains("\r\nDemo: Include Demo Patients\r\n", text);
+            }
+        }
+
+        [Fact]
+        public void HrnStatusesWithAStatusDateAndADivisionKeepThePatientsWithSuchAnHrn()
+        {
+            TestSite.LogIn();
+            // Inactive or deleted in the last 200 days: 1002's HRN at Pine Hollow Clinic (120 days ago), 1004's at Riverbend
+            // Health Center (40 days ago); 1030's, 500 days ago, is older (hrns.txt).
+            int ien = SaveNewPanel("Paneldef Test HRN", dlg =>
+            {
+                var hrn = PanelDefTests.OpenFilter<FilterHRN>(dlg, "HRN");
+                Field<CheckBox>(hrn, "chkInactive").Checked = true;
+                Field<CheckBox>(hrn, "chkDeleted").Checked = true;
+                var dates = Field<FilterDateGroup>(hrn, "fdgStatusDate");
+                Field<RadioButton>(dates, "radByDate").Checked = true;
+                Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(dates, "udtStart").Value = DateTime.Today.AddDays(-200);
+                Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(dates, "udtEnd").Value = DateTime.Today;
+            }, f => { }, 0);
+            Assert.Equal(new[] { "1002", "1004" }, PanelDefTests.Patients(new PnlDocument(101, ien, true)));
+
+            // At Riverbend Health Center only: 1004.
+            Answering(() => Reopen(ien, dlg => Call(Field<FilterListGroup>(PanelDefTests.OpenFilter<FilterHRN>(dlg, "HRN"), "flgDivision"), "UbtnEdit_Click", null, EventArgs.Empty)),
+                f => PanelDefTests.Add(f, "1"));
+            var saved = new PnlDocument(101, ien, true);
+            Assert.Equal(new[] { "1" }, saved.Filters["HRNDV"].FilterValues);
+            Assert.Equal(new[] { "1004" }, PanelDefTests.Patients(saved));
+            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
+            {
+                Assert.Contains("\r\nHRN division: RIVERBEND HEALTH CENTER\r\n", Field<TextBox>(properties, "txtDispGeneratedDescription").Text);
+            }
+        }
+
+        [Fact]
         public void MeasurementValueRangeIsSavedAndKeepsThePatientsWithAValueInIt()
         {
             TestSite.LogIn();

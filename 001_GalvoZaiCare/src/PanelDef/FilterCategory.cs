@@ -97,7 +97,7 @@ namespace GalvoZa.iCare.PanelDef
                     var row = _tableCache[dtype].Rows.Find(SelectCOD.SelectedArray[i].ToString());
                     if (row != null) _tableCache["SelectedCausesOfDeath"].ImportRow(row);
                 }
-                lstCausesOfDeath.DataSource = _tableCache["SelectedCausesOfDeath"].DefaultView;
+                ValueListBinding.Bind(lstCausesOfDeath, _tableCache["SelectedCausesOfDeath"].DefaultView);
                 lstCausesOfDeath.DisplayMember = "Column1";
                 lstCausesOfDeath.ValueMember = "IEN";
                 lstCausesOfDeath.Visible = true;
@@ -291,7 +291,7 @@ namespace GalvoZa.iCare.PanelDef
                             row = _tableCache["CausesOfDeath"].Rows.Find(f.FilterValues[r]);
                             if (row != null) _tableCache["SelectedCausesOfDeath"].ImportRow(row);
                         }
-                        lstCausesOfDeath.DataSource = _tableCache["SelectedCausesOfDeath"].DefaultView;
+                        ValueListBinding.Bind(lstCausesOfDeath, _tableCache["SelectedCausesOfDeath"].DefaultView);
                         lstCausesOfDeath.DisplayMember = "Column1";
                         lstCausesOfDeath.ValueMember = "IEN";
                         lstCausesOfDeath.Visible = true;

@@ -38,11 +38,16 @@
 // blood pressure (rows of tables/MEAS with its PARENT_IEN) meet their ranges on one record, both with BPOP (ABPOP for an
 // ankle's) "&", either with "!". DXCAT: the patients with a diagnostic tag
 // (data/dx_tags.txt) of the filter, in one of its statuses when it names some. LIV/DEC (living, deceased:
-// Y keeps them) look at the date of death (data/patient_details.txt). ALNKN=Y: assessed as having no known
+// Y keeps them) look at the date of death (data/patient_details.txt), which DECFDT/DECTDT bound. ALNKN=Y: assessed as having no known
 // allergies (data/allergy_assessments.txt, NKA); ALNAS=Y: neither an allergy nor an assessment. PRNDC=Y: no problem
 // (data/problems.txt); PRNAC=Y: no ACTIVE problem; PRNRV=Y: no PROBLEM LIST REVIEWED (data/problem_reviews.txt) in the last 365 days.
-// TRIBE, RACE, ETHN, BEN: IENs of tables/TRIBE, RACE, ETHN, BEN whose names the patient's TRIBE, RACE,
-// ETHNICITY, BENEFICIARY (data/patients.txt) equal; EMPL=Y: the patients with an EMPLOYER.
+// TRIBE, RACE, ETHN, BEN, DECCOD, PLANG: IENs of tables/TRIBE, RACE, ETHN, BEN, COD, PLANG (PCOMM: CODEs of tables/PCOMM) whose
+// names the patient's TRIBE, RACE, ETHNICITY, BENEFICIARY, CAUSE_OF_DEATH (causes joined by ;), PREF_LANGUAGE,
+// PREF_COMMUNICATION (data/patients.txt) equal; EMPL=Y: the patients with an EMPLOYER. DEMO: E leaves out the demo
+// patients (DEMO=Y), O keeps only them, I all; INAC=Y keeps the inactive patients too (no active HRN of data/hrns.txt),
+// else they are left out. HRNAC, HRNIN, HRNDL (Y: active, inactive, deleted): the patients with an HRN (data/hrns.txt)
+// of one of those statuses, at one of the divisions HRNDV (IENs of tables/DIV) when given; an inactive or deleted one
+// with its status date (STATUS_DAYS_AGO) within HRNFD/HRNTD.
 // Entry filters keep the patients with one entry that meets all of the group's values: consults (CD...,
 // data/consults.txt: CDFROM/CDTHRU/CDRANGE, CDREQT request type and CDCAT category (codes; B keeps all), CDTSRV
 // service, CDSTAT status, CDURG urgency, CDPLAC place, CDATTEN attention (DUZ), CDCFRM location sent from, CDOFAC
@@ -129,14 +134,17 @@ namespace RpmsServer.Rpcs
             { "DTITLE", new RecordFilter { Lookup = "tables/DTITLE", Records = "documents", TextColumns = new[] { "TITLE" }, From = "NTFROM", Thru = "NTTHRU", Range = "NTRANGE", Operator = "" } },
         };
 
-        /// <summary>Filters on what the patient file holds: the filter's values are IENs of the lookup table,
-        /// whose name column must equal the patient's column.</summary>
+        /// <summary>Filters on what the patient file holds: the filter's values are IENs (or CODEs) of the lookup table,
+        /// whose name column must equal the patient's column (or one of its names joined by ;).</summary>
         private static readonly Dictionary<string, string[]> PatientFilters = new Dictionary<string, string[]>
         {
             { "TRIBE", new[] { "tables/TRIBE", "TRIBE", "TRIBE" } },
             { "RACE", new[] { "tables/RACE", "Column1", "RACE" } },
             { "ETHN", new[] { "tables/ETHN", "Column1", "ETHNICITY" } },
             { "BEN", new[] { "tables/BEN", "Column1", "BENEFICIARY" } },
+            { "DECCOD", new[] { "tables/COD", "Column1", "CAUSE_OF_DEATH" } },
+            { "PCOMM", new[] { "tables/PCOMM", "Column1", "PREF_COMMUNICATION" } },
+            { "PLANG", new[] { "tables/PLANG", "Column1", "PREF_LANGUAGE" } },
         };
 
         /// <summary>The patients a filter that Population.Apply does not know itself lets pass; a filter that
@@ -153,8 +161,8 @@ namespace RpmsServer.Rpcs
             if (PatientFilters.TryGetValue(filter.Key, out patientFilter))
             {
                 HashSet<string> names = new HashSet<string>(call.Data.Table(patientFilter[0]).Rows.Cast<DataRow>()
-                    .Where(r => values.Contains(Results.Str(r, "IEN"))).Select(r => Results.Str(r, patientFilter[1])), StringComparer.OrdinalIgnoreCase);
-                return patients.Where(p => names.Contains(Results.Str(p, patientFilter[2]))).ToList();
+                    .Where(r => values.Contains(Results.Str(r, r.Table.Columns.Contains("IEN") ? "IEN" : "CODE"))).Select(r => Results.Str(r, patientFilter[1])), StringComparer.OrdinalIgnoreCase);
+                return patients.Where(p => Results.Str(p, patientFilter[2]).Split(';').Any(names.Contains)).ToList();
             }
             if (filter.Key == "EMPL")
             {
@@ -241,17 +249,50 @@ namespace RpmsServer.Rpcs
             }
             if (filter.Key == "LIV" || filter.Key == "DEC")
             {
-                // Living (no date of death) and deceased patients pass when their box is Y; with
-                // neither, the filter narrows nothing. Applied for both names, with the same result.
+                // Living (no date of death) and deceased patients (who died within DECFDT/DECTDT) pass when
+                // their box is Y; with neither, the filter narrows nothing. Applied for both names, with the same result.
                 bool living = all.Any(f => f.Key == "LIV" && f.Value.Contains("Y"));
                 bool deceased = all.Any(f => f.Key == "DEC" && f.Value.Contains("Y"));
                 if (!living && !deceased)
                 {
                     return patients;
                 }
-                HashSet<string> dead = new HashSet<string>(call.Data.Table("patient_details").Rows.Cast<DataRow>()
-                    .Where(r => r["DOD"] != DBNull.Value).Select(r => Results.Str(r, "DFN")));
-                return patients.Where(p => dead.Contains(Results.Str(p, "DFN")) ? deceased : living).ToList();
+                DateTime from, thru;
+                Window(call, all, "DECFDT", "DECTDT", null, out from, out thru);
+                Dictionary<string, DateTime> dead = call.Data.Table("patient_details").Rows.Cast<DataRow>()
+                    .Where(r => r["DOD"] != DBNull.Value).ToDictionary(r => Results.Str(r, "DFN"), r => ((DateTime)r["DOD"]).Date);
+                DateTime died;
+                return patients.Where(p => dead.TryGetValue(Results.Str(p, "DFN"), out died) ? deceased && died >= from && died <= thru : living).ToList();
+            }
+            if (filter.Key == "DEMO")
+            {
+                // Demo patients (DEMO=Y): E leaves them out, O keeps only them, I keeps all.
+                return values.Contains("I") ? patients : patients.Where(p => (Results.Str(p, "DEMO") == "Y") == values.Contains("O")).ToList();
+            }
+            if (filter.Key == "INAC")
+            {
+                // Inactive patients, with no active HRN (data/hrns.txt), pass only with INAC=Y.
+                HashSet<string> active = new HashSet<string>(call.Data.Table("hrns").Rows.Cast<DataRow>()
+                    .Where(r => Results.Str(r, "STATUS") == "A").Select(r => Results.Str(r, "DFN")));
+                return values.Contains("Y") ? patients : patients.Where(p => active.Contains(Results.Str(p, "DFN"))).ToList();
+            }
+            if (filter.Key == "HRNAC" || filter.Key == "HRNIN" || filter.Key == "HRNDL")
+            {
+                string[] hrnStatuses = { "HRNAC", "HRNIN", "HRNDL" };
+                // The HRN box, applied once at its first status: an HRN (data/hrns.txt) of a status that is Y (A, I, D), at
+                // a division of HRNDV when it names some; an inactive or deleted one whose status date is within HRNFD/HRNTD.
+                string[] statuses = hrnStatuses.Where(k => Values(all, k).Contains("Y")).Select(k => k.Substring(3, 1)).ToArray();
+                if (statuses.Length == 0 || all.First(f => hrnStatuses.Contains(f.Key) && f.Value.Contains("Y")).Key != filter.Key)
+                {
+                    return patients;
+                }
+                string[] divisions = Values(all, "HRNDV");
+                EntryDate[] statusDate = { new EntryDate { From = "HRNFD", Thru = "HRNTD", Column = "STATUS_DAYS_AGO", Sign = -1 } };
+                HashSet<string> dfns = new HashSet<string>(call.Data.Table("hrns").Rows.Cast<DataRow>()
+                    .Where(r => statuses.Contains(Results.Str(r, "STATUS")) && (divisions.Length == 0 || divisions.Contains(Results.Str(r, "DIVISION"))))
+                    .Where(r => Results.Str(r, "STATUS") == "A" || DatesHold(call, statusDate, all, r))
+                    .Select(r => Results.Str(r, "DFN")));
+                return patients.Where(p => dfns.Contains(Results.Str(p, "DFN"))).ToList();
             }
             return patients;
         }

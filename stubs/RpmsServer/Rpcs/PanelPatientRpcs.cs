@@ -10,7 +10,7 @@
 //   patients on register REG (SUBREG, STAT); other sources: PanelDef2Rpcs.cs (all patients for the rest); "Q": the patients of the QMan template
 //   whose IEN is the source name; "M" (manual): population keeps the list as it is.
 // Filters applied: SEX, AGE (<n, >n, =n, '<n (at least), '>n (at most) with YRS/MOS/DYS; two strict bounds
-// mean out of range), DBFROM/DBTHRU, COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
+// mean out of range), DBFROM/DBTHRU, DMON (the month of the DOB, 1 to 12), COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
 // and PLIDEN (the patients of another panel: owner SUB panel name); PanelDef2Rpcs.cs and PanelDef3Rpcs.cs apply more. Other filters
 // are stored but not applied. The definition in words (Criteria, GENERATED_DESCRIPTION) names each filter with a value, and
 // each source parameter that has one, by its caption of data/panel_filters.txt and its values by their names in its lookup table.
@@ -435,6 +435,8 @@ namespace RpmsServer.Rpcs
                     DateTime bound = ParseDate(values[0]);
                     return patients.Where(p => p["DOB"] != DBNull.Value &&
                         (filter.Key == "DBFROM" ? ((DateTime)p["DOB"]).Date >= bound : ((DateTime)p["DOB"]).Date <= bound)).ToList();
+                case "DMON":
+                    return patients.Where(p => p["DOB"] != DBNull.Value && values.Contains(((DateTime)p["DOB"]).Month.ToString(CultureInfo.InvariantCulture))).ToList();
                 case "COMM":
                     bool allCommunities = all.Any(f => f.Key == "COMMTYP" && f.Value.Contains("A"));
                     DataTable communities = call.Data.Table(allCommunities ? "tables/ALLCOMM" : "tables/COMM");
