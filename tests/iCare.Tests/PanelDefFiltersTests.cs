@@ -314,6 +314,8 @@ namespace iCare.Tests
                 Field<CheckBox>(hrn, "chkInactive").Checked = true;
                 Field<CheckBox>(hrn, "chkDeleted").Checked = true;
                 var dates = Field<FilterDateGroup>(hrn, "fdgStatusDate");
+                // Both dates are in reach within the status date group.
+                Assert.True(Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(dates, "udtEnd").Right <= dates.Width);
                 Field<RadioButton>(dates, "radByDate").Checked = true;
                 Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(dates, "udtStart").Value = DateTime.Today.AddDays(-200);
                 Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(dates, "udtEnd").Value = DateTime.Today;

@@ -106,6 +106,10 @@ namespace GalvoZa.iCare.Controls
                 if (value)
                 {
                     radByDate.Checked = true;
+                    // The dates take the hidden radio's place, so that both fit a group sized without it.
+                    udtStart.Left = radByDate.Left;
+                    lblThru.Left = udtStart.Right + 6;
+                    udtEnd.Left = udtStart.Right + 40;
                 }
             }
         }
