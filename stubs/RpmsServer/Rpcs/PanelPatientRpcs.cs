@@ -403,13 +403,18 @@ namespace RpmsServer.Rpcs
                 string column = type == "PRIM" || type == "PRSC" || type == "SPEC" ? "PRIMARY_PROVIDER" : type == "CMGR" ? "CASE_MANAGER" : "DPCP";
                 string[] whose = type == "SPEC" ? specialists : providers;
                 // Visit providers: at least that many visits to the providers within the timeframe.
-                string[] count = PanelDef2Sources.Values(parms, type == "PRIM" ? "PVISITS" : type == "PRSC" ? "PSVISITS" : "");
-                int minimum = count.Length > 0 ? int.Parse(count[0], CultureInfo.InvariantCulture) : 0;
-                DateTime from, thru;
-                PanelDef2Sources.Window(call, parms, "", "", type == "PRIM" ? "PTMFRAME" : type == "PRSC" ? "PSTMFRAM" : "", out from, out thru);
-                List<string> visited = call.Data.Table("visits").Rows.Cast<DataRow>().Where(v => providers.Contains(Results.Str(v, "PROVIDER"))
-                    && FlagRpcs.DaysAgo(v) >= from && FlagRpcs.DaysAgo(v) <= thru).Select(v => Results.Str(v, "DFN")).ToList();
-                roles.Add(p => whose.Contains(Results.Str(p, column)) && visited.Count(d => d == Results.Str(p, "DFN")) >= minimum);
+                string[] count = type == "PRIM" || type == "PRSC" ? PanelDef2Sources.Values(parms, type == "PRIM" ? "PVISITS" : "PSVISITS") : new string[0];
+                Func<DataRow, bool> enough = p => true;
+                if (count.Length > 0)
+                {
+                    int minimum = int.Parse(count[0], CultureInfo.InvariantCulture);
+                    DateTime from, thru;
+                    PanelDef2Sources.Window(call, parms, "", "", type == "PRIM" ? "PTMFRAME" : "PSTMFRAM", out from, out thru);
+                    List<string> visited = call.Data.Table("visits").Rows.Cast<DataRow>().Where(v => providers.Contains(Results.Str(v, "PROVIDER"))
+                        && FlagRpcs.DaysAgo(v) >= from && FlagRpcs.DaysAgo(v) <= thru).Select(v => Results.Str(v, "DFN")).ToList();
+                    enough = p => visited.Count(d => d == Results.Str(p, "DFN")) >= minimum;
+                }
+                roles.Add(p => whose.Contains(Results.Str(p, column)) && enough(p));
             }
             return patients.Where(p => roles.Any(r => r(p))).ToList();
         }
