@@ -29,6 +29,18 @@ namespace iCare.Tests
             timeframe.SelectedIndex = timeframe.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Column1"].ToString() == "Last 12 months");
         }
 
+        /// <summary>Sets a record filter's timeframe to the last 12 months, picks its entry and opens the value editor of
+        /// the entry's row (one: the controls' name for the filter, many: its Edit button's).</summary>
+        private static void EditValues(Control filter, string one, string many)
+        {
+            LastYear(filter, "rad" + one + "ByTimeframe", "cbo" + one + "Timeframe");
+            Call(filter, "ubtnEdit" + many + "_Click", null, EventArgs.Empty);
+            Field<CheckBox>(filter, "chk" + one + "Values").Checked = true;
+            var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(filter, "ugd" + one + "ValueRanges");
+            ranges.Selected.Rows.Add(ranges.Rows.Single());
+            Call(filter, "ubtn" + one + "ValueEdit_Click", null, EventArgs.Empty);
+        }
+
         /// <summary>Chooses the combo's row whose column holds the value, as a user does.</summary>
         private static void Choose(ComboBox cbo, string column, string value)
         {
@@ -344,12 +356,7 @@ namespace iCare.Tests
             int ien = SaveNewPanel("Paneldef Test Weight", dlg =>
             {
                 var measurements = PanelDefTests.OpenFilter<FilterMeasurements>(dlg, "Measurements");
-                LastYear(measurements, "radMeasurementByTimeframe", "cboMeasurementTimeframe");
-                Call(measurements, "ubtnEditMeasurements_Click", null, EventArgs.Empty);
-                Field<CheckBox>(measurements, "chkMeasurementValues").Checked = true;
-                var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(measurements, "ugdMeasurementValueRanges");
-                ranges.Selected.Rows.Add(ranges.Rows.Single());
-                Call(measurements, "ubtnMeasurementValueEdit_Click", null, EventArgs.Empty);
+                EditValues(measurements, "Measurement", "Measurements");
             }, f =>
             {
                 if (!(f is DMeasurementFilter))
@@ -547,12 +554,7 @@ namespace iCare.Tests
             int ien = SaveNewPanel("Paneldef Test Exam Values", dlg =>
             {
                 var exams = PanelDefTests.OpenFilter<FilterExams>(dlg, "Exams");
-                LastYear(exams, "radExamsByTimeframe", "cboExamsTimeframe");
-                Call(exams, "ubtnEditExams_Click", null, EventArgs.Empty);
-                Field<CheckBox>(exams, "chkExamsValues").Checked = true;
-                var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(exams, "ugdExamsValueRanges");
-                ranges.Selected.Rows.Add(ranges.Rows.Single());
-                Call(exams, "ubtnExamsValueEdit_Click", null, EventArgs.Empty);
+                EditValues(exams, "Exams", "Exams");
             }, f =>
             {
                 if (!(f is DExamFilter))
@@ -602,12 +604,7 @@ namespace iCare.Tests
             ien = SaveNewPanel("Paneldef Test Blood Pressure", dlg =>
             {
                 var measurements = PanelDefTests.OpenFilter<FilterMeasurements>(dlg, "Measurements");
-                LastYear(measurements, "radMeasurementByTimeframe", "cboMeasurementTimeframe");
-                Call(measurements, "ubtnEditMeasurements_Click", null, EventArgs.Empty);
-                Field<CheckBox>(measurements, "chkMeasurementValues").Checked = true;
-                var ranges = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(measurements, "ugdMeasurementValueRanges");
-                ranges.Selected.Rows.Add(ranges.Rows.Single());
-                Call(measurements, "ubtnMeasurementValueEdit_Click", null, EventArgs.Empty);
+                EditValues(measurements, "Measurement", "Measurements");
             }, f =>
             {
                 if (!(f is DMeasurementFilter))
