@@ -592,7 +592,7 @@ namespace RpmsServer.Rpcs
         }
 
         /// <summary>A filter in words: its CAPTION of data/panel_filters.txt and each value by its name in the filter's
-        /// LOOKUP table (the row whose IEN, CODE, TAXONOMY_IEN or ID it is: Column1, else the first other column), with the
+        /// LOOKUP table (the row whose IEN, CODE, TAXONOMY_IEN, ID, REG_IEN or STATUS_CODE it is: Column1, else the first other column), with the
         /// parts that follow it after \x19 (NAME=values joined by \x18) in brackets likewise; a value of no table reads
         /// &amp; as all, ! as any, Y as Yes and a comparison ('&lt;n at least, '&gt;n at most, two joined by ~) in signs.</summary>
         private static string InWords(RpcCall call, string key, string[] values)
@@ -618,7 +618,7 @@ namespace RpmsServer.Rpcs
                 return value == "&" ? "all" : value == "!" ? "any" : value == "Y" ? "Yes" : value == "N" ? "No" : string.Join(value.StartsWith("'") ? " and " : " or ",
                     value.Split('~').Select(v => v.Replace("'<", ">=").Replace("'>", "<=")));
             }
-            string[] keys = { "IEN", "CODE", "TAXONOMY_IEN", "ID" };
+            string[] keys = { "IEN", "CODE", "TAXONOMY_IEN", "ID", "REG_IEN", "STATUS_CODE" };
             DataRow row = table.Rows.Cast<DataRow>().FirstOrDefault(r => keys.Any(k => table.Columns.Contains(k) && Results.Str(r, k) == value));
             DataColumn name = table.Columns.Contains("Column1") ? table.Columns["Column1"]
                 : table.Columns.Cast<DataColumn>().FirstOrDefault(c => !keys.Contains(c.ColumnName) && c.ColumnName != "MEAS_IEN");
