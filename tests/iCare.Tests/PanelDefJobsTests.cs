@@ -430,6 +430,22 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void PanelOfInpatientsOfAnAttendingAndANurseHoldsThePatientsOfTheirAdmissions()
+        {
+            PnlDocument saved = SaveNew("Paneldef Test Attending", dlg =>
+            {
+                Field<RadioButton>(dlg, "radInpatient").Checked = true;
+                Field<RadioButton>(dlg, "radInpatientAdmitByDate").Checked = true;
+                Field<UltraDateTimeEditor>(dlg, "udtInpatientAdmitDateFrom").Value = DateTime.Today.AddDays(-365);
+                Field<UltraDateTimeEditor>(dlg, "udtInpatientAdmitDateTo").Value = DateTime.Today;
+                Call(dlg, "ubtnEditAttending_Click", dlg, EventArgs.Empty);
+                Call(dlg, "ubtnEditNurses_Click", dlg, EventArgs.Empty);
+            }, "104", "106");
+            // ODELL attends 1013 and 1007 (1006's attending is MARSH), with VANCE as their nurse.
+            Assert.Equal(new[] { "1007", "1013" }, PanelDefTests.Patients(saved));
+        }
+
+        [Fact]
         public void PanelOfCurrentInpatientsThenOfAnEhrPersonalListHoldsTheirPatients()
         {
             PnlDocument saved = SaveNew("Paneldef Test Inpatients", dlg =>

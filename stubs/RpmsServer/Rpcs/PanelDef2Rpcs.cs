@@ -18,7 +18,7 @@
 // APTYPE (appointment types: IENs of tables/APTYPE) keeps the appointments of those types (APPT_TYPE);
 //   "P" INPATIENTS: the patients with an admission (data/admissions.txt, ADMIT_DAYS_AGO, DISCHARGE_DAYS_AGO, none
 //   while still in): still in with CURINP=Y, or admitted within AFROM/ATHRU or ARANGE and discharged within
-//   DFROM/DTHRU or DRANGE; APROV (attending) and NURSE (DUZ), ATYP, DTYP, WARD, FTSPEC (IENs of tables/ATYP,
+//   DFROM/DTHRU or DRANGE; APROV (attending) and NURSE (DUZs of tables/USERS), ATYP, DTYP, WARD, FTSPEC (IENs of tables/ATYP,
 //   DTYP, WARD, FTSPEC, by name) narrow the admissions;
 //   "P" EHR PERSONAL LIST: the patients on the lists EHRPLIEN (IENs of tables/EHRPL; data/ehr_personal_lists.txt).
 // Filters of the ad hoc search's record filters, applied by Population.Apply: PROB (problems), PROBS (their SNOMED,
@@ -413,7 +413,8 @@ namespace RpmsServer.Rpcs
             Dates = new[] { Dated("A", "ADMIT_DAYS_AGO", -1), Dated("D", "DISCHARGE_DAYS_AGO", -1) },
             Fields = new[]
             {
-                Named("APROV", "IEN", null, "ATTENDING"), Named("NURSE", "IEN", null, "NURSE"), Named("ATYP", "IEN", "Column1", "ADMIT_TYPE"),
+                new EntryField { Filter = "APROV", Lookup = "tables/USERS", KeyColumn = "IEN", Column = "ATTENDING" },
+                new EntryField { Filter = "NURSE", Lookup = "tables/USERS", KeyColumn = "IEN", Column = "NURSE" }, Named("ATYP", "IEN", "Column1", "ADMIT_TYPE"),
                 Named("DTYP", "IEN", "Column1", "DISCHARGE_TYPE"), Named("WARD", "IEN", "Column1", "WARD"), Named("FTSPEC", "IEN", "Column1", "SPECIALTY"),
             },
         };
