@@ -48,7 +48,7 @@ namespace Infragistics.Win.UltraWinEditors
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
-        private readonly DateTimePicker picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Custom };
+        private readonly Picker picker = new Picker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Custom };
         private object value;
         private string nullText = "";
         private string maskInput = "";
@@ -65,12 +65,18 @@ namespace Infragistics.Win.UltraWinEditors
             picker.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) { Value = null; e.Handled = true; }
+                // A digit typed into the empty editor starts it at today's date, the digit going into its first field.
+                else if (value == null && (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)) { Value = DateTime.Today; picker.SelectFirstField(); }
                 OnKeyDown(e);
             };
+            // The drop-down of an empty editor opens at today's date; the hidden picker then holds one the drop-down does not
+            // offer, so any date chosen there (Today included) becomes the value, and closing it unchosen sets none. The focus
+            // coming back to the empty editor gives the picker today's date again.
+            picker.DropDown += (s, e) => { if (value == null) { syncing = true; picker.Value = picker.MaxDate; syncing = false; } };
             picker.Leave += (s, e) => OnLeave(e);
             picker.Validating += (s, e) => OnValidating(e);
             picker.Validated += (s, e) => OnValidated(e);
-            picker.GotFocus += (s, e) => OnGotFocus(e);
+            picker.GotFocus += (s, e) => { if (value == null) ShowValue(); OnGotFocus(e); };
             ShowValue();
         }
 
@@ -161,6 +167,7 @@ namespace Infragistics.Win.UltraWinEditors
                 else
                 {
                     picker.CustomFormat = "'" + nullText.Replace("'", "") + "'";
+                    picker.Value = DateTime.Today < picker.MinDate ? picker.MinDate : DateTime.Today;
                 }
             }
             finally { syncing = false; }
@@ -176,6 +183,12 @@ namespace Infragistics.Win.UltraWinEditors
         {
             base.OnFontChanged(e);
             picker.Font = Font;
+        }
+
+        /// <summary>The picker; SelectFirstField selects its first field, as the Right key does when no field is selected.</summary>
+        private sealed class Picker : DateTimePicker
+        {
+            public void SelectFirstField() => OnKeyDown(new KeyEventArgs(Keys.Right));
         }
     }
 
