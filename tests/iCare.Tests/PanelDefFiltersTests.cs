@@ -160,10 +160,7 @@ namespace iCare.Tests
                     Ok(f);
                     Call(f, "ubtnOK_Click", f, EventArgs.Empty);
                 }, 1);
-                using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
-                {
-                    return (string.Join(" ", PanelDefTests.Patients(new PnlDocument(101, ien, true))), Field<TextBox>(properties, "txtDispGeneratedDescription").Text);
-                }
+                return (string.Join(" ", PanelDefTests.Patients(new PnlDocument(101, ien, true))), Described(ien));
             }
 
             // General medicine or women's health in the last 3 months: 1001, 1002 (general), 1003, 1009, 1013, 1017; 1008's is older.
@@ -228,15 +225,12 @@ namespace iCare.Tests
             // Diabetes is accepted for 1002; 1010's, proposed with no factor, is no longer valid (dx_tags.txt).
             Assert.Equal(new[] { "1002" }, PanelDefTests.Patients(saved));
             // The panel's properties put the tag and its statuses in words, a line each, as the list's tooltip does.
-            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
-            {
-                string text = Field<TextBox>(properties, "txtDispGeneratedDescription").Text;
-                Assert.Contains("\r\nDiagnostic Tag: Diabetes (Status: PROPOSED, ACCEPTED)\r\n", text);
-                // The Inactive box left unchecked, and demo patients excluded, as the definition's controls put them.
-                Assert.Contains("\r\nInactive: No\r\n", text);
-                Assert.Contains("\r\nDemo: Exclude Demo Patients\r\n", text);
-                Assert.EndsWith("\r\n", text);
-            }
+            string text = Described(ien);
+            Assert.Contains("\r\nDiagnostic Tag: Diabetes (Status: PROPOSED, ACCEPTED)\r\n", text);
+            // The Inactive box left unchecked, and demo patients excluded, as the definition's controls put them.
+            Assert.Contains("\r\nInactive: No\r\n", text);
+            Assert.Contains("\r\nDemo: Exclude Demo Patients\r\n", text);
+            Assert.EndsWith("\r\n", text);
         }
 
         [Fact]
@@ -258,11 +252,7 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1" }, saved.Filters["DMON"].FilterValues);
             Assert.Equal(new[] { "P" }, saved.Filters["PCOMM"].FilterValues);
             Assert.Equal(new[] { "1001" }, PanelDefTests.Patients(saved));
-            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
-            {
-                string text = Field<TextBox>(properties, "txtDispGeneratedDescription").Text;
-                Assert.Contains("\r\nBirth month: January\r\nPreferred communication: PHONE\r\nPreferred language: ENGLISH\r\n", text + "\r\n");
-            }
+            Assert.Contains("\r\nBirth month: January\r\nPreferred communication: PHONE\r\nPreferred language: ENGLISH\r\n", Described(ien) + "\r\n");
 
             // The deceased instead, who died in 2024 or 2025, the inactive and demo patients included: 1026 (died in March 2025 of
             // heart disease and diabetes) and 1030 (a demo patient whose only HRN is inactive; died in August 2024 of cancer ...).
@@ -305,13 +295,10 @@ namespace iCare.Tests
                 Field<CheckBox>(category(dlg), "chkInactive").Checked = true;
                 Call(category(dlg), "ubtnEditCauseOfDeath_Click", null, EventArgs.Empty);
             }));
-            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
-            {
-                string text = Field<TextBox>(properties, "txtDispGeneratedDescription").Text;
-                Assert.Contains("\r\nDeceased from: 01/01/2024\r\nDeceased through: 12/31/2025\r\nCauses of death: CANCER\r\n", text);
-                Assert.Contains("\r\nInactive: Yes\r\n", text);
-                Assert.Contains("\r\nDemo: Include Demo Patients\r\n", text);
-            }
+            string text = Described(ien);
+            Assert.Contains("\r\nDeceased from: 01/01/2024\r\nDeceased through: 12/31/2025\r\nCauses of death: CANCER\r\n", text);
+            Assert.Contains("\r\nInactive: Yes\r\n", text);
+            Assert.Contains("\r\nDemo: Include Demo Patients\r\n", text);
         }
 
         [Fact]
@@ -340,10 +327,7 @@ namespace iCare.Tests
             var saved = new PnlDocument(101, ien, true);
             Assert.Equal(new[] { "1" }, saved.Filters["HRNDV"].FilterValues);
             Assert.Equal(new[] { "1004" }, PanelDefTests.Patients(saved));
-            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
-            {
-                Assert.Contains("\r\nHRN division: RIVERBEND HEALTH CENTER\r\n", Field<TextBox>(properties, "txtDispGeneratedDescription").Text);
-            }
+            Assert.Contains("\r\nHRN division: RIVERBEND HEALTH CENTER\r\n", Described(ien));
         }
 
         [Fact]
@@ -448,10 +432,7 @@ namespace iCare.Tests
             // Hemoglobin A1c in the last year: 1001 7.4, 1006 6.8 and 1014 7.1.
             Assert.Equal(new[] { "1001", "1014" }, PanelDefTests.Patients(saved));
             // The panel's properties put the range in words.
-            using (var properties = new DPanelProperties("BQI GET PANEL DEF^101^" + ien))
-            {
-                Assert.Contains("\r\nLab Tests: HEMOGLOBIN A1C (Value: >=7)\r\n", Field<TextBox>(properties, "txtDispGeneratedDescription").Text);
-            }
+            Assert.Contains("\r\nLab Tests: HEMOGLOBIN A1C (Value: >=7)\r\n", Described(ien));
 
             Reopen(ien, dlg =>
             {

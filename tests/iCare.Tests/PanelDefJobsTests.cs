@@ -219,7 +219,7 @@ namespace iCare.Tests
 
         /// <summary>Saves the new panel that the dialog was set up to define, answering each picker with
         /// the next of these IENs, and returns it read back.</summary>
-        private static PnlDocument SaveNew(string name, Action<DPanelDef> define, params string[] picks)
+        internal static PnlDocument SaveNew(string name, Action<DPanelDef> define, params string[] picks)
         {
             TestSite.LogIn();
             int ien = 0;

@@ -419,25 +419,15 @@ namespace iCare.Tests
         [Fact]
         public void PanelOfPrimaryVisitProvidersHoldsOnlyThePatientsWithEnoughVisitsInTheTimeframe()
         {
-            TestSite.LogIn();
-            int ien;
-            using (var dlg = new DPanelDef())
+            var saved = PanelDefJobsTests.SaveNew("Paneldef Test Visits", dlg =>
             {
-                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
-                Field<TextBox>(dlg, "txtPanelName2").Text = "Paneldef Test Visits";
                 Field<RadioButton>(dlg, "radPatsAssignedTo2").Checked = true;
                 Field<RadioButton>(dlg, "radPatsAssignedToProviders").Checked = true;
                 SetProviders(dlg, "102", "104");
                 Field<CheckBox>(dlg, "chkPrimary2").Checked = true;
                 SelectRow(Field<ComboBox>(dlg, "cboPrimNumOfVisits2"), "NUM", "2");
                 SelectRow(Field<ComboBox>(dlg, "cboPrimTimeframe2"), "Column1", "Last 6 months");
-                Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
-                Call(dlg, "UpdateDefinition2");
-                dlg.Panel.Save(false, false, false);
-                ien = dlg.Panel.PanelIEN;
-            }
-
-            var saved = new PnlDocument(101, ien, true);
+            });
             Assert.Equal("PROV=102\u001D104\u001CTYPE=PRIM\u001CPVISITS=2\u001CPTMFRAME=Last 6 months", saved.Parameters.BuildRPCString());
             // Primary provider 102 or 104 and two visits to them in the last 6 months: 1001 (40 and 120 days ago); 1002 had one.
             Assert.Equal(new[] { "1001" }, Patients(saved));
@@ -446,31 +436,17 @@ namespace iCare.Tests
         [Fact]
         public void PanelOfErVisitsOfAVisitTypeHoldsOnlyThosePatients()
         {
-            TestSite.LogIn();
-            int ien = 0;
-            List<string> met = Answering(() =>
+            var saved = PanelDefJobsTests.SaveNew("Paneldef Test ER Urgent Care", dlg =>
             {
-                using (var dlg = new DPanelDef())
-                {
-                    Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
-                    Field<TextBox>(dlg, "txtPanelName2").Text = "Paneldef Test ER Urgent Care";
-                    Field<RadioButton>(dlg, "radERVisits").Checked = true;
-                    Field<RadioButton>(dlg, "radERAdmitRangeByTimeframe").Checked = true;
-                    var admitted = Field<ComboBox>(dlg, "cboERAdmitTimeframe");
-                    Call(dlg, "cboERAdmitTimeframe_DropDown", admitted, EventArgs.Empty);
-                    SelectRow(admitted, "Column1", "Last 24 months");
-                    // The visit type's Edit button: the picked type is listed under it.
-                    Call(dlg, "ubtnEditVisitType_Click", dlg, EventArgs.Empty);
-                    Assert.Equal(new[] { "2" }, Iens(Field<ListBox>(dlg, "lstVisitTypes")));
-                    Assert.Equal(true, (bool?)Call(dlg, "ValidateDefinition2"));
-                    Call(dlg, "UpdateDefinition2");
-                    dlg.Panel.Save(false, false, false);
-                    ien = dlg.Panel.PanelIEN;
-                }
-            }, f => Add(f, "2"));
-            Assert.Single(met);
-
-            var saved = new PnlDocument(101, ien, true);
+                Field<RadioButton>(dlg, "radERVisits").Checked = true;
+                Field<RadioButton>(dlg, "radERAdmitRangeByTimeframe").Checked = true;
+                var admitted = Field<ComboBox>(dlg, "cboERAdmitTimeframe");
+                Call(dlg, "cboERAdmitTimeframe_DropDown", admitted, EventArgs.Empty);
+                SelectRow(admitted, "Column1", "Last 24 months");
+                // The visit type's Edit button: the picked type is listed under it.
+                Call(dlg, "ubtnEditVisitType_Click", dlg, EventArgs.Empty);
+                Assert.Equal(new[] { "2" }, Iens(Field<ListBox>(dlg, "lstVisitTypes")));
+            }, "2");
             Assert.Equal("EARANGE=Last 24 months\u001CEVTYP=2", saved.Parameters.BuildRPCString());
             // Of the site's ER visits in the last 24 months, only 1005's (500 days ago) was urgent care.
             Assert.Equal(new[] { "1005" }, Patients(saved));
