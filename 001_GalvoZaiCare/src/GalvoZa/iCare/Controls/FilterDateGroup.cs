@@ -259,10 +259,10 @@ namespace GalvoZa.iCare.Controls
             this.lblTitle.AutoSize = true;
             this.lblTitle.Location = new Point(3, 3);
             this.lblTitle.Name = "lblTitle";
-            this.radByDate.AutoSize = true;
             this.radByDate.Checked = true;
             this.radByDate.Location = new Point(3, 25);
             this.radByDate.Name = "radByDate";
+            this.radByDate.Size = new Size(60, 17);
             this.radByDate.Text = "From";
             this.udtStart.Location = new Point(70, 23);
             this.udtStart.Name = "udtStart";
@@ -276,9 +276,9 @@ namespace GalvoZa.iCare.Controls
             this.udtEnd.Name = "udtEnd";
             this.udtEnd.Size = new Size(100, 21);
             this.udtEnd.Value = null;
-            this.radByTimeframe.AutoSize = true;
             this.radByTimeframe.Location = new Point(3, 53);
             this.radByTimeframe.Name = "radByTimeframe";
+            this.radByTimeframe.Size = new Size(84, 17);
             this.radByTimeframe.Text = "Timeframe";
             this.cboTimeframe.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboTimeframe.Location = new Point(90, 51);
