@@ -66,9 +66,11 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) { Value = null; e.Handled = true; }
                 // A digit typed into the empty editor starts it at today's date, the digit going into its first field.
-                else if (value == null && (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)) { Value = DateTime.Today; picker.SelectFirstField(); }
+                else if (value == null && (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)) { Value = DateTime.Today; picker.SelectNextField(); }
                 OnKeyDown(e);
             };
+            // A date separator typed into the editor moves to its next field, as the Right key does.
+            picker.KeyPress += (s, e) => { if ("/-.".IndexOf(e.KeyChar) >= 0) picker.SelectNextField(); };
             // The drop-down of an empty editor opens at today's date; the hidden picker then holds one the drop-down does not
             // offer, so any date chosen there (Today included) becomes the value, and closing it unchosen sets none. The focus
             // coming back to the empty editor gives the picker today's date again.
@@ -168,6 +170,7 @@ namespace Infragistics.Win.UltraWinEditors
                 {
                     picker.CustomFormat = "'" + nullText.Replace("'", "") + "'";
                     picker.Value = DateTime.Today < picker.MinDate ? picker.MinDate : DateTime.Today;
+                    picker.Invalidate();
                 }
             }
             finally { syncing = false; }
@@ -185,10 +188,10 @@ namespace Infragistics.Win.UltraWinEditors
             picker.Font = Font;
         }
 
-        /// <summary>The picker; SelectFirstField selects its first field, as the Right key does when no field is selected.</summary>
+        /// <summary>The picker; SelectNextField selects its next field (the first when none is selected), as the Right key does.</summary>
         private sealed class Picker : DateTimePicker
         {
-            public void SelectFirstField() => OnKeyDown(new KeyEventArgs(Keys.Right));
+            public void SelectNextField() => OnKeyDown(new KeyEventArgs(Keys.Right));
         }
     }
 
