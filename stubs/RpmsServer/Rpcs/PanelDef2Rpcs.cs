@@ -884,10 +884,6 @@ namespace RpmsServer.Rpcs
                 {
                     thru = Date(thruValue[0]);
                 }
-                if (thru < from)
-                {
-                    throw new RpcException("Invalid parameter: " + thruName + " is before " + fromName + ".");
-                }
                 return;
             }
             if (range.Length == 0)
