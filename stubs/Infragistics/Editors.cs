@@ -79,6 +79,8 @@ namespace Infragistics.Win.UltraWinEditors
             picker.Validating += (s, e) => OnValidating(e);
             picker.Validated += (s, e) => OnValidated(e);
             picker.GotFocus += (s, e) => { if (value == null) ShowValue(); OnGotFocus(e); };
+            // The keyboard focus goes to the picker: Tab passes over the editor itself to it.
+            SetStyle(ControlStyles.Selectable, false);
             ShowValue();
         }
 
