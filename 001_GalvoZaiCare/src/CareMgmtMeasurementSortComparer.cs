@@ -89,7 +89,7 @@ namespace GalvoZa.iCare
 			return decimal.Compare(decxCellValue, decyCellValue);
 		}
 
-		// Extract a string's leading numeric value; a value without one is rejected.
+		// Extract a string's leading numeric value; a value without one yields -1.
 		private decimal ExtractNumeric(string strRange)
 		{
 			string strTestChars = "0123456789,.";
@@ -106,11 +106,10 @@ namespace GalvoZa.iCare
 				}
 			}
 
-			// Unlike the care management comparer, a value with no leading number throws instead
-			// of sorting low, so one such cell aborts the sort.
+			// Like the care management comparer, a value with no leading number sorts low.
 			if (myStrb.ToString() == "")
 			{
-				throw (new System.ArgumentException("Age Filter:  Invalid age filter value specified, must be like 4 YRS, 2 DYS, 6 MOS, etc."));
+				return -1;
 			}
 
 			return Convert.ToDecimal(myStrb.ToString());
