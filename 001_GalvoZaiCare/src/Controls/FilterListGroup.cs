@@ -237,7 +237,10 @@ namespace GalvoZa.iCare.Controls
             // and Edit are disabled while the panel itself stays enabled.
             if (profile.TableName == null)
             {
-                lstSelected.Items.Clear();
+                if (lstSelected.DataSource != null)
+                    ValueListBinding.Bind(lstSelected, null);
+                else
+                    lstSelected.Items.Clear();
                 SetControlsEnabled(false);
                 return;
             }
