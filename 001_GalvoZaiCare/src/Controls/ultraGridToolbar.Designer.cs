@@ -340,6 +340,10 @@ namespace GalvoZa.iCare.Controls
                         wb.Save(saveFileDialog1.FileName, null);
                         MessageBox.Show("Excel export file has been created.", "Export Panel");
 
+                        // Call the audit log method.
+                        ExportAuditEventArgs e = new ExportAuditEventArgs();
+                        this.OnExportAudit(e);
+
                     }
                     catch (Exception ex) {
                         if (ex.Message != null) {
