@@ -256,6 +256,10 @@ namespace GalvoZa.iCare
         {
           Result = -999;
         }
+        else if (Result == intCategoryIEN)
+        {
+          Result = 0;
+        }
       }
 
       DataTable odtResult = new DataTable();
@@ -295,7 +299,7 @@ namespace GalvoZa.iCare
         }
 
         // The colour picker's Result is taken as the new category's IEN. It is returned to the
-        // caller even if the user then leaves with Exit.
+        // caller even if the user then leaves with Exit, unless it is deleted first.
         this.intCategoryIEN = dColorPicker.Result;
 
         this.Result = this.intCategoryIEN;
