@@ -92,7 +92,7 @@ namespace GalvoZa.iCare
                 case "Spline Chart": ucGeneric.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.SplineChart; la_1.SplineTension = 1; break;
                 case "Scatter Chart": ucGeneric.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.ScatterChart; break;
                 case "Scatter Line Chart": ucGeneric.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.ScatterLineChart; break;
-                case "Scatter Area Chart": ucGeneric.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.SplineChart; break;
+                case "Scatter Area Chart": ucGeneric.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.AreaChart; break;
             }
             // The line appearance is added only after the icon and tension are set, so the chart
             // receives the finished settings.
@@ -375,6 +375,7 @@ namespace GalvoZa.iCare
             //apply the changes:
             ucGeneric.InvalidateLayers();
 
+            ucGeneric.FillSceneGraph -= new Infragistics.UltraChart.Shared.Events.FillSceneGraphEventHandler(ucGeneric_FillSceneGraph);
             ucGeneric.FillSceneGraph += new Infragistics.UltraChart.Shared.Events.FillSceneGraphEventHandler(ucGeneric_FillSceneGraph);
         }
     }
