@@ -126,6 +126,10 @@ namespace GalvoZa.iCare
                                     else
                                     {
                                         col.Hidden = true;
+                                        if (col.Key.ToString() != DefaultMeasurementType.ToString() && FormWorkDataTable.Columns.Contains(col.Key.ToString()))
+                                        {
+                                            FormWorkDataTable.Columns.Remove(col.Key.ToString());
+                                        }
                                     }
                                     break;
                                 case "Ankle Blood pressure":
@@ -136,6 +140,10 @@ namespace GalvoZa.iCare
                                     else
                                     {
                                         col.Hidden = true;
+                                        if (col.Key.ToString() != DefaultMeasurementType.ToString() && FormWorkDataTable.Columns.Contains(col.Key.ToString()))
+                                        {
+                                            FormWorkDataTable.Columns.Remove(col.Key.ToString());
+                                        }
                                     }
                                     break;
 
