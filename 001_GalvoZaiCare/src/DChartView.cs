@@ -132,14 +132,14 @@ namespace GalvoZa.iCare
 
             // A given default must match a Display value exactly. FindStringExact returns -1 when
             // nothing matches, and SetSelected does not accept -1.
-            if (DefaultMeasurementType != "")
+            if (DefaultMeasurementType != "" && lbMeasurementType.FindStringExact(DefaultMeasurementType) >= 0)
             {
                 lbMeasurementType.SetSelected(lbMeasurementType.FindStringExact(DefaultMeasurementType.ToString()), true);
                 lbMeasurementType.Update();
             }
             else
             {
-                // With no default, the first row is taken, so the table needs at least one row.
+                // With no default, or one not in the list, the first row is taken, so the table needs at least one row.
                 lbMeasurementType.SelectedIndex = 0;
                 string val = ((System.Data.DataRowView)(lbMeasurementType.SelectedItem))["Display"].ToString();
                 // The chosen display text is written back, so DefaultMeasurementType always holds
