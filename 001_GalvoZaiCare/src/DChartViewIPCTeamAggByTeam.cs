@@ -182,14 +182,16 @@ namespace GalvoZa.iCare
 
             this.cboProvider.ValueMember = "Field";
 
-            this.cboProvider.Sorted = true;
+            this.cboProvider.Sorted = false;
 
             this.cboProvider.Tag = "Initializing";
 
+            this.FormDataInformationTable.DefaultView.Sort = "Display";
+
             this.cboProvider.DataSource = this.FormDataInformationTable.DefaultView;
 
-            // Assumes FormDataInformationTable has at least one row. Sorted is set before binding,
-            // so index 0 is the alphabetically first team.
+            // Assumes FormDataInformationTable has at least one row. The bound view is sorted by
+            // Display, so index 0 is the alphabetically first team.
             this.cboProvider.SelectedIndex = 0;
 
             this.cboProvider.Tag = null;
