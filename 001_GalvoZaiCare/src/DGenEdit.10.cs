@@ -370,14 +370,14 @@ namespace GalvoZa.iCare
                 = (DBUltraExpandableGroupBox)sender;
 
             // Expanded, the box fits its first child plus 24 pixels for the header. The box needs
-            // at least one child control. Collapsed, the height grows by 24 from its current
+            // at least one child control. Collapsed, the box shrinks to the 24 pixel header
             // height.
             if (TempCtrl.Expanded == true)
                 iNewHeight
                     = iNewHeight + TempCtrl.Panel.Controls[0].Size.Height;
 
             else
-                iNewHeight = iNewHeight + TempCtrl.Height;
+                iNewHeight = 24;
 
             TempCtrl.Height = iNewHeight;
             TempCtrl.Refresh();
