@@ -95,6 +95,10 @@ namespace GalvoZa.iCare
 				}
 				DataTable dtSorted = dt2.DefaultView.ToTable();
 				dtSorted.TableName = "Field Defs";
+				if (m_dsGenEdit.Tables.IndexOf("Field Defs") != -1)
+				{
+					m_dsGenEdit.Tables.Remove("Field Defs");
+				}
 				m_dsGenEdit.Tables.Add(dtSorted);
 				FormDefTable = dtSorted;
 
@@ -475,9 +479,8 @@ namespace GalvoZa.iCare
 							{
 								string[] codeValuePair = iCareUtilities.RowToValStr(drTrigResult, "PARMS").Split(((char) 29));
 								trigControl.Text = codeValuePair[1];
-								continue;
 							}
-							if (trigControl.GetType() == typeof(ComboBox))
+							else if (trigControl.GetType() == typeof(ComboBox))
 							{
 								// The combo box is rebuilt from the trigger list. Its source may
 								// be bound as a DataView or a DataTable, and both lead to the same
