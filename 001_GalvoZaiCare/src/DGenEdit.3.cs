@@ -265,6 +265,11 @@ namespace GalvoZa.iCare
                 return false;
             }
 
+            if (drCheck.RowState == DataRowState.Deleted)
+            {
+                return true;
+            }
+
             // Only rows with an Original version are compared. Any row without one is reported as
             // unchanged.
             if (drCheck.HasVersion(DataRowVersion.Original))
@@ -542,6 +547,7 @@ namespace GalvoZa.iCare
                             {
                                 dt.PrimaryKey = new DataColumn[] { dt.Columns["IEN"] };
                             }
+                            dt = dt.Copy();
                         }
                         else
                         {
