@@ -197,7 +197,7 @@ namespace GalvoZa.iCare
             else
             {
                 // check lower limit
-                if (!string.IsNullOrEmpty(iCareUtilities.RowToValStr(dataRow, "LOWER")) && iCareUtilities.RowToValInt(dataRow, "LOWER") < ctl.TextLength && string.IsNullOrEmpty(ctl.Text))
+                if (!string.IsNullOrEmpty(iCareUtilities.RowToValStr(dataRow, "LOWER")) && ctl.TextLength < iCareUtilities.RowToValInt(dataRow, "LOWER") && !string.IsNullOrEmpty(ctl.Text))
                 {
                     this.errorProvider1.SetError(ctl, "Answer must be at least " + iCareUtilities.RowToValStr(dataRow, "LOWER") + " characters in length.");
                     e.Cancel = true;
@@ -233,11 +233,11 @@ namespace GalvoZa.iCare
                     {
                         if (idx == 0)
                         {
-                            strErrMessage = "Please enter values for the following fields: " + iCareUtilities.RowToValStr((DataRow)(ctrl.Tag), "DISPLAY_COLUMN");
+                            strErrMessage = "Please enter values for the following fields: " + (ctrl != null ? iCareUtilities.RowToValStr((DataRow)(ctrl.Tag), "DISPLAY_COLUMN") : s);
                         }
                         else
                         {
-                            strErrMessage = strErrMessage + "," + iCareUtilities.RowToValStr((DataRow)(ctrl.Tag), "DISPLAY_COLUMN");
+                            strErrMessage = strErrMessage + "," + (ctrl != null ? iCareUtilities.RowToValStr((DataRow)(ctrl.Tag), "DISPLAY_COLUMN") : s);
                         }
                     }
 
@@ -582,6 +582,7 @@ namespace GalvoZa.iCare
             string strCode = string.Empty;
             string strCodeType = string.Empty;
             string strFieldValue = string.Empty;
+            bool bMIEFailed = false;
 
             // ***********************************************************************************************
             // build the "local" string - a string containing the rpc statement as well as the tokenized
@@ -757,6 +758,7 @@ namespace GalvoZa.iCare
                                     if (iCareUtilities.RowToValStr(x, "RESULT") != "1")
                                     {
                                         MessageBox.Show(this, "Unable to save the record successfully to RPMS.\nRPMS Error: " + iCareUtilities.RowToValStr(x, "MSG"), string.Empty, MessageBoxButtons.OK);
+                                        bMIEFailed = true;
                                     }
                                     else
                                     {
@@ -771,7 +773,7 @@ namespace GalvoZa.iCare
                     }
                 }
             }   
-            return bResult;
+            return bResult && !bMIEFailed;
         }
 
         private void SetControlValue(Control ctrl, string strValue)
