@@ -504,9 +504,9 @@ namespace GalvoZa.iCare
                     }
                     else
                     {
-                        // The first request for a table fetches it from the server and caches the
-                        // fetched instance itself. Later requests work on copies. As a result, the
-                        // first combo's blank row and sort also end up in the cached table.
+                        // The first request for a table fetches it from the server and caches a
+                        // copy of it. Later requests work on copies, so the blank row and sort
+                        // added below never end up in the cached table.
                         if (this.m_dsGenEdit.Tables.IndexOf(strTable) == -1)
                         {
                             string strRPCArgs = ("BQI GET VFILE TABLE^" + strTable);
@@ -514,12 +514,12 @@ namespace GalvoZa.iCare
                             // Case-sensitive comparison keeps values that differ only in case
                             // distinct for the primary key and sort.
                             dt.CaseSensitive = true;
-                            this.m_dsGenEdit.Tables.Add(dt);
                             if (dt.Columns.Contains(("IEN")))
                             {
                                 DataColumn dc = dt.Columns["IEN"];
                                 dt.PrimaryKey = new DataColumn[] { dc };
                             }
+                            this.m_dsGenEdit.Tables.Add(dt.Copy());
                         }
                         else
                         {
