@@ -50,11 +50,11 @@ namespace GalvoZa.iCare
                                 }
                                 else
                                 {
-                                    // A column bound to a plain ValueList ends the whole handler
-                                    // at this point. Field definitions still in the loop get no
-                                    // default, and the modified flag and buttons are not reset.
+                                    // A column bound to a plain ValueList gets no default here.
+                                    // The remaining field definitions in the loop are still
+                                    // processed.
                                     if ((col.ValueList != null) && (col.ValueList.GetType() == typeof(Infragistics.Win.ValueList)))
-                                        return;
+                                        continue;
 
                                     // This column either didn't have ANY valuelist or the valuelist was the wrong type, so we need to create a dropdown    
                                     udd = new UltraWinGrid.UltraDropDown();
@@ -856,20 +856,22 @@ namespace GalvoZa.iCare
             if (iCareUtilities.RowToValStr(row, "UNIQUE_VAL") == "Y")
             {
                 // Uniqueness is checked only in the multiple-record modes, against every row of
-                // FormDataTable. The record being edited is one of those rows, so a value already
-                // saved on it also counts as a duplicate.
+                // FormDataTable other than the record being edited, and only when a value is
+                // selected.
                 if (FormEditMode == FormEditModes.MultipleRecordAddEdit || FormEditMode == FormEditModes.MultipleRecordEditOnly)
                 {
                     if (FormDataTable.Columns.Contains(iCareUtilities.RowToValStr(row, "CODE")))
                     {
                         bool bExists = false;
+                        DataRow currentRow = (bsGenEdit.Current is DataRowView) ? ((DataRowView)bsGenEdit.Current).Row : null;
 
                         foreach (DataRow dr in FormDataTable.Rows)
                         {
-                            // Reaching this line with a null SelectedValue throws
-                            // NullReferenceException. The required check above stops nulls only
-                            // when the field is marked "R".
-                            if (iCareUtilities.RowToValStr(dr, iCareUtilities.RowToValStr(row, "CODE")) == cboxCurrent.SelectedValue.ToString())
+                            // The record being edited is not compared with itself, and an empty
+                            // selection on an optional field is never a duplicate.
+                            if (dr == currentRow) continue;
+
+                            if (cboxCurrent.SelectedValue != null && iCareUtilities.RowToValStr(dr, iCareUtilities.RowToValStr(row, "CODE")) == cboxCurrent.SelectedValue.ToString())
                             {
                                 bExists = true;
                             }
