@@ -196,9 +196,8 @@ namespace GalvoZa.iCare
                         ClearFields(iCareUtilities.RowToValStr((DataRow)mie.Tag, "CLEAR_FIELDS"));
 
                     DataRow drCur = null;
-                    // mie.Tag is dereferenced without a null check here. The earlier null guard
-                    // protects only the ClearFields call.
-                    if (mie.Tag.GetType() == typeof(DataRow))
+                    // mie.Tag is checked for null here as well as before the ClearFields call.
+                    if (mie.Tag != null && mie.Tag.GetType() == typeof(DataRow))
                         drCur = (DataRow)mie.Tag;
 
                     //Process Any Triggers
@@ -569,12 +568,12 @@ namespace GalvoZa.iCare
                             //Itertate through the records
                             int iDuplicateCounter = 0;
                             // The current row is counted too, so a count of 2 or more means a real
-                            // duplicate. The data source must be a DataTable, and deleted rows are
-                            // not excluded.
-                            foreach (DataRow aRow in ((DataTable)ug.DataSource).Rows)
+                            // duplicate. The data source may be a DataTable or a DataView, and
+                            // deleted rows are excluded.
+                            foreach (DataRow aRow in (ug.DataSource is DataView ? ((DataView)ug.DataSource).ToTable() : (DataTable)ug.DataSource).Rows)
                             {
                                 //Compare the records - to verify they are unique 
-                                if (iCareUtilities.RowToValStr(aRow, col.Key.ToString()) == iCareUtilities.RowToValStr(dr, col.Key.ToString()))
+                                if (aRow.RowState != DataRowState.Deleted && iCareUtilities.RowToValStr(aRow, col.Key.ToString()) == iCareUtilities.RowToValStr(dr, col.Key.ToString()))
                                 {
                                     //Counter will be 2 if an identical record is entered.  The program 
                                     //will timeout so use use counter to pass
