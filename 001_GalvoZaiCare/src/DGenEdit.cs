@@ -575,9 +575,12 @@ namespace GalvoZa.iCare
               }
               else if (dgfParent != null)
               {
-                // If the parent form lacks the control, null is passed to GetControlValue, which
-                // throws when it reads the Tag.
+                // If the parent form lacks the control, the call is abandoned.
                 ctlControl = dgfParent.GenEditControl.GetControl(strControl);
+                if (ctlControl == null)
+                {
+                  return null;
+                }
                 string strControlValue = dgfParent.GenEditControl.GetControlValue(ctlControl);
                 if ((string.IsNullOrEmpty(strControlValue)) & !blnOptionalPiece)
                 {
