@@ -115,11 +115,15 @@ namespace GalvoZa.iCare
                     if (MessageBox.Show("Unsaved changes detected.  Do you wish to save these changes?", "Save Changes",
                                           MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                     {
-                        // If the user chose OK but validation fails, the form still closes without
-                        // saving. The error icons are set but the close is not cancelled.
+                        // If the user chose OK but validation fails, the close is cancelled so the
+                        // form stays open with the error icons showing.
                         if (ValidateForm())
                         {
                             SaveForm();
+                        }
+                        else
+                        {
+                            e.Cancel = true;
                         }
                     }
                 }
