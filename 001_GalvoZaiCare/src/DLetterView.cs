@@ -553,7 +553,7 @@ namespace GalvoZa.iCare
                         }
 
                         // Full length substring remains, just copy out the substring
-                        if (iCurLength < MAX_LINE_TEXT_LENGTH)
+                        if ((iStartChar + iCurLength) >= iStrLen)
                         {
                             strTempFixed += strTemp.Substring(iStartChar, iCurLength) + "\n";
                             i = iStrLen;
@@ -598,6 +598,14 @@ namespace GalvoZa.iCare
                                     iStartChar = i - 1;
                                     break;
                                 }
+                            }
+
+                            // A chunk whose only space is its first character is copied whole.
+                            if (iCurLength == 0)
+                            {
+                                strTempFixed += strTemp.Substring(iStartChar, MAX_LINE_TEXT_LENGTH) + "\n";
+                                i += MAX_LINE_TEXT_LENGTH;
+                                iStartChar = i - 1;
                             }
                         }
                     }
@@ -946,6 +954,10 @@ namespace GalvoZa.iCare
                                         e.Cancel = true;
                                     }
                                 }
+                                else
+                                {
+                                    e.Cancel = true;
+                                }
                             }
                         }
                         else
@@ -1002,6 +1014,10 @@ namespace GalvoZa.iCare
                         {
                             e.Cancel = true;
                         }
+                    }
+                    else
+                    {
+                        e.Cancel = true;
                     }
                 }
                 #endregion
@@ -1254,17 +1270,25 @@ namespace GalvoZa.iCare
 
                     if (this.fontDialog1.ShowDialog() == DialogResult.OK)
                     {
+                        bool bEdited = this.Edited;
                         this.rtbpLetter.Font = this.fontDialog1.Font;
                         // A font change is not a content change, and the font is stored in
                         // LastFontSelected on the next save.
-                        this.Edited = false;
-                        RefreshNote();
+                        this.Edited = bEdited;
+                        if (!bEdited)
+                        {
+                            RefreshNote();
+                        }
                     }
                     break;
                 case "Close":
                     Close();
                     break;
                 case "Find":
+                    if (m_dstSearchText.IsDisposed)
+                    {
+                        m_dstSearchText = new DSearchText();
+                    }
                     m_dstSearchText.ShowMe(this.rtbpLetter);
                     break;
                 case "Save":
