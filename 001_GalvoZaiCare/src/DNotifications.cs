@@ -432,6 +432,7 @@ namespace GalvoZa.iCare
 
             if (filteredRows.Length > 0)
             {
+                ugdNotifications.Selected.Rows.Clear();
                 // Restore the first row to be active and selected
                 filteredRows[0].Activate();
                 filteredRows[0].Selected = true;
