@@ -369,11 +369,16 @@ namespace GalvoZa.iCare
 				else
 				{									//pc(1) is lastname, pc(2) is full or partial firstname
 					bool bMatchFound = true;
-					// Every line of the cell must match the pieces at positions 1 and 2 of the
-					// search text. bMatchFound starts true, and a failing line clears it; the
-					// break only leaves the inner loop.
+					// A match of any one line of the cell against the pieces at positions 1 and 2
+					// of the search text is enough. bMatchFound is set true for each line, and a
+					// failing line clears it; the break only leaves the inner loop.
 					for(int i = 0; i < laCells.Length; i++)	
 					{	
+						if(i > 0 && bMatchFound)
+						{
+							return true;
+						}
+						bMatchFound = true;
                         // Only compare first 2 pieces of delimited search string to handle 1 more comma in grid string
 						for(int ii = 1; ii <= 2; ii++)	
 						{
