@@ -784,10 +784,7 @@ Please wait...");
             {
                 if (InvokeRequired)
                 {
-                    if (ReportGenCancelForm != null && !ReportGenCancelForm.IsDisposed)
-                    {
-                        ReportGenCancelForm.Close();
-                    }
+                    BeginInvoke(new MethodInvoker(() => ReportFuture_Returned(sender, e)));
                 }
                 else if (ReportGenCancelForm != null && !ReportGenCancelForm.IsDisposed)
                 {
