@@ -350,11 +350,14 @@ namespace GalvoZa.iCare
         /// <param name="strDisplayVal"></param>
         internal void AddListItem(string strKeyVal, string strDisplayVal)
         {
-            // This assumes the BKMLOC column has a ValueList attached; the cast fails for any
-            // other kind of value list, and a null one throws on Add.
-            ValueList vl = (ValueList)ugdRegisterMain.Rows.Band.Columns["BKMLOC"].ValueList;
+            // This assumes the data source is a DataTable whose second column is the display
+            // column, as used by the label binding.
+            DataTable dt = (DataTable)DataSource;
+            DataRow dr = dt.NewRow();
+            dr[ValueMember] = strKeyVal;
+            dr[dt.Columns[1].ColumnName] = strDisplayVal;
             // No duplicate check is done, so looking up the same IEN again adds another entry.
-            vl.ValueListItems.Add(strKeyVal, strDisplayVal);
+            dt.Rows.Add(dr);
         }
 
         /// <summary>
