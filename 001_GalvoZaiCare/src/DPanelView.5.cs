@@ -447,12 +447,13 @@ public partial class DPanelView : Form
 		        }
                 break;
 
-            // Unlike most cases, this path has no try/finally. An exception here leaves the wait
-            // cursor showing, TabChangeProcessing true and dmb undisposed until the next tab
-            // switch, which disposes dmb first.
+            // Like most cases, this path uses try/finally, so an exception still resets the wait
+            // cursor and TabChangeProcessing and disposes dmb.
             case "Registers":
 		        UpdateTabRelatedMenuOptions(true, true, true, true, true, true, PanelViewTabs.Registers);
 
+		        try
+		        {
                 var fRestoreIsRegisterMainLayoutDirty = Panel.IsRegisterMainLayoutDirty;
 
                 Cursor.Current = Cursors.WaitCursor;
@@ -524,7 +525,15 @@ public partial class DPanelView : Form
 						}
 					}
 				}
-				TabChangeProcessing = false;
+
+				Panel.IsRegisterMainLayoutDirty = fRestoreIsRegisterMainLayoutDirty;
+		        }
+		        finally
+		        {
+			        dmb?.Dispose();
+			        Cursor.Current = Cursors.Default;
+			        TabChangeProcessing = false;
+		        }
                 break;
 
             case "GPRA":
@@ -642,6 +651,7 @@ public partial class DPanelView : Form
 		        }
 		        finally
 		        {
+			        dmb?.Dispose();
 			        Cursor.Current = Cursors.Default;
 			        TabChangeProcessing = false;
 		        }
@@ -837,6 +847,8 @@ public partial class DPanelView : Form
             case "Definition Details":
 		        UpdateTabRelatedMenuOptions(true, true, true, false, true, true, PanelViewTabs.DefinitionDetails);
 
+		        try
+		        {
                 var fRestoreIsDefinitionDetailsLayoutDirty = Panel.IsDefinitionDetailsLayoutDirty;
 
 				Cursor.Current = Cursors.WaitCursor;
@@ -905,9 +917,16 @@ public partial class DPanelView : Form
                     // would throw when the grid Tag is set but no group is chosen.
                     iCareUtilities.UpdateStatusBarLayout(((DataRowView)cboDefinitionDetailsGroup.SelectedItem)["IEN"].ToString().MnemonicToViewLayoutType(), Panel, ustsPanelView);
                 }
-				iCareUtilities.UpdateStatusBarRowCounts(ugdDefinitionDetails, ustsPanelView);
+				Panel.IsDefinitionDetailsLayoutDirty = fRestoreIsDefinitionDetailsLayoutDirty;
 
-				TabChangeProcessing = false;
+				iCareUtilities.UpdateStatusBarRowCounts(ugdDefinitionDetails, ustsPanelView);
+		        }
+		        finally
+		        {
+			        dmb?.Dispose();
+			        Cursor.Current = Cursors.Default;
+			        TabChangeProcessing = false;
+		        }
                 break;
 
             default:
