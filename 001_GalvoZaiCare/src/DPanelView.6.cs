@@ -89,6 +89,7 @@ namespace GalvoZa.iCare
                         PopupMenuTool pmtWebCat = (PopupMenuTool)new PopupMenuTool("CG" + strWebLinkCategory);
                         pmtWebCat.SharedProps.Caption = strWebLinkCategory;
                         if(!utbmPanelView.Tools.Exists("CG" + strWebLinkCategory)) utbmPanelView.Tools.Add(pmtWebCat);
+                        ((PopupMenuTool)utbmPanelView.Tools["CG" + strWebLinkCategory]).Tools.Clear();
                         rootMenu.Tools.AddTool("CG" + strWebLinkCategory);
                     }
                     PopupMenuTool pmttmp = (PopupMenuTool)utbmPanelView.Tools["CG" + strWebLinkCategory];
@@ -101,7 +102,7 @@ namespace GalvoZa.iCare
                         btWebLinks.SharedProps.Tag = wlDR;
                         btWebLinks.SharedProps.DescriptionOnMenu = "<a href='" + iCareUtilities.RowToValStr(wlDR, "LINK") + "'>" + iCareUtilities.RowToValStr(wlDR, "LINK") + "</a>";
                         if(!utbmPanelView.Tools.Exists(btWebLinks.Key)) utbmPanelView.Tools.Add(btWebLinks);
-                        pmttmp.Tools.AddTool(btWebLinks.Key.ToString());
+                        if(!pmttmp.Tools.Exists(btWebLinks.Key)) pmttmp.Tools.AddTool(btWebLinks.Key.ToString());
                     }
                 }
             }
