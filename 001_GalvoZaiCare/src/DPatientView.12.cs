@@ -94,6 +94,10 @@ namespace GalvoZa.iCare
                 {
                     string strBrokerCall = "BTPW GET PATIENT SNAPSHOT^^^" + strDFN;
                     DataTable objDataTable = DocManager.RPMSDataTable(strBrokerCall, "tmp_SnapShotCMET");
+                    if (m_dsPatientView.Tables.IndexOf("tmp_SnapShotCMET") != -1)
+                    {
+                        m_dsPatientView.Tables.Remove("tmp_SnapShotCMET");
+                    }
                     // This unmodified copy is added under "tmp_SnapShotCMET". It is removed again
                     // before the transformed table, which has the same name, is added.
                     m_dsPatientView.Tables.Add(objDataTable.Copy());
@@ -216,6 +220,10 @@ namespace GalvoZa.iCare
                         // as a factor.
                         objReproductiveFacsTable.DefaultView.RowFilter = "COLUMN_NAME <> 'DFN'";
                         DataTable objReproductiveFacsDTTmp = objReproductiveFacsTable.DefaultView.ToTable();
+                        if (m_dsPatientView.Tables.IndexOf("ReproductiveFactors") != -1)
+                        {
+                            m_dsPatientView.Tables.Remove("ReproductiveFactors");
+                        }
                         m_dsPatientView.Tables.Add(objReproductiveFacsDTTmp.Copy());
                         ugdReproductiveFactors.DataSource = m_dsPatientView.Tables["ReproductiveFactors"];
                         iCareUtilities.SetUGDisplayFormats(ugdReproductiveFactors);
@@ -460,6 +468,10 @@ namespace GalvoZa.iCare
                 {
                     string strLastRoutineEvent = "BQI GET PATIENT ROUTINE EVENTS^" + strDFN;
                     DataTable objLastRoutEventsTable = DocManager.RPMSDataTable(strLastRoutineEvent, "PatLastRoutineEvents");
+                    if (m_dsPatientView.Tables.IndexOf("PatLastRoutineEvents") != -1)
+                    {
+                        m_dsPatientView.Tables.Remove("PatLastRoutineEvents");
+                    }
                     m_dsPatientView.Tables.Add(objLastRoutEventsTable.Copy());
                     ugdLastRoutineEvents.DataSource = m_dsPatientView.Tables["PatLastRoutineEvents"];
                     iCareUtilities.SetUGDisplayFormats(ugdLastRoutineEvents);
