@@ -121,6 +121,8 @@ namespace GalvoZa.iCare
                                     this.rtbpGenReports.Text = "There was an error generating the report.  Please contact the help desk.";
                                 }
                             }
+                            else
+                                this.rtbpGenReports.Text = "There was an error generating the report.  Please contact the help desk.";
                         }             
                         else
                             this.rtbpGenReports.Text = "There was an error generating the report.  Please contact the help desk.";
