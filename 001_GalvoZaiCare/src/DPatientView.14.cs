@@ -59,7 +59,7 @@ public partial class DPatientView : Form
             // one table per name and adding a second would throw.
             m_dsPatientView.Tables.Add(dtrpcCMET.Copy()); // copy to break relationship.
             if (m_dsPatientView.Tables.IndexOf("tmp_dtTrackedEvents") != -1) m_dsPatientView.Tables.Remove("tmp_dtTrackedEvents");
-            m_dsPatientView.Tables.Add(dtrpcCMET);
+            m_dsPatientView.Tables.Add(dtrpcCMET.Copy());
 
             var setDataSource = DateTime.Now;
             ugdTrackedEvents.DataSource = m_dsPatientView.Tables["tmp_dtTrackedEvents"];
@@ -525,8 +525,10 @@ public partial class DPatientView : Form
                     var dtLookup = iCareUtilities.RPMSGetGlobalTable("TxPromptsTooltips", false).Copy();
                     // The prompt text is quoted for the RowFilter with single quotes doubled.
                     dtLookup.DefaultView.RowFilter = "PROMPT = '" + strPrompt.Replace("'", "''") + "'";
-                    var strHelp =
-                        iCareUtilities.RowToValStr(dtLookup.DefaultView.ToTable().Rows[0], "REPORT_TEXT");
+                    var dtFound = dtLookup.DefaultView.ToTable();
+                    var strHelp = dtFound.Rows.Count > 0
+                        ? iCareUtilities.RowToValStr(dtFound.Rows[0], "REPORT_TEXT")
+                        : string.Empty;
                     strToolTipTitle = strPrompt;
                     strToolTipMsg = strHelp;
                 }
