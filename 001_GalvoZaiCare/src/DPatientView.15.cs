@@ -128,6 +128,11 @@ namespace GalvoZa.iCare
                 string strVisitIEN = iCareUtilities.UGCToStr(ugdProviders.Selected.Rows[0], "VIEN");
                 string strMethod = "BQI GET VISIT RECORD^" + strVisitIEN;
                 DataTable dtVisit = iCareDocumentManager.Current.RPMSDataTable(strMethod, "tmp_Visit");
+                if (dtVisit.Rows.Count == 0)
+                {
+                    MessageBox.Show(this, "Visit information not found for the selected item.", "RPMS iCare");
+                    return;
+                }
                 string strVisitText = iCareUtilities.RowToValStr(dtVisit.Rows[0], "REPORT_TEXT");
                 DTextView frmVisitDetailView = new DTextView(this.Text + " - Visit Detail", strVisitText, false);
                 frmVisitDetailView.AuditCategory = "P";
@@ -155,6 +160,11 @@ namespace GalvoZa.iCare
             string strVisitIEN = iCareUtilities.UGCToStr(ugdResults.Selected.Rows[0], "VISIT_IEN");
             string strMethod = "BQI GET VISIT RECORD^" + strVisitIEN;
             DataTable dtVisit = iCareDocumentManager.Current.RPMSDataTable(strMethod, "tmp_Visit");
+            if (dtVisit.Rows.Count == 0)
+            {
+                MessageBox.Show(this, "Visit information not found for the selected item.", "RPMS iCare");
+                return;
+            }
             string strVisitText = iCareUtilities.RowToValStr(dtVisit.Rows[0], "REPORT_TEXT");
             DTextView frmVisitDetailView = new DTextView(this.Text + " - Visit Detail", strVisitText, false);
             frmVisitDetailView.AuditCategory = "P";
@@ -196,7 +206,13 @@ namespace GalvoZa.iCare
                     strSnapIEN = strSnapIEN.Substring(1, strSnapIEN.Length - 1);
                     // Read in the formatted text for the visit.
                     strMethod = "BQI GET VISIT RECORD^" + strSnapIEN;
-                    strDetailText = iCareUtilities.RowToValStr(iCareDocumentManager.Current.RPMSDataTable(strMethod, "tmp_Item").Rows[0], "REPORT_TEXT");
+                    DataTable dtItem = iCareDocumentManager.Current.RPMSDataTable(strMethod, "tmp_Item");
+                    if (dtItem.Rows.Count == 0)
+                    {
+                        MessageBox.Show(this, "Visit information not found for the selected item.", "RPMS iCare");
+                        return;
+                    }
+                    strDetailText = iCareUtilities.RowToValStr(dtItem.Rows[0], "REPORT_TEXT");
                     strDetailTitle = this.Text + " - Visit Detail";
                     break;
                     case "P":
@@ -329,6 +345,11 @@ namespace GalvoZa.iCare
             string strVisitIEN = iCareUtilities.UGCToStr(ugdRecentVisits.Selected.Rows[0], "VST_IEN");
             string strMethod = "BQI GET VISIT RECORD^" + strVisitIEN;
             DataTable dtVisit = iCareDocumentManager.Current.RPMSDataTable(strMethod, "tmp_Visit");
+            if (dtVisit.Rows.Count == 0)
+            {
+                MessageBox.Show(this, "Visit information not found for the selected item.", "RPMS iCare");
+                return;
+            }
             string strVisitText = iCareUtilities.RowToValStr(dtVisit.Rows[0], "REPORT_TEXT");
             DTextView frmVisitDetailView = new DTextView(this.Text + " - Visit Detail", strVisitText, false);
             frmVisitDetailView.AuditCategory = "P";
