@@ -127,8 +127,9 @@ namespace GalvoZa.iCare
                     conditionGrid.UltraGrid.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
                     conditionGrid.UltraGrid.ConvertLookupColumns(conditionGrid.SubDefDataTable);
 
-                    // This attaches the same handler a second time, so it runs twice for each
-                    // toolbar click.
+                    // The handler is detached before it is attached again, so it runs once for
+                    // each toolbar click.
+                    editForm.GenEditControl.UltraToolbarMain.ToolClick -= new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(DGenEdit_UltraToolbarMain_ToolClick);
                     editForm.GenEditControl.UltraToolbarMain.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(DGenEdit_UltraToolbarMain_ToolClick);
 
                     #endregion
@@ -684,7 +685,7 @@ namespace GalvoZa.iCare
                     if (i > 0) //-- After the first element, add a delimiter
                         validationString.Append('\x001c');
                     // A field with no control on the panel falls back to a hidden field value.
-                    // Then zControl is null and the message lines below dereference its Tag.
+                    // Then zControl is null and the message lines below use the field name.
                     Control zControl = GetControl(pnlRegDataFill, sValidate);
                     string validateData = string.Empty;
                     if (zControl != null)
@@ -699,13 +700,14 @@ namespace GalvoZa.iCare
                     {
                         // The message starts only when the first field is empty. An empty field at
                         // a later index adds a leading comma to an empty message.
+                        string displayName = zControl != null ? ((DataRow)zControl.Tag).RowToValStr("DISPLAY_COLUMN") : sValidate;
                         if (i == 0)
                         {
-                            msgstring = "Please enter values for the following fields: "+ ((DataRow)zControl.Tag).RowToValStr("DISPLAY_COLUMN");
+                            msgstring = "Please enter values for the following fields: "+ displayName;
                         }
                         else
                         {
-                            msgstring = msgstring + "," + ((DataRow)zControl.Tag).RowToValStr("DISPLAY_COLUMN");
+                            msgstring = msgstring + "," + displayName;
                         }
                     }
                     validationString.Append(sValidate + "=" + validateData);
