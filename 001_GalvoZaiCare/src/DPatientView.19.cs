@@ -308,19 +308,19 @@ namespace GalvoZa.iCare
                     }
 
                     // A blank value in any listed field blocks validation and names that field in
-                    // the error. The field name comes from the found control's Tag row, so a blank
-                    // hidden field with no control has no Tag to read.
+                    // the error. The field name comes from the found control's Tag row, or is the
+                    // field code for a hidden field with no control.
                     if (string.IsNullOrEmpty(validationvalue))
                     {
                         // The heading is added only when the first listed field is blank. If only
                         // a later field is blank, the text starts with a comma and has no heading.
                         if (intValQual == 0)
                         {
-                            blankValidationFields = "Please enter values for the following fields: " + iCareUtilities.RowToValStr((DataRow)cntrlVal.Tag, "DISPLAY_COLUMN");
+                            blankValidationFields = "Please enter values for the following fields: " + (cntrlVal != null ? iCareUtilities.RowToValStr((DataRow)cntrlVal.Tag, "DISPLAY_COLUMN") : strValQual);
                         }
                         else
                         {
-                            blankValidationFields = blankValidationFields + "," + iCareUtilities.RowToValStr((DataRow)cntrlVal.Tag, "DISPLAY_COLUMN");
+                            blankValidationFields = blankValidationFields + "," + (cntrlVal != null ? iCareUtilities.RowToValStr((DataRow)cntrlVal.Tag, "DISPLAY_COLUMN") : strValQual);
                         }
                     }
 
@@ -678,11 +678,11 @@ namespace GalvoZa.iCare
                     {
                         if (intValQual == 0)
                         {
-                            blankValidationFields = "Please enter values for the following fields: " + iCareUtilities.RowToValStr((DataRow)cntrlVal.Tag, "DISPLAY_COLUMN");
+                            blankValidationFields = "Please enter values for the following fields: " + (cntrlVal != null ? iCareUtilities.RowToValStr((DataRow)cntrlVal.Tag, "DISPLAY_COLUMN") : strValQual);
                         }
                         else
                         {
-                            blankValidationFields = blankValidationFields + "," + iCareUtilities.RowToValStr((DataRow)cntrlVal.Tag, "DISPLAY_COLUMN");
+                            blankValidationFields = blankValidationFields + "," + (cntrlVal != null ? iCareUtilities.RowToValStr((DataRow)cntrlVal.Tag, "DISPLAY_COLUMN") : strValQual);
                         }
                     }
 
