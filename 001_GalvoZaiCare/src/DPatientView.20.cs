@@ -831,13 +831,14 @@ namespace GalvoZa.iCare
                     // names. The focus change is then cancelled before any server call is made.
                     if (string.IsNullOrEmpty(fieldValue) && !bRequired)
                     {
+                        string displayName = ctrlParam != null ? iCareUtilities.RowToValStr((DataRow)ctrlParam.Tag, "DISPLAY_COLUMN") : lParam;
                         if (strErrorMessage.Length == 0)
                         {
-                            strErrorMessage = "Please enter values for the following fields: " + iCareUtilities.RowToValStr((DataRow)ctrlParam.Tag, "DISPLAY_COLUMN");
+                            strErrorMessage = "Please enter values for the following fields: " + displayName;
                         }
                         else
                         {
-                            strErrorMessage = strErrorMessage + "," + iCareUtilities.RowToValStr((DataRow)ctrlParam.Tag, "DISPLAY_COLUMN");
+                            strErrorMessage = strErrorMessage + "," + displayName;
                         }
                     }
 
