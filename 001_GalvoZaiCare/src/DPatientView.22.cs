@@ -196,9 +196,9 @@ namespace GalvoZa.iCare
 					if (string.IsNullOrEmpty(strVal))
 					{
 						if (i == 0)
-							strErrVal = "Please enter values for the following fields: " + iCareUtilities.RowToValStr((DataRow)foundcontrol.Tag, "DISPLAY_COLUMN");
+							strErrVal = "Please enter values for the following fields: " + ((foundcontrol != null) ? iCareUtilities.RowToValStr((DataRow)foundcontrol.Tag, "DISPLAY_COLUMN") : s);
 						else
-							strErrVal = strErrVal + "," + iCareUtilities.RowToValStr((DataRow)foundcontrol.Tag, "DISPLAY_COLUMN");
+							strErrVal = strErrVal + "," + ((foundcontrol != null) ? iCareUtilities.RowToValStr((DataRow)foundcontrol.Tag, "DISPLAY_COLUMN") : s);
 					}
 					strValidationCall = strValidationCall + s + "=" + strVal;
 					i = i + 1;
@@ -464,9 +464,9 @@ namespace GalvoZa.iCare
 										if (string.IsNullOrEmpty(strVal))
 										{
 											if (i == 0)
-												strErrVal = "Please enter values for the following fields: " + iCareUtilities.RowToValStr((DataRow)foundcontrol.Tag, "DISPLAY_COLUMN");
+												strErrVal = "Please enter values for the following fields: " + ((foundcontrol != null) ? iCareUtilities.RowToValStr((DataRow)foundcontrol.Tag, "DISPLAY_COLUMN") : s);
 											else
-												strErrVal = strErrVal + "," + iCareUtilities.RowToValStr((DataRow)foundcontrol.Tag, "DISPLAY_COLUMN");
+												strErrVal = strErrVal + "," + ((foundcontrol != null) ? iCareUtilities.RowToValStr((DataRow)foundcontrol.Tag, "DISPLAY_COLUMN") : s);
 										}
 										strValidationCall = strValidationCall + s + "=" + strVal;
 										i = i + 1;
