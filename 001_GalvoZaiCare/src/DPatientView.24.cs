@@ -679,9 +679,8 @@ namespace GalvoZa.iCare
                 {
                     char[] charDelimiter = { ':' };
                     // The leader is the text up to the first ':', plus that colon. If the line
-                    // holds no ':', the leader becomes the whole line plus a colon, which is
-                    // longer than the line itself.
-                    string strLeader = strLine.Split(charDelimiter)[0] + ":";
+                    // holds no ':', the leader is empty and the whole line wraps.
+                    string strLeader = strLine.Contains(":") ? strLine.Split(charDelimiter)[0] + ":" : string.Empty;
                     string strLine2 = strLine.Substring(strLeader.Length, strLine.Length - strLeader.Length);
                     int i = 0;
                     // This moves the spaces after the colon into the leader, so the wrapped text
