@@ -434,30 +434,18 @@ namespace GalvoZa.iCare
                 return;
             }
 
-            // Only the first selected row's owner is checked, so a multi-row delete passes or
-            // fails on e.Rows[0] alone.
-            DataRow dr = ((DataRowView)e.Rows[0].ListObject).Row;
-            if (dr == null) return;
+            // Every selected row's owner is checked, so a multi-row delete is cancelled if any
+            // row belongs to another user.
+            foreach (UltraGridRow row in e.Rows)
+            {
+                DataRow dr = ((DataRowView)row.ListObject).Row;
+                if (dr == null) continue;
 
-            if (ug.DisplayLayout.Bands[0].Columns.IndexOf("BKMHTAWH") != -1)
-            {
-                if (iCareUtilities.RowToValStr(dr, "BKMHTAWH").Length > 0)
+                if (ug.DisplayLayout.Bands[0].Columns.IndexOf("BKMHTAWH") != -1)
                 {
-                    if (iCareUtilities.RowToValStr(dr, "BKMHTAWH") != DocManager.RemoteSession.User.Duz)
+                    if (iCareUtilities.RowToValStr(dr, "BKMHTAWH").Length > 0)
                     {
-                        MessageBox.Show("Users may only delete their own entries");
-                        e.Cancel = true;
-                        return;
-                    }
-                }
-            }
-            else
-            {
-                if (ug.DisplayLayout.Bands[0].Columns.IndexOf("BKMHCWHO") != -1)
-                {
-                    if (iCareUtilities.RowToValStr(dr, "BKMHCWHO").Length > 0)
-                    {
-                        if (iCareUtilities.RowToValStr(dr, "BKMHCWHO") != DocManager.RemoteSession.User.Duz)
+                        if (iCareUtilities.RowToValStr(dr, "BKMHTAWH") != DocManager.RemoteSession.User.Duz)
                         {
                             MessageBox.Show("Users may only delete their own entries");
                             e.Cancel = true;
@@ -467,15 +455,30 @@ namespace GalvoZa.iCare
                 }
                 else
                 {
-                    if (ug.DisplayLayout.Bands[0].Columns.IndexOf("BKMHSWHO") != -1)
+                    if (ug.DisplayLayout.Bands[0].Columns.IndexOf("BKMHCWHO") != -1)
                     {
-                        if (iCareUtilities.RowToValStr(dr, "BKMHSWHO").Length > 0)
+                        if (iCareUtilities.RowToValStr(dr, "BKMHCWHO").Length > 0)
                         {
-                            if (iCareUtilities.RowToValStr(dr, "BKMHSWHO") != DocManager.RemoteSession.User.Duz)
+                            if (iCareUtilities.RowToValStr(dr, "BKMHCWHO") != DocManager.RemoteSession.User.Duz)
                             {
                                 MessageBox.Show("Users may only delete their own entries");
                                 e.Cancel = true;
                                 return;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (ug.DisplayLayout.Bands[0].Columns.IndexOf("BKMHSWHO") != -1)
+                        {
+                            if (iCareUtilities.RowToValStr(dr, "BKMHSWHO").Length > 0)
+                            {
+                                if (iCareUtilities.RowToValStr(dr, "BKMHSWHO") != DocManager.RemoteSession.User.Duz)
+                                {
+                                    MessageBox.Show("Users may only delete their own entries");
+                                    e.Cancel = true;
+                                    return;
+                                }
                             }
                         }
                     }
