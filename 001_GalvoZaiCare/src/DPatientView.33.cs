@@ -496,7 +496,7 @@ namespace GalvoZa.iCare
             colInsuranceCoverage.Header.VisiblePosition = 2;
             colInsuranceCoverage.Hidden = true;
             colInsuranceCoverage.Width = 44;
-            colApDate.Format = "MM/dd/yyyy hh:";
+            colApDate.Format = "MM/dd/yyyy hh:mm tt";
             colApDate.Header.Caption = "Appointment Date/Time";
             colApDate.Header.VisiblePosition = 0;
             colApDate.MergedCellContentArea = Infragistics.Win.UltraWinGrid.MergedCellContentArea.VisibleRect;
