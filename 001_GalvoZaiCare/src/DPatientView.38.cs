@@ -85,11 +85,11 @@ namespace GalvoZa.iCare
 			{
 				UltraGridCell cX = (UltraGridCell)x;
 				UltraGridCell cY = (UltraGridCell)y;
-				string strVal =       cX.Value.ToString();
-				string strVal2 =      cY.Value.ToString();
+				string strVal =       Convert.ToString(cX.Value, CultureInfo.InvariantCulture);
+				string strVal2 =      Convert.ToString(cY.Value, CultureInfo.InvariantCulture);
 				// Both cells must parse as numbers to be compared by value, so "10" sorts after
 				// "9" rather than before it.
-				if (IsNumeric(cX.Value) && IsNumeric(cY.Value))
+				if (IsNumeric(strVal) && IsNumeric(strVal2))
 				{
 					// Each value passing the double test is read as decimal here. A value beyond
 					// decimal's range, such as "1e300", fails this parse and sorts as 0.
