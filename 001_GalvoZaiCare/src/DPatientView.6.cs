@@ -516,7 +516,7 @@ namespace GalvoZa.iCare
             m_dsPatientView.Tables.Add(dtAllergies);
             m_dsPatientView.Tables["PatAllergies"].DefaultView.Sort = "DATE_OF_ONSET";
             //if there is a NKA flag
-            if (iCareUtilities.RowToValStr(dtAllergies.Rows[0], "ASSESSMENT") != "")
+            if (dtAllergies.Rows.Count > 0 && iCareUtilities.RowToValStr(dtAllergies.Rows[0], "ASSESSMENT") != "")
             {
                 // The caption is appended to its current text, so repeated refreshes add the
                 // assessment again each time.
