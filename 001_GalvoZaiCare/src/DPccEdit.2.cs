@@ -178,10 +178,10 @@ namespace GalvoZa.iCare
                 case "D":
                     if (((UltraDateTimeEditor)ctrl).Value != null)
                     {
-                        // The choice between date-only and date-time format is made on CODE
-                        // containing "DATETIME". CreateUltraDateTimeEditor checks INTERNAL_COLUMN
-                        // for the same thing instead.
-                        if (iCareUtilities.RowToValStr((DataRow)ctrl.Tag, "CODE").Contains("DATETIME"))
+                        // The choice between date-only and date-time format is made on
+                        // INTERNAL_COLUMN containing "DATETIME", the same check that
+                        // CreateUltraDateTimeEditor uses.
+                        if (iCareUtilities.RowToValStr((DataRow)ctrl.Tag, "INTERNAL_COLUMN").Contains("DATETIME"))
                             return ((UltraDateTimeEditor)ctrl).DateTime.ToString(iCareUtilities.DateTimeDispFormat());
                         else
                             return ((UltraDateTimeEditor)ctrl).DateTime.ToString(iCareUtilities.DateDispFormat());
@@ -870,6 +870,7 @@ namespace GalvoZa.iCare
 
         private bool Save(bool bConfPrompt)
         {
+            bool bSaved = false;
             try
             {
                 //  Check for at least 1 record marked validated
@@ -937,6 +938,7 @@ namespace GalvoZa.iCare
                
 
 
+                bSaved = bRetVal;
                 return bRetVal;
             }
             finally
@@ -951,12 +953,15 @@ namespace GalvoZa.iCare
                 tblpPCCPanel.ResumeLayout();
                 ugdPCC.ResumeLayout();
                 // List change events are off while every MODIFIED flag is cleared, so the grid and
-                // the panel do not react to each row. This runs even when a save failed or the
-                // user cancelled.
+                // the panel do not react to each row. This runs only when every validated row was
+                // saved.
                 bsPCC.RaiseListChangedEvents = false;
-                foreach (object o in bsPCC.List)
+                if (bSaved)
                 {
-                    ((DataRowView)o)["MODIFIED"] = "";
+                    foreach (object o in bsPCC.List)
+                    {
+                        ((DataRowView)o)["MODIFIED"] = "";
+                    }
                 }
                 bsPCC.RaiseListChangedEvents = true;
             }
