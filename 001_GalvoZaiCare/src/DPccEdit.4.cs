@@ -268,16 +268,16 @@ namespace GalvoZa.iCare
                         // The first missing field starts the message and later ones are appended
                         // after a comma. The missing-field check only fires when the field is not
                         // marked nullable. A missing field whose code came from the hidden fields
-                        // has no control, so reading its Tag here would throw.
+                        // has no control, so its code is shown instead.
                         if (ifld == 0)
                         {
                             originalMessage = "Please enter values for the following fields: " +
-                                              iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN");
+                                              (valFldControl != null ? iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN") : fldName);
                         }
                         else
                         {
                             // Delimit each display field to make the message easier to read
-                            originalMessage += "," + iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN");
+                            originalMessage += "," + (valFldControl != null ? iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN") : fldName);
                         }
                     }
 
@@ -319,11 +319,12 @@ namespace GalvoZa.iCare
                             // Fields that share the same VALID_INPUT group are validated together,
                             // so a result here is mirrored onto every other field in the group.
                             // The lookup uses each row's CODE as the control name; a code with no
-                            // matching control yields null for SetError.
+                            // matching control is skipped.
                             foreach (DataRow di in dr.Table.Rows)
                             {
                                 if (iCareUtilities.RowToValStr(dr, "VALID_INPUT") == iCareUtilities.RowToValStr(di, "VALID_INPUT") &&
-                                    iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")))
+                                    iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")) &&
+                                    tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")] != null)
                                 {
                                     errorProvider1.SetError(tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")], null);
                                 }
@@ -340,7 +341,8 @@ namespace GalvoZa.iCare
                             foreach (DataRow di in dr.Table.Rows)
                             {
                                 if (iCareUtilities.RowToValStr(dr, "VALID_INPUT") == iCareUtilities.RowToValStr(di, "VALID_INPUT") &&
-                                    iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")))
+                                    iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")) &&
+                                    tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")] != null)
                                 {
                                     errorProvider1.SetError(tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")], null);
                                 }
@@ -358,7 +360,8 @@ namespace GalvoZa.iCare
                                 foreach (DataRow di in dr.Table.Rows)
                                 {
                                     if (iCareUtilities.RowToValStr(dr, "VALID_INPUT") == iCareUtilities.RowToValStr(di, "VALID_INPUT") &&
-                                        iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")))
+                                        iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")) &&
+                                        tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")] != null)
                                     {
                                         errorProvider1.SetError(tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")],
                                             iCareUtilities.RowToValStr(row, "MSG"));
@@ -373,7 +376,8 @@ namespace GalvoZa.iCare
                                 foreach (DataRow di in dr.Table.Rows)
                                 {
                                     if (iCareUtilities.RowToValStr(dr, "VALID_INPUT") == iCareUtilities.RowToValStr(di, "VALID_INPUT") &&
-                                        iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")))
+                                        iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")) &&
+                                        tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")] != null)
                                     {
                                         errorProvider1.SetError(tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")],
                                             (ttPCC.GetToolTip((Control)textBox) == string.Empty ? "RPMS validation failed." : ttPCC.GetToolTip((Control)textBox)));
@@ -446,12 +450,12 @@ namespace GalvoZa.iCare
                         if (ifld == 0)
                         {
                             originalMessage = "Please enter values for the following fields: " +
-                                              iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN");
+                                              (valFldControl != null ? iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN") : fldName);
                         }
                         else
                         {
                             // Delimit each display field to make the message easier to read
-                            originalMessage += "," + iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN");
+                            originalMessage += "," + (valFldControl != null ? iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN") : fldName);
                         }
                     }
 
@@ -745,12 +749,12 @@ namespace GalvoZa.iCare
                         if (ifld == 0)
                         {
                             originalMessage = "Please enter values for the following fields: " +
-                                              iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN");
+                                              (valFldControl != null ? iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN") : fldName);
                         }
                         else
                         {
                             // Delimit each display field to make the message easier to read
-                            originalMessage += "," + iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN");
+                            originalMessage += "," + (valFldControl != null ? iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN") : fldName);
                         }
                     }
 
@@ -786,7 +790,8 @@ namespace GalvoZa.iCare
                             foreach (DataRow di in dr.Table.Rows)
                             {
                                 if (iCareUtilities.RowToValStr(dr, "VALID_INPUT") == iCareUtilities.RowToValStr(di, "VALID_INPUT") &&
-                                    iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")))
+                                    iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")) &&
+                                    tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")] != null)
                                 {
                                     errorProvider1.SetError(tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")], null);
                                 }
@@ -800,7 +805,8 @@ namespace GalvoZa.iCare
                             foreach (DataRow di in dr.Table.Rows)
                             {
                                 if (iCareUtilities.RowToValStr(dr, "VALID_INPUT") == iCareUtilities.RowToValStr(di, "VALID_INPUT") &&
-                                    iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")))
+                                    iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")) &&
+                                    tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")] != null)
                                 {
                                     errorProvider1.SetError(tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")], null);
                                 }
@@ -815,7 +821,8 @@ namespace GalvoZa.iCare
                                 foreach (DataRow di in dr.Table.Rows)
                                 {
                                     if (iCareUtilities.RowToValStr(dr, "VALID_INPUT") == iCareUtilities.RowToValStr(di, "VALID_INPUT") &&
-                                        iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")))
+                                        iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")) &&
+                                        tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")] != null)
                                     {
                                         errorProvider1.SetError(tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")],
                                             iCareUtilities.RowToValStr(row, "MSG"));
@@ -829,7 +836,8 @@ namespace GalvoZa.iCare
                                 foreach (DataRow di in dr.Table.Rows)
                                 {
                                     if (iCareUtilities.RowToValStr(dr, "VALID_INPUT") == iCareUtilities.RowToValStr(di, "VALID_INPUT") &&
-                                        iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")))
+                                        iCareUtilities.RowToValStr(dr, "CODE") != (iCareUtilities.RowToValStr(di, "CODE")) &&
+                                        tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")] != null)
                                     {
                                         errorProvider1.SetError(tblpPCCPanel.Controls[iCareUtilities.RowToValStr(di, "CODE")],
                                             (ttPCC.GetToolTip((Control)comboBox) == string.Empty ? "RPMS validation failed." : ttPCC.GetToolTip((Control)comboBox)));
@@ -945,12 +953,12 @@ namespace GalvoZa.iCare
                         if (ifld == 0)
                         {
                             originalMessage = "Please enter values for the following fields: " +
-                                              iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN");
+                                              (valFldControl != null ? iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN") : fldName);
                         }
                         else
                         {
                             // Delimit each display field to make the message easier to read
-                            originalMessage += "," + iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN");
+                            originalMessage += "," + (valFldControl != null ? iCareUtilities.RowToValStr((DataRow)valFldControl.Tag, "DISPLAY_COLUMN") : fldName);
                         }
                     }
 
