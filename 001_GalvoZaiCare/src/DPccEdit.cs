@@ -67,7 +67,7 @@ namespace GalvoZa.iCare
                     ((TextBox)ctrlParam).Text = string.Empty;
                     break;
                 case "C":
-                    ((ComboBox)ctrlParam).SelectedValue = -1;
+                    ((ComboBox)ctrlParam).SelectedIndex = -1;
                     break;
                 case "T":
                     if (ctrlParam.GetType() == typeof(LabelLookup))
@@ -76,7 +76,7 @@ namespace GalvoZa.iCare
                     }
                     else if (ctrlParam.GetType() == typeof(ComboBox))
                     {
-                        ((ComboBox)ctrlParam).SelectedValue = -1;
+                        ((ComboBox)ctrlParam).SelectedIndex = -1;
                     }
                     break;
                 case "M":
