@@ -59,8 +59,8 @@ namespace GalvoZa.iCare
 				sCode = iCareUtilities.RowToValStr(dr, "CODE");
 				sCodeType = iCareUtilities.RowToValStr(dr, "CODE_TYPE");
 
-				// Only codes other than D and M read the grid cell here. An M code keeps whatever
-				// sValue held from the previous parameter.
+				// Only codes other than D and M read the grid cell here. An M code takes its value
+				// from the matching form control.
 				if (sCodeType != "D" && sCodeType != "M")
 				{
 					sValue = iCareUtilities.UGCToStr(ugr, sColumn);
@@ -74,7 +74,7 @@ namespace GalvoZa.iCare
 				else if (sCodeType == "M")
 				{
 					// Multiple modifiers
-					GetControlValue(GetControl(sCode));
+					sValue = Convert.ToString(GetControlValue(GetControl(sCode)));
 				}
 				else if (sCodeType == "D")
 				{
@@ -957,6 +957,10 @@ namespace GalvoZa.iCare
 							udd = new UltraDropDown();
 							udd.Name = "udd" + iCareUtilities.RowToValStr(dr, "CODE");
 							ctrlText = tblpPCCPanel.Controls.Find(iCareUtilities.RowToValStr(dr, "CODE"), true);
+							if (ctrlText.Length == 0)
+							{
+								return 0;
+							}
 							DataTable dttp2 = ((DataView)((ComboBox)ctrlText[0]).DataSource).Table;
 
                             // Clone and import the rows so that the parent relation is not carried over
