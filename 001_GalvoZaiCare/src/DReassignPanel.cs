@@ -190,6 +190,8 @@ namespace GalvoZa.iCare
                     "REASSIGN") > 0)
                 {
                     sFilteredOn += ("\n" + sPanelName);
+                    if (iCareDocumentManager.Current.RemoteSession.User.Duz != strReassignFromID)
+                        iCareDocumentManager.Current.UnLockPanel(strReassignFromID, sPanelIEN);
                     continue;
                 }
 
@@ -212,6 +214,8 @@ namespace GalvoZa.iCare
                 if (bPanelFilter == true)
                 {
                     sFilteredOn += ("\n" + sPanelName);
+                    if (iCareDocumentManager.Current.RemoteSession.User.Duz != strReassignFromID)
+                        iCareDocumentManager.Current.UnLockPanel(strReassignFromID, sPanelIEN);
                     continue;
                 }
 
