@@ -81,7 +81,7 @@ namespace GalvoZa.iCare
                         // Clamps the start so IndexOf does not throw when the selection ends at
                         // the end of the text. For example, with a length of 20 and a selection of
                         // 18+2, the search starts at 19.
-                        iIndex = tbMemo.Text.Length - 1;
+                        iIndex = Math.Max(tbMemo.Text.Length - 1, 0);
                     }
                     iIndex = tbMemo.Text.IndexOf(m_searchText.strSearchString, iIndex, compareOption);
                     if (iIndex != -1)
