@@ -508,7 +508,7 @@ namespace GalvoZa.iCare
             this.ugdSelectPatients.DisplayLayout.Override.SelectedRowAppearance = appearance91;
             this.ugdSelectPatients.DisplayLayout.Override.SelectTypeCell = Infragistics.Win.UltraWinGrid.SelectType.None;
             this.ugdSelectPatients.DisplayLayout.Override.SelectTypeCol = Infragistics.Win.UltraWinGrid.SelectType.None;
-            this.ugdSelectPatients.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.SingleAutoDrag;
+            this.ugdSelectPatients.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.ExtendedAutoDrag;
             appearance93.BackColor = System.Drawing.SystemColors.ControlLight;
             this.ugdSelectPatients.DisplayLayout.Override.TemplateAddRowAppearance = appearance93;
             this.ugdSelectPatients.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
