@@ -634,6 +634,7 @@ namespace GalvoZa.iCare
 
                 case "Refresh":
                     {
+                        ugdHistory.Tag = "Refresh";
                         PopulateGrid(DFN);
                         SetGridLayoutFormat();
                         break;
