@@ -58,7 +58,12 @@ namespace GalvoZa.iCare
 			m_strTaxIEN = strTaxIEN;
 			m_strFileNum = strFileNum;
 
-			InitializeForm(strSearchText);
+			// The search reads the owner's selected row, so a search text is only applied once
+			// the form loads and its owner has been assigned.
+			if (strSearchText == string.Empty)
+				InitializeForm(strSearchText);
+			else
+				this.Load += delegate(object sender, EventArgs e) { InitializeForm(strSearchText); };
 		}
 
 		public ArrayList LookupResults
