@@ -115,7 +115,7 @@ namespace GalvoZa.iCare
 
 		/// <summary>
 		/// Builds text from a table panel used for separate-line check boxes and radio buttons.
-		/// Controls are read from the last index down to the first.
+		/// Controls are read from the first index to the last.
 		/// </summary>
 		private string BuildText(DBLayoutPanel dblpText)
 		{
@@ -124,7 +124,7 @@ namespace GalvoZa.iCare
 			int line = 0;
 			string outPutText = string.Empty;
 			string controlText = string.Empty;
-			for (int i = dblpText.Controls.Count - 1; i >= 0; i--)
+			for (int i = 0; i <= dblpText.Controls.Count - 1; i++)
 			{
 				controlText = string.Empty;
 				Control ctrl = dblpText.Controls[i];
@@ -152,8 +152,8 @@ namespace GalvoZa.iCare
 						controlText += chkBox.Text;
 						// Adds ", " only when the next control read is also a checked check box.
 						// Checked boxes A, B, C therefore give "A, B, C" with no trailing comma.
-						if (i > 0 && dblpText.Controls[i - 1].GetType() == typeof(CheckBox))
-							if (((CheckBox)dblpText.Controls[i - 1]).Checked)
+						if (i < dblpText.Controls.Count - 1 && dblpText.Controls[i + 1].GetType() == typeof(CheckBox))
+							if (((CheckBox)dblpText.Controls[i + 1]).Checked)
 								controlText += ", ";
 					}
 				}
@@ -229,7 +229,7 @@ namespace GalvoZa.iCare
 				}
 				else if (ctrl.GetType() == typeof(ComboBox))
 				{
-					controlText = ((ComboBox)ctrl).SelectedItem.ToString();
+					controlText = ((ComboBox)ctrl).Text;
 				}
 				else if (ctrl.GetType() == typeof(RichTextBox))
 				{
@@ -601,7 +601,7 @@ namespace GalvoZa.iCare
                         // The braces are added back because the OBJECT column is matched against
                         // the full "{name}" form.
                         ArrayList _alCtrls = CreateControl("{" + TemplateItemID + "}", iLine + 1);
-                        for (int e = 0; e < _alCtrls.Count; e++)
+                        for (int e = 0; _alCtrls != null && e < _alCtrls.Count; e++)
                         {
                             alRowCtrls.Add(_alCtrls[e]);
                         }
