@@ -378,10 +378,12 @@ namespace GalvoZa.iCare
 					try
 					{	
 						if (dlgPrintText.ShowDialog() == DialogResult.OK)
+						{
 							udocPrintText.Print();
-						if (AuditCategory != String.Empty)
-							iCareUtilities.WriteToAuditLog(AuditCategory, "P", 
-								AuditDescription, AuditDetail);
+							if (AuditCategory != String.Empty)
+								iCareUtilities.WriteToAuditLog(AuditCategory, "P", 
+									AuditDescription, AuditDetail);
+						}
 					}
 					catch
 					{
