@@ -190,6 +190,11 @@ namespace GalvoZa.iCare
             }
 
             Close();
+
+            lock (typeof(DToast))
+            {
+                _toastUp = false;
+            }
         }
 
         void OnLoad(object sender, EventArgs e)
