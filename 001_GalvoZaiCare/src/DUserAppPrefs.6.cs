@@ -166,9 +166,10 @@ namespace GalvoZa.iCare
                 cboSplitViewTab2.Focus();
                 return;
             }
-            // The server is called only when the view type, owner or panel IEN differs from the
-            // values captured on open. When all three match, the save is skipped entirely.
-            if (strType != m_strOrigDefView || strOWNR != m_strOrigOwner || strPLIEN != m_strOrigPanelIEN)
+            // The server is called when the view type, owner or panel IEN differs from the
+            // values captured on open, or when a CMET or IPC tab was chosen.
+            if (strType != m_strOrigDefView || strOWNR != m_strOrigOwner || strPLIEN != m_strOrigPanelIEN
+                || strCMVIEW != string.Empty || strIPCVIEW != string.Empty)
             {
                 strLine = "BQI SET USER PREFS^S^";
                 string strValues = string.Empty;
