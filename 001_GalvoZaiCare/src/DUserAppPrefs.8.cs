@@ -656,6 +656,7 @@ namespace GalvoZa.iCare
 			// EnterEditMode calls made here don't raise it. The finally block switches it back on
 			// even if an action throws, so the grid never stays without that event.
 			ugd.EventManager.SetEnabled(GridEventIds.BeforeEnterEditMode, false);
+			ugd.EventManager.SetEnabled(GridEventIds.BeforePerformAction, false);
 
 			try {
 				switch (e.UltraGridAction) {
@@ -705,10 +706,9 @@ namespace GalvoZa.iCare
 						break;
 					case UltraGridAction.FirstCellInBand:
 					case UltraGridAction.LastCellInBand:
-						// The original action is cancelled and run again with the event still
-						// active. It doesn't loop, because the rerun comes back here and is
-						// cancelled and rerun once more, so nothing stops the recursion except the
-						// grid finishing the move. Only the edit-mode step after it is new.
+						// The original action is cancelled and run again while this event is
+						// switched off, so the rerun doesn't come back here. Only the edit-mode
+						// step after it is new.
 						e.Cancel = true;
 						ugd.PerformAction(e.UltraGridAction);
 						if (ugd.ActiveCell != null && ugd.ActiveCell.EditorResolved is CheckEditor) {
@@ -717,6 +717,7 @@ namespace GalvoZa.iCare
 						break;
 				}
 			} finally {
+				ugd.EventManager.SetEnabled(GridEventIds.BeforePerformAction, true);
 				ugd.EventManager.SetEnabled(GridEventIds.BeforeEnterEditMode, true);
 			}
 

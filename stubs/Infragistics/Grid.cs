@@ -1979,7 +1979,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void OnAfterEnterEditMode(EventArgs e) { if (AfterEnterEditMode != null && eventManager.IsEnabled(GridEventIds.AfterEnterEditMode)) AfterEnterEditMode(this, e); }
         protected virtual void OnAfterRowUpdate(RowEventArgs e) { if (AfterRowUpdate != null) AfterRowUpdate(this, e); }
         protected virtual void OnBeforeCellListDropDown(CancelableCellEventArgs e) { if (BeforeCellListDropDown != null) BeforeCellListDropDown(this, e); }
-        protected virtual void OnBeforePerformAction(BeforeUltraGridPerformActionEventArgs e) { if (BeforePerformAction != null) BeforePerformAction(this, e); }
+        protected virtual void OnBeforePerformAction(BeforeUltraGridPerformActionEventArgs e) { if (BeforePerformAction != null && eventManager.IsEnabled(GridEventIds.BeforePerformAction)) BeforePerformAction(this, e); }
         protected virtual void OnRowSelected(RowSelectedEventArgs e) { if (RowSelected != null) RowSelected(this, e); }
 
         internal void RaiseInitializePrint(CancelablePrintEventArgs e)

@@ -23,7 +23,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, StartsWith, Contains, Like }
     public enum FilterLogicalOperator { And, Or }
     public enum FixedRowSortOrder { Default, Sorted }
-    public enum GridEventIds { InitializeRow, BeforeEnterEditMode, AfterEnterEditMode, BeforeCellActivate, AfterSelectChange, AfterCellUpdate, CellChange }
+    public enum GridEventIds { InitializeRow, BeforeEnterEditMode, AfterEnterEditMode, BeforeCellActivate, AfterSelectChange, AfterCellUpdate, CellChange, BeforePerformAction }
     public enum GroupByMode { Default, Value }
     public enum GroupByRowInitialExpansionState { Default, Collapsed, Expanded }
     public enum GroupBySummaryDisplayStyle { Default, Text }
