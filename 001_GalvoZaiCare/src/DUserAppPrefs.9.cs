@@ -23,9 +23,9 @@ namespace GalvoZa.iCare {
 				if (e.Cell.Row.Cells["STARTUP"].Value.ToString() == "True") {
 					e.Cell.Row.Cells["STARTUP"].Value = "False";
 					this.blnPatientViewStartingTabSelected = false;
-				} else {
-					this.alPatientViewSelectedTabs.Add(e.Cell.Row.Cells["IEN"].Value.ToString());
 				}
+			} else if (e.Cell.Column.Key == "SHOW_HIDE" && !this.alPatientViewSelectedTabs.Contains(e.Cell.Row.Cells["IEN"].Value.ToString())) {
+				this.alPatientViewSelectedTabs.Add(e.Cell.Row.Cells["IEN"].Value.ToString());
 			}
 
 			if (e.Cell.Column.Key == "STARTUP") {
