@@ -524,7 +524,12 @@ namespace GalvoZa.iCare
                             // The release is set with its handler detached, so loading the saved
                             // value does not trigger the release change logic.
                             this.cboIPCReleasesPatDet.SelectedIndexChanged -= new System.EventHandler(this.cboIPCReleasesPatDet_SelectedIndexChanged);
+                            int intPrevPatDetIndex = cboIPCReleasesPatDet.SelectedIndex;
                             cboIPCReleasesPatDet.SelectedValue = strValue[1].ToString();
+                            if (cboIPCReleasesPatDet.SelectedIndex == -1)
+                            {
+                                cboIPCReleasesPatDet.SelectedIndex = intPrevPatDetIndex;
+                            }
                             this.cboIPCReleasesPatDet.SelectedIndexChanged += new System.EventHandler(this.cboIPCReleasesPatDet_SelectedIndexChanged);
                             break;
                         case "CAT":
@@ -748,7 +753,12 @@ namespace GalvoZa.iCare
                             break;
                         case "VERSION":
                             this.cboIPCReleasesPanelDet.SelectedIndexChanged -= new System.EventHandler(this.cboIPCReleasesPanelDet_SelectedIndexChanged);
+                            int intPrevPanelDetIndex = cboIPCReleasesPanelDet.SelectedIndex;
                             cboIPCReleasesPanelDet.SelectedValue = strValue[1].ToString();
+                            if (cboIPCReleasesPanelDet.SelectedIndex == -1)
+                            {
+                                cboIPCReleasesPanelDet.SelectedIndex = intPrevPanelDetIndex;
+                            }
                             this.cboIPCReleasesPanelDet.SelectedIndexChanged += new System.EventHandler(this.cboIPCReleasesPanelDet_SelectedIndexChanged);
                             break;
                         case "CAT":
