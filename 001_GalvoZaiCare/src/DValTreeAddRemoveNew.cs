@@ -423,6 +423,19 @@ namespace GalvoZa.iCare
 										return;
 									}
 								}
+								foreach (UltraTreeNode utn4 in utn3.Nodes)
+								{
+									if (utn4.Visible && utn4.Text.StartsWith(this.txtAvailFind.Text))
+									{
+										utn.Expanded = true;
+										utn2.Expanded = true;
+										utn3.Expanded = true;
+										utn4.Selected = true;
+										utrAvailableCols.ActiveNode = utn4;
+										lblHighlightedNode.Text = utn4.FullPath;
+										return;
+									}
+								}
 							}
 						}
 
@@ -466,6 +479,19 @@ namespace GalvoZa.iCare
 										utn3.Selected = true;
 										utrAvailableCols.ActiveNode = utn3;
 										lblHighlightedNode.Text = utn3.FullPath;
+										return;
+									}
+								}
+								foreach (UltraTreeNode utn4 in utn3.Nodes)
+								{
+									if (utn4.Visible && utn4.Text.ToUpper().StartsWith(this.txtAvailFind.Text.ToUpper()))
+									{
+										utn.Expanded = true;
+										utn2.Expanded = true;
+										utn3.Expanded = true;
+										utn4.Selected = true;
+										utrAvailableCols.ActiveNode = utn4;
+										lblHighlightedNode.Text = utn4.FullPath;
 										return;
 									}
 								}
@@ -519,6 +545,19 @@ namespace GalvoZa.iCare
 										return;
 									}
 								}
+								foreach (UltraTreeNode utn4 in utn3.Nodes)
+								{
+									if (utn4.Visible && utn4.Text.Contains(this.txtAvailFind.Text))
+									{
+										utn.Expanded = true;
+										utn2.Expanded = true;
+										utn3.Expanded = true;
+										utn4.Selected = true;
+										utrAvailableCols.ActiveNode = utn4;
+										lblHighlightedNode.Text = utn4.FullPath;
+										return;
+									}
+								}
 							}
 						}
 
@@ -561,6 +600,19 @@ namespace GalvoZa.iCare
 										utn3.Selected = true;
 										utrAvailableCols.ActiveNode = utn3;
 										lblHighlightedNode.Text = utn3.FullPath;
+										return;
+									}
+								}
+								foreach (UltraTreeNode utn4 in utn3.Nodes)
+								{
+									if (utn4.Visible && utn4.Text.ToUpper().Contains(this.txtAvailFind.Text.ToUpper()))
+									{
+										utn.Expanded = true;
+										utn2.Expanded = true;
+										utn3.Expanded = true;
+										utn4.Selected = true;
+										utrAvailableCols.ActiveNode = utn4;
+										lblHighlightedNode.Text = utn4.FullPath;
 										return;
 									}
 								}
@@ -719,6 +771,37 @@ namespace GalvoZa.iCare
 										}
 									}
 								}
+								foreach (UltraTreeNode utn4 in utn3.Nodes)
+								{
+									if (utn4.Visible && utn4.Text.StartsWith(this.txtAvailFind.Text))
+									{
+										if (utnActive == null)
+										{
+											utn4.Selected = true;
+											utrAvailableCols.ActiveNode = utn4;
+											lblHighlightedNode.Text = utn4.FullPath;
+											blnFoundNext = true;
+											blnPassedActive = true;
+											return;
+										}
+										else
+										{
+											if (!blnPassedActive && utnActive.FullPath == utn4.FullPath)
+											{
+												blnPassedActive = true;
+											}
+											else if (blnPassedActive && utnActive.FullPath != utn4.FullPath)
+											{
+												utn4.Selected = true;
+												utrAvailableCols.ActiveNode = utn4;
+												lblHighlightedNode.Text = utn4.FullPath;
+												blnFoundNext = true;
+												blnPassedActive = true;
+												return;
+											}
+										}
+									}
+								}
 							}
 						}
 					}
@@ -819,6 +902,37 @@ namespace GalvoZa.iCare
 												utn3.Selected = true;
 												utrAvailableCols.ActiveNode = utn3;
 												lblHighlightedNode.Text = utn3.FullPath;
+												blnFoundNext = true;
+												blnPassedActive = true;
+												return;
+											}
+										}
+									}
+								}
+								foreach (UltraTreeNode utn4 in utn3.Nodes)
+								{
+									if (utn4.Visible && utn4.Text.ToUpper().StartsWith(this.txtAvailFind.Text.ToUpper()))
+									{
+										if (utnActive == null)
+										{
+											utn4.Selected = true;
+											utrAvailableCols.ActiveNode = utn4;
+											lblHighlightedNode.Text = utn4.FullPath;
+											blnFoundNext = true;
+											blnPassedActive = true;
+											return;
+										}
+										else
+										{
+											if (!blnPassedActive && utnActive.FullPath == utn4.FullPath)
+											{
+												blnPassedActive = true;
+											}
+											else if (blnPassedActive && utnActive.FullPath != utn4.FullPath)
+											{
+												utn4.Selected = true;
+												utrAvailableCols.ActiveNode = utn4;
+												lblHighlightedNode.Text = utn4.FullPath;
 												blnFoundNext = true;
 												blnPassedActive = true;
 												return;
@@ -930,6 +1044,35 @@ namespace GalvoZa.iCare
 										}
 									}
 								}
+								foreach (UltraTreeNode utn4 in utn3.Nodes)
+								{
+									if (utn4.Visible && utn4.Text.Contains(this.txtAvailFind.Text))
+									{
+										if (utnActive == null)
+										{
+											utn4.Selected = true;
+											utrAvailableCols.ActiveNode = utn4;
+											blnFoundNext = true;
+											blnPassedActive = true;
+											return;
+										}
+										else
+										{
+											if (!blnPassedActive && utnActive == utn4)
+											{
+												blnPassedActive = true;
+											}
+											else if (blnPassedActive && utnActive != utn4)
+											{
+												utn4.Selected = true;
+												utrAvailableCols.ActiveNode = utn4;
+												blnFoundNext = true;
+												blnPassedActive = true;
+												return;
+											}
+										}
+									}
+								}
 							}
 						}
 					}
@@ -1025,6 +1168,35 @@ namespace GalvoZa.iCare
 											{
 												utn3.Selected = true;
 												utrAvailableCols.ActiveNode = utn3;
+												blnFoundNext = true;
+												blnPassedActive = true;
+												return;
+											}
+										}
+									}
+								}
+								foreach (UltraTreeNode utn4 in utn3.Nodes)
+								{
+									if (utn4.Visible && utn4.Text.ToUpper().Contains(this.txtAvailFind.Text.ToUpper()))
+									{
+										if (utnActive == null)
+										{
+											utn4.Selected = true;
+											utrAvailableCols.ActiveNode = utn4;
+											blnFoundNext = true;
+											blnPassedActive = true;
+											return;
+										}
+										else
+										{
+											if (!blnPassedActive && utnActive == utn4)
+											{
+												blnPassedActive = true;
+											}
+											else if (blnPassedActive && utnActive != utn4)
+											{
+												utn4.Selected = true;
+												utrAvailableCols.ActiveNode = utn4;
 												blnFoundNext = true;
 												blnPassedActive = true;
 												return;
@@ -1188,6 +1360,21 @@ namespace GalvoZa.iCare
 											HideChildNodes(utn3, this.utrAvailableCols);
 											NodesVisibilityByCode(strCode, this.utrAvailableCols, false);
 											HideParentNodes(utn3, this.utrAvailableCols);
+										}
+										else
+										{
+											foreach (UltraTreeNode utn4 in utn3.Nodes)
+											{
+												if (utn4.DataKey != null)
+												{
+													strCode = iCareUtilities.RowToValStr( (DataRow)utn4.DataKey, "CODE" );
+													iIndex = CopyChildNodes(utn4, this.utrColsToDisp, iIndex);
+
+													HideChildNodes(utn4, this.utrAvailableCols);
+													NodesVisibilityByCode(strCode, this.utrAvailableCols, false);
+													HideParentNodes(utn4, this.utrAvailableCols);
+												}
+											}
 										}
 									}
 								}
@@ -1396,6 +1583,7 @@ namespace GalvoZa.iCare
 			// when it is above zero. The first test catches the list already being full, the
 			// second an add that would push it past the limit. Example: 98 selected plus 3 more
 			// with a limit of 100 is refused.
+			if (m_iMaxItems <= 0) return true;
 			if (utrColsToDisp.Nodes.Count == m_iMaxItems)
 			{
 				MessageBox.Show("The selection limit is " + m_iMaxItems.ToString() + " items.\nPlease remove some selections before adding new ones.");
@@ -1788,7 +1976,7 @@ namespace GalvoZa.iCare
 				{
 					// Dropping onto a node that is itself part of the dragged selection leaves the
 					// order unchanged.
-					if (!utn.Selected)
+					if (utn == null || !utn.Selected)
 					{
 						UltraTreeNode[] ronsArray = new UltraTreeNode[nodes.Count];
 						nodes.CopyTo(ronsArray, 0);
@@ -1797,7 +1985,7 @@ namespace GalvoZa.iCare
 						// shifted back by one when the first dragged node sits above it, because
 						// removing it first moves every later index up. Example: dragging index 1
 						// onto index 4 gives 5, then 4.
-						int index = (int)utn.Index + 1;
+						int index = utn == null ? utr.Nodes.Count : (int)utn.Index + 1;
 						if (ronsArray[0].Index < index) index--;
 
 						foreach (UltraTreeNode ron in ronsArray)
@@ -1839,7 +2027,7 @@ namespace GalvoZa.iCare
 						}
 					}
 				}
-				// The walk stops at three levels, which matches the deepest tree BuildTreeview can
+				// The walk covers four levels, which matches the deepest tree BuildTreeview can
 				// build: category 1, 2, 3, then the item.
 				foreach (UltraTreeNode utn in utrAvailableCols.Nodes)
 				{
@@ -1869,6 +2057,14 @@ namespace GalvoZa.iCare
 								{
 									utn3.Selected = false;
 									utn3.Visible = false;
+								}
+							}
+							foreach (UltraTreeNode utn4 in utn3.Nodes)
+							{
+								if (utn4.Visible && utn4.Text.StartsWith("*"))
+								{
+									utn4.Selected = false;
+									utn4.Visible = false;
 								}
 							}
 						}
@@ -1903,6 +2099,13 @@ namespace GalvoZa.iCare
 								if (utn3.Text.StartsWith("*"))
 								{
 									utn3.Visible = true;
+								}
+							}
+							foreach (UltraTreeNode utn4 in utn3.Nodes)
+							{
+								if (!utn4.Visible && utn4.Text.StartsWith("*"))
+								{
+									utn4.Visible = true;
 								}
 							}
 						}
@@ -2101,6 +2304,7 @@ namespace GalvoZa.iCare
 			// 
 			// utrColsToDisp
 			// 
+			this.utrColsToDisp.AllowDrop = true;
 			this.utrColsToDisp.HideSelection = false;
 			this.utrColsToDisp.Location = new System.Drawing.Point(567, 125);
 			this.utrColsToDisp.Name = "utrColsToDisp";
