@@ -2062,14 +2062,16 @@ namespace GalvoZa.iCare
                 }
                 strRPC = "-";
                 dtMsrList = iCareDocumentManager.Current.RPMSDataTable(strRPC, "ColumnNames");
-                // With no saved order, the Care Mgmt default is fetched for this panel. This
-                // requires Panel to be non-null and the call to return at least one row.
-                if (string.IsNullOrEmpty(strColumnOrder)) {
+                // With no saved order, the Care Mgmt default is fetched for this panel. This is
+                // skipped when there is no panel, and the order stays empty if no row comes back.
+                if (string.IsNullOrEmpty(strColumnOrder) && Panel != null) {
                     strRPC = "BQI GET CARE MGMT VIEW^" + Panel.Owner.ToString() + "^" + Panel.PanelIEN.ToString() + "^" + Panel.CareManagementRegisterType;
                     DataTable dtTemp = iCareDocumentManager.Current.RPMSDataTable(strRPC, "tmp_RegMainDef");
-                    strColumnOrder = iCareUtilities.RowToValStr(dtTemp.Rows[0], "DISPLAY_ORDER");
-                    strSortOrder = iCareUtilities.RowToValStr(dtTemp.Rows[0], "SORT_ORDER");
-                    strSortDirection = iCareUtilities.RowToValStr(dtTemp.Rows[0], "SORT_DIRECTION");
+                    if (dtTemp.Rows.Count > 0) {
+                        strColumnOrder = iCareUtilities.RowToValStr(dtTemp.Rows[0], "DISPLAY_ORDER");
+                        strSortOrder = iCareUtilities.RowToValStr(dtTemp.Rows[0], "SORT_ORDER");
+                        strSortDirection = iCareUtilities.RowToValStr(dtTemp.Rows[0], "SORT_DIRECTION");
+                    }
                 }
             }
 
