@@ -192,7 +192,7 @@ namespace GalvoZa.iCare
 
         private void SaveForm()
         {
-            Qualifier = cboNumVisitsQual.SelectedItem.ToString();
+            Qualifier = cboNumVisitsQual.SelectedItem != null ? cboNumVisitsQual.SelectedItem.ToString() : Qualifier;
             QualifierFrom = txtNumVisits.Text;
             QualifierTo = txtNumVisitsTo.Text;
            
@@ -395,6 +395,7 @@ namespace GalvoZa.iCare
                     {
                         if (!this.ValidateForm())
                         {
+                            e.Cancel = true;
                             return;
                         }
 
