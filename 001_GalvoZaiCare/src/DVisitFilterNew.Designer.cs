@@ -436,6 +436,7 @@ namespace GalvoZa.iCare
                     {
                         if (!(ValidateForm()))
                         {
+                            e.Cancel = true;
                             return;
                         }
                         SaveForm();
@@ -727,7 +728,7 @@ namespace GalvoZa.iCare
             // 
             // ubtnOK
             // 
-            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ubtnOK.Location = new System.Drawing.Point(214, 358);
             this.ubtnOK.Name = "ubtnOK";
             this.ubtnOK.Size = new System.Drawing.Size(75, 23);
