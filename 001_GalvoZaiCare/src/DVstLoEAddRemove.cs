@@ -565,7 +565,7 @@ namespace GalvoZa.iCare
             appearance11.BackColor = System.Drawing.SystemColors.Highlight;
             appearance11.ForeColor = System.Drawing.SystemColors.HighlightText;
             this.ugdAvailable.DisplayLayout.Override.SelectedRowAppearance = appearance11;
-            this.ugdAvailable.DisplayLayout.Override.SelectTypeRow = UltraWinGrid.SelectType.SingleAutoDrag;
+            this.ugdAvailable.DisplayLayout.Override.SelectTypeRow = UltraWinGrid.SelectType.Extended;
             appearance12.BackColor = System.Drawing.SystemColors.ControlLight;
             this.ugdAvailable.DisplayLayout.Override.TemplateAddRowAppearance = appearance12;
             this.ugdAvailable.DisplayLayout.ScrollBounds = UltraWinGrid.ScrollBounds.ScrollToLastItem;
@@ -668,7 +668,7 @@ namespace GalvoZa.iCare
             appearance23.BackColor = System.Drawing.SystemColors.Highlight;
             appearance23.ForeColor = System.Drawing.SystemColors.HighlightText;
             this.ugdCurrent.DisplayLayout.Override.SelectedRowAppearance = appearance23;
-            this.ugdCurrent.DisplayLayout.Override.SelectTypeRow = UltraWinGrid.SelectType.SingleAutoDrag;
+            this.ugdCurrent.DisplayLayout.Override.SelectTypeRow = UltraWinGrid.SelectType.Extended;
             appearance24.BackColor = System.Drawing.SystemColors.ControlLight;
             this.ugdCurrent.DisplayLayout.Override.TemplateAddRowAppearance = appearance24;
             this.ugdCurrent.DisplayLayout.ScrollBounds = UltraWinGrid.ScrollBounds.ScrollToLastItem;
