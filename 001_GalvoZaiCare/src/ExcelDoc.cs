@@ -75,6 +75,10 @@ namespace GalvoZa.iCare
         {
             try
             {
+                if (workbook != null)
+                {
+                    workbook.Save();
+                }
                 if (app != null)
                 {
                     app.Quit();
