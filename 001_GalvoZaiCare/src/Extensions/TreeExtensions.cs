@@ -109,11 +109,11 @@ namespace GalvoZa.iCare.Extensions
 					//Checking if the pattern against the filter previously stored, so consider only the equal part.
 					if ( pnlFilter.FilterValues[fcount].Split ( '\x19' )[0].ToString () == patternStr )
 					{
-						// The loop keeps running after a match, so two matching filter values
-						// would add the same key twice and throw.
+						// The loop stops after the first match, so each key is added only once.
 						UltraTreeNode node = utrSource.Nodes.Add ( patternStr, displayNameStr );
 						node.Visible = true;
 						node.DataKey = dr;
+						break;
 					}
 				}
 			}
@@ -249,7 +249,8 @@ namespace GalvoZa.iCare.Extensions
 
 			// A grouping node found by ID is reused; a new one is only attached after its children
 			// are built.
-			var result = nodes.Find ( source.ID, false ).FirstOrDefault();
+			var key = source.ID ?? source.Text;
+			var result = string.IsNullOrEmpty ( key ) ? null : nodes.Find ( key, false ).FirstOrDefault();
 			if ( result == null )
 			{
 				result = new System.Windows.Forms.TreeNode ( source.Text );
@@ -268,7 +269,7 @@ namespace GalvoZa.iCare.Extensions
 			// collection.
 			if ( result.TreeView == null )
 			{
-				if ( parent == null || ( siblings = nodes.Find ( parent.ID ?? parent.Text, true ) ).Length == 0 )
+				if ( parent == null || string.IsNullOrEmpty ( parent.ID ?? parent.Text ) || ( siblings = nodes.Find ( parent.ID ?? parent.Text, true ) ).Length == 0 )
 					nodes.Add ( result );
 				else
 					siblings[0].Nodes.Add ( result );
