@@ -19,9 +19,9 @@ namespace GalvoZa.iCare
 			UltraGridCell iYCell = (UltraGridCell)y;
 
 			System.DateTime dtxCellValue;
-			var isCellParsedX = System.DateTime.TryParse(iXCell.Value.ToString(), out dtxCellValue);
+			var isCellParsedX = System.DateTime.TryParse(Convert.ToString(iXCell.Value), out dtxCellValue);
 			System.DateTime dtyCellValue;
-			var isCellParsedY = System.DateTime.TryParse(iYCell.Value.ToString(), out dtyCellValue);
+			var isCellParsedY = System.DateTime.TryParse(Convert.ToString(iYCell.Value), out dtyCellValue);
 
 			var returnIt = System.DateTime.Compare(dtxCellValue, dtyCellValue);
 
