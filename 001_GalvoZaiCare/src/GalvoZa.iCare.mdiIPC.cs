@@ -139,11 +139,11 @@ namespace GalvoZa.iCare
                     string newColumnName = String.Empty;
 
                     // This must produce the same header as the column-building loop, or the
-                    // indexer below throws for an unknown column. The source names are not
-                    // upper-cased here, so a lower-case month prefix falls to the default case.
+                    // indexer below throws for an unknown column. The source names are
+                    // upper-cased here, as in that loop, so any month prefix casing matches.
                     if (columnName.Contains("_"))
                     {
-                        string[] MonthArray = columnName.Split('_');
+                        string[] MonthArray = columnName.ToUpper().Split('_');
 
                         switch (MonthArray[0])
                         {
