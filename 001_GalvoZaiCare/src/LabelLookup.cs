@@ -363,10 +363,10 @@ namespace GalvoZa.iCare
             // The row is added before KeyValue is set so that the setter's search finds it and
             // selects it.
             AddListItem(strPatientDFN, strPatientName);
+            string strOldKeyValue = this.KeyValue;
             this.KeyValue = strPatientDFN;
-            // By this point KeyValue already holds the new DFN, so both values in the event
-            // arguments are the same.
-            OnValueEdited(new LabelLookupValueEditedEventArgs(this.KeyValue, strPatientDFN));
+            // The event arguments carry the key held before the lookup and the new DFN.
+            OnValueEdited(new LabelLookupValueEditedEventArgs(strOldKeyValue, strPatientDFN));
           }
         }
       }
@@ -418,8 +418,9 @@ namespace GalvoZa.iCare
                 AddListItem(iCareUtilities.UGCToStr(ugrResults, "IEN"),
                   iCareUtilities.UGCToStr(ugrResults, ugrResults.Band.Columns[1].Key));
               }
+              string strOldKeyValue = this.KeyValue;
               this.KeyValue = iCareUtilities.UGCToStr(ugrResults, "IEN");
-              OnValueEdited(new LabelLookupValueEditedEventArgs(this.KeyValue,
+              OnValueEdited(new LabelLookupValueEditedEventArgs(strOldKeyValue,
                 iCareUtilities.UGCToStr(ugrResults, "IEN")));
             }
             else
