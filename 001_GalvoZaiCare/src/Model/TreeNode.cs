@@ -62,8 +62,8 @@ namespace GalvoZa.iCare.Model
 
             foreach (TreeNode node in tv.Nodes)
             {
-                // Hidden tree-view nodes, along with everything under them, are left out.
-                if (node.IsVisible)
+                // Every tree-view node is taken, whether or not it is scrolled into view.
+                if (node != null)
                 {
                     root._addChildDirectly(TreeNode<T>._fromTreeViewNode<DataRow>(node, "", pathSeparator));
                 }
@@ -141,14 +141,13 @@ namespace GalvoZa.iCare.Model
 
                         builder.Append(category);
                         var path = builder.ToString();
-                        // Find searches the whole tree by ID; this works because branch IDs are
-                        // full paths and so are unique.
-                        parent = root.Find(path);
+                        // Only branch nodes directly under the previous branch are searched, so a
+                        // data row with the same ID is never taken as a branch.
+                        var branch = prevPath == "" ? root : parent;
+                        parent = branch.Children.FirstOrDefault(x => x.ID == path && x.Data == null);
                         if (parent == null)
                         {
-                            parent = prevPath == "" ?
-                                        root.AddChild(null, path) :
-                                        root.Find(prevPath).AddChild(null, path);
+                            parent = branch.AddChild(null, path);
                         }
                     }
 
@@ -303,12 +302,17 @@ namespace GalvoZa.iCare.Model
             Stack<string> stack = new Stack<string>(5);
             // Walks up until it reaches a node with a null ID, normally the root. A parentless
             // node with an ID would throw when the walk goes past it.
+            var separator = _getRoot()._pathSeparator;
             for (var walker = this; walker.ID != null; walker = walker.Parent)
             {
-                stack.Push(walker.ID);
+                // An ancestor ID already held at the start of the last pushed ID is not repeated.
+                if (stack.Count == 0 || !stack.Peek().StartsWith(walker.ID + separator, StringComparison.Ordinal))
+                {
+                    stack.Push(walker.ID);
+                }
             }
 
-            return string.Join(_getRoot()._pathSeparator, stack);
+            return string.Join(separator, stack);
         }
 
         protected TreeNode<T> _getRoot()
@@ -348,7 +352,7 @@ namespace GalvoZa.iCare.Model
             var converted = new TreeNode<T0>((T0) tn.Tag, id, tn.Text);
             foreach (TreeNode child in tn.Nodes)
             {
-                if (child.IsVisible)
+                if (child != null)
                 {
                     converted._addChildDirectly(TreeNode<T>._fromTreeViewNode<T0>(child, id, pathSeparator));
                 }
