@@ -20,11 +20,11 @@ namespace GalvoZa.iCare
 			UltraGridCell iXCell = (UltraGridCell)x;
 			UltraGridCell iYCell = (UltraGridCell)y;
 
-			string strxCellValue = iXCell.Value.ToString();
-			string stryCellValue = iYCell.Value.ToString();
+			string strxCellValue = System.Convert.ToString(iXCell.Value, CultureInfo.InvariantCulture);
+			string stryCellValue = System.Convert.ToString(iYCell.Value, CultureInfo.InvariantCulture);
 
 			// If both rows are numeric, then compare numerically
-			if (IsNumeric(iXCell.Value) && IsNumeric(iYCell.Value))
+			if (IsNumeric(strxCellValue) && IsNumeric(stryCellValue))
 			{
 				decimal decxCellValue;
 				bool isCellParsedX;
