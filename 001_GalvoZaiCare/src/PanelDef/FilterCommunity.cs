@@ -522,8 +522,17 @@ namespace GalvoZa.iCare.PanelDef
                 if (MessageBox.Show("The table option selected will exclude some previously selected items that no longer meet the filter.\nDo you wish to continue?",
                     "Warning",MessageBoxButtons.OKCancel,MessageBoxIcon.Warning ) == System.Windows.Forms.DialogResult.Cancel )
                 {
-                    // On Cancel the combo keeps the new type while the list keeps rows from the
-                    // old table.
+                    // On Cancel the combo is set back to the type the list was built from.
+                    this.cboCommunityType.Tag = "Reverting";
+                    for (int i = 0; i < cboCommunityType.Items.Count; i++)
+                    {
+                        if (((DataRowView)cboCommunityType.Items[i])["TABLE"].ToString() != communitytable)
+                        {
+                            cboCommunityType.SelectedIndex = i;
+                            break;
+                        }
+                    }
+                    this.cboCommunityType.Tag = null;
                     return;
                 }
             }
