@@ -102,9 +102,9 @@ namespace GalvoZa.iCare.PanelDef
 			{
 				if (cursor.FilterName == "DEMO")
 				{
-					// A null value list reads as exclude, but an empty non-null list throws on
-					// index 0; only the first value counts.
-					string demo = cursor.FilterValues == null ? "E" : cursor.FilterValues[0];
+					// A null or empty value list reads as exclude;
+					// only the first value counts.
+					string demo = (cursor.FilterValues == null || cursor.FilterValues.Count == 0) ? "E" : cursor.FilterValues[0];
 					if (demo == "I")
 					{
 						radDemoInclude.Checked = true;
