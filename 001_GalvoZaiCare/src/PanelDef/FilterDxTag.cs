@@ -169,8 +169,8 @@ namespace GalvoZa.iCare.PanelDef {
 											}
 
 											// The status flags are written to the shared cached
-											// row and then accepted, so they stay on that row for
-											// any later import.
+											// row and then accepted; they are cleared again once the
+											// row is imported below.
 											dtRow.AcceptChanges();
 										}
 									}
@@ -178,6 +178,14 @@ namespace GalvoZa.iCare.PanelDef {
 									// ImportRow copies the row into the selected table. The grid
 									// binds to that copy, not to the cached master row.
 									_tableCache["Selected Diagnostic Tags"].ImportRow(dtRow);
+									// Cleared so that a later Edit adding the tag anew does not
+									// import these flags with it.
+									foreach(DataColumn statusCol in dtRow.Table.Columns) {
+										if(statusCol.DataType == typeof(bool))
+											dtRow[statusCol] = false;
+									}
+
+									dtRow.AcceptChanges();
 								}
 							}
 						}
