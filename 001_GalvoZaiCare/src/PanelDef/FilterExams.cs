@@ -256,10 +256,9 @@ namespace GalvoZa.iCare.PanelDef
 
                             // The values part is only present when result filtering was saved for
                             // this exam.
-                            if (filterValues.GetLength(0) > 1)
+                            if (drExamSelected != null && filterValues.GetLength(0) > 1)
                             {
-                                // This reuses the exam row's IEN, so the IEN must have been found
-                                // in Exams above or this line throws.
+                                // This reuses the IEN of the exam row found in Exams above.
                                 drResults = dtValues.Rows.Find(drExamSelected["IEN"]);
                                 if (drResults == null)
                                 {
