@@ -231,6 +231,8 @@ namespace GalvoZa.iCare.PanelDef
             radLabsByTaxonomy.Checked = true;
             // The taxonomy is matched on TAXONOMY_IEN. If several rows match, the last one is
             // selected.
+            bool restoredResults = this.chkLabResults.Checked;
+            this.chkLabResults.CheckedChanged -= new System.EventHandler(this.chkLabResults_CheckedChanged);
             for (int i = 0; i < cboLabTaxonomies.Items.Count; i++)
             {
               if (((DataRowView)cboLabTaxonomies.Items[i])["TAXONOMY_IEN"].ToString() == filter.FilterValues[0])
@@ -238,6 +240,8 @@ namespace GalvoZa.iCare.PanelDef
                 cboLabTaxonomies.SelectedIndex = i;
               }
             }
+            this.chkLabResults.Checked = restoredResults;
+            this.chkLabResults.CheckedChanged += new System.EventHandler(this.chkLabResults_CheckedChanged);
             break;
           case "LAB":
             string labOperator = "";
@@ -321,9 +325,9 @@ namespace GalvoZa.iCare.PanelDef
                   if (labRng[0] == "NUMLAB")
                   {
                     string display = string.Empty;
-                    row["LAB_RNG"] = labRng[1].ToString();
+                    row["LAB_RNG"] = Value[1].Substring(7, Value[1].Length - 7);
 
-                    string[] ranges = labRng[1].Split(new char[] { '~' });
+                    string[] ranges = Value[1].Substring(7, Value[1].Length - 7).Split(new char[] { '~' });
 
                     labQualifierFrom = ranges[0];
                     if (labQualifierFrom.Substring(0, 1) == "'")
