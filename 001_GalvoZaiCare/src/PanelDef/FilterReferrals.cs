@@ -48,7 +48,7 @@ namespace GalvoZa.iCare.PanelDef {
         }
         /// <summary>
         /// isValid turns false when the date selection is invalid; the return value counts group
-        /// nodes whose Tag is in _indexedFilterTags.
+        /// nodes with at least one child value whose Tag is in _indexedFilterTags.
         /// </summary>
         public int GetIndexedFiltersCount(out bool isValid) {
             isValid = true;
@@ -56,7 +56,7 @@ namespace GalvoZa.iCare.PanelDef {
             if (!fdgReferralDate.SelectionHelper.IsValid)
                 isValid = false;
 
-            return tvReferrals.Nodes.Cast<TreeNode>().Count(x => x.Tag != null && _indexedFilterTags.Contains(x.Tag.ToString()));
+            return tvReferrals.Nodes.Cast<TreeNode>().Count(x => x.Nodes.Count > 0 && x.Tag != null && _indexedFilterTags.Contains(x.Tag.ToString()));
         }
         public void InitFilterValues2(PnlFilters filters) {
 
