@@ -109,10 +109,13 @@ namespace GalvoZa.iCare.PanelDef
 
                         // RMDTHRU is read only after a non-empty RMDFROM, so a saved "to" date is
                         // restored only when a "from" date was saved with it.
-                        string rmThru = loadParams["RMDTHRU"].ParamValues.Values[0].ToString();
-                        if (rmThru != "")
+                        if (loadParams["RMDTHRU"] != null)
                         {
-                            udtDueDateTo.Value = Convert.ToDateTime(rmThru);
+                            string rmThru = loadParams["RMDTHRU"].ParamValues.Values[0].ToString();
+                            if (rmThru != "")
+                            {
+                                udtDueDateTo.Value = Convert.ToDateTime(rmThru);
+                            }
                         }
                     }
                 }
@@ -283,11 +286,14 @@ namespace GalvoZa.iCare.PanelDef
                 }
                 else
                 {
-                    // SelectedItem is null when no timeframe was picked, and a cast with as would
-                    // not help here. By Timeframe must have a selection bound from the table
-                    // before saving.
-                    DataRowView row = (DataRowView)cboDueTimeframe.SelectedItem;
-                    filters.AddNew("RMDRANGE", new string[] { row["Column1"].ToString() });
+                    // SelectedItem is null when no timeframe was picked, or a plain string before
+                    // the table is bound. RMDRANGE is written only for a selection bound from the
+                    // table.
+                    DataRowView row = cboDueTimeframe.SelectedItem as DataRowView;
+                    if (row != null)
+                    {
+                        filters.AddNew("RMDRANGE", new string[] { row["Column1"].ToString() });
+                    }
                 }
             }
             else if (radRemindersOverdue.Checked)
@@ -353,10 +359,13 @@ namespace GalvoZa.iCare.PanelDef
                 }
                 else
                 {
-                    param = new PnlParam("RMDRANGE", typeof(System.String));
-                    parameters.Add(param);
-                    DataRowView row = (DataRowView)cboDueTimeframe.SelectedItem;
-                    parameters["RMDRANGE"].ParamValues.Add(row["Column1"].ToString());
+                    DataRowView row = cboDueTimeframe.SelectedItem as DataRowView;
+                    if (row != null)
+                    {
+                        param = new PnlParam("RMDRANGE", typeof(System.String));
+                        parameters.Add(param);
+                        parameters["RMDRANGE"].ParamValues.Add(row["Column1"].ToString());
+                    }
                 }
             }
             else if (radRemindersOverdue.Checked)
