@@ -55,7 +55,7 @@ namespace GalvoZa.iCare.PanelDef
         public string GetFilterList()
         {
             var count = _listGroups.Sum(x => x.List.Items.Count);
-            count += ftgClinics.Tree.TopNode.Nodes.Count;
+            count += ftgClinics.Tree.Nodes.Count;
 
             if (fdgDate.SelectionHelper.ValueIsSelected)
             {
