@@ -342,14 +342,16 @@ namespace GalvoZa.iCare.PanelDef {
       }
 
       // If the RPMS call returned null, ShareList is still null here.
-      DataColumn[] pk = new DataColumn[1];
-      DataColumn c = _host.Panel.ShareList.Columns["SHARE_DUZ"];
-      pk[0] = c;
-      _host.Panel.ShareList.PrimaryKey = pk;
+      if (_host.Panel.ShareList != null) {
+        DataColumn[] pk = new DataColumn[1];
+        DataColumn c = _host.Panel.ShareList.Columns["SHARE_DUZ"];
+        pk[0] = c;
+        _host.Panel.ShareList.PrimaryKey = pk;
+      }
 
       // The grid binds to the panel's own ShareList view, so adding, editing or deleting rows
       // changes the panel data directly.
-      this.ugdShared.DataSource = _host.Panel.ShareList.DefaultView;
+      this.ugdShared.DataSource = (_host.Panel.ShareList != null ? _host.Panel.ShareList.DefaultView : null);
       GalvoZa.iCare.iCareUtilities.UpdateStatusBarRowCounts(this.ugdShared, this.ustsSharing);
       GalvoZa.iCare.iCareUtilities.SetUGDisplayFormats(this.ugdShared);
     }
