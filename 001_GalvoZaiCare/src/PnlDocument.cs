@@ -36,8 +36,8 @@ namespace GalvoZa.iCare
 			// DataTable.Copy keeps row states and original versions, so changes still pending in
 			// the source are also pending in the clone and will be sent if the clone saves its
 			// patient list.
-			clone.PatientList = this.PatientList.Copy();
-			clone.ShareList = this.ShareList.Copy();
+			clone.PatientList = this.PatientList?.Copy();
+			clone.ShareList = this.ShareList?.Copy();
 			
 			return clone;
 		}
@@ -1095,8 +1095,8 @@ namespace GalvoZa.iCare
 		}
 		/// <summary>
 		/// Sends one request per changed sharee, with action A, D or U taken from the row state.
-		/// AcceptChanges is never called on ShareList, so the same rows are sent again on the next
-		/// save unless the list is reloaded.
+		/// AcceptChanges then runs on ShareList, so the same rows are not sent again on the next
+		/// save.
 		/// </summary>
 		private void SaveShares()
 		{
@@ -1179,6 +1179,7 @@ namespace GalvoZa.iCare
 					
 				}
 			}
+			this.ShareList.AcceptChanges();
 		}
 
 		public void LockDirtyFlags()
