@@ -252,9 +252,10 @@ namespace GalvoZa.iCare
         /** This method will clone this class object and its items. */
         public object Clone()
         {
-            // Owner is not carried over. ParentPanel is shared, and each layout is copied through
+            // Owner is carried over. ParentPanel is shared, and each layout is copied through
             // its own Clone.
             PnlLayouts clsNewPanelLayouts = new PnlLayouts();
+            clsNewPanelLayouts.Owner = this.Owner;
             clsNewPanelLayouts.ParentPanel = this.ParentPanel;
             foreach (PnlLayout clPnlLayout in this)
             {
