@@ -128,8 +128,11 @@ namespace GalvoZa.iCare.Util
             using (DValAddRemove avr = (useSORTORDColumn && lt.Columns.Contains("SORTORD"))
                 ? new DValAddRemove(lt, selectedArray, blnSortOrd: true)
                 : new DValAddRemove(lt, selectedArray)) {
-                if (avr.ShowDialog(parent) != DialogResult.OK)
+                if (avr.ShowDialog(parent) != DialogResult.OK) {
+                    map.Unmap(lt);
+                    map.Unmap(st);
                     return false;
+                }
 
                 // Names are restored before the selection is rebuilt and cached, so the cache and
                 // the ListBox bindings see the original columns.
@@ -197,8 +200,8 @@ namespace GalvoZa.iCare.Util
         }
 
         /// <summary>
-        /// noCache forces a reload and replaces the cached table; when copy is true a copy is both
-        /// cached and returned.
+        /// noCache forces a reload and replaces the cached table; when copy is true a copy is
+        /// cached and a separate copy is returned.
         /// </summary>
         public static DataTable LoadDT(ITableCache tc, string tableName, bool noCache = false, bool copy = true) {
             DataTable dt = tc[tableName];
@@ -207,7 +210,7 @@ namespace GalvoZa.iCare.Util
             dt = iCareUtilities.RPMSGetGlobalTable(tableName, noCache);
             dt = copy ? dt.Copy() : dt;
             tc.Add(dt);
-            return dt;
+            return copy ? dt.Copy() : dt;
         }
 
 
