@@ -1643,7 +1643,7 @@ namespace GalvoZa.iCare
             catch (System.Exception ex)
             {
                 // The server's "Panel does not exist" error may be on the exception or its inner
-                // exception, so both are checked. All other exceptions return an empty string.
+                // exception, so both are checked. All other exceptions are reported as a failed lock.
                 if ((ex.Message != null) && (ex.Message.Contains("Panel does not exist")))
                 {
                     MessageBox.Show("Panel no longer exists.  Please refresh your panel list.");
@@ -1656,7 +1656,7 @@ namespace GalvoZa.iCare
                 }
                 else
                 {
-                    return "";
+                    return "{Unspecified Person}";
                 }
             }
 
@@ -2889,6 +2889,7 @@ namespace GalvoZa.iCare
                                 m_ds.Close();
 
                                 InitializeApp(false, false, true);
+                                return;
                             }
                         }
 
