@@ -215,7 +215,7 @@ namespace GalvoZa.iCare
 			DataTable dtPrefs = iCareDocumentManager.Current.RPMSDataTable(sRPCName, "tmp_UserEventTrackingPrefs");
 			// Saved preferences come back as rows tagged by TYPE: Q is queued, T is tracked and P
 			// is planned. A row is used only when exactly one row matches. With none or several,
-			// sPrefs keeps its earlier value.
+			// sPrefs stays empty.
 			dtPrefs.DefaultView.RowFilter = "TYPE = 'Q'";
 			DataTable dtPref = dtPrefs.DefaultView.ToTable();
 			if(dtPref.Rows.Count == 1)
@@ -453,6 +453,7 @@ namespace GalvoZa.iCare
 			// sCommKey is reset so a "COMMTYP" entry saved for the queued grid does not affect the
 			// tracked lookups.
 			sCommKey = "Communities";
+			sPrefs = "";
 			dtPrefs.DefaultView.RowFilter = "TYPE = 'T'";
 			dtPref = dtPrefs.DefaultView.ToTable();
 			if(dtPref.Rows.Count == 1)
@@ -624,6 +625,7 @@ namespace GalvoZa.iCare
 			// sCommKey is reset so a "COMMTYP" entry saved for the tracked grid does not affect
 			// the planned lookups.
 			sCommKey = "Communities";
+			sPrefs = "";
 			dtPrefs.DefaultView.RowFilter = "TYPE = 'P'";
 			dtPref = dtPrefs.DefaultView.ToTable();
 			if(dtPref.Rows.Count == 1)
