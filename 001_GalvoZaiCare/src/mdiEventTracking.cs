@@ -236,9 +236,8 @@ namespace GalvoZa.iCare
                 if (dlgResult == DialogResult.Cancel)
                     return;
 
-                // Duz is converted with Convert.ToInt16, so a value outside -32768..32767 throws
-                // OverflowException.
-                PnlDocument pd = new PnlDocument(Convert.ToInt16
+                // Duz is converted with Convert.ToInt32.
+                PnlDocument pd = new PnlDocument(Convert.ToInt32
                     (iCareDocumentManager.Current.RemoteSession.User.Duz));
                 pd.SourceType = "M";
                 pd.SourceName = string.Empty;
