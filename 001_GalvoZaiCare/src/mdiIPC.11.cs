@@ -103,13 +103,13 @@ namespace GalvoZa.iCare
 				case "uegbProviderFilters":
 					ugdtProviderDetail.SuspendLayout();
 					break;
-				case "uegbProviderAggFilters":
+				case "uegbProviderAggregatedFilters":
 					ugdtProviderAggregated.SuspendLayout();
 					break;
-				case "uegbFacilityAggFilters":
+				case "uegbFacilityAggregatedFilters":
 					ugdtFacilityAggregated.SuspendLayout();
 					break;
-				case "uegbTeamAggFilters":
+				case "uegbTeamFilters":
 					ugdtTeamAggregated.SuspendLayout();
 					break;
 				case "uegbClinicDetailFilters":
@@ -147,13 +147,13 @@ namespace GalvoZa.iCare
 				case "uegbProviderFilters":
 					ugdtProviderDetail.ResumeLayout();
 					break;
-				case "uegbProviderAggFilters":
+				case "uegbProviderAggregatedFilters":
 					ugdtProviderAggregated.ResumeLayout();
 					break;
-				case "uegbFacilityAggFilters":
+				case "uegbFacilityAggregatedFilters":
 					ugdtFacilityAggregated.ResumeLayout();
 					break;
-				case "uegbTeamAggFilters":
+				case "uegbTeamFilters":
 					ugdtTeamAggregated.ResumeLayout();
 					break;
 				case "uegbClinicDetailFilters":
@@ -176,25 +176,25 @@ namespace GalvoZa.iCare
 						sParams += "IPVFIL=" + sBitVal;
 						if (uegbProviderDetailTips.Expanded) { sParams += "\u001CIPVTIP=S"; } else { sParams += "\u001CIPVTIP=H"; }
 						break;
-					case "uegbProviderAggFilters":
+					case "uegbProviderAggregatedFilters":
 						sParams = "BQI SET USER PREFS^PA^";
 						sParams += "IPAFIL=" + sBitVal;
-						if (uegbProviderFilters.Expanded) { sParams += "\u001CIPATIP=S"; } else { sParams += "\u001CIPATIP=H"; }
+						if (uegbProviderAggregatedTips.Expanded) { sParams += "\u001CIPATIP=S"; } else { sParams += "\u001CIPATIP=H"; }
 						break;
-					case "uegbFacilityAggFilters":
+					case "uegbFacilityAggregatedFilters":
 						sParams = "BQI SET USER PREFS^FA^";
 						sParams += "IFAFIL=" + sBitVal;
-						if (uegbProviderFilters.Expanded) { sParams += "\u001CIFATIP=S"; } else { sParams += "\u001CIFATIP=H"; }
+						if (uegbFacilityAggregatedTips.Expanded) { sParams += "\u001CIFATIP=S"; } else { sParams += "\u001CIFATIP=H"; }
 						break;
-					case "uegbTeamAggFilters":
+					case "uegbTeamFilters":
 						sParams = "BQI SET USER PREFS^TA^";
 						sParams += "ITAFIL=" + sBitVal;
-						if (uegbProviderFilters.Expanded) { sParams += "\u001CITATIP=S"; } else { sParams += "\u001CITATIP=H"; }
+						if (uegbTeamAggregatedTips.Expanded) { sParams += "\u001CITATIP=S"; } else { sParams += "\u001CITATIP=H"; }
 						break;
 					case "uegbClinicDetailFilters":
 						sParams = "BQI SET USER PREFS^CD^";
 						sParams += "ICDFIL=" + sBitVal;
-						if (uegbProviderFilters.Expanded) { sParams += "\u001CICDTIP=S"; } else { sParams += "\u001CICDTIP=H"; }
+						if (uegbClinicDetailTips.Expanded) { sParams += "\u001CICDTIP=S"; } else { sParams += "\u001CICDTIP=H"; }
 						break;
 				}
 				// An unknown group box name leaves sParams empty, and no server call is made.
@@ -224,13 +224,13 @@ namespace GalvoZa.iCare
 				case "uegbProviderDetailTips":
 					ugdtProviderDetail.SuspendLayout();
 					break;
-				case "uegbProviderAggTips":
+				case "uegbProviderAggregatedTips":
 					ugdtProviderAggregated.SuspendLayout();
 					break;
-				case "uegbFacilityAggTips":
+				case "uegbFacilityAggregatedTips":
 					ugdtFacilityAggregated.SuspendLayout();
 					break;
-				case "uegbTeamAggTips":
+				case "uegbTeamAggregatedTips":
 					ugdtTeamAggregated.SuspendLayout();
 					break;
 				case "uegbClinicDetailTips":
@@ -255,13 +255,13 @@ namespace GalvoZa.iCare
 				case "uegbProviderDetailTips":
 					ugdtProviderDetail.ResumeLayout();
 					break;
-				case "uegbProviderAggTips":
+				case "uegbProviderAggregatedTips":
 					ugdtProviderAggregated.ResumeLayout();
 					break;
-				case "uegbFacilityAggTips":
+				case "uegbFacilityAggregatedTips":
 					ugdtFacilityAggregated.ResumeLayout();
 					break;
-				case "uegbTeamAggTips":
+				case "uegbTeamAggregatedTips":
 					ugdtTeamAggregated.ResumeLayout();
 					break;
 				case "uegbClinicDetailTips":
@@ -282,25 +282,25 @@ namespace GalvoZa.iCare
 						sParams += "IPVTIP=" + sBitVal;
 						if (uegbProviderFilters.Expanded) { sParams += "\u001CIPVFIL=S"; } else { sParams += "\u001CIPVFIL=H"; }
 						break;
-					case "uegbProviderAggTips":
+					case "uegbProviderAggregatedTips":
 						sParams = "BQI SET USER PREFS^PA^";
 						sParams += "IPATIP=" + sBitVal;
-						if (uegbProviderFilters.Expanded) { sParams += "\u001CIPAFIL=S"; } else { sParams += "\u001CIPAFIL=H"; }
+						if (uegbProviderAggregatedFilters.Expanded) { sParams += "\u001CIPAFIL=S"; } else { sParams += "\u001CIPAFIL=H"; }
 						break;
-					case "uegbFacilityAggTips":
+					case "uegbFacilityAggregatedTips":
 						sParams = "BQI SET USER PREFS^FA^";
 						sParams += "IFATIP=" + sBitVal;
-						if (uegbProviderFilters.Expanded) { sParams += "\u001CIFAFIL=S"; } else { sParams += "\u001CIFAFIL=H"; }
+						if (uegbFacilityAggregatedFilters.Expanded) { sParams += "\u001CIFAFIL=S"; } else { sParams += "\u001CIFAFIL=H"; }
 						break;
-					case "uegbTeamAggTips":
+					case "uegbTeamAggregatedTips":
 						sParams = "BQI SET USER PREFS^TA^";
 						sParams += "ITATIP=" + sBitVal;
-						if (uegbProviderFilters.Expanded) { sParams += "\u001CITAFIL=S"; } else { sParams += "\u001CITAFIL=H"; }
+						if (uegbTeamFilters.Expanded) { sParams += "\u001CITAFIL=S"; } else { sParams += "\u001CITAFIL=H"; }
 						break;
 					case "uegbClinicDetailTips":
 						sParams = "BQI SET USER PREFS^CD^";
 						sParams += "ICDTIP=" + sBitVal;
-						if (uegbProviderFilters.Expanded) { sParams += "\u001CICDFIL=S"; } else { sParams += "\u001CICDFIL=H"; }
+						if (uegbClinicDetailFilters.Expanded) { sParams += "\u001CICDFIL=S"; } else { sParams += "\u001CICDFIL=H"; }
 						break;
 				}
 				if (sParams.Length == 0) { return; }
