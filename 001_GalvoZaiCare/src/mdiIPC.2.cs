@@ -1031,7 +1031,7 @@ namespace GalvoZa.iCare
                     Documentation.DocumentationService.ShowDocumentation<Documentation.Glossaries.GlossaryIPC>(null);
                     break;
                 case "Get Measures":
-                    GetMeasures();
+                    GetClinicDetailAsync();
                     break;
             }
         }
