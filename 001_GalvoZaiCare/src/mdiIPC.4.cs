@@ -376,7 +376,7 @@ namespace GalvoZa.iCare
                 dsIPC.Tables.Add(tblSelectedCategory);
             }
 
-            foreach (string prefId in strPatDetVersionCategories)
+            foreach (string prefId in strPatDetVersionCategories ?? new string[0])
             {
                 if (prefId.ToString() != "")
                 {
@@ -513,7 +513,7 @@ namespace GalvoZa.iCare
                 dsIPC.Tables.Add(tblSelectedCategory);
             }
 
-            foreach (string prefId in strPatDetVersionCategories)
+            foreach (string prefId in strPatDetVersionCategories ?? new string[0])
             {
                 if (prefId.ToString() != "")
                 {
@@ -655,7 +655,7 @@ namespace GalvoZa.iCare
             }
 
             // The report period is disabled when the restored version is IPC4/IPC5.
-            if (cboPAIPCVersion.SelectedValue.ToString() == "IPC4/IPC5")
+            if (Convert.ToString(cboPAIPCVersion.SelectedValue) == "IPC4/IPC5")
             {
                 cboPAReportPeriod.Enabled = false;
             }
@@ -768,7 +768,7 @@ namespace GalvoZa.iCare
 
             // The same IPC4/IPC5 rule applies here as on the provider tab: the report period is
             // disabled.
-            if (cboFAIPCVersion.SelectedValue.ToString() == "IPC4/IPC5")
+            if (Convert.ToString(cboFAIPCVersion.SelectedValue) == "IPC4/IPC5")
             {
                 cboFAReportPeriod.Enabled = false;
             }
@@ -878,7 +878,7 @@ namespace GalvoZa.iCare
             }
 
             // The IPC4/IPC5 rule disables the team report period as well.
-            if (cboTAIPCVersion.SelectedValue.ToString() == "IPC4/IPC5")
+            if (Convert.ToString(cboTAIPCVersion.SelectedValue) == "IPC4/IPC5")
             {
                 cboTAReportPeriod.Enabled = false;
             }
@@ -992,7 +992,7 @@ namespace GalvoZa.iCare
                 }
             }
 
-            if (cboCDIPCVersion.SelectedValue.ToString() == "IPC4/IPC5")
+            if (Convert.ToString(cboCDIPCVersion.SelectedValue) == "IPC4/IPC5")
             {
                 cboCDReportPeriod.Enabled = false;
             }
