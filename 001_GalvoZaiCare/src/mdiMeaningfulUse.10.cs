@@ -671,8 +671,8 @@ namespace GalvoZa.iCare
         }
 
         /// <summary>
-        /// Same flow as GetPerformanceByDivisionAsync, with fewer checks. No division check is
-        /// made, and a missing time frame only prompts the user without clearing the grid.
+        /// Same flow as GetPerformanceByDivisionAsync, with fewer checks. A missing division or
+        /// time frame only prompts the user without clearing the grid.
         /// </summary>
         public void GetCQMByDivisionAsync()
         {
@@ -685,7 +685,12 @@ namespace GalvoZa.iCare
             this.Update();
 
 
-            if (cboCQMByDivisionTimeFrame.SelectedValue == null || cboCQMByDivisionTimeFrame.SelectedValue.ToString() == string.Empty)
+            if (cboCQMByDivisionDivisions.SelectedValue == null)
+            {
+                MessageBox.Show("Division wasn't set.  Please select a division.");
+                cboCQMByDivisionDivisions.Focus();
+            }
+            else if (cboCQMByDivisionTimeFrame.SelectedValue == null || cboCQMByDivisionTimeFrame.SelectedValue.ToString() == string.Empty)
             {
                 MessageBox.Show("Time Frame wasn't set.  Please select a time frame.");
                 cboCQMByDivisionTimeFrame.Focus();
@@ -758,8 +763,7 @@ namespace GalvoZa.iCare
 
                 string commandText = string.Empty;
 
-                // SelectedValue is not checked for null here, because the divisions combo is not
-                // validated above; ToString would throw if nothing is selected. "0" leaves the
+                // The divisions combo's SelectedValue was checked for null above. "0" leaves the
                 // division argument empty.
                 if (cboCQMByDivisionDivisions.SelectedValue.ToString() != "0")
                 {
