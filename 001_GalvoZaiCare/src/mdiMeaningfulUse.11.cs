@@ -474,7 +474,7 @@ namespace GalvoZa.iCare
                         strMsg = string.Empty;
                         // With no time frame chosen, the method returns before the server call and
                         // the tooltip stays empty.
-                        if ((cboFacilityTimeFrame.SelectedValue.ToString() == null || cboFacilityTimeFrame.SelectedValue.ToString() == string.Empty))
+                        if ((cboFacilityTimeFrame.SelectedValue == null || cboFacilityTimeFrame.SelectedValue.ToString() == string.Empty))
                         {
                             return;
                         }
@@ -542,7 +542,7 @@ namespace GalvoZa.iCare
                         strMsg = string.Empty;
                         // The same guard as the facility grid applies here, for the clinical
                         // quality time frame and period.
-                        if ((cboHospitalCQTimeframe.SelectedValue.ToString() == null || cboHospitalCQTimeframe.SelectedValue.ToString() == string.Empty))
+                        if ((cboHospitalCQTimeframe.SelectedValue == null || cboHospitalCQTimeframe.SelectedValue.ToString() == string.Empty))
                         {
                             return;
                         }
