@@ -11,7 +11,7 @@ namespace GalvoZa.iCare
 	{
 		if (ProvidersCQLoading) return;
 		this.Update();
-		if (cboProvidersCQTimeframe.SelectedValue.ToString() == null || cboProvidersCQTimeframe.SelectedValue.ToString() == string.Empty)
+		if (cboProvidersCQTimeframe.SelectedValue == null || cboProvidersCQTimeframe.SelectedValue.ToString() == string.Empty)
 		{
 			System.Windows.Forms.MessageBox.Show("Time Frame wasn't set.  Please select a time frame.");
 			cboProvidersCQTimeframe.Focus();
@@ -312,6 +312,7 @@ namespace GalvoZa.iCare
 				ustsProvidersCQReports.Panels["Progress"].Text = "";
 				this.utbmProvidersCQReports.Enabled = true;
 				this.ugdProvidersCQReports.Enabled = true;
+				EnableProvidersCQReportsInputs();
 				tftbProvidersCQReports.Text = "";
 				return;
 			}
@@ -517,6 +518,8 @@ namespace GalvoZa.iCare
 		}
 		else if (e.Error != null)
 		{
+			SetControlStatusDuringLoad(false, "Providers CQ Reports");
+			EnableProvidersCQReportsInputs();
 			iCareDocumentManager.HandleUnhandledException(e.Error);
 		}
 		else
@@ -529,8 +532,26 @@ namespace GalvoZa.iCare
 	}
 
 
+	private void EnableProvidersCQReportsInputs()
+	{
+		ugdProvidersCQReports.Enabled = true;
+		cboProvidersCQMReportsDivision.Enabled = true;
+		cboProvidersCQReportsTimeFrame.Enabled = true;
+		udtProvidersCQReportsStartingDate.Enabled = true;
+		ubtnEditProvidersCQReportsProviders.Enabled = true;
+		radProvidersCQReportsMeasureSet.Enabled = true;
+		cbProvidersCQReportsCore.Enabled = true;
+		cbProvidersCQReportsAlternate.Enabled = true;
+		cbProvidersCQReportsMenuSet.Enabled = true;
+		radProvidersCQReportsMeasure.Enabled = true;
+		ubtnEditProvidersCQReportsMeasures.Enabled = true;
+		ubtnParameterProvidersCQReports.Enabled = true;
+	}
+
 	private void CancelustsProvidersCQReportsText()
 	{
+		SetControlStatusDuringLoad(false, "Providers CQ Reports");
+		EnableProvidersCQReportsInputs();
 		ustsProvidersCQReports.Panels["Status"].Text = "";
 		ustsProvidersCQReports.Panels["Progress"].Text = "";
 	}
