@@ -203,7 +203,7 @@ namespace GalvoZa.iCare
                                             UltraTreeNode a7 = utrPerformanceByDivisionAvailable.GetNodeByKey(nk);
                                             // Root-level nodes are category headers and are not
                                             // copied as measures.
-                                            if (a7.IsRootLevelNode == false)
+                                            if (a7 != null && a7.IsRootLevelNode == false)
                                             {
                                                 if (a7 != null)
                                                 {
@@ -394,7 +394,7 @@ namespace GalvoZa.iCare
                                             DataRow a6 = dt.Rows[0];
                                             string nk = iCareUtilities.NodeKey(a6);
                                             UltraTreeNode a7 = utrPerformanceByDivisionAvailable.GetNodeByKey(nk);
-                                            if (a7.IsRootLevelNode == false)
+                                            if (a7 != null && a7.IsRootLevelNode == false)
                                             {
                                                 if (a7 != null)
                                                 {
@@ -585,7 +585,7 @@ namespace GalvoZa.iCare
                                             DataRow a6 = dt.Rows[0];
                                             string nk = iCareUtilities.NodeKey(a6);
                                             UltraTreeNode a7 = utrPerformanceByDivisionAvailable.GetNodeByKey(nk);
-                                            if (a7.IsRootLevelNode == false)
+                                            if (a7 != null && a7.IsRootLevelNode == false)
                                             {
                                                 if (a7 != null)
                                                 {
@@ -752,7 +752,7 @@ namespace GalvoZa.iCare
                                             UltraTreeNode a7 = utrCQMByDivisionAvailable.GetNodeByKey(nk);
                                             // Only non-root nodes are copied, because root nodes
                                             // are category headers.
-                                            if (a7.IsRootLevelNode == false)
+                                            if (a7 != null && a7.IsRootLevelNode == false)
                                             {
                                                 if (a7 != null)
                                                 {
@@ -917,7 +917,7 @@ namespace GalvoZa.iCare
                                             DataRow a6 = dt.Rows[0];
                                             string nk = iCareUtilities.NodeKey(a6);
                                             UltraTreeNode a7 = utrProvidersCQAvailable.GetNodeByKey(nk);
-                                            if (a7.IsRootLevelNode == false)
+                                            if (a7 != null && a7.IsRootLevelNode == false)
                                             {
                                                 if (a7 != null)
                                                 {
