@@ -108,7 +108,7 @@ namespace GalvoZa.iCare
 
                     // The request string is caret separated: the command name, then the time frame
                     // value, then the period value.
-                    string @params = "BQI MU GET FAC CQ" + "^" + cboFacilityTimeFrame.SelectedValue.ToString() + "^" + cboFacilityCQPeriod.SelectedValue.ToString();
+                    string @params = "BQI MU GET FAC CQ" + "^" + cboHospitalCQTimeframe.SelectedValue.ToString() + "^" + cboFacilityCQPeriod.SelectedValue.ToString();
                     iCareUtilities.UpdateDebugLogText("Async Job Scheduled: " + @params); //debug
                     try
                     {
