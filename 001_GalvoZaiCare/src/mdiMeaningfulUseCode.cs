@@ -169,6 +169,9 @@ namespace GalvoZa.iCare
             if (cboProvidersCQStartingDate == null || cboProvidersCQStartingDate.SelectedValue == null || cboProvidersCQStartingDate.SelectedValue.ToString() == string.Empty)
                 return;
 
+            if (cboProvidersCQMDivisions.SelectedValue == null || cboProvidersCQMDivisions.SelectedValue.ToString() == string.Empty)
+                return;
+
 			this.ProvidersCQTooltipsLoading = true;
 
             if (dsMeaningfulUse.Tables.IndexOf("AsyncProvidersCQTooltips") != -1)
@@ -230,6 +233,9 @@ namespace GalvoZa.iCare
 				return;
 
 			if (cboCQMByDivisionStartingMonth == null || cboCQMByDivisionStartingMonth.SelectedValue == null || cboCQMByDivisionStartingMonth.SelectedValue.ToString() == string.Empty)
+				return;
+
+			if (cboCQMByDivisionDivisions.SelectedValue == null || cboCQMByDivisionDivisions.SelectedValue.ToString() == string.Empty)
 				return;
 
 			this.CQMByDivisionTooltipsLoading = true;
