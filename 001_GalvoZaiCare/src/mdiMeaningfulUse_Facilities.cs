@@ -178,7 +178,7 @@ namespace GalvoZa.iCare
                                     Infragistics.Win.UltraWinTree.UltraTreeNode utn = tr0.GetNodeByKey(nodeKey);
                                     // Root-level nodes are category headings, not measures, so
                                     // only nodes below the root are copied.
-                                    if (!utn.IsRootLevelNode)
+                                    if (utn != null && !utn.IsRootLevelNode)
                                     {
                                         if (utn != null)
                                         {
@@ -357,7 +357,7 @@ namespace GalvoZa.iCare
                                     string nodeKey = iCareUtilities.NodeKey(dr);
                                     Infragistics.Win.UltraWinTree.UltraTreeNode utn = tr0.GetNodeByKey(nodeKey);
                                     // Category headings at root level are not copied.
-                                    if (!utn.IsRootLevelNode)
+                                    if (utn != null && !utn.IsRootLevelNode)
                                     {
                                         if (utn != null)
                                         {
@@ -533,7 +533,7 @@ namespace GalvoZa.iCare
                                     Infragistics.Win.UltraWinTree.UltraTreeNode utn = tr0.GetNodeByKey(nodeKey);
                                     // Only nodes below the category level are copied into the
                                     // visible tree.
-                                    if (!utn.IsRootLevelNode)
+                                    if (utn != null && !utn.IsRootLevelNode)
                                     {
                                         if (utn != null)
                                         {
