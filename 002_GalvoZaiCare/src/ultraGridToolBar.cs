@@ -715,11 +715,12 @@ namespace GalvoZa.iCare {
                 if (bSkipPreview) {
                     this.ultraGridPrintDocument1.Footer.TextLeft = "Printed On: " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
                     dlgPrint.Document = ultraGridPrintDocument1;
-                    if (dlgPrint.ShowDialog(this) == DialogResult.OK)
+                    if (dlgPrint.ShowDialog(this) == DialogResult.OK) {
                         ultraGridPrintDocument1.Print();
 
-                    PrintAuditEventArgs PAEA = new PrintAuditEventArgs();
-                    OnPrintAudit(PAEA);
+                        PrintAuditEventArgs PAEA = new PrintAuditEventArgs();
+                        OnPrintAudit(PAEA);
+                    }
                 } else {
                     this.ultraPrintPreviewDialog1.Document = this.ultraGridPrintDocument1;
                     this.ultraPrintPreviewDialog1.ShowDialog(this);
