@@ -154,6 +154,7 @@ namespace iCareControlLibrary1
 				else if (this.DataSource != null &&
 					this.DataSource.GetType() == typeof(System.Data.DataView))
 				{
+					this.ugdItems.UpdateData();
 					dtChanges = ((System.Data.DataView)this.DataSource).Table.GetChanges();
 				}
 				// Null also comes back when the table has no pending changes, since GetChanges
