@@ -20,8 +20,8 @@ namespace GalvoZa.iCare
 			UltraGridCell iXCell = (UltraGridCell)x;
 			UltraGridCell iYCell = (UltraGridCell)y;
 
-			string strxCellValue = iXCell.Value.ToString();
-			string stryCellValue = iYCell.Value.ToString();
+			string strxCellValue = Convert.ToString(iXCell.Value);
+			string stryCellValue = Convert.ToString(iYCell.Value);
 
 			// A cell with no leading digits yields -1, so it sorts below every value that starts
 			// with a number.
@@ -82,8 +82,8 @@ namespace GalvoZa.iCare
 			object strxCellValue = iXCell.Row.GetCellValue(iXCell.Band.Columns["VALUE"]);
 			object stryCellValue = iYCell.Row.GetCellValue(iYCell.Band.Columns["VALUE"]);
 
-			decimal decxCellValue = ExtractNumeric(strxCellValue.ToString());
-			decimal decyCellValue = ExtractNumeric(stryCellValue.ToString());
+			decimal decxCellValue = ExtractNumeric(Convert.ToString(strxCellValue));
+			decimal decyCellValue = ExtractNumeric(Convert.ToString(stryCellValue));
 			Debug.WriteLine("decxCellValue = " + decxCellValue.ToString());
 			Debug.WriteLine("decyCellValue = " + decyCellValue.ToString());
 			return decimal.Compare(decxCellValue, decyCellValue);
