@@ -17,9 +17,9 @@ public partial class DPanelView : Form
         public int Compare(object x, object y)
         {
             var firstCell = (UltraGridCell) x;
-            var firstValue = firstCell.Value.ToString();
+            var firstValue = Convert.ToString(firstCell.Value);
             var secondCell = (UltraGridCell) y;
-            var secondValue = secondCell.Value.ToString();
+            var secondValue = Convert.ToString(secondCell.Value);
             var x1 = ExtractNumeric(firstValue);
             var y1 = ExtractNumeric(secondValue);
             return decimal.Compare(x1, y1);
