@@ -205,7 +205,7 @@ namespace GalvoZa.iCare.Controls
                 if (DataSource != null && DataSource.GetType() == typeof(System.Data.DataTable))
                 {
                     // Pushes the value of a cell still being edited into the source, so GetChanges
-                    // sees it; the DataView branch below does not do this.
+                    // sees it.
                     ugdItems.UpdateData();
                     // GetChanges returns null, not an empty table, when nothing has been added,
                     // edited or deleted.
@@ -214,6 +214,7 @@ namespace GalvoZa.iCare.Controls
 
                 if (DataSource != null && DataSource.GetType() == typeof(System.Data.DataView))
                 {
+                    ugdItems.UpdateData();
                     return ((DataView)DataSource).Table.GetChanges();
                 }
                 
