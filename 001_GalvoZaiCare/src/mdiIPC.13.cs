@@ -292,6 +292,8 @@ namespace GalvoZa.iCare
             {
                 try
                 {
+                    if (workbook != null)
+                        workbook.Save();
                     // app stays null when the application could not be created, so Quit is skipped
                     // in that case.
                     if (app != null)
