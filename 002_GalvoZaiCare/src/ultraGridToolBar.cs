@@ -558,6 +558,8 @@ namespace GalvoZa.iCare {
                         workbook.Save(this.saveFileDialog1.FileName);
 
                         MessageBox.Show("Excel export file has been created.", "Export Panel");
+                        ExportAuditEventArgs EAEA = new ExportAuditEventArgs();
+                        OnExportAudit(EAEA);
 
                     } catch (Exception e) {
                         // The message shown is the exception's own, or its inner exception's when
@@ -612,8 +614,7 @@ namespace GalvoZa.iCare {
                         workbook.Save(this.saveFileDialog1.FileName);
 
                         MessageBox.Show("Excel export file has been created.", "Export Panel");
-                        // The export audit is raised only on this path, and only after the file
-                        // has been saved.
+                        // The export audit is raised only after the file has been saved.
                         ExportAuditEventArgs EAEA = new ExportAuditEventArgs();
                         OnExportAudit(EAEA);
 
