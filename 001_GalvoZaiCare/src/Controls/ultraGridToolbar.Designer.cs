@@ -530,11 +530,11 @@ namespace GalvoZa.iCare.Controls
                     this.dlgPrint.Document = this.ultraGridPrintDocument1;
                     if (this.dlgPrint.ShowDialog(this) == DialogResult.OK) {
                         this.ultraGridPrintDocument1.Print();
-                    }
 
-                    // Call the audit log method.
-                    PrintAuditEventArgs e = new PrintAuditEventArgs();
-                    this.OnPrintAudit(e);
+                        // Call the audit log method.
+                        PrintAuditEventArgs e = new PrintAuditEventArgs();
+                        this.OnPrintAudit(e);
+                    }
 
                 }
                 else {
