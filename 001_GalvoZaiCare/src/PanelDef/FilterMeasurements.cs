@@ -203,15 +203,13 @@ namespace GalvoZa.iCare.PanelDef {
                                     if (measType != string.Empty) {
                                         row = _tableCache["Measurements"].Rows.Find(measType);
                                     }
-                                    // When Find returns null for selID, row stays null and the
-                                    // row["IEN"] lookups that follow would throw. Saved IENs are
-                                    // assumed to exist in the Measurements table.
                                     if (_tableCache["SelectedMeasurements"].Rows.Find(row["IEN"]) == null) {
                                         _tableCache["SelectedMeasurements"].ImportRow(row);
                                     }
                                 }
 
-                                if (parsedResult.GetLength(0) > 1) {
+                                // A saved IEN no longer in the Measurements table is skipped.
+                                if (row != null && parsedResult.GetLength(0) > 1) {
                                     // Two child values of the same parent land on one grid row,
                                     // found by IEN here. The second pass fills the *2 columns or
                                     // the plain columns of the row the first pass created.
