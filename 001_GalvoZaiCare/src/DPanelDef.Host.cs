@@ -14,7 +14,7 @@ namespace GalvoZa.iCare
         /// Opens the dialog on a new panel owned by the current user.
         /// </summary>
         public DPanelDef()
-            : this(new PnlDocument(Convert.ToInt16(iCareDocumentManager.Current.RemoteSession.User.Duz)), null, false)
+            : this(new PnlDocument(Convert.ToInt32(iCareDocumentManager.Current.RemoteSession.User.Duz)), null, false)
         {
             this.NewPanel = true;
         }

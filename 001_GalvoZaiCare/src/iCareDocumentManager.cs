@@ -927,7 +927,7 @@ namespace GalvoZa.iCare
                     Application.DoEvents();
 
                     //create a default panel that picks up the previously saved historical settings
-                    PnlDocument paneldocMyPatients = new PnlDocument(System.Convert.ToInt16(Current.RemoteSession.User.Duz));
+                    PnlDocument paneldocMyPatients = new PnlDocument(System.Convert.ToInt32(Current.RemoteSession.User.Duz));
                     string strPanelName = "My Patients";
                     int UniqueInt = 0;
                     // Picks the first free name. If "My Patients" is taken, it tries "My Patients

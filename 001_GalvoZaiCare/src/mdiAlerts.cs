@@ -95,7 +95,7 @@ namespace GalvoZa.iCare
                     return;
                 }
 
-                PnlDocument plDocs = new PnlDocument(Convert.ToInt16(iCareDocumentManager.Current.RemoteSession.User.Duz));
+                PnlDocument plDocs = new PnlDocument(Convert.ToInt32(iCareDocumentManager.Current.RemoteSession.User.Duz));
                 plDocs.SourceType = "M";
                 plDocs.SourceName = string.Empty;
                 plDocs.PanelName = strNewName;
