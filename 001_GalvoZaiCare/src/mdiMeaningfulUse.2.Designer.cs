@@ -45,6 +45,12 @@ namespace GalvoZa.iCare
 			cboProvidersCQStartingDate.Focus();
 			return;
 		}
+		if (cboProvidersCQMDivisions.SelectedValue == null)
+		{
+			System.Windows.Forms.MessageBox.Show("Division wasn't set.  Please select a division.");
+			cboProvidersCQMDivisions.Focus();
+			return;
+		}
 
 		ProvidersCQLoading = true;
 		ulblProvidersCQ.Text = "Retrieving Providers CQM Data...";
