@@ -65,7 +65,7 @@ namespace GalvoZa.iCare
                                 {
                                     System.Data.DataRow hospitalCQMRow = tmpDT.Rows[0];
                                     Infragistics.Win.UltraWinTree.UltraTreeNode correspondingNode = availableHospitalCQMTree.GetNodeByKey(iCareUtilities.NodeKey(hospitalCQMRow));
-                                    if (!correspondingNode.IsRootLevelNode) if (correspondingNode != null) iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrHospitalCQMeasures, iMeasure);
+                                    if (correspondingNode != null) if (!correspondingNode.IsRootLevelNode) iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrHospitalCQMeasures, iMeasure);
                                 }
                             }
                             break;
