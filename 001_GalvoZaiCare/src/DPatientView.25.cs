@@ -99,7 +99,7 @@ namespace GalvoZa.iCare
               }
               else if (dtRpt.Columns.IndexOf("RESULT") != -1)
               {
-                // A RESULT table without a MESSAGE column leaves the report text unchanged.
+                // A RESULT table without a MESSAGE column shows the error text too.
                 if (dtRpt.Columns.IndexOf("MESSAGE") != -1)
                 {
                   if (iCareUtilities.RowToValStr(dtRpt.Rows[0], "MESSAGE").StartsWith("RPC Failed:"))
@@ -113,6 +113,10 @@ namespace GalvoZa.iCare
                   {
                     rtbpGenReports.Text = "There was an error generating the report.  Please contact the help desk.";
                   }
+                }
+                else
+                {
+                  rtbpGenReports.Text = "There was an error generating the report.  Please contact the help desk.";
                 }
               }
               else
@@ -339,6 +343,10 @@ namespace GalvoZa.iCare
                     {
                       rtbpGenReports.Text = "There was an error generating the report.  Please contact the help desk.";
                     }
+                  }
+                  else
+                  {
+                    rtbpGenReports.Text = "There was an error generating the report.  Please contact the help desk.";
                   }
                 }
                 else
