@@ -565,8 +565,13 @@ public partial class DPatientView : Form
                 {
                     strIEN = strIEN.Substring(1, strIEN.Length - 1);
                     strRPCCall = "BQI GET VISIT RECORD^" + strIEN;
-                    strRtnString = iCareDocumentManager.Current.RPMSDataTable(strRPCCall, "tmp_Item").Rows[0]
-                        .RowToValStr("REPORT_TEXT");
+                    var dtItem = iCareDocumentManager.Current.RPMSDataTable(strRPCCall, "tmp_Item");
+                    if (dtItem.Rows.Count == 0)
+                    {
+                        MessageBox.Show(this, "Visit information not found for the selected item.", "RPMS iCare");
+                        return;
+                    }
+                    strRtnString = dtItem.Rows[0].RowToValStr("REPORT_TEXT");
                     strTitle = Text + @" - " + @"Visit Detail";
                 }
                 else if (strIEN.StartsWith("P"))
@@ -669,8 +674,13 @@ public partial class DPatientView : Form
             if (strIEN != "")
             {
                 var strRPCCall = "BQI GET VISIT RECORD^" + strIEN;
-                var strRtnString = iCareDocumentManager.Current.RPMSDataTable(strRPCCall, "tmp_Visit").Rows[0]
-                    .RowToValStr("REPORT_TEXT");
+                var dtVisit = iCareDocumentManager.Current.RPMSDataTable(strRPCCall, "tmp_Visit");
+                if (dtVisit.Rows.Count == 0)
+                {
+                    MessageBox.Show(this, "Visit information not found for the selected item.", "RPMS iCare");
+                    return;
+                }
+                var strRtnString = dtVisit.Rows[0].RowToValStr("REPORT_TEXT");
                 var dlgAPView = new DTextView(Text + @" - " + @"Visit Detail", strRtnString, false);
                 dlgAPView.AuditCategory = "P";
                 dlgAPView.AuditDescription = "iCare, Patient View, View Selected Last Measurements Visit ";
@@ -699,8 +709,13 @@ public partial class DPatientView : Form
                 // Only this visit view sets the wait cursor before its RPMS call.
                 Cursor.Current = Cursors.WaitCursor;
                 var strRPCCall = "BQI GET VISIT RECORD^" + strIEN;
-                var strRtnString = iCareDocumentManager.Current.RPMSDataTable(strRPCCall, "tmp_Visit").Rows[0]
-                    .RowToValStr("REPORT_TEXT");
+                var dtVisit = iCareDocumentManager.Current.RPMSDataTable(strRPCCall, "tmp_Visit");
+                if (dtVisit.Rows.Count == 0)
+                {
+                    MessageBox.Show(this, "Visit information not found for the selected item.", "RPMS iCare");
+                    return;
+                }
+                var strRtnString = dtVisit.Rows[0].RowToValStr("REPORT_TEXT");
                 var dlgAPView = new DTextView(Text + @" - " + @"Visit Detail", strRtnString, false);
                 dlgAPView.AuditCategory = "P";
                 dlgAPView.AuditDescription = "iCare, Patient View, View Selected Last Routine Events Visit ";

@@ -178,8 +178,12 @@ namespace GalvoZa.iCare
             string Task = "BQI GET VISIT RECORD" +
                 "^" + strMaskedVisitIEN;
             DataTable dt = iCareDocumentManager.Current.RPMSDataTable(Task, "tmp_Visit");
-            // This assumes the visit task always returns a row; an empty table throws here instead
-            // of showing a message.
+            if (dt.Rows.Count == 0)
+            {
+                MessageBox.Show(this, "Visit information not found for the selected item.",
+                    "RPMS iCare");
+                return;
+            }
             string strReportText = iCareUtilities.RowToValStr(dt.Rows[0],
                 "REPORT_TEXT");
             DTextView TextViewPopup = new DTextView(this.Text + " - Visit Detail",
