@@ -147,7 +147,7 @@ namespace GalvoZa.iCare
             // 
             // ubtnOK
             // 
-            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ubtnOK.Location = new System.Drawing.Point(218, 108);
             this.ubtnOK.Name = "ubtnOK";
             this.ubtnOK.Size = new System.Drawing.Size(75, 23);
