@@ -364,7 +364,7 @@ namespace GalvoZa.iCare
          */
         private void SaveForm()
         {
-            Qualifier = cboNumVisitsQual.SelectedItem.ToString();
+            Qualifier = cboNumVisitsQual.SelectedItem != null ? cboNumVisitsQual.SelectedItem.ToString() : Qualifier;
             QualifierFrom = txtNumVisits.Text;
             QualifierTo = txtNumVisitsTo.Text;
 
