@@ -597,7 +597,7 @@ namespace GalvoZa.iCare
             appearance17.BackColor = System.Drawing.SystemColors.Highlight;
             appearance17.ForeColor = System.Drawing.SystemColors.HighlightText;
             this.ugdAvailable.DisplayLayout.Override.SelectedRowAppearance = appearance17;
-            this.ugdAvailable.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.SingleAutoDrag;
+            this.ugdAvailable.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
             appearance18.BackColor = System.Drawing.SystemColors.ControlLight;
             this.ugdAvailable.DisplayLayout.Override.TemplateAddRowAppearance = appearance18;
             this.ugdAvailable.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
@@ -692,7 +692,7 @@ namespace GalvoZa.iCare
             appearance29.BackColor = System.Drawing.SystemColors.Highlight;
             appearance29.ForeColor = System.Drawing.SystemColors.HighlightText;
             this.ugdCurrent.DisplayLayout.Override.SelectedRowAppearance = appearance29;
-            this.ugdCurrent.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.SingleAutoDrag;
+            this.ugdCurrent.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
             appearance30.BackColor = System.Drawing.SystemColors.ControlLight;
             this.ugdCurrent.DisplayLayout.Override.TemplateAddRowAppearance = appearance30;
             this.ugdCurrent.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
