@@ -248,7 +248,7 @@ namespace GalvoZa.iCare
                     string strMonthString = string.Empty;
                     if (strCol.Contains("_"))
                     {
-                        string[] strYr = strCol.Split('_');
+                        string[] strYr = strCol.ToUpper().Split('_');
 
                         switch (strYr[0].ToString())
                         {
@@ -633,7 +633,7 @@ namespace GalvoZa.iCare
                     string strMonthString = string.Empty;
                     if (strCol.Contains("_"))
                     {
-                        string[] strYr = strCol.Split('_');
+                        string[] strYr = strCol.ToUpper().Split('_');
 
                         switch (strYr[0].ToString())
                         {

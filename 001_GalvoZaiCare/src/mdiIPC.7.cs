@@ -131,7 +131,7 @@ namespace GalvoZa.iCare
 
                         if (s.Contains("_"))
                         {
-                            string[] strPart = s.Split('_');
+                            string[] strPart = s.ToUpper().Split('_');
                             string spart0 = strPart[0].ToString();
                             switch (spart0)
                             {
