@@ -733,11 +733,15 @@ namespace GalvoZa.iCare
                       "Save Changes", MessageBoxButtons.OKCancel,
                       MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 
-                    // Choosing Cancel, or failing validation, still lets the form close without
-                    // saving.
+                    // Choosing Cancel still lets the form close without saving; failing
+                    // validation keeps it open.
                     if ((result == DialogResult.OK) && ValidateForm())
                     {
                         SaveForm();
+                    }
+                    else if (result == DialogResult.OK)
+                    {
+                        e.Cancel = true;
                     }
                 } // end if no error - validate form
             } // end if edited and closing via a user (not stepping forward)
