@@ -366,8 +366,8 @@ namespace GalvoZa.iCare
         }
 
         /// <summary>
-        /// Prints through the print dialog and then writes a print audit entry. The audit entry is
-        /// written even when the dialog is cancelled.
+        /// Prints through the print dialog and then writes a print audit entry. Nothing is
+        /// written when the dialog is cancelled.
         /// </summary>
         private void PrintNote()
         {
@@ -376,6 +376,10 @@ namespace GalvoZa.iCare
                 if (this.dlgPrintText.ShowDialog() == DialogResult.OK)
                 {
                     this.udocPrintText.Print();
+                }
+                else
+                {
+                    return;
                 }
 
                 if (this.Patient != null)
