@@ -197,7 +197,7 @@ namespace GalvoZa.iCare
 
                 // see if panel is used as panel filter in another panel
 
-                PnlDocument pnlDoc = new PnlDocument(Convert.ToInt16(strReassignFromID), Convert.ToInt16(sPanelIEN), false);
+                PnlDocument pnlDoc = new PnlDocument(Convert.ToInt32(strReassignFromID), Convert.ToInt32(sPanelIEN), false);
 
                 bool bPanelFilter = false;
 
