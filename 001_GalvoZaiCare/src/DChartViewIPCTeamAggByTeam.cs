@@ -578,9 +578,8 @@ namespace GalvoZa.iCare
             // median.
             this.ucGeneric.InvalidateLayers();
 
-            // Adds the handler again on every refresh, and nothing here removes it. After n
-            // refreshes the handler runs n times per render, drawing each goal and median line n
-            // times over the same spot.
+            // The handler is removed first, so each refresh leaves it attached once.
+            this.ucGeneric.FillSceneGraph -= this.ucGeneric_FillSceneGraph;
             this.ucGeneric.FillSceneGraph += this.ucGeneric_FillSceneGraph;
         }
 
