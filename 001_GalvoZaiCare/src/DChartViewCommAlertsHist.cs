@@ -185,8 +185,9 @@ namespace GalvoZa.iCare
 
       this.cboCategory1.DisplayMember = "Display";
       this.cboCategory1.ValueMember = "Field";
-      this.cboCategory1.Sorted = true;
+      this.cboCategory1.Sorted = false;
       this.cboCategory1.Tag = "Initializing";
+      CategoryTable.DefaultView.Sort = "Display";
       this.cboCategory1.DataSource = CategoryTable.DefaultView;
       this.cboCategory1.SelectedIndex = 0;
       this.cboCategory1.Tag = null;
