@@ -297,12 +297,8 @@ namespace GalvoZa.iCare
             if (dbuuegbDemographics.Expanded)
             {
                 // Expanded height is the 24-pixel header plus the first panel control's height.
-                // The collapsed branch adds the current height instead.
+                // Collapsed, the box shrinks to the header.
                 intSize = intSize + dbuuegbDemographics.Panel.Controls[0].Size.Height;
-            }
-            else
-            {
-                intSize = intSize + dbuuegbDemographics.Height;
             }
             dbuuegbDemographics.Height = intSize;
             dbuuegbDemographics.Refresh();
