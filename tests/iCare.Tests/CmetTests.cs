@@ -160,6 +160,18 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void SavedTrackedFiltersAreNotRestoredIntoTheFollowUpFilters()
+        {
+            TestSite.LogIn("ICUSER2", "ICUSER2!");
+            TestSite.Server("BTPW SET CMET PREFS^T^COMM=1");
+            using (mdiEventTracking tab = Tab())
+            {
+                Assert.Equal(1, Field<ListBox>(tab, "lbTrackedEventsCommunity").Items.Count);
+                Assert.Equal(0, Field<ListBox>(tab, "lbPlannedEventsCommunity").Items.Count);
+            }
+        }
+
+        [Fact]
         public void TrackingTwoQueuedEventsMovesThemToTheTrackedList()
         {
             using (mdiEventTracking tab = Open())

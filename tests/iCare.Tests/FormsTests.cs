@@ -47,5 +47,18 @@ namespace iCare.Tests
                 Assert.True(Field<UltraTabControl>(dlg, "utbcUserPrefs").Tabs["Introduction"].Visible);
             }
         }
+
+        /// <summary>A saved IPC Patient Detail release that the site no longer offers: the preferences open on an offered one.</summary>
+        [Fact]
+        public void PreferencesOpenWithASavedIpcReleaseNoLongerOffered()
+        {
+            TestSite.LogIn();
+            Server("BQI SET IPC PREFS^PD^Y^VERSION=IPC3\u001cCAT=");
+            using (var dlg = new DUserAppPrefs(false))
+            {
+                Show(dlg);
+                Assert.Equal("IPC4/IPC5", Field<ComboBox>(dlg, "cboIPCReleasesPatDet").SelectedValue);
+            }
+        }
     }
 }

@@ -291,6 +291,20 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void FoldingTheClinicDetailFiltersSavesTheClinicDetailTipsState()
+        {
+            using (mdiIPC tab = Open())
+            {
+                Field<Infragistics.Win.Misc.UltraExpandableGroupBox>(tab, "uegbProviderFilters").Expanded = true;
+                Field<Infragistics.Win.Misc.UltraExpandableGroupBox>(tab, "uegbClinicDetailTips").Expanded = false;
+                var filters = Field<Infragistics.Win.Misc.UltraExpandableGroupBox>(tab, "uegbClinicDetailFilters");
+                filters.Expanded = !filters.Expanded;
+
+                Assert.Equal("H", Server("BQI GET USER PREFS").Rows[0]["IPC_CD_TIP"]);
+            }
+        }
+
+        [Fact]
         public void PortalLinkOpensTheTemplateDownloadAddress()
         {
             using (mdiIPC tab = Open())

@@ -100,6 +100,45 @@ namespace iCare.Tests
             Assert.Equal("Dear ARBOR,ANNA,\nOur records show that your Pap smear is due.\nPlease call the clinic to book it.", Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
         }
 
+        [Fact]
+        public void ALongLineIsSavedWrappedWhenItsLastEightyCharactersHoldASpace()
+        {
+            TestSite.LogIn();
+            var patient = new PtDocument(1001);
+            patient.Load(1001);
+            string tiuda = null;
+            using (var letter = new DLetterView(patient, true, "LETTER"))
+            {
+                Answering(() => letter.ShowDialog(), f => f.BeginInvoke((Action)(() =>
+                {
+                    if (f != letter)
+                    {
+                        Ok(f);
+                        return;
+                    }
+                    Field<ComboBox>(letter, "cboNoteTitles").SelectedValue = "72";
+                    Field<TextBox>(letter, "txtSubject").Text = "Long line";
+                    Field<RichTextBox>(letter, "rtbpLetter").Text = new string('a', 80) + "bbbb " + new string('c', 75);
+                    Call(letter, "SaveNote");
+                    tiuda = letter.DocumentIEN;
+                    letter.Close();
+                })));
+            }
+            Assert.Equal(new string('a', 80) + "\nbbbb " + new string('c', 75), Server("BTPW GET NOTE TEXT^" + tiuda).Rows[0]["REPORT_TEXT"]);
+        }
+
+        [Fact]
+        public void AScreeningTypedInTheTemplateRatherThanChosenGoesIntoTheLetter()
+        {
+            TestSite.LogIn();
+            using (var template = new DTemplate("302", "", "Reminder Letter", "1001"))
+            {
+                PanelDefJobsTests.All(template).OfType<ComboBox>().Single().Text = "flu shot";
+                Call(template, "ubtnOK_Click", null, EventArgs.Empty);
+                Assert.Contains("Our records show that your flu shot is due.", template.TemplateOutput);
+            }
+        }
+
         /// <summary>Add Note on patient 1001's cover sheet, with the chart review clinic set as the user preferences dialog
         /// saves it; answer takes each form shown.</summary>
         private static List<string> AddNote(Action<Form> answer)

@@ -234,6 +234,55 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void DiagnosticTagRemovedThenAddedAgainTakesTheDefaultStatusesNotTheSavedOnes()
+        {
+            TestSite.LogIn();
+            int ien = SaveNewPanel("Paneldef Test Tags Again", dlg => Call(PanelDefTests.OpenFilter<FilterDxTag>(dlg, "Diagnostic"), "ubtnDxTagEdit2_Click", null, EventArgs.Empty),
+                f => PanelDefTests.Add(f, "2"), 1);
+            // Diabetes saved with Not Accepted ticked as well.
+            var saved = new PnlDocument(101, ien, true);
+            saved.Filters["DXCAT"].FilterValues[0] = "2\u0019DXSTAT=P\u0018A\u0018N";
+            saved.IsDefDirty = true;
+            saved.Save(false, false, false);
+
+            // Removed through Edit, then added again through Edit: a new tag, proposed and accepted only.
+            Reopen(ien, dlg =>
+            {
+                var tags = PanelDefTests.OpenFilter<FilterDxTag>(dlg, "Diagnostic");
+                Answering(() => Call(tags, "ubtnDxTagEdit2_Click", null, EventArgs.Empty), f => { ((DValAddRemove)f).SelectedArray = new string[0]; Ok(f); });
+                Answering(() => Call(tags, "ubtnDxTagEdit2_Click", null, EventArgs.Empty), f => PanelDefTests.Add(f, "2"));
+            });
+            Assert.Equal(new[] { "2\u0019DXSTAT=P\u0018A" }, new PnlDocument(101, ien, true).Filters["DXCAT"].FilterValues);
+        }
+
+        [Fact]
+        public void LabTaxonomyResultEqualToAValueSavedBeforeTheTaxonomyIsShownAgain()
+        {
+            TestSite.LogIn();
+            int ien = SaveNewPanel("Paneldef Test Lab Result", dlg =>
+            {
+                var labs = PanelDefTests.OpenFilter<FilterLabs>(dlg, "Lab");
+                LastYear(labs, "radLabByTimeframe", "cboLabTimeframe");
+                Field<RadioButton>(labs, "radLabsByTaxonomy").Checked = true;
+                Choose(Field<ComboBox>(labs, "cboLabTaxonomies"), "TAXONOMY_NAME", "DM AUDIT HGB A1C TAX");
+            }, f => { }, 0);
+            // Hemoglobin A1c equal to 7, listed before the taxonomy, as a server sorting the names returns it.
+            var saved = new PnlDocument(101, ien, true);
+            saved.Filters.Insert(saved.Filters.FindIndex(x => x.FilterName == "LABTX"), new PnlFilter("LAB", "1\u0019NUMLAB==7"));
+            saved.IsDefDirty = true;
+            saved.Save(false, false, false);
+
+            Reopen(ien, dlg =>
+            {
+                var labs = PanelDefTests.OpenFilter<FilterLabs>(dlg, "Lab");
+                Assert.True(Field<CheckBox>(labs, "chkLabResults").Checked);
+                DataRow range = ((DataTable)Field<Infragistics.Win.UltraWinGrid.UltraGrid>(labs, "ugdLabResultRanges").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("=7", range["LAB_RNG"]);
+                Assert.Equal("equal to 7", range["LAB_RNG_DISP"]);
+            });
+        }
+
+        [Fact]
         public void BirthMonthLanguageAndCommunicationThenDeathDatesCausesInactiveAndDemoNarrowThePatients()
         {
             TestSite.LogIn();
@@ -869,6 +918,30 @@ namespace iCare.Tests
                 Assert.Equal("CEDAR STONE", Chosen(Field<ComboBox>(community, "cboCommTax2"), "COMM_TAX_NAME"));
                 Assert.Equal(new[] { "CEDAR FLATS", "STONEBRIDGE" }, Shown(Field<ListBox>(community, "lstCommTaxList")));
             });
+        }
+
+        [Fact]
+        public void ALabTestStoredWithTwoRangesShowsOnceInTheLabTree()
+        {
+            var tests = new DataTable();
+            foreach (var c in new[] { "CATEGORY1", "DISPLAY_NAME", "CODE" })
+            {
+                tests.Columns.Add(c);
+            }
+            tests.Rows.Add("CHEMISTRY", "GLUCOSE", "5");
+            var tree = new UltraTree();
+            GalvoZa.iCare.Extensions.TreeExtensions.BuildFrom(tree, tests, new PnlFilter("LAB", "5\x0019NUMLAB=>200", "5\x0019NUMLAB=<60"));
+            Assert.Equal(new[] { "GLUCOSE" }, tree.Nodes.Select(n => n.Text));
+        }
+
+        [Fact]
+        public void ATableLoadedForEditingLeavesTheCachedTableAsTheServerSentIt()
+        {
+            TestSite.LogIn();
+            var cache = new GalvoZa.iCare.Data.TableCache.DataTableCache();
+            var taxonomies = GalvoZa.iCare.Util.DataHelper.LoadDT(cache, "MedicationTaxonomies");
+            taxonomies.Columns["TAXONOMY_NAME"].ColumnName = "Column1";
+            Assert.True(cache["MedicationTaxonomies"].Columns.Contains("TAXONOMY_NAME"));
         }
     }
 }

@@ -61,6 +61,24 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void SharesAddedBeforeTwoSavesAreEachSentOnce()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef(new PnlDocument(101, 3, true), "Sharing", false))
+            {
+                TabSharing sharing = OpenSharing(dlg);
+                var user = Field<ComboBox>(sharing, "cboUser");
+                foreach (string name in new[] { "TALLIS,OWEN", "FENWICK,RUTH" })
+                {
+                    user.SelectedIndex = user.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Column1"].ToString() == name);
+                    Call(sharing, "ubtnAdd_Click", null, EventArgs.Empty);
+                    dlg.Panel.Save(true, false, false);
+                }
+            }
+            Assert.Equal(new[] { "102", "103" }, new PnlDocument(101, 3, true).ShareList.Rows.Cast<DataRow>().Select(r => r["SHARE_DUZ"].ToString()).OrderBy(d => d));
+        }
+
+        [Fact]
         public void WaitlistsRowOfTheLayoutsTabNamesItsLayoutAndCanBeScrolledTo()
         {
             TestSite.LogIn();

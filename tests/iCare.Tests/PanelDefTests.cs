@@ -473,6 +473,31 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1002" }, Patients(new PnlDocument(101, panel.PanelIEN, true)));
         }
 
+        [Fact]
+        public void RemindersPanelDueFromADateWithNoEndDateOpensWithThatDate()
+        {
+            TestSite.LogIn();
+            var panel = new PnlDocument(101)
+            {
+                PanelName = "Paneldef Test Flu Due From",
+                PanelDesc = string.Empty,
+                SourceType = "P",
+                SourceName = "REMINDERS",
+            };
+            panel.Parameters.ParseRPCString("PROV=101\u001CREMCODE=R_FLU\u001CFUT=Y\u001CRMDFROM=01/15/2027");
+            panel.IsDefDirty = true;
+            panel.Save(false, false, false);
+
+            using (var dlg = new DPanelDef(new PnlDocument(101, panel.PanelIEN, true), null, false))
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                var reminders = OpenFilter<FilterReminders>(dlg, "Reminder");
+                Assert.True(Field<RadioButton>(reminders, "radDueByDate").Checked);
+                Assert.Equal(new DateTime(2027, 1, 15), Convert.ToDateTime(Field<UltraDateTimeEditor>(reminders, "udtDueFromDate").Value));
+                Assert.Null(Field<UltraDateTimeEditor>(reminders, "udtDueDateTo").Value);
+            }
+        }
+
         private static void SetProviders(DPanelDef dlg, params string[] iens)
         {
             var providers = new DataTable();

@@ -199,6 +199,18 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void R03_RefreshTabReloadsTheSnapshot()
+        {
+            using (DPatientView view = OpenOn(1002, "Patient Snapshot"))
+            {
+                List<string> met = Run(() => Call(view, "utbmPatientMain_ToolClick", view, new ToolClickEventArgs(new ButtonTool("Refresh Tab"), null)));
+                Assert.Empty(met);
+                Assert.Equal("POSITIVE", Cells(view, "ugdCMET", "RESULT"));
+                Assert.Equal("122/78,201", Cells(view, "ugdLastMeasurements", "VALUE"));
+            }
+        }
+
+        [Fact]
         public void R04_FlagsTabShowsThePatientsFlags()
         {
             foreach (var p in new[] { Tuple.Create(1002, 2), Tuple.Create(1001, 1) })
