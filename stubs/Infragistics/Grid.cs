@@ -1547,8 +1547,7 @@ namespace Infragistics.Win.UltraWinGrid
                     return null;
                 RowUIElement rowEl = new RowUIElement(new DataAreaUIElement(root) { Rect = view.ClientRectangle }) { Rect = view.GetRowDisplayRectangle(rowIndex, false) };
                 rowEl.AddContext(row);
-                RowSelectorUIElement sel = new RowSelectorUIElement(rowEl) { Rect = view.GetCellDisplayRectangle(-1, rowIndex, false) };
-                return sel;
+                return new RowSelectorUIElement(rowEl) { Rect = view.GetCellDisplayRectangle(-1, rowIndex, false) };
             }
             return null;
         }

@@ -1151,7 +1151,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 var mergeType = tool.SharedProps.MergeType;
                 if (existing != null && tool is PopupMenuTool popup && (mergeType == MenuMergeType.Default || mergeType == MenuMergeType.MergeItems || mergeType == MenuMergeType.MergeReplace))
                 {
-                    var extra = new ToolStripMenuItem();
                     existing.DropDownOpening += (s, e) =>
                     {
                         if (existing.DropDownItems.Count > 0 && !(existing.DropDownItems[existing.DropDownItems.Count - 1] is ToolStripSeparator))

@@ -281,7 +281,6 @@ namespace Infragistics.Win.UltraWinTree
             var target = node.ParentCollection;
             if (target == null || node == this) return;
             bool wasSelected = Selected;
-            var tree = Control;
             ParentCollection?.Remove(this);
             int index = target.IndexOf(node);
             switch (position)
