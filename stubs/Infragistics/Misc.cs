@@ -182,7 +182,7 @@ namespace Infragistics.Win.Misc
         public AppearanceBase ContentAreaAppearance { get; set; }
         public AppearanceBase HeaderAppearance { get; set; }
         public GroupBoxViewStyle ViewStyle { get; set; }
-        public new GroupBoxBorderStyle BorderStyle { get; set; }
+        public GroupBoxBorderStyle BorderStyle { get; set; }
         public UIElementBorderStyle HeaderBorderStyle { get; set; }
         public GroupBoxHeaderPosition HeaderPosition { get; set; }
         public GroupBoxVerticalTextOrientation VerticalTextOrientation { get; set; }
