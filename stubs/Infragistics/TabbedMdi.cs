@@ -290,7 +290,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             int target;
             switch (position)
             {
-                case MdiTabGroupPosition.First: target = create ? 0 : 0; break;
+                case MdiTabGroupPosition.First: target = 0; break;
                 case MdiTabGroupPosition.Last: target = create ? TabGroups.Count : TabGroups.Count - 1; break;
                 case MdiTabGroupPosition.Next: target = index + 1; break;
                 default: target = create ? index : index - 1; break;
