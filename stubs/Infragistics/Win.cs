@@ -37,7 +37,6 @@ namespace Infragistics.Win
             return Enum.TryParse(value, true, out b) ? b : DefaultableBoolean.Default;
         }
 
-        /// <summary>The font these settings make from a base font (the base font when nothing is set).</summary>
         private Font cachedBase;
         private Font cachedFont;
         private string cachedSignature;
@@ -56,6 +55,7 @@ namespace Infragistics.Win
             return cachedFont;
         }
 
+        /// <summary>The font these settings make from a base font (the base font when nothing is set).</summary>
         private Font MakeFont(Font baseFont)
         {
             FontStyle style = baseFont.Style;
