@@ -13,8 +13,7 @@ namespace GalvoZa.iCare
 
         /// <summary>
         /// The RPC that fetches each global table the program asks for by name (names that
-        /// TableInfoLookup registers are fetched with their own RPC). /work/helpers/global-tables.md
-        /// lists the columns the callers read.
+        /// TableInfoLookup registers are fetched with their own RPC).
         /// </summary>
         private static readonly Dictionary<string, string> _globalTableRpcs = new Dictionary<string, string>(StringComparer.Ordinal)
         {
