@@ -26,8 +26,8 @@ namespace GalvoZa.iCare
 
         private void DPanelView_KeyUp(object sender, KeyEventArgs e)
         {
-            // KeyValue 44 is Keys.PrintScreen; a screen print of patient data is audited.
-            if (e.KeyValue == 44)
+            // A screen print of patient data is audited.
+            if (e.KeyCode == Keys.PrintScreen)
             {
                 iCareUtilities.WriteToAuditLog("P", "C", "iCare Print Screen, Panel View ", Panel.PanelID);
             }

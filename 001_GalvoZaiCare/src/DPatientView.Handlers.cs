@@ -457,8 +457,8 @@ namespace GalvoZa.iCare
 
         private void DPatientView_KeyUp(object sender, KeyEventArgs e)
         {
-            // 44 is the Print Screen key; each screen capture of a record is audited.
-            if (e.KeyValue == 44)
+            // Each screen capture of a record is audited.
+            if (e.KeyCode == Keys.PrintScreen)
             {
                 iCareUtilities.WriteToAuditLog("O", "C", "iCare Print Screen, Patient View ", Patient.DFN.ToString());
             }

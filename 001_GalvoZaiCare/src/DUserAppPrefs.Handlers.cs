@@ -246,7 +246,7 @@ namespace GalvoZa.iCare
             string strVersion = string.Empty;
             string strView = string.Empty;
             string strTimeframe = string.Empty;
-            foreach (string strKeyValue in strPrefs.Split((char)28))
+            foreach (string strKeyValue in strPrefs.Split(iCareUtilities.FS))
             {
                 string[] strValue = strKeyValue.Split('=');
                 if (strValue.Length == 2)
