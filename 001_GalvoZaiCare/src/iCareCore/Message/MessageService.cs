@@ -57,7 +57,7 @@ namespace iCareCore.Message
 
         public static void ErrorMessage(string message)
         {
-            ErrorMessage(message, "Error", (IWin32Window)null);
+            ErrorMessage(message, "Error", null);
         }
 
         public static void ErrorMessage(string message, string title, IWin32Window owner = null)
