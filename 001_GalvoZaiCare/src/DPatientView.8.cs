@@ -237,13 +237,13 @@ namespace GalvoZa.iCare
                     }
                     // The date shown comes from LAST_UPDATE on the first row. With no rows, the
                     // label reads "{Not Available}".
-                    string str2 = "{Not Available}";
+                    string strLastUpdate = "{Not Available}";
                     if (table != null && table.Rows.Count > 0)
                     {
-                        str2 = ((DateTime)iCareUtilities.RowToValDT(table.Rows[0], "LAST_UPDATE")).ToString(iCareUtilities.DateTimeDispFormat());
+                        strLastUpdate = ((DateTime)iCareUtilities.RowToValDT(table.Rows[0], "LAST_UPDATE")).ToString(iCareUtilities.DateTimeDispFormat());
                     }
                     this.lblGPRAHeader.Text = "";
-                    this.tftNatlMeasures.Text = "Patient National Performance Measures data from CRS " + strCurrGPRAYear + " current as of: " + str2;                    
+                    this.tftNatlMeasures.Text = "Patient National Performance Measures data from CRS " + strCurrGPRAYear + " current as of: " + strLastUpdate;                    
                 }
             }
             finally
@@ -285,18 +285,18 @@ namespace GalvoZa.iCare
             }
             if ((this.ugdOrders.DataSource == null) || (this.ugdOrders.Tag != null))
             {
-                string str = cboOrdersTimeframe.SelectedValue.ToString();
+                string strTimeframe = cboOrdersTimeframe.SelectedValue.ToString();
                 // "ALL" is sent as an empty timeframe parameter. For example, a selection of ALL
                 // for patient 123 sends "BQI PATIENT ORDERS^123^".
-                if (str == "ALL") str = "";
-                string str2 = this.Patient.DFN.ToString();
-                string str3 = "BQI PATIENT ORDERS^" + str2 + "^" + str;
-                DataTable table2 = this.DocManager.RPMSDataTable(str3, "tmp_Orders");
+                if (strTimeframe == "ALL") strTimeframe = "";
+                string strDFN = this.Patient.DFN.ToString();
+                string strCmd = "BQI PATIENT ORDERS^" + strDFN + "^" + strTimeframe;
+                DataTable dtOrders = this.DocManager.RPMSDataTable(strCmd, "tmp_Orders");
                 if (m_dsPatientView.Tables.IndexOf("tmp_Orders") != -1)
                 {
                     m_dsPatientView.Tables.Remove("tmp_Orders");                        
                 }
-                m_dsPatientView.Tables.Add(table2.Copy());
+                m_dsPatientView.Tables.Add(dtOrders.Copy());
 
                 this.ugdOrders.DataSource = m_dsPatientView.Tables["tmp_Orders"];
                 iCareUtilities.UpdateStatusBarRowCounts(ugdOrders, ustsOrders);
@@ -406,9 +406,9 @@ namespace GalvoZa.iCare
                     return;
                 }
 
-                string str2 = cboTimeframe.SelectedValue.ToString();
-                if (str2 == "ALL") str2 = "";
-                string str3 = this.Patient.DFN.ToString();
+                string strTimeframe = cboTimeframe.SelectedValue.ToString();
+                if (strTimeframe == "ALL") strTimeframe = "";
+                string strDFN = this.Patient.DFN.ToString();
                 string pcc = "";
                 // The medication update box is hidden for every category and shown again only in
                 // the Medication case.
@@ -418,48 +418,48 @@ namespace GalvoZa.iCare
                     switch (strCategory)
                     {
                         case "CPT":
-                            pcc = "BQI PATIENT CPTS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT CPTS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "POV":
-                            pcc = "BQI PATIENT POVS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT POVS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Lab":
-                            pcc = "BQI PATIENT LABS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT LABS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Exams":
-                            pcc = "BQI PATIENT EXAMS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT EXAMS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Radiology":
-                            pcc = "BQI PATIENT RADIOLOGY^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT RADIOLOGY^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Skin Test":
-                            pcc = "BQI PATIENT SKIN TESTS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT SKIN TESTS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Elder Care":
-                            pcc = "BQI PATIENT ELDER CARE^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT ELDER CARE^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Medication":
                             // For Medication, the last-update history is fetched first into the
                             // text box. pcc is then reassigned to the actual medication query.
-                            pcc = "BQI GET VFILE INFO^" + str3 + "^MEDICATION";
-                            DataTable table2 = this.DocManager.RPMSDataTable(pcc, "MedicationLastUpdated");
+                            pcc = "BQI GET VFILE INFO^" + strDFN + "^MEDICATION";
+                            DataTable dtMedicationLastUpdated = this.DocManager.RPMSDataTable(pcc, "MedicationLastUpdated");
                             if (this.m_dsPatientView.Tables.IndexOf("MedicationLastUpdated") != -1)
                             {
                                 this.m_dsPatientView.Tables.Remove("MedicationLastUpdated");
                             }
                             // The fetched table is added without copying, so it must not already
                             // belong to another DataSet.
-                            this.m_dsPatientView.Tables.Add(table2);
+                            this.m_dsPatientView.Tables.Add(dtMedicationLastUpdated);
 
                             this.tftbPCC.Text = string.Empty;
-                            foreach (DataRow dataRow in table2.Rows)
+                            foreach (DataRow dataRow in dtMedicationLastUpdated.Rows)
                             {
                                 // A newline is added only between entries. Each line reads
                                 // "<ACTION> On: <short date> by <provider>".
@@ -471,27 +471,27 @@ namespace GalvoZa.iCare
                             }
 
                             this.tftbPCC.Visible = true;
-                            pcc = "BQI PATIENT MEDICATIONS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT MEDICATIONS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Procedures":
-                            pcc = "BQI PATIENT PROCEDURES^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT PROCEDURES^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Measurement":
-                            pcc = "BQI PATIENT MEASUREMENTS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT MEASUREMENTS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Immunizations":
-                            pcc = "BQI PATIENT IMMUNIZATIONS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT IMMUNIZATIONS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Health Factors":
-                            pcc = "BQI PATIENT HEALTH FACTORS^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT HEALTH FACTORS^" + strDFN + "^" + strTimeframe;
                             break;
 
                         case "Patient Education":
-                            pcc = "BQI PATIENT EDUCATION^" + str3 + "^" + str2;
+                            pcc = "BQI PATIENT EDUCATION^" + strDFN + "^" + strTimeframe;
                             break;
                     }
                 }
@@ -506,62 +506,62 @@ namespace GalvoZa.iCare
                 {
                     if (this.utrPCCFilters.GetNodeCount(true) > 0)
                     {
-                        string str4 = string.Empty;
-                        string str5 = string.Empty;
-                        string str6 = string.Empty;
+                        string strFilters = string.Empty;
+                        string strRootEntry = string.Empty;
+                        string strGroups = string.Empty;
                         foreach (UltraTreeNode node in this.utrPCCFilters.Nodes)
                         {
                             if (node.IsRootLevelNode)
                             {
                                 // The per-root buffers are reset so one root's groups never leak
                                 // into the next.
-                                str5 = string.Empty;
-                                str6 = string.Empty;
+                                strRootEntry = string.Empty;
+                                strGroups = string.Empty;
                                 if (node.HasNodes)
                                 {
                                     if (node.CheckedState == CheckState.Checked)
                                     {
-                                        str5 = node.Key;
+                                        strRootEntry = node.Key;
                                     }
                                     else
                                     {
-                                        foreach (UltraTreeNode node2 in node.Nodes)
+                                        foreach (UltraTreeNode childNode in node.Nodes)
                                         {
-                                            if (node2.CheckedState == CheckState.Checked)
+                                            if (childNode.CheckedState == CheckState.Checked)
                                             {
                                                 // The first checked child starts the root's entry
                                                 // with "CGRP=". Later children are appended with a
                                                 // separator.
-                                                if (str5.Length > 0)
+                                                if (strRootEntry.Length > 0)
                                                 {
-                                                    str6 = str6 + '\x0018' + node2.Key;
+                                                    strGroups = strGroups + '\x0018' + childNode.Key;
                                                 }
                                                 else
                                                 {
-                                                    str5 = node.Key;
-                                                    str6 = "CGRP=" + node2.Key;
+                                                    strRootEntry = node.Key;
+                                                    strGroups = "CGRP=" + childNode.Key;
                                                 }
                                             }
                                         }
-                                        if (str6.Length > 0)
+                                        if (strGroups.Length > 0)
                                         {
-                                            str5 = str5 + '\x0019' + str6;
+                                            strRootEntry = strRootEntry + '\x0019' + strGroups;
                                         }
                                     }
                                 }
                                 else if (node.CheckedState == CheckState.Checked)
                                 {
-                                    str5 = node.Key;
+                                    strRootEntry = node.Key;
                                 }
-                                if (str5.Length > 0)
+                                if (strRootEntry.Length > 0)
                                 {
-                                    if (str4.Length > 0)
+                                    if (strFilters.Length > 0)
                                     {
-                                        str4 = str4 + '\x001d' + str5;
+                                        strFilters = strFilters + '\x001d' + strRootEntry;
                                     }
                                     else
                                     {
-                                        str4 = "REG=" + str5;
+                                        strFilters = "REG=" + strRootEntry;
                                     }
                                 }
                             }
@@ -569,9 +569,9 @@ namespace GalvoZa.iCare
                         // The "^" is appended whenever the tree has nodes, even if nothing is
                         // checked, so the server then receives an empty filter parameter.
                         pcc = pcc + "^";
-                        if (str4.Length > 0)
+                        if (strFilters.Length > 0)
                         {
-                            pcc = pcc + str4;
+                            pcc = pcc + strFilters;
                         }
                     }
                 }
