@@ -5213,7 +5213,7 @@ namespace GalvoZa.iCare
                 mieSelEvt.UltraToolBarManager.Tools["Delete"].SharedProps.Visible = false;
                 // The grid height allows 32 pixels per row, plus two rows for the header and
                 // padding. For example, 5 events give 224 pixels.
-                mieSelEvt.Size = new Size((int)dgef.GenEditControl.TableLayoutPanel.Controls["SELEVT"].Size.Width, (dtSelEvt.Rows.Count + 2) * 32);
+                mieSelEvt.Size = new Size(dgef.GenEditControl.TableLayoutPanel.Controls["SELEVT"].Size.Width, (dtSelEvt.Rows.Count + 2) * 32);
             }
 
             //hook into after confirm save event to validate if the user really wants

@@ -222,7 +222,7 @@ namespace GalvoZa.iCare
                 {
                     if (idx > 0) strArg = strArg + "\u001C";
 
-                    Control ctrl = GetControl((string)s);
+                    Control ctrl = GetControl(s);
                     string strValue = string.Empty;
                     if (ctrl != null)
                     {

@@ -187,7 +187,7 @@ namespace GalvoZa.iCare
                     // go through the List Box objects and transfer manually
                     string strListVal;
                     // 2.
-                    strListVal = iCareUtilities.RowToValStr(drSnap2.Row, ((DataTable)m_dsLabFilter.Tables["Available"]).Columns[0].ToString());
+                    strListVal = iCareUtilities.RowToValStr(drSnap2.Row, m_dsLabFilter.Tables["Available"].Columns[0].ToString());
                     //  Loop through all the selected items and add them to the seleceted data set table
                     //     Don't use Clone and RowState function because it knows the rows already exist, and will
                     //     throw up even though the data set is different
@@ -198,7 +198,7 @@ namespace GalvoZa.iCare
                         // belong to only one table, so the original cannot simply be moved.
                         m_dsLabFilter.Tables["Selected"].ImportRow(drSelected);
                         // 3.b.  store value to compare rows to keep in lower group when compare takes place later
-                        tempList.Add(iCareUtilities.RowToValStr(drSelected, ((DataTable)m_dsLabFilter.Tables["Available"]).Columns[0].ToString()));
+                        tempList.Add(iCareUtilities.RowToValStr(drSelected, m_dsLabFilter.Tables["Available"].Columns[0].ToString()));
                     }
                     // Commit the imported rows so the later AcceptChanges and Find calls see them
                     // as ordinary unchanged rows.
@@ -226,7 +226,7 @@ namespace GalvoZa.iCare
                     {
                         DataRow dr = ((DataRowView)lstAvailable.Items[i]).Row;
                         if ((dr != null) &&
-                            (iCareUtilities.RowToValStr(dr, ((DataTable)m_dsLabFilter.Tables["Available"]).Columns[0].ToString()) == strListVal))
+                            (iCareUtilities.RowToValStr(dr, m_dsLabFilter.Tables["Available"].Columns[0].ToString()) == strListVal))
                         {
                             lstAvailable.SetSelected(i, true);
                             break;
@@ -241,7 +241,7 @@ namespace GalvoZa.iCare
                     for (int i = 0; i < lstSelected.Items.Count; i++)
                     {
                         DataRow dr = ((DataRowView)lstSelected.Items[i]).Row;
-                        if ((dr != null) && (tempList.Contains(iCareUtilities.RowToValStr(dr, ((DataTable)m_dsLabFilter.Tables["Selected"]).Columns[0].ToString()))))
+                        if ((dr != null) && (tempList.Contains(iCareUtilities.RowToValStr(dr, m_dsLabFilter.Tables["Selected"].Columns[0].ToString()))))
                         {
                             lstSelected.SetSelected(i, true);
                         }
@@ -480,7 +480,7 @@ namespace GalvoZa.iCare
                     // get a count on the selected items after taking a snapshot of the first one.  amounts will be used
                     //  to determine what next value should be
                     // 2.
-                    string strListVal = iCareUtilities.RowToValStr(drSnap2.Row, ((DataTable)m_dsLabFilter.Tables["Available"]).Columns[0].ToString());
+                    string strListVal = iCareUtilities.RowToValStr(drSnap2.Row, m_dsLabFilter.Tables["Available"].Columns[0].ToString());
                     // 3.
                     //  Loop through all the selected items and add them to the available data set table
                     //     Don't use Clone and RowState function because it knows the rows already exist, and will
@@ -492,7 +492,7 @@ namespace GalvoZa.iCare
                         // codes are appended at the end, not restored to their original position.
                         m_dsLabFilter.Tables["Available"].ImportRow(drSelected);
                         // 3.b.  store value to compare rows to keep in lower group when compare takes place later
-                        tempList.Add(iCareUtilities.RowToValStr(drSelected, ((DataTable)m_dsLabFilter.Tables["Available"]).Columns[0].ToString()));
+                        tempList.Add(iCareUtilities.RowToValStr(drSelected, m_dsLabFilter.Tables["Available"].Columns[0].ToString()));
                     }
                     m_dsLabFilter.Tables["Available"].AcceptChanges();
                     // 4.
@@ -515,7 +515,7 @@ namespace GalvoZa.iCare
                     {
                         DataRow dr = ((DataRowView)lstSelected.Items[i]).Row;
                         if ((dr != null) &&
-                            (iCareUtilities.RowToValStr(dr, ((DataTable)m_dsLabFilter.Tables["Available"]).Columns[0].ToString()) == strListVal))
+                            (iCareUtilities.RowToValStr(dr, m_dsLabFilter.Tables["Available"].Columns[0].ToString()) == strListVal))
                         {
                             lstSelected.SetSelected(i, true);
                             break;
@@ -531,7 +531,7 @@ namespace GalvoZa.iCare
                     for (int i = 0; i < lstAvailable.Items.Count; i++)
                     {
                         DataRow dr = ((DataRowView)lstAvailable.Items[i]).Row;
-                        if ((dr != null) && (tempList.Contains(iCareUtilities.RowToValStr(dr, ((DataTable)m_dsLabFilter.Tables["Available"]).Columns[0].ToString()))))
+                        if ((dr != null) && (tempList.Contains(iCareUtilities.RowToValStr(dr, m_dsLabFilter.Tables["Available"].Columns[0].ToString()))))
                         {
                             lstAvailable.SetSelected(i, true);
                         }

@@ -573,7 +573,7 @@ namespace GalvoZa.iCare
 			SearchInfo.searchContent = (SearchContentEnum)arMatch.GetValue(cboMatch.SelectedIndex);
 			SearchInfo.bMatchCase = chkMatchCase.Checked;
 			// cboLookIn must have a selection here, or SelectedValue is null.
-			SearchInfo.strLookIn = (string)cboLookIn.SelectedValue.ToString();
+			SearchInfo.strLookIn = cboLookIn.SelectedValue.ToString();
 
 			//if the item doesn't exist in the list, 
 			//add it to the top

@@ -86,7 +86,7 @@ namespace GalvoZa.iCare
                     if(strHoldWebLinkCategory != strWebLinkCategory)
                     {
                         strHoldWebLinkCategory = strWebLinkCategory;
-                        PopupMenuTool pmtWebCat = (PopupMenuTool)new PopupMenuTool("CG" + strWebLinkCategory);
+                        PopupMenuTool pmtWebCat = new PopupMenuTool("CG" + strWebLinkCategory);
                         pmtWebCat.SharedProps.Caption = strWebLinkCategory;
                         if(!utbmPanelView.Tools.Exists("CG" + strWebLinkCategory)) utbmPanelView.Tools.Add(pmtWebCat);
                         ((PopupMenuTool)utbmPanelView.Tools["CG" + strWebLinkCategory]).Tools.Clear();
@@ -97,7 +97,7 @@ namespace GalvoZa.iCare
                     {
                         // The button key comes from the URL, so two rows with the same LINK share
                         // one tool. The second row then keeps the first row's caption and Tag.
-                        ButtonTool btWebLinks = (ButtonTool)new ButtonTool("WebLinks" + iCareUtilities.RowToValStr(wlDR, "LINK"));
+                        ButtonTool btWebLinks = new ButtonTool("WebLinks" + iCareUtilities.RowToValStr(wlDR, "LINK"));
                         btWebLinks.SharedProps.Caption = iCareUtilities.RowToValStr(wlDR, "TOPIC");
                         btWebLinks.SharedProps.Tag = wlDR;
                         btWebLinks.SharedProps.DescriptionOnMenu = "<a href='" + iCareUtilities.RowToValStr(wlDR, "LINK") + "'>" + iCareUtilities.RowToValStr(wlDR, "LINK") + "</a>";

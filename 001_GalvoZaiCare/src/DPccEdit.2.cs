@@ -280,8 +280,7 @@ namespace GalvoZa.iCare
                         return null;
                     }
                 }
-                DataTable dtTrigRet = iCareDocumentManager.Current.RPMSDataTable(sbTrigger.ToString(), "TriggerResults");
-                return dtTrigRet;
+                return iCareDocumentManager.Current.RPMSDataTable(sbTrigger.ToString(), "TriggerResults");
             }
             else
                 return null;
@@ -674,7 +673,7 @@ namespace GalvoZa.iCare
                                         {
                                             if (iCareUtilities.RowToValStr(drd, "CODE") == strSubCode)
                                             {
-                                                drSubDef = (DataRow)drd;
+                                                drSubDef = drd;
                                                 break;
                                             }
                                         }

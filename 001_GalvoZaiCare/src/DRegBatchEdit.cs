@@ -211,7 +211,7 @@ namespace GalvoZa.iCare
                     dt.Columns.Add("Column1");
                     if (m_dsRegBatchEdit.Tables.Contains(strTable))
                     {
-                        DataTable dropDownTable = m_dsRegBatchEdit.Tables[strTable] as DataTable;
+                        DataTable dropDownTable = m_dsRegBatchEdit.Tables[strTable];
                         m_dsRegBatchEdit.Tables.Remove(strTable);
                         dropDownTable.Dispose();
                     }

@@ -1022,7 +1022,7 @@ namespace GalvoZa.iCare
                     int iNextAvailInd = 0;
                     // SelectedIndices is in ascending order, so the last entry is the lowest
                     // highlighted item on screen.
-                    int iLastAvailInd = (int)lstAvailable.SelectedIndices[iSelected - 1];
+                    int iLastAvailInd = lstAvailable.SelectedIndices[iSelected - 1];
                     string strLstAvailNextIEN;
                     // After the move, the highlight goes to the item just below the last one
                     // moved. If the move reached the end of the list, it goes to the nearest
@@ -1183,7 +1183,7 @@ namespace GalvoZa.iCare
                     int iNextSelectInd = 0;
                     // The same highlight rule as Add applies: the item below the last removed one,
                     // or the nearest remaining item above it at the end of the list.
-                    int iLastSelectInd = (int)lstSelected.SelectedIndices[iSelected - 1];
+                    int iLastSelectInd = lstSelected.SelectedIndices[iSelected - 1];
                     string strLstSelectedNextIEN;
                     if (iLastSelectInd == (lstSelected.Items.Count - 1))
                     {

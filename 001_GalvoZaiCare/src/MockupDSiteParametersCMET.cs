@@ -455,7 +455,7 @@ namespace GalvoZa.iCare
             }
 
             strCommand = "BTPW UPDATE FOLLOWUP PARAMS^29^" + strArgument;
-            tmp_CMETSiteParameters = (DataTable)iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETSiteParameters");
+            tmp_CMETSiteParameters = iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETSiteParameters");
 
             if (m_dsCMETParameters.Tables.IndexOf("tmp_CMETSiteParameters") != -1)
                 m_dsCMETParameters.Tables.Remove("tmp_CMETSiteParameters");
@@ -487,7 +487,7 @@ namespace GalvoZa.iCare
             }
 
             strCommand = "BTPW UPDATE FOLLOWUP PARAMS^68^" + strArgument;
-            tmp_CMETSiteParameters = (DataTable)iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETSiteParameters");
+            tmp_CMETSiteParameters = iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETSiteParameters");
 
             if (m_dsCMETParameters.Tables.IndexOf("tmp_CMETSiteParameters") != -1)
                 m_dsCMETParameters.Tables.Remove("tmp_CMETSiteParameters");
@@ -537,7 +537,7 @@ namespace GalvoZa.iCare
             }
 
             strCommand = "BTPW UPDATE FOLLOWUP PARAMS^24^" + strArgument;
-            tmp_CMETSiteParameters = (DataTable)iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETSiteParameters");
+            tmp_CMETSiteParameters = iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETSiteParameters");
 
             if (m_dsCMETParameters.Tables.IndexOf("tmp_CMETSiteParameters") != -1)
                 m_dsCMETParameters.Tables.Remove("tmp_CMETSiteParameters");
@@ -587,7 +587,7 @@ namespace GalvoZa.iCare
             }
 
             strCommand = "BTPW UPDATE EVENT DUE^" + strArgument;
-            tmp_CMETSiteParameters = (DataTable)iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETSiteParameters");
+            tmp_CMETSiteParameters = iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETSiteParameters");
 
             if (m_dsCMETParameters.Tables.IndexOf("tmp_CMETSiteParameters") != -1)
                 m_dsCMETParameters.Tables.Remove("tmp_CMETSiteParameters");
@@ -655,7 +655,7 @@ namespace GalvoZa.iCare
             }
 
             strCommand = "BTPW UPDATE EVENT DEF DETAIL^" + strEVIEN + "^" + strArgument;
-            tmp_CMETEventsSiteParameters = (DataTable)iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETEventsSiteParameters");
+            tmp_CMETEventsSiteParameters = iCareDocumentManager.Current.RPMSDataTable(strCommand, "tmp_CMETEventsSiteParameters");
 
             if (m_dsCMETParameters.Tables.IndexOf("tmp_CMETEventsSiteParameters") != -1)
                 m_dsCMETParameters.Tables.Remove("tmp_CMETEventsSiteParameters");

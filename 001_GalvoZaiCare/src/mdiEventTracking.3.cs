@@ -294,7 +294,7 @@ namespace GalvoZa.iCare
 						case "STATUS":
 							// If the saved code is not in the status list, SelectedValue does not
 							// change the selection.
-							cboQueuedEventsStatus.SelectedValue = (string)saCommunity[1].ToString();
+							cboQueuedEventsStatus.SelectedValue = saCommunity[1].ToString();
 							break;
 
 						// Community name
@@ -432,7 +432,7 @@ namespace GalvoZa.iCare
 						case "TMFRAME":
 							// The timeframe is matched on REL_TF_CODE. An unknown code does not
 							// change the selection.
-							cboQueuedEventsTimeFrame.SelectedValue = (string)saCommunity[1].ToString();
+							cboQueuedEventsTimeFrame.SelectedValue = saCommunity[1].ToString();
 							break;
 					}
 				}
@@ -601,10 +601,10 @@ namespace GalvoZa.iCare
 							lbTrackedCategory.ClearSelected();
 							break;
 						case "STATE":
-							cboTrackedEventsState.SelectedValue = (string)saCommunity[1].ToString();
+							cboTrackedEventsState.SelectedValue = saCommunity[1].ToString();
 							break;
 						case "TMFRAME":
-							cboTrackedEventsTimeFrame.SelectedValue = (string)saCommunity[1].ToString();
+							cboTrackedEventsTimeFrame.SelectedValue = saCommunity[1].ToString();
 							break;
 					}
 				}
@@ -772,7 +772,7 @@ namespace GalvoZa.iCare
 							lbPlannedCategory.ClearSelected();
 							break;
 						case "TMFRAME":
-							cboPlannedEventsTimeFrame.SelectedValue = (string)saCommunity[1].ToString();
+							cboPlannedEventsTimeFrame.SelectedValue = saCommunity[1].ToString();
 							break;
 					}
 				}

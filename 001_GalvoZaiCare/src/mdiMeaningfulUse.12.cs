@@ -216,7 +216,7 @@ namespace GalvoZa.iCare
             {
                 // After disposal the field is set to null so that the enter handler creates a new
                 // ToolTip instead of using a disposed one.
-                ToolTip tt = (ToolTip)ttpProviders;
+                ToolTip tt = ttpProviders;
                 tt.SetToolTip(this, string.Empty);
                 tt.Dispose();
                 ttpProviders = null;
@@ -236,7 +236,7 @@ namespace GalvoZa.iCare
 
             if (ttpHospital != null)
             {
-                ToolTip tt = (ToolTip)ttpHospital;
+                ToolTip tt = ttpHospital;
                 tt.SetToolTip(this, string.Empty);
                 tt.Dispose();
                 ttpHospital = null;
@@ -371,7 +371,7 @@ namespace GalvoZa.iCare
 
             if (ttpProvidersCQ != null)
             {
-                ToolTip tt = (ToolTip)ttpProvidersCQ;
+                ToolTip tt = ttpProvidersCQ;
                 tt.SetToolTip(this, string.Empty);
                 tt.Dispose();
                 ttpProvidersCQ = null;
@@ -447,7 +447,7 @@ namespace GalvoZa.iCare
 
             if (ttpProvidersCQReports != null)
             {
-                ToolTip tt = (ToolTip)ttpProvidersCQReports;
+                ToolTip tt = ttpProvidersCQReports;
                 tt.SetToolTip(this, string.Empty);
                 tt.Dispose();
                 ttpProvidersCQReports = null;

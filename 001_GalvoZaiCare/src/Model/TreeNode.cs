@@ -221,7 +221,7 @@ namespace GalvoZa.iCare.Model
         {
             // The cached path is copied too, so a clone placed under a new parent keeps its
             // original path.
-            var ret = new TreeNode<T>((T) Data, ID, Text) { _pathSeparator = _pathSeparator, _path = _path };
+            var ret = new TreeNode<T>(Data, ID, Text) { _pathSeparator = _pathSeparator, _path = _path };
             foreach (var child in Children)
             {
                 ret._addChildDirectly(child.Clone());

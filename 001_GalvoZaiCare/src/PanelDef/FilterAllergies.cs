@@ -142,7 +142,7 @@ namespace GalvoZa.iCare.PanelDef
                         // so later edits to the cache do not touch the global table.
                         if (_tableCache.Contains(gtn) == false)
                         {
-                            _tableCache.Add((DataTable)iCareUtilities.RPMSGetGlobalTable(gtn, false).Copy());
+                            _tableCache.Add(iCareUtilities.RPMSGetGlobalTable(gtn, false).Copy());
 
                         }
                         if (_tableCache.Contains("SelectedAllergies") == false)
@@ -150,7 +150,7 @@ namespace GalvoZa.iCare.PanelDef
                             DataTable newTable;
                             // Clone copies only the schema, including the key that Rows.Find
                             // needs, giving an empty table for the selection.
-                            newTable = (DataTable)_tableCache[gtn].Clone();
+                            newTable = _tableCache[gtn].Clone();
                             newTable.TableName = "SelectedAllergies";
                             _tableCache.Add(newTable);
                         }
@@ -321,13 +321,13 @@ namespace GalvoZa.iCare.PanelDef
 
                     if (_tableCache.Contains(gtn) == false)
                     {
-                        _tableCache.Add((DataTable)iCareUtilities.RPMSGetGlobalTable(gtn, false).Copy());
+                        _tableCache.Add(iCareUtilities.RPMSGetGlobalTable(gtn, false).Copy());
 
                     }
                     if (_tableCache.Contains("SelectedAllergies") == false)
                     {
                         DataTable newTable;
-                        newTable = (DataTable)_tableCache[gtn].Clone();
+                        newTable = _tableCache[gtn].Clone();
                         newTable.TableName = "SelectedAllergies";
                         _tableCache.Add(newTable);
                     }

@@ -92,13 +92,13 @@ namespace GalvoZa.iCare.PanelDef
                     // the selection table is an empty clone sharing its schema and key.
                     if (_tableCache.Contains("Beneficiaries") == false)
                     {
-                        _tableCache.Add((DataTable)iCareUtilities.RPMSGetGlobalTable("Beneficiaries", false).Copy());
+                        _tableCache.Add(iCareUtilities.RPMSGetGlobalTable("Beneficiaries", false).Copy());
 
                     }
                     if (_tableCache.Contains("SelectedBeneficiaries") == false)
                     {
                         DataTable newTable;
-                        newTable = (DataTable)_tableCache["Beneficiaries"].Clone();
+                        newTable = _tableCache["Beneficiaries"].Clone();
                         newTable.TableName = "SelectedBeneficiaries";
                         _tableCache.Add(newTable);
                     }
@@ -165,13 +165,13 @@ namespace GalvoZa.iCare.PanelDef
 
                     if (_tableCache.Contains(gtn) == false)
                     {
-                        _tableCache.Add((DataTable)iCareUtilities.RPMSGetGlobalTable(gtn, false).Copy());
+                        _tableCache.Add(iCareUtilities.RPMSGetGlobalTable(gtn, false).Copy());
 
                     }
                     if (_tableCache.Contains("SelectedBeneficiaries") == false)
                     {
                         DataTable newTable;
-                        newTable = (DataTable)_tableCache[gtn].Clone();
+                        newTable = _tableCache[gtn].Clone();
                         newTable.TableName = "SelectedBeneficiaries";
                         _tableCache.Add(newTable);
                     }

@@ -185,7 +185,7 @@ namespace GalvoZa.iCare.PanelDef
                         for (int i = 0; i < this.cboCPTTimeframe.Items.Count; i++)
                         {
                             if (((System.Data.DataRowView)this.cboCPTTimeframe.Items[i])["Column1"].ToString() ==
-                                ((PnlFilter)f).FilterValues[0])
+                                f.FilterValues[0])
                             {
                                 this.cboCPTTimeframe.SelectedIndex = i;
                                 break;
@@ -204,7 +204,7 @@ namespace GalvoZa.iCare.PanelDef
                         {
                             // Clone copies the schema only, so "SelectedCPTs" has the same columns
                             // and key as "CPTs" and can take ImportRow copies.
-                            selTable = this._tableCache["CPTs"].Clone() as System.Data.DataTable;
+                            selTable = this._tableCache["CPTs"].Clone();
                             selTable.TableName = "SelectedCPTs";
                             this._tableCache.Add(selTable);
                         }
@@ -229,7 +229,7 @@ namespace GalvoZa.iCare.PanelDef
                         for (int i = 0; i < this.cboCPTTaxonomies.Items.Count; i++)
                         {
                             if (((System.Data.DataRowView)this.cboCPTTaxonomies.Items[i])["TAXONOMY_IEN"].ToString() ==
-                                ((PnlFilter)f).FilterValues[0])
+                                f.FilterValues[0])
                             {
                                 this.cboCPTTaxonomies.SelectedIndex = i;
                             }
@@ -577,7 +577,7 @@ namespace GalvoZa.iCare.PanelDef
 
                 if (!this._tableCache.Contains("SelectedCPTs"))
                 {
-                    System.Data.DataTable selTable = this._tableCache[modelFileID].Clone() as System.Data.DataTable;
+                    System.Data.DataTable selTable = this._tableCache[modelFileID].Clone();
                     selTable.TableName = "SelectedCPTs";
                     this._tableCache.Add(selTable);
                 }

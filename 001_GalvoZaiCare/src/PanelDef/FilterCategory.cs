@@ -230,8 +230,7 @@ namespace GalvoZa.iCare.PanelDef
             if (udtDeceasedAsOf.Value != null) return "DOD";
             if (lstCausesOfDeath.Items.Count > 0)
             {
-                var returnText = (lstCausesOfDeath.Items.Count == 1) ? "Cause of Death" : "Causes of Death";
-                return returnText;
+                return (lstCausesOfDeath.Items.Count == 1) ? "Cause of Death" : "Causes of Death";
             }
 
             return null;

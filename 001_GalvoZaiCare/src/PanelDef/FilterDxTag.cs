@@ -231,7 +231,7 @@ namespace GalvoZa.iCare.PanelDef {
 					if(tagStatusList.Length > 0)
 						include += "\x19" + "DXSTAT=" + tagStatusList;
 
-					((PnlFilter)filters["DXCAT"]).FilterValues.Add(include);
+					filters["DXCAT"].FilterValues.Add(include);
 				}
 			}
 
@@ -241,7 +241,7 @@ namespace GalvoZa.iCare.PanelDef {
 				if(chkDxCatOperator.Checked) {
 					PnlFilter filter = new PnlFilter("DXOP");
 					filters.Add(filter);
-					((PnlFilter)filters["DXOP"]).FilterValues.Add("&");
+					filters["DXOP"].FilterValues.Add("&");
 				}
 			}
 		}

@@ -59,8 +59,7 @@ namespace GalvoZa.iCare.PanelDef
 		{
 			// This filter does not use the index, return 0 to pass the test.
 			returnValue = true;
-			int count = 0;
-			return count;
+			return 0;
 		}
 
 		public string GetPatientFilterListText()
