@@ -203,7 +203,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         /// <summary>Created when first read, so that its settings can be set at once.</summary>
         public AppearanceBase Appearance { get => appearance ?? (appearance = new Infragistics.Win.Appearance()); set => appearance = value; }
-        internal AppearanceBase SetAppearance => appearance;
+        internal AppearanceBase AppearanceIfSet => appearance;
         public AppearanceBase AppearanceOnToolbar { get; set; }
     }
 
@@ -1195,7 +1195,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private Image ImageOf(ToolBase tool)
         {
-            var appearance = tool.InstanceProps.AppearancesSmall.SetAppearance ?? tool.SharedProps.AppearancesSmall.SetAppearance;
+            var appearance = tool.InstanceProps.AppearancesSmall.AppearanceIfSet ?? tool.SharedProps.AppearancesSmall.AppearanceIfSet;
             return ResolveImage(appearance?.Image);
         }
 
