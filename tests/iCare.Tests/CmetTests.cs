@@ -17,7 +17,7 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// The CMET tab (E2-E7; E1 is in TabsTests) through mdiEventTracking and CMETUtilities, on the
+    /// The CMET tab (more of it in TabsTests) through mdiEventTracking and CMETUtilities, on the
     /// stand-in server's events.
     /// </summary>
     public class CmetTests

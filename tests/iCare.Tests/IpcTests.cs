@@ -17,7 +17,7 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// The IPC tab's jobs (I1-I8) through mdiIPC, on the stand-in server's IPC results.
+    /// The IPC tab's jobs through mdiIPC, on the stand-in server's IPC results.
     /// </summary>
     public class IpcTests
     {

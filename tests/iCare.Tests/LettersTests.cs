@@ -16,7 +16,7 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// Letters, templates and signing (R26, E6): a template chosen in the letter view (DLetterView, DTemplate) and a
+    /// Letters, templates and signing: a template chosen in the letter view (DLetterView, DTemplate) and a
     /// CMET notification letter made and signed from the event's worksheet (CMETUtilities), on the stand-in server.
     /// </summary>
     public class LettersTests

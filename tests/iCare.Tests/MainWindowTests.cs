@@ -15,7 +15,7 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// The main window's session, grid and search jobs (M2-M22, M39) on the stand-in server, each
+    /// The main window's session, grid and search jobs on the stand-in server, each
     /// started as its menu starts it: through DiCareMain.utbmDiCareMain_ToolClick with the tool.
     /// </summary>
     public class MainWindowTests : IDisposable
@@ -123,7 +123,7 @@ namespace iCare.Tests
             MainWindow.SetValue(null, savedMainWindow);
         }
 
-        /// <summary>M8: Split View moves the side tabs into a second group and back.</summary>
+        /// <summary>Split View moves the side tabs into a second group and back.</summary>
         [Fact]
         public void SplitViewPutsTheSideTabsInASecondGroupAndBack()
         {
@@ -138,7 +138,7 @@ namespace iCare.Tests
             Assert.Equal(6, main.ultraMDIDiCareMain.TabGroups["Main"].Tabs.Count);
         }
 
-        /// <summary>M9: Refresh reloads the tabs from the server (a panel deleted there goes).</summary>
+        /// <summary>Refresh reloads the tabs from the server (a panel deleted there goes).</summary>
         [Fact]
         public void RefreshReloadsThePanelListFromTheServer()
         {
@@ -153,7 +153,7 @@ namespace iCare.Tests
             Assert.Contains("DIABETES FOLLOW-UP", PanelNames(PanelGrid));
         }
 
-        /// <summary>M14: Select All selects every row of the active grid; Deselect All clears them.</summary>
+        /// <summary>Select All selects every row of the active grid; Deselect All clears them.</summary>
         [Fact]
         public void SelectAllAndDeselectAllOnTheActiveGrid()
         {
@@ -166,7 +166,7 @@ namespace iCare.Tests
             Assert.Empty(PanelGrid.Selected.Rows);
         }
 
-        /// <summary>M15 (GridResetView: the main window's case, which has no menu tool of its own): Reset View loads the grid's design-time layout back (a hidden column shows again).</summary>
+        /// <summary>GridResetView in the main window, which has no menu tool of its own: Reset View loads the grid's design-time layout back (a hidden column shows again).</summary>
         [Fact]
         public void ResetViewBringsBackTheDesignTimeLayout()
         {
@@ -197,7 +197,7 @@ namespace iCare.Tests
             }));
         }
 
-        /// <summary>M4: Lock iCare hides the windows until the user's verify code unlocks them; a wrong code is refused.</summary>
+        /// <summary>Lock iCare hides the windows until the user's verify code unlocks them; a wrong code is refused.</summary>
         [Fact]
         public void LockHidesTheWindowsUntilTheVerifyCodeUnlocks()
         {
@@ -211,7 +211,7 @@ namespace iCare.Tests
             Assert.False(manager.bLocked);
         }
 
-        /// <summary>M4: when the inactivity time-out elapses, the countdown ends in the lock.</summary>
+        /// <summary>When the inactivity time-out elapses, the countdown ends in the lock.</summary>
         [Fact]
         public void InactivityCountdownLocksIcare()
         {
@@ -235,7 +235,7 @@ namespace iCare.Tests
             Assert.True(main.InactivityMonitor.Enabled);
         }
 
-        /// <summary>M3: Change RPMS Division: the division picked in the broker's dialog goes in the title.</summary>
+        /// <summary>Change RPMS Division: the division picked in the broker's dialog goes in the title.</summary>
         [Fact]
         public void ChangeDivisionPutsTheNewDivisionInTheTitle()
         {
@@ -252,7 +252,7 @@ namespace iCare.Tests
             Assert.Equal("PINE HOLLOW CLINIC", manager.Framework.LocalSession.User.Division.Name);
         }
 
-        /// <summary>M5: Exit iCare saves the recent panels on the server and ends the session.</summary>
+        /// <summary>Exit iCare saves the recent panels on the server and ends the session.</summary>
         [Fact]
         public void ExitSavesTheRecentPanelsAndEndsTheSession()
         {
@@ -269,7 +269,7 @@ namespace iCare.Tests
             Assert.Equal(new[] { "1010001", "1010002", "1010003" }, mru.Rows[0]["PANEL_ID_LIST"].ToString().Split('\x1D'));
         }
 
-        /// <summary>M6: a recent panel opens from File > Recent Panels; one deleted since is told and dropped from the list.</summary>
+        /// <summary>A recent panel opens from File > Recent Panels; one deleted since is told and dropped from the list.</summary>
         [Fact]
         public void RecentPanelOpensAndADeletedOneIsDropped()
         {
@@ -291,7 +291,7 @@ namespace iCare.Tests
             Assert.False(recent.ListToolItems.Exists("1010003"));
         }
 
-        /// <summary>M7: the window list brings the chosen window back (here the minimized main window).</summary>
+        /// <summary>The window list brings the chosen window back (here the minimized main window).</summary>
         [Fact]
         public void WindowListRestoresTheChosenWindow()
         {
@@ -310,7 +310,7 @@ namespace iCare.Tests
             return Click("btnPatientSearchGo", answer);
         }
 
-        /// <summary>M16: quick search by name offers the matches; the chosen patient's record opens.</summary>
+        /// <summary>Quick search by name offers the matches; the chosen patient's record opens.</summary>
         [Fact]
         public void QuickSearchOffersTheMatchesAndOpensTheChosenRecord()
         {
@@ -331,7 +331,7 @@ namespace iCare.Tests
             record.Close();
         }
 
-        /// <summary>M16: quick search by date of birth, as the box's tooltip offers, offers the patient born that day.</summary>
+        /// <summary>Quick search by date of birth, as the box's tooltip offers, offers the patient born that day.</summary>
         [Fact]
         public void QuickSearchByDateOfBirthOffersThePatientBornThatDay()
         {
@@ -349,7 +349,7 @@ namespace iCare.Tests
             Assert.Equal(new[] { "BRANTLEY,BRUCE" }, offered);
         }
 
-        /// <summary>M16: an empty search, a search with no match and a declined sensitive record open nothing.</summary>
+        /// <summary>An empty search, a search with no match and a declined sensitive record open nothing.</summary>
         [Fact]
         public void QuickSearchRefusesEmptyTextAndTellsNoMatch()
         {
@@ -381,7 +381,7 @@ namespace iCare.Tests
             Assert.Empty(manager.Patient_views);
         }
             /// <summary>
-        /// M10: Print, Print Preview and Page Setup take the active grid's print document; the
+        /// Print, Print Preview and Page Setup take the active grid's print document; the
         /// printer is the host's, and a host without one (as here) is told so.
         /// </summary>
         [Fact]
@@ -407,7 +407,7 @@ namespace iCare.Tests
             Assert.Contains(noPrinter, Assert.Single(met));
         }
 
-        /// <summary>M11: Excel Export writes the selected rows to the *.xls file the dialog offers, under the confidentiality line, and audits it.</summary>
+        /// <summary>Excel Export writes the selected rows to the *.xls file the dialog offers, under the confidentiality line, and audits it.</summary>
         [Fact]
         public void ExcelExportWritesTheSelectedRowsToTheXlsFileAndAuditsIt()
         {
@@ -438,7 +438,7 @@ namespace iCare.Tests
             Assert.Equal(new[] { "O C iCare export to Excel. iCare Main, Panel List" }, AuditLog());
         }
 
-        /// <summary>M11: declining the confidentiality warning writes no file.</summary>
+        /// <summary>Declining the confidentiality warning writes no file.</summary>
         [Fact]
         public void ExcelExportStopsWhenTheWarningIsDeclined()
         {
@@ -458,7 +458,7 @@ namespace iCare.Tests
             Assert.Empty(AuditLog());
         }
 
-        /// <summary>M12: Search finds the typed text in the active grid and makes its row active; no hit is told.</summary>
+        /// <summary>Search finds the typed text in the active grid and makes its row active; no hit is told.</summary>
         [Fact]
         public void SearchFindsTheTextInTheActiveGrid()
         {
@@ -475,7 +475,7 @@ namespace iCare.Tests
             search.Hide();
         }
 
-        /// <summary>M13: Copy Rows puts the selected rows on the clipboard (as an HTML table) and audits the copy.</summary>
+        /// <summary>Copy Rows puts the selected rows on the clipboard (as an HTML table) and audits the copy.</summary>
         [Fact]
         public void CopyRowsPutsTheSelectedRowsOnTheClipboard()
         {
@@ -487,7 +487,7 @@ namespace iCare.Tests
             // back here; the audit entry is written once it is on the clipboard.
             Assert.Equal(new[] { "O C iCare Copy Rows to Clipboard. iCare Main, Panel List" }, AuditLog());
         }
-            /// <summary>M17: User Preferences saves the chosen startup view, which comes back when read again, and releases the lock.</summary>
+            /// <summary>User Preferences saves the chosen startup view, which comes back when read again, and releases the lock.</summary>
         [Fact]
         public void UserPreferencesSaveTheStartupViewAndReleaseTheLock()
         {
@@ -511,7 +511,7 @@ namespace iCare.Tests
             Assert.Equal(1, Rpc("BQI LOCK ICARE USER^101").Rows[0]["RESULT"]);
         }
 
-        /// <summary>M17: a click on another tab's starting tick in the Panel View page moves the panel view's start there, and OK saves it.</summary>
+        /// <summary>A click on another tab's starting tick in the Panel View page moves the panel view's start there, and OK saves it.</summary>
         [Fact]
         public void UserPreferencesSaveTheStartingTabTickedByAClick()
         {
@@ -540,7 +540,7 @@ namespace iCare.Tests
             Assert.Equal("37", Rpc("BQI GET USER PREFS").Rows[0]["PANEL_VIEW"].ToString());
         }
 
-        /// <summary>M17: preferences being edited in another session are refused with their message.</summary>
+        /// <summary>Preferences being edited in another session are refused with their message.</summary>
         [Fact]
         public void UserPreferencesLockedByAnotherSessionAreRefused()
         {
@@ -553,7 +553,7 @@ namespace iCare.Tests
             Assert.Equal(new[] { "MessageBox: User preferences are currently being edited in another session. Please close other open sessions and try again." }, met);
         }
 
-        /// <summary>M18: the notifications list shows the user's notifications; the new ones are marked read when it closes.</summary>
+        /// <summary>The notifications list shows the user's notifications; the new ones are marked read when it closes.</summary>
         [Fact]
         public void NotificationsListShowsThemAndMarksTheNewOnesRead()
         {
@@ -572,7 +572,7 @@ namespace iCare.Tests
             Assert.DoesNotContain("NEW", Rpc("BQI GET NOTIFICATIONS^").Rows.Cast<DataRow>().Select(r => r["STATUS"].ToString()));
         }
 
-        /// <summary>M18: a notification sent to the user while iCare runs shows as a toast.</summary>
+        /// <summary>A notification sent to the user while iCare runs shows as a toast.</summary>
         [Fact]
         public void NotificationReceivedShowsAToast()
         {
@@ -595,7 +595,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>M19: the community alerts pop-up lists the server's current alerts.</summary>
+        /// <summary>The community alerts pop-up lists the server's current alerts.</summary>
         [Fact]
         public void CommunityAlertsPopUpListsTheServersAlerts()
         {
@@ -611,7 +611,7 @@ namespace iCare.Tests
             Assert.Equal(alerts.Rows.Cast<DataRow>().Select(r => r["ALERT_TYPE"].ToString()).OrderBy(t => t), listed.OrderBy(t => t));
         }
 
-        /// <summary>M20: Background Jobs lists the server's jobs.</summary>
+        /// <summary>Background Jobs lists the server's jobs.</summary>
         [Fact]
         public void BackgroundJobsListsTheServersJobs()
         {
@@ -627,7 +627,7 @@ namespace iCare.Tests
             Assert.Equal(jobs.Rows.Cast<DataRow>().Select(r => r["JOB"].ToString()).OrderBy(t => t), listed.OrderBy(t => t));
         }
 
-        /// <summary>M21: the web links menu is built from the server's links; a link opens in the host's browser.</summary>
+        /// <summary>The web links menu is built from the server's links; a link opens in the host's browser.</summary>
         [Fact]
         public void WebLinkOpensTheServersLink()
         {
@@ -643,7 +643,7 @@ namespace iCare.Tests
             Assert.Equal("https://example.org/guidelines", opened);
         }
 
-        /// <summary>M22: View iCare Log shows the session's log in a text window.</summary>
+        /// <summary>View iCare Log shows the session's log in a text window.</summary>
         [Fact]
         public void ViewLogShowsTheSessionLog()
         {
@@ -655,7 +655,7 @@ namespace iCare.Tests
             log.Close();
         }
 
-        /// <summary>M39: Reset User (offered only in development) deletes the user's panels and clears the last login.</summary>
+        /// <summary>Reset User (offered only in development) deletes the user's panels and clears the last login.</summary>
         [Fact]
         public void ResetUserDeletesThePanelsAndClearsTheLastLogin()
         {
@@ -674,7 +674,7 @@ namespace iCare.Tests
             Assert.Empty(PanelGrid.Rows);
         }
 
-        /// <summary>M2: Change RPMS Login logs another user in and reloads the main window for that user.</summary>
+        /// <summary>Change RPMS Login logs another user in and reloads the main window for that user.</summary>
         [Fact]
         public void ChangeLoginReloadsTheMainWindowForTheNewUser()
         {
@@ -704,7 +704,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>M2: a refused verify code keeps the login dialog open; cancelling it keeps the current session.</summary>
+        /// <summary>A refused verify code keeps the login dialog open; cancelling it keeps the current session.</summary>
         [Fact]
         public void ChangeLoginWithAWrongCodeThenCancelKeepsTheSession()
         {
@@ -739,7 +739,7 @@ namespace iCare.Tests
             Assert.True(main.Visible);
         }
 
-        /// <summary>F1: a user with no flags chosen for display opens the Flag List, then chooses two flag types in User
+        /// <summary>A user with no flags chosen for display opens the Flag List, then chooses two flag types in User
         /// Preferences: the Flag List loads again and shows the site's flags of those types from the last month; with none
         /// chosen again, its rows go and later loads keep its header.</summary>
         [Fact]
@@ -785,7 +785,7 @@ namespace iCare.Tests
             Assert.Empty(main.fal.ugdAlerts.Rows);
         }
 
-            /// <summary>M13: a copy from a patient grid (Flags) is audited as patient data with the copied patients' DFNs.</summary>
+            /// <summary>A copy from a patient grid (Flags) is audited as patient data with the copied patients' DFNs.</summary>
         [Fact]
         public void CopyFromTheFlagsGridAuditsTheCopiedPatients()
         {

@@ -12,7 +12,7 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// The panel view's tabs and actions (jobs V6-V25) on the stand-in server, through DPanelView's
+    /// The panel view's tabs and actions on the stand-in server, through DPanelView's
     /// own methods and handlers.
     /// </summary>
     public class PanelViewJobsTests : IDisposable

@@ -16,7 +16,7 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// The patient record jobs (R1-R27): a record opened on the stand-in server's data, each tab
+    /// The patient record jobs: a record opened on the stand-in server's data, each tab
     /// loaded through the form's tab switch, and the record's actions.
     /// </summary>
     public class PatientRecordTests
@@ -261,7 +261,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>R06: the pointer over a measure's name shows its help text (GPRAHELP, by MEAS_IEN) as the tooltip.</summary>
+        /// <summary>The pointer over a measure's name shows its help text (GPRAHELP, by MEAS_IEN) as the tooltip.</summary>
         [Fact]
         public void R06_PointerOverAMeasureShowsItsHelpText()
         {
@@ -445,7 +445,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>R11: an exam entered is filed under Exams, and the next entry in the same window, made after changing the PCC type, is filed under that type.</summary>
+        /// <summary>An exam entered is filed under Exams, and the next entry in the same window, made after changing the PCC type, is filed under that type.</summary>
         [Fact]
         public void R11_AddPccEventAfterSavingFilesTheNextEntryUnderTheChangedType()
         {
@@ -579,7 +579,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>R12: the pointer over a tag's name shows its help text (DXHELP) as the tooltip.</summary>
+        /// <summary>The pointer over a tag's name shows its help text (DXHELP) as the tooltip.</summary>
         [Fact]
         public void R12_PointerOverATagNameShowsItsHelpText()
         {

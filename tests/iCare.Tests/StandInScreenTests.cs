@@ -33,7 +33,7 @@ namespace iCare.Tests
             Call(view, "OnMouseClick", at);
         }
 
-        /// <summary>V13: the panel view's Orders tab, once clicked, stays the tab shown, with the panel's orders.</summary>
+        /// <summary>The panel view's Orders tab, once clicked, stays the tab shown, with the panel's orders.</summary>
         [Fact]
         public void PanelViewTabChosenStaysShownWithItsRows()
         {
@@ -52,7 +52,7 @@ namespace iCare.Tests
             }
         }
 
-        /// <summary>R21: the row clicked in the designated providers' edit grid is the row the form edits and saves.</summary>
+        /// <summary>The row clicked in the designated providers' edit grid is the row the form edits and saves.</summary>
         [Fact]
         public void GenericEditGridRowClickedIsTheRowEdited()
         {
@@ -80,7 +80,7 @@ namespace iCare.Tests
         }
 
         /// <summary>
-        /// E2: a click on the CMET Tracked Events header shows the tracked list, whose findings, follow-ups and
+        /// A click on the CMET Tracked Events header shows the tracked list, whose findings, follow-ups and
         /// notifications cells show their CHECK and TICKLER codes.
         /// </summary>
         [Fact]
