@@ -9,9 +9,9 @@ using static iCare.Tests.TestSite;
 namespace iCare.Tests
 {
     /// <summary>
-    /// A job whose server answers were missing: a register panel.
+    /// A panel whose patients come from an RPMS register.
     /// </summary>
-    public class ServerGapsTests
+    public class RegisterPanelTests
     {
         [Fact]
         public void RegisterPanelHoldsTheRegistersPatientsOfTheChosenStatus()
