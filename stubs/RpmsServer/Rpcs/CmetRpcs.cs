@@ -122,7 +122,7 @@ namespace RpmsServer.Rpcs
             string due;
             if (status == "T" && Results.Str(e, "STATUS") != "T")
             {
-                Cmet2Rpcs.Tracked(call, ien, pairs.TryGetValue("DUEDT", out due) ? due : "");
+                CmetWorksheetRpcs.Tracked(call, ien, pairs.TryGetValue("DUEDT", out due) ? due : "");
             }
             e["STATUS"] = status;
             e["STATUS_COMMENT"] = pairs.TryGetValue("COMMENT", out comment) ? comment : "";
@@ -379,7 +379,7 @@ namespace RpmsServer.Rpcs
         internal static void Plan(RpcCall call, DataRow e, DateTime due)
         {
             DataTable planned = call.Data.Table("cmet_planned");
-            planned.Rows.Add(PatientRecord2Rpcs.NextIen(planned, "PLAN_IEN").ToString(CultureInfo.InvariantCulture), e["DFN"], e["EVENT_TYPE"], DBNull.Value,
+            planned.Rows.Add(PatientEditRpcs.NextIen(planned, "PLAN_IEN").ToString(CultureInfo.InvariantCulture), e["DFN"], e["EVENT_TYPE"], DBNull.Value,
                 e["CMET_IEN"], "", due);
             call.Data.Save("cmet_planned");
         }

@@ -7,11 +7,11 @@
 //   visits (data/visits.txt) to those providers within PTMFRAME, PSTMFRAM; SPEC: only the providers whose CLASS
 //   (data/providers.txt) is a type of SPEC, tables/SPEC), or NOTA=Y (no DPCP);
 //   "P" naming a flag source (ABNORMAL LAB, ...): the patients with such a flag; "P" RPMS REGISTER PATIENTS: the
-//   patients on register REG (SUBREG, STAT); other sources: PanelDef2Rpcs.cs (all patients for the rest); "Q": the patients of the QMan template
+//   patients on register REG (SUBREG, STAT); other sources: PanelDefSources.cs (all patients for the rest); "Q": the patients of the QMan template
 //   whose IEN is the source name; "M" (manual): population keeps the list as it is.
 // Filters applied: SEX, AGE (<n, >n, =n, '<n (at least), '>n (at most) with YRS/MOS/DYS; two strict bounds
 // mean out of range), DBFROM/DBTHRU, DMON (the month of the DOB, 1 to 12), COMM (community IENs of tables/COMM, tables/ALLCOMM with COMMTYP=A)
-// and PLIDEN (the patients of another panel: owner SUB panel name); PanelDef2Rpcs.cs and PanelDef3Rpcs.cs apply more. Other filters
+// and PLIDEN (the patients of another panel: owner SUB panel name); PanelDefSources.cs and PanelDefItemRpcs.cs apply more. Other filters
 // are stored but not applied. The definition in words (Criteria, GENERATED_DESCRIPTION) names each filter with a value, and
 // each source parameter that has one, by its caption of data/panel_filters.txt and its values by their names in its lookup table.
 using System;
@@ -249,7 +249,7 @@ namespace RpmsServer.Rpcs
             {
                 DataRow patient = Population.Patient(call, Results.Str(member, "DFN"));
                 result.Rows.Add(member["DFN"], patient["NAME"], patient["HRN"], patient["SEX"], Population.AgeText(patient), patient["DOB"],
-                    Results.Str(member, "MANUAL") == "A" ? "Added by hand" : PanelDef2Sources.MatchedEntries(call, key, filters, patient));
+                    Results.Str(member, "MANUAL") == "A" ? "Added by hand" : PanelDefSources.MatchedEntries(call, key, filters, patient));
             }
             return result;
         }
@@ -349,7 +349,7 @@ namespace RpmsServer.Rpcs
             }
             else
             {
-                patients = PanelDef2Sources.Select(call, source, parms, patients);
+                patients = PanelDefSources.Select(call, source, parms, patients);
             }
             List<KeyValuePair<string, string[]>> filters = PanelDefRpcs.ParseList(Results.Str(panel, "FILTERS"));
             foreach (KeyValuePair<string, string[]> filter in filters)
@@ -384,15 +384,15 @@ namespace RpmsServer.Rpcs
                 return patients.Where(p => Results.Str(p, "DPCP") == "").ToList();
             }
             // A team stands for its members.
-            string[] teams = PanelDef2Sources.Values(parms, "TEAM");
-            string[] providers = PanelDef2Sources.Values(parms, "PROV").Concat(call.Data.Table("team_members").Rows.Cast<DataRow>()
+            string[] teams = PanelDefSources.Values(parms, "TEAM");
+            string[] providers = PanelDefSources.Values(parms, "PROV").Concat(call.Data.Table("team_members").Rows.Cast<DataRow>()
                 .Where(r => teams.Contains(Results.Str(r, "TEAM_IEN"))).Select(r => Results.Str(r, "DUZ"))).ToArray();
             if (providers.Length == 0 && teams.Length == 0)
             {
                 return patients;
             }
             // Specialty providers: those whose CLASS is a provider type of SPEC (tables/SPEC).
-            string[] kinds = PanelDef2Sources.Values(parms, "SPEC");
+            string[] kinds = PanelDefSources.Values(parms, "SPEC");
             List<string> classes = call.Data.Table("tables/SPEC").Rows.Cast<DataRow>().Where(r => kinds.Contains(Results.Str(r, "IEN")))
                 .Select(r => Results.Str(r, "Column1")).ToList();
             string[] specialists = providers.Where(d => kinds.Length == 0 || call.Data.Table("providers").Rows.Cast<DataRow>()
@@ -403,13 +403,13 @@ namespace RpmsServer.Rpcs
                 string column = type == "PRIM" || type == "PRSC" || type == "SPEC" ? "PRIMARY_PROVIDER" : type == "CMGR" ? "CASE_MANAGER" : "DPCP";
                 string[] whose = type == "SPEC" ? specialists : providers;
                 // Visit providers: at least that many visits to the providers within the timeframe.
-                string[] count = type == "PRIM" || type == "PRSC" ? PanelDef2Sources.Values(parms, type == "PRIM" ? "PVISITS" : "PSVISITS") : new string[0];
+                string[] count = type == "PRIM" || type == "PRSC" ? PanelDefSources.Values(parms, type == "PRIM" ? "PVISITS" : "PSVISITS") : new string[0];
                 Func<DataRow, bool> enough = p => true;
                 if (count.Length > 0)
                 {
                     int minimum = int.Parse(count[0], CultureInfo.InvariantCulture);
                     DateTime from, thru;
-                    PanelDef2Sources.Window(call, parms, "", "", type == "PRIM" ? "PTMFRAME" : "PSTMFRAM", out from, out thru);
+                    PanelDefSources.Window(call, parms, "", "", type == "PRIM" ? "PTMFRAME" : "PSTMFRAM", out from, out thru);
                     List<string> visited = call.Data.Table("visits").Rows.Cast<DataRow>().Where(v => providers.Contains(Results.Str(v, "PROVIDER"))
                         && FlagRpcs.DaysAgo(v) >= from && FlagRpcs.DaysAgo(v) <= thru).Select(v => Results.Str(v, "DFN")).ToList();
                     enough = p => visited.Count(d => d == Results.Str(p, "DFN")) >= minimum;
@@ -461,7 +461,7 @@ namespace RpmsServer.Rpcs
                     }
                     return patients.Where(p => members.Contains(Results.Str(p, "DFN"))).ToList();
                 default:
-                    return PanelDef3Filters.Filter(call, filter, all, patients);
+                    return PanelDefItemFilters.Filter(call, filter, all, patients);
             }
         }
 

@@ -47,7 +47,7 @@ namespace RpmsServer.Rpcs
             registry.Add("BQI PATIENT LAST MEASURES", LastMeasures);
             registry.Add("BQI GET PATIENT ROUTINE EVENTS", RoutineEvents);
             registry.Add("BQI PATIENT FAMILY HISTORY", c => Results.Select(c.Data.Table("family_history"), r => Results.Str(r, "DFN") == Dfn(c), "DFN"));
-            registry.Add("BQI GET FAM HIST DISPLAY", c => Dialogs2Rpcs.WithConditionKeys(Results.Select(c.Data.Table("family_history"), r => Results.Str(r, "DFN") == Dfn(c), "DFN")));
+            registry.Add("BQI GET FAM HIST DISPLAY", c => FamilyHistoryRpcs.WithConditionKeys(Results.Select(c.Data.Table("family_history"), r => Results.Str(r, "DFN") == Dfn(c), "DFN")));
             registry.Add("BQI REFRESH PATIENT REMINDERS", RefreshReminders);
             registry.Add("BQI PATIENT NATIONAL REMINDERS", Reminders);
             registry.Add("BQI REFRESH PAT TRMT PROMPTS", RefreshPrompts);

@@ -18,7 +18,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class Cmet2Rpcs : IRpcArea
+    internal sealed class CmetWorksheetRpcs : IRpcArea
     {
         public void Register(RpcRegistry registry)
         {
@@ -111,7 +111,7 @@ namespace RpmsServer.Rpcs
         {
             DataRow entry = entries.NewRow();
             entry["CMIEN"] = ien;
-            entry[list[1]] = PatientRecord2Rpcs.NextIen(entries, list[1]).ToString(CultureInfo.InvariantCulture);
+            entry[list[1]] = PatientEditRpcs.NextIen(entries, list[1]).ToString(CultureInfo.InvariantCulture);
             entries.Rows.Add(entry);
             return entry;
         }
@@ -222,7 +222,7 @@ namespace RpmsServer.Rpcs
             }
             if (refused != null)
             {
-                return PatientRecord2Rpcs.Refused(refused);
+                return PatientEditRpcs.Refused(refused);
             }
 
             DataRow sheet = Sheet(call, ien);

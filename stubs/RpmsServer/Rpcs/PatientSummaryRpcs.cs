@@ -12,7 +12,7 @@ using System.Text;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class PatientRecord3Rpcs : IRpcArea
+    internal sealed class PatientSummaryRpcs : IRpcArea
     {
         public void Register(RpcRegistry registry)
         {

@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class Ipc2Rpcs : IRpcArea
+    internal sealed class IpcExportRpcs : IRpcArea
     {
         private const string ExportRelease = "IPC4/IPC5";
 

@@ -6,7 +6,7 @@
 // (a topic of tables/EDTOPIC holds the EDUC entries whose subtopic, after the '-', is a word of its name).
 // Filters applied by Population.Apply (PanelPatientRpcs.cs): CPTTX, POVTX, LABTX, VACTX, EDUTX, HFTX (taxonomy
 // TAX_IENs), POVSB (a subset), EDUPICK (a pick list), EDUTOP (a topic) keep the patients that the record
-// filter of their entries (CPT, POV, LAB, VACC, EDUC, HFACT of PanelDef2Rpcs.cs, with its dates, timeframe and
+// filter of their entries (CPT, POV, LAB, VACC, EDUC, HFACT of PanelDefSources.cs, with its dates, timeframe and
 // NOT) keeps; an empty list keeps no one. MEDTAX (taxonomies of drugs, file 50: drug_file.txt) keeps the
 // patients given one of their drugs (pcc_entries.txt, Medication, ITEM = GENERIC NAME) within MDFROM/MDTHRU or
 // MDRANGE; PROBTX (diagnosis taxonomies, file 80) and PROBSB (a SNOMED subset) the patients with a problem
@@ -22,7 +22,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class PanelDef3Rpcs : IRpcArea
+    internal sealed class PanelDefItemRpcs : IRpcArea
     {
         public void Register(RpcRegistry registry)
         {
@@ -35,7 +35,7 @@ namespace RpmsServer.Rpcs
         /// <summary>^TAX_IEN of a lab taxonomy: IVAL_IEN (lab test IEN), IVAL_DESC.</summary>
         private static DataTable GetLabTaxItems(RpcCall call)
         {
-            HashSet<string> members = PanelDef3Filters.TaxonomyMembers(call, call.RequiredPiece(1, "the taxonomy"), "60");
+            HashSet<string> members = PanelDefItemFilters.TaxonomyMembers(call, call.RequiredPiece(1, "the taxonomy"), "60");
             DataTable result = Results.Table("IVAL_IEN", "IVAL_DESC");
             foreach (DataRow lab in call.Data.Table("tables/LABTEST").Rows.Cast<DataRow>().Where(r => members.Contains(Results.Str(r, "IEN"))))
             {
@@ -48,7 +48,7 @@ namespace RpmsServer.Rpcs
         private static DataTable GetSubsetItems(RpcCall call)
         {
             DataTable result = Results.Table("NAME");
-            foreach (DataRow concept in PanelDef3Filters.SubsetConcepts(call, call.RequiredPiece(1, "the subset")))
+            foreach (DataRow concept in PanelDefItemFilters.SubsetConcepts(call, call.RequiredPiece(1, "the subset")))
             {
                 result.Rows.Add(concept["NAME"]);
             }
@@ -58,13 +58,13 @@ namespace RpmsServer.Rpcs
         /// <summary>^pick list IEN: ED_ITEM, the name of each education entry of the pick list.</summary>
         private static DataTable GetPickListItems(RpcCall call)
         {
-            return Named(call, PanelDef3Filters.PickListEntries(call, call.RequiredPiece(1, "the pick list")), "ED_ITEM");
+            return Named(call, PanelDefItemFilters.PickListEntries(call, call.RequiredPiece(1, "the pick list")), "ED_ITEM");
         }
 
         /// <summary>^topic IEN: Column1, the name of each education entry of the topic.</summary>
         private static DataTable GetTopicItems(RpcCall call)
         {
-            return Named(call, PanelDef3Filters.TopicEntries(call, call.RequiredPiece(1, "the topic")), "Column1");
+            return Named(call, PanelDefItemFilters.TopicEntries(call, call.RequiredPiece(1, "the topic")), "Column1");
         }
 
         private static DataTable Named(RpcCall call, HashSet<string> iens, string column)
@@ -79,7 +79,7 @@ namespace RpmsServer.Rpcs
     }
 
     /// <summary>The filters that name a list of entries: each keeps the patients the record filter of those entries keeps.</summary>
-    internal static class PanelDef3Filters
+    internal static class PanelDefItemFilters
     {
         /// <summary>Taxonomy filters: the record filter of their entries and the file a taxonomy of theirs holds.</summary>
         private static readonly Dictionary<string, string[]> Taxonomies = new Dictionary<string, string[]>
@@ -92,7 +92,7 @@ namespace RpmsServer.Rpcs
             { "HFTX", new[] { "HFACT", "9999999.64" } },
         };
 
-        /// <summary>The patients the filter lets pass; the filters of other kinds go to PanelDef2Sources.</summary>
+        /// <summary>The patients the filter lets pass; the filters of other kinds go to PanelDefSources.</summary>
         public static List<DataRow> Filter(RpcCall call, KeyValuePair<string, string[]> filter, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
         {
             string[] values = filter.Value.Where(v => v.Length > 0).ToArray();
@@ -151,7 +151,7 @@ namespace RpmsServer.Rpcs
                     string[] factors = call.Data.Table("tables/HFACT").Rows.Cast<DataRow>().Where(r => Results.Str(r, "CATEGORY") == category).Select(r => Results.Str(r, "IEN")).ToArray();
                     if (all.Any(f => f.Key == "HFCOP" && f.Value.Contains("&")))
                     {
-                        patients = factors.Length == 0 ? new List<DataRow>() : PanelDef2Sources.Filter(call, new KeyValuePair<string, string[]>(records, factors), all, patients);
+                        patients = factors.Length == 0 ? new List<DataRow>() : PanelDefSources.Filter(call, new KeyValuePair<string, string[]>(records, factors), all, patients);
                     }
                     entries.UnionWith(factors);
                 }
@@ -166,13 +166,13 @@ namespace RpmsServer.Rpcs
             }
             else
             {
-                return PanelDef2Sources.Filter(call, filter, all, patients);
+                return PanelDefSources.Filter(call, filter, all, patients);
             }
             if (entries.Count == 0)
             {
                 return new List<DataRow>();
             }
-            return PanelDef2Sources.Filter(call, new KeyValuePair<string, string[]>(records, entries.ToArray()), all, patients);
+            return PanelDefSources.Filter(call, new KeyValuePair<string, string[]>(records, entries.ToArray()), all, patients);
         }
 
         /// <summary>The patients with a record (a medication of pcc_entries.txt, or a problem of problems.txt when
@@ -181,9 +181,9 @@ namespace RpmsServer.Rpcs
             string rangeName, List<KeyValuePair<string, string[]>> all, List<DataRow> patients)
         {
             DateTime from, thru;
-            PanelDef2Sources.Window(call, all, fromName, thruName, rangeName, out from, out thru);
+            PanelDefSources.Window(call, all, fromName, thruName, rangeName, out from, out thru);
             DateTime today = DateTime.Today;
-            HashSet<string> dfns = new HashSet<string>((vfile == null ? PanelDef2Sources.Problems(call, all) : call.Data.Table("pcc_entries").Rows.Cast<DataRow>())
+            HashSet<string> dfns = new HashSet<string>((vfile == null ? PanelDefSources.Problems(call, all) : call.Data.Table("pcc_entries").Rows.Cast<DataRow>())
                 .Where(r => vfile == null || Results.Str(r, "VFILE") == vfile)
                 .Where(r => names.Contains(Results.Str(r, column)))
                 .Where(r => today.AddDays(-(int)r["DAYS_AGO"]) >= from && today.AddDays(-(int)r["DAYS_AGO"]) <= thru)

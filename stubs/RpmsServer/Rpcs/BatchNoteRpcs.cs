@@ -5,7 +5,7 @@ using System.Data;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class PanelView3Rpcs : IRpcArea
+    internal sealed class BatchNoteRpcs : IRpcArea
     {
         public void Register(RpcRegistry registry)
         {
@@ -17,10 +17,10 @@ namespace RpmsServer.Rpcs
         private static DataTable BatchNote(RpcCall call)
         {
             string dfn = PatientRecordRpcs.Dfn(call);
-            DataRow title = PatientRecord2Rpcs.Title(call);
-            string text = PatientRecord2Rpcs.NoteBody(call, 7);
+            DataRow title = PatientEditRpcs.Title(call);
+            string text = PatientEditRpcs.NoteBody(call, 7);
             DataTable documents = call.Data.Table("documents");
-            string tiuda = PatientRecord2Rpcs.NextIen(documents, "TIUDA").ToString();
+            string tiuda = PatientEditRpcs.NextIen(documents, "TIUDA").ToString();
             documents.Rows.Add(tiuda, dfn, 0, title["CLASS"], title["TITLE"], call.Piece(4), "UNSIGNED", call.Duz, text)["DATE"] = DateTime.Now;
             call.Data.Save("documents");
             DataTable result = Results.Table("TIUDA", "BTPWVIEN");

@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class Tools2Rpcs : IRpcArea
+    internal sealed class ToolsRpcs : IRpcArea
     {
         /// <summary>Glossary RPC -> file under data/glossaries.</summary>
         private static readonly Dictionary<string, string> Glossaries = new Dictionary<string, string>

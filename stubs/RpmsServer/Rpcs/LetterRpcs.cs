@@ -14,7 +14,7 @@ using System.Text.RegularExpressions;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class Letters2Rpcs : IRpcArea
+    internal sealed class LetterRpcs : IRpcArea
     {
         public void Register(RpcRegistry registry)
         {
@@ -148,12 +148,12 @@ namespace RpmsServer.Rpcs
         {
             string tiuda = call.RequiredPiece(1, "the document");
             DataTable documents = call.Data.Table("documents");
-            DataRow note = PatientRecord2Rpcs.Note(call, tiuda);
+            DataRow note = PatientEditRpcs.Note(call, tiuda);
             if (Results.Str(note, "STATUS") != "COMPLETED")
             {
-                return PatientRecord2Rpcs.Refused("Only a signed document takes an addendum.");
+                return PatientEditRpcs.Refused("Only a signed document takes an addendum.");
             }
-            string ien = PatientRecord2Rpcs.NextIen(documents, "TIUDA").ToString(CultureInfo.InvariantCulture);
+            string ien = PatientEditRpcs.NextIen(documents, "TIUDA").ToString(CultureInfo.InvariantCulture);
             DataRow addendum = documents.NewRow();
             addendum["TIUDA"] = ien;
             addendum["DFN"] = note["DFN"];
@@ -176,7 +176,7 @@ namespace RpmsServer.Rpcs
         /// author's signature once signed.</summary>
         private static DataTable PrintNote(RpcCall call)
         {
-            DataRow note = PatientRecord2Rpcs.Note(call, call.RequiredPiece(4, "the document"));
+            DataRow note = PatientEditRpcs.Note(call, call.RequiredPiece(4, "the document"));
             DataRow author = call.Site.User(Results.Str(note, "AUTHOR"));
             string date = DateTime.Today.AddDays(-Convert.ToInt32(note["DAYS_AGO"], CultureInfo.InvariantCulture)).ToString("MMM dd, yyyy", CultureInfo.InvariantCulture);
             var lines = new List<string>

@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class PatientRecord2Rpcs : IRpcArea
+    internal sealed class PatientEditRpcs : IRpcArea
     {
         /// <summary>Demographics edit field -> data file and column; the first two are required.</summary>
         private static readonly string[][] EditFields =
@@ -193,7 +193,7 @@ namespace RpmsServer.Rpcs
         {
             PatientRecordRpcs.Dfn(call);
             string name = call.RequiredPiece(2, "the register");
-            return PanelView2Rpcs.RegisterNamed(call, name);
+            return RegisterEditRpcs.RegisterNamed(call, name);
         }
 
         /// <summary>^dfn^register: one row, the patient's record on the register (register_patients.txt): REGISTER,

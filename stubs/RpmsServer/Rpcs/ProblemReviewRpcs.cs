@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class PatientRecord4Rpcs : IRpcArea
+    internal sealed class ProblemReviewRpcs : IRpcArea
     {
         public void Register(RpcRegistry registry)
         {
@@ -45,14 +45,14 @@ namespace RpmsServer.Rpcs
             DateTime date;
             if (!values.TryGetValue("REVIEW_DATE", out text) || !DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
             {
-                return PatientRecord2Rpcs.Refused("A date is required for REVIEW_DATE.");
+                return PatientEditRpcs.Refused("A date is required for REVIEW_DATE.");
             }
             if (type == "NO ACTIVE PROBLEMS" && call.Data.Table("problems").Rows.Cast<DataRow>().Any(r => Results.Str(r, "DFN") == dfn && Results.Str(r, "STATUS") == "ACTIVE"))
             {
-                return PatientRecord2Rpcs.Refused("The patient has active problems.");
+                return PatientEditRpcs.Refused("The patient has active problems.");
             }
             DataTable reviews = call.Data.Table("problem_reviews");
-            reviews.Rows.Add(PatientRecord2Rpcs.NextIen(reviews, "REVIEW_IEN").ToString(), dfn, type, date.Date, call.Duz, values.TryGetValue("NOTE", out text) ? text : "");
+            reviews.Rows.Add(PatientEditRpcs.NextIen(reviews, "REVIEW_IEN").ToString(), dfn, type, date.Date, call.Duz, values.TryGetValue("NOTE", out text) ? text : "");
             call.Data.Save("problem_reviews");
             DataTable result = Results.Table("RESULT:I", "MSG");
             result.Rows.Add(1, "");

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class Session2Rpcs : IRpcArea
+    internal sealed class PatientLookupRpcs : IRpcArea
     {
         public void Register(RpcRegistry registry)
         {

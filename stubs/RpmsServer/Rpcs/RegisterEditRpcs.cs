@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal sealed class PanelView2Rpcs : IRpcArea
+    internal sealed class RegisterEditRpcs : IRpcArea
     {
         public void Register(RpcRegistry registry)
         {

@@ -72,7 +72,7 @@ using System.Linq;
 
 namespace RpmsServer.Rpcs
 {
-    internal static class PanelDef2Sources
+    internal static class PanelDefSources
     {
         /// <summary>The patients the source selects; a source that is not one of these leaves them all.</summary>
         public static List<DataRow> Select(RpcCall call, string source, List<KeyValuePair<string, string[]>> parms, List<DataRow> patients)

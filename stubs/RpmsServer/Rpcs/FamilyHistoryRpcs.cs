@@ -4,7 +4,7 @@ using System.Data;
 
 namespace RpmsServer.Rpcs
 {
-    internal static class Dialogs2Rpcs
+    internal static class FamilyHistoryRpcs
     {
         /// <summary>
         /// The family history rows with FHCIEN (the condition, empty on a relative with none),
