@@ -112,9 +112,9 @@ namespace RpmsServer.Rpcs
                 row["LAST_POPULATED_BY"] = People.Name(call, Results.Str(panel, "LAST_POPULATED_BY"));
                 row["DT_LAST_UPDATED"] = panel["DT_LAST_UPDATED"];
                 row["LAST_UPDATED_BY"] = People.Name(call, Results.Str(panel, "LAST_UPDATED_BY"));
-                row["DTM_LAST_OPEN"] = opened == null ? (object)DBNull.Value : opened["DTM_LAST_OPEN"];
-                row["DTM_START"] = myShare == null ? (object)DBNull.Value : myShare["SHARE_START_DT"];
-                row["DTM_END"] = myShare == null ? (object)DBNull.Value : myShare["SHARE_END_DT"];
+                row["DTM_LAST_OPEN"] = opened == null ? DBNull.Value : opened["DTM_LAST_OPEN"];
+                row["DTM_START"] = myShare == null ? DBNull.Value : myShare["SHARE_START_DT"];
+                row["DTM_END"] = myShare == null ? DBNull.Value : myShare["SHARE_END_DT"];
                 row["DT_DEF_LAST_UPDATED"] = panel["DT_DEF_LAST_UPDATED"];
                 row["DATE_TIME_DEF_LAST_UPDATED"] = panel["DT_DEF_LAST_UPDATED"];
                 row["DEF_LAST_UPDATED_BY"] = People.Name(call, Results.Str(panel, "DEF_LAST_UPDATED_BY"));

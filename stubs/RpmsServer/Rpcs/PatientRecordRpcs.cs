@@ -67,7 +67,7 @@ namespace RpmsServer.Rpcs
 
         private static object Value(DataRow row, string column)
         {
-            return row == null ? (object)DBNull.Value : row[column];
+            return row == null ? DBNull.Value : row[column];
         }
 
         private static DataTable GetDemographics(RpcCall call)
