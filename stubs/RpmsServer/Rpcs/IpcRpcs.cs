@@ -179,14 +179,14 @@ namespace RpmsServer.Rpcs
             {
                 case "PROVIDER":
                     string name = ProviderName(call, Results.Str(patient, "DPCP"));
-                    return name.Length == 0 ? "" : Results.Str(patient, "DPCP") + "\x1C" + name;
+                    return name.Length == 0 ? "" : Results.Str(patient, "DPCP") + RpcCall.FS + name;
                 case "FACILITY":
                     DataRow division = call.Data.Table("divisions").Rows.Cast<DataRow>().FirstOrDefault(d => Results.Str(d, "IEN") == Results.Str(patient, "DIVISION"));
                     return division == null ? "" : Results.Str(division, "NAME");
                 case "TEAM":
                     DataRow member = call.Data.Table("team_members").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "DUZ") == Results.Str(patient, "DPCP"));
                     DataRow team = member == null ? null : call.Data.Table("tables/TEAMS").Rows.Cast<DataRow>().FirstOrDefault(t => Results.Str(t, "IEN") == Results.Str(member, "TEAM_IEN"));
-                    return team == null ? "" : Results.Str(team, "IEN") + "\x1C" + Results.Str(team, "Column1");
+                    return team == null ? "" : Results.Str(team, "IEN") + RpcCall.FS + Results.Str(team, "Column1");
                 default:
                     return Results.Str(r, "CLINIC");
             }
@@ -220,7 +220,7 @@ namespace RpmsServer.Rpcs
                     }
                     else
                     {
-                        values.AddRange(new object[] { group, m["CATEGORY"], Results.Str(m, "ID") + "\x1C" + Results.Str(m, "NAME"), m["GOAL"] });
+                        values.AddRange(new object[] { group, m["CATEGORY"], Results.Str(m, "ID") + RpcCall.FS + Results.Str(m, "NAME"), m["GOAL"] });
                     }
                     List<string> percents = new List<string>();
                     foreach (DateTime end in ends)
