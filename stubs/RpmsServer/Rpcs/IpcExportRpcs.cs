@@ -73,7 +73,7 @@ namespace RpmsServer.Rpcs
                     .Where(r => Results.Str(r, "ID") == Results.Str(m, "ID") && patients.Contains(Results.Str(r, "DFN")) && MonthOf(r) == month)
                     .GroupBy(r => Results.Str(r, "DFN"))
                     .Select(g => g.OrderBy(r => (int)r["DAYS_AGO"]).First()).ToList();
-                result.Rows.Add(Results.Str(m, "ID") + "\x1C" + Results.Str(m, "NAME"), latest.Count(r => Results.Str(r, "MET") == "Y"), latest.Count);
+                result.Rows.Add(Results.Str(m, "ID") + RpcCall.FS + Results.Str(m, "NAME"), latest.Count(r => Results.Str(r, "MET") == "Y"), latest.Count);
             }
             return result;
         }

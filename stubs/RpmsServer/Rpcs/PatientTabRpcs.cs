@@ -279,7 +279,7 @@ namespace RpmsServer.Rpcs
             }
             HashSet<string> names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             List<Tuple<string, string, HashSet<string>>> all = TagGroups(call, vfile).ToList();
-            foreach (string tag in tags.Substring("REG=".Length).Split((char)29))
+            foreach (string tag in tags.Substring("REG=".Length).Split(RpcCall.GS))
             {
                 string[] parts = tag.Split((char)25);
                 string[] groups = parts.Length > 1 ? parts[1].Substring("CGRP=".Length).Split((char)24) : null;
