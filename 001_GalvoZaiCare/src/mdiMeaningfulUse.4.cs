@@ -23,33 +23,33 @@ namespace GalvoZa.iCare
         /// </summary>
         private void InitMUProvidersPerformance()
         {
-            DataTable t = new DataTable();
+            DataTable measurescopy = new DataTable();
             DataTable measures = new DataTable();
             String parms = "";
-            String p;
+            String rpccall;
 
-            p = "BQI GET MU PREFS^P";
-            DataTable mua = iCareDocumentManager.Current.RPMSDataTable(p, "tmp_UserMUProvidersPerformance");
-            if (mua.Rows.Count == 1)
+            rpccall = "BQI GET MU PREFS^P";
+            DataTable userprefs = iCareDocumentManager.Current.RPMSDataTable(rpccall, "tmp_UserMUProvidersPerformance");
+            if (userprefs.Rows.Count == 1)
             {
-                parms = iCareUtilities.RowToValStr(mua.Rows[0], "PARMS");
+                parms = iCareUtilities.RowToValStr(userprefs.Rows[0], "PARMS");
                 // PARMS holds entries separated by \x1C, each in the form KEY=VALUE, such as
                 // "REPORT=x" or "PREV=Y". Only REPORT is read in this pass, so the measure list
                 // can be fetched for the saved period before the remaining keys are applied.
-                String[] a1 = parms.Split('\x1C');
-                foreach (String a2 in a1)
+                String[] parmentries = parms.Split('\x1C');
+                foreach (String parmentry in parmentries)
                 {
-                    String[] a3 = a2.Split('=');
+                    String[] keyvalue = parmentry.Split('=');
                     // An entry with no '=' or with more than one is skipped, so a value that
                     // contains '=' is never applied.
-                    if (a3.Length == 2)
+                    if (keyvalue.Length == 2)
                     {
-                        switch (a3[0].ToString())
+                        switch (keyvalue[0].ToString())
                         {
                             case "REPORT":
-                                if (a3[1].ToString() != "")
+                                if (keyvalue[1].ToString() != "")
                                 {
-                                    this.cbProvidersPerformanceStage.SelectedValue = a3[1].ToString();
+                                    this.cbProvidersPerformanceStage.SelectedValue = keyvalue[1].ToString();
                                 }
                                 break;
                         }
@@ -61,8 +61,8 @@ namespace GalvoZa.iCare
                 // was.
                 if (this.cbProvidersPerformanceStage.SelectedValue.ToString() == "")
                 {
-                    p = "BQI GET MU CURRENT PERF";
-                    DataTable reportperiods = iCareDocumentManager.Current.RPMSDataTable(p, "tmp_ReportingPeriod");
+                    rpccall = "BQI GET MU CURRENT PERF";
+                    DataTable reportperiods = iCareDocumentManager.Current.RPMSDataTable(rpccall, "tmp_ReportingPeriod");
 
                     string reportname = string.Empty;
                     if (reportperiods.Rows.Count > 0)
@@ -78,8 +78,8 @@ namespace GalvoZa.iCare
 
                 // The measure list depends on the period chosen above, so this call has to come
                 // after both the saved value and the fallback are applied.
-                p = "BQI GET MU MEASURES^E^" + this.cbProvidersPerformanceStage.SelectedValue.ToString();
-                measures = iCareDocumentManager.Current.RPMSDataTable(p, "ProvidersPerformanceMeasures");
+                rpccall = "BQI GET MU MEASURES^E^" + this.cbProvidersPerformanceStage.SelectedValue.ToString();
+                measures = iCareDocumentManager.Current.RPMSDataTable(rpccall, "ProvidersPerformanceMeasures");
 
                 // The renamed columns and the two added empty CATEGORY columns are the names
                 // passed to BuildTreeview and used by the CODE row filter below. A server table
@@ -93,23 +93,23 @@ namespace GalvoZa.iCare
                 measures.AcceptChanges();
                 // The copy gets its own DefaultView, so the RowFilter set for each saved code
                 // never narrows the measures table that the lookup tree is built from.
-                t = measures.Copy();
+                measurescopy = measures.Copy();
 
                 // This is the second pass over the same PARMS. Keys are applied in the order the
                 // server sends them, and a later duplicate key overrides an earlier one.
-                parms = iCareUtilities.RowToValStr(mua.Rows[0], "PARMS");
-                a1 = parms.Split('\x1C');
-                foreach (String a2 in a1)
+                parms = iCareUtilities.RowToValStr(userprefs.Rows[0], "PARMS");
+                parmentries = parms.Split('\x1C');
+                foreach (String parmentry in parmentries)
                 {
-                    String[] a3 = a2.Split('=');
-                    if (a3.Length == 2)
+                    String[] keyvalue = parmentry.Split('=');
+                    if (keyvalue.Length == 2)
                     {
-                        switch (a3[0].ToString())
+                        switch (keyvalue[0].ToString())
                         {
                             case "PREV":
                                 // Any value other than "Y", including an empty one, unchecks the
                                 // box.
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbProvidersPerformancePrevious.Checked = true;
                                 }
@@ -119,7 +119,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "CORE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbProvidersPerformanceCore.Checked = true;
                                 }
@@ -129,7 +129,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MSM":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbProvidersPerformanceMenuSet.Checked = true;
                                 }
@@ -139,7 +139,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MENUSET":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radProvidersPerformanceMenuSet.Checked = true;
                                 }
@@ -149,7 +149,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MEASURE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radProvidersPerformanceMeasures.Checked = true;
                                 }
@@ -163,9 +163,9 @@ namespace GalvoZa.iCare
                             // present.
                             case "MLIST":
                                 this.utrProvidersPerformanceMeasures.SelectedNodes.Clear();
-                                if (a3[1].Length > 0)
+                                if (keyvalue[1].Length > 0)
                                 {
-                                    String[] a4 = a3[1].Split('\x1D');
+                                    String[] savedcodes = keyvalue[1].Split('\x1D');
                                     // The working copy is keyed on CODE with case-sensitive
                                     // comparison, so "abc" and "ABC" count as different measures.
                                     // Setting the key fails if the server returns the same code
@@ -184,30 +184,30 @@ namespace GalvoZa.iCare
                                     iCareUtilities.BuildTreeview(measuresavailable, utrPerformanceByDivisionAvailable, "DISPLAY_NAME", "CODE", "CATEGORY1", "CATEGORY2", "CATEGORY3");
                                     utrProvidersPerformanceMeasures.Nodes.Clear();
 
-                                    // t2 is a running count that CopyChildNodes takes and returns,
+                                    // iMeasure is a running count that CopyChildNodes takes and returns,
                                     // so each copied node continues from the last one.
-                                    int t2 = 0;
-                                    foreach (String a5 in a4)
+                                    int iMeasure = 0;
+                                    foreach (String savedcode in savedcodes)
                                     {
                                         // Single quotes are doubled to make a valid RowFilter
                                         // literal. For example, the code O'X becomes CODE =
                                         // 'O''X'.
-                                        t.DefaultView.RowFilter = "CODE = '" + a5.Replace("'", "''") + "'";
-                                        DataTable dt = t.DefaultView.ToTable();
+                                        measurescopy.DefaultView.RowFilter = "CODE = '" + savedcode.Replace("'", "''") + "'";
+                                        DataTable dt = measurescopy.DefaultView.ToTable();
                                         // A saved code that no longer matches exactly one measure
                                         // for this period is skipped without notice.
                                         if (dt.Rows.Count == 1)
                                         {
-                                            DataRow a6 = dt.Rows[0];
-                                            string nk = iCareUtilities.NodeKey(a6);
-                                            UltraTreeNode a7 = utrPerformanceByDivisionAvailable.GetNodeByKey(nk);
+                                            DataRow measurerow = dt.Rows[0];
+                                            string nodekey = iCareUtilities.NodeKey(measurerow);
+                                            UltraTreeNode correspondingNode = utrPerformanceByDivisionAvailable.GetNodeByKey(nodekey);
                                             // Root-level nodes are category headers and are not
                                             // copied as measures.
-                                            if (a7 != null && a7.IsRootLevelNode == false)
+                                            if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (a7 != null)
+                                                if (correspondingNode != null)
                                                 {
-                                                    t2 = iCareUtilities.CopyChildNodes(a7, utrProvidersPerformanceMeasures, t2);
+                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrProvidersPerformanceMeasures, iMeasure);
                                                 }
                                             }
                                         }
@@ -241,27 +241,27 @@ namespace GalvoZa.iCare
         /// </summary>
         private void InitMUHospitalPerformance()
         {
-            DataTable t = new DataTable();
+            DataTable measurescopy = new DataTable();
             DataTable measures = new DataTable();
             String parms = "";
 
-            String p = "BQI GET MU PREFS^H";
-            DataTable mua = iCareDocumentManager.Current.RPMSDataTable(p, "tmp_UserMUHospitalPerformance");
-            if (mua.Rows.Count == 1)
+            String rpccall = "BQI GET MU PREFS^H";
+            DataTable userprefs = iCareDocumentManager.Current.RPMSDataTable(rpccall, "tmp_UserMUHospitalPerformance");
+            if (userprefs.Rows.Count == 1)
             {
-                parms = iCareUtilities.RowToValStr(mua.Rows[0], "PARMS");
-                String[] a1 = parms.Split('\x1C');
-                foreach (String a2 in a1)
+                parms = iCareUtilities.RowToValStr(userprefs.Rows[0], "PARMS");
+                String[] parmentries = parms.Split('\x1C');
+                foreach (String parmentry in parmentries)
                 {
-                    String[] a3 = a2.Split('=');
-                    if (a3.Length == 2)
+                    String[] keyvalue = parmentry.Split('=');
+                    if (keyvalue.Length == 2)
                     {
-                        switch (a3[0].ToString())
+                        switch (keyvalue[0].ToString())
                         {
                             case "REPORT":
-                                if (a3[1].ToString() != "")
+                                if (keyvalue[1].ToString() != "")
                                 {
-                                    this.cbHospitalPerfStage.SelectedValue = a3[1].ToString();
+                                    this.cbHospitalPerfStage.SelectedValue = keyvalue[1].ToString();
                                 }
                                 break;
                         }
@@ -272,8 +272,8 @@ namespace GalvoZa.iCare
                 // first row is read, and an empty value is ignored.
                 if (this.cbHospitalPerfStage.SelectedValue.ToString() == "")
                 {
-                    p = "BQI GET MU CURRENT PERF";
-                    DataTable reportperiods = iCareDocumentManager.Current.RPMSDataTable(p, "tmp_ReportingPeriod");
+                    rpccall = "BQI GET MU CURRENT PERF";
+                    DataTable reportperiods = iCareDocumentManager.Current.RPMSDataTable(rpccall, "tmp_ReportingPeriod");
 
                     string reportname = string.Empty;
                     if (reportperiods.Rows.Count > 0)
@@ -288,8 +288,8 @@ namespace GalvoZa.iCare
                 }
                 // Hospital measures are requested with type H, while the provider and division
                 // panels use E. The call must follow the period fallback above.
-                p = "BQI GET MU MEASURES^H^" + this.cbHospitalPerfStage.SelectedValue.ToString();
-                measures = iCareDocumentManager.Current.RPMSDataTable(p, "HospitalPerformanceMeasures");
+                rpccall = "BQI GET MU MEASURES^H^" + this.cbHospitalPerfStage.SelectedValue.ToString();
+                measures = iCareDocumentManager.Current.RPMSDataTable(rpccall, "HospitalPerformanceMeasures");
 
                 measures.Columns["ID"].ColumnName = "CODE";
                 measures.Columns["TYPE"].ColumnName = "CATEGORY1";
@@ -300,19 +300,19 @@ namespace GalvoZa.iCare
                 measures.AcceptChanges();
                 // This is a separate copy so that the per-code RowFilter does not touch the table
                 // used to build the lookup tree.
-                t = measures.Copy();
+                measurescopy = measures.Copy();
 
-                parms = iCareUtilities.RowToValStr(mua.Rows[0], "PARMS");
-                a1 = parms.Split('\x1C');
-                foreach (String a2 in a1)
+                parms = iCareUtilities.RowToValStr(userprefs.Rows[0], "PARMS");
+                parmentries = parms.Split('\x1C');
+                foreach (String parmentry in parmentries)
                 {
-                    String[] a3 = a2.Split('=');
-                    if (a3.Length == 2)
+                    String[] keyvalue = parmentry.Split('=');
+                    if (keyvalue.Length == 2)
                     {
-                        switch (a3[0].ToString())
+                        switch (keyvalue[0].ToString())
                         {
                             case "PREV":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbHospitalPerfPrevious.Checked = true;
                                 }
@@ -322,7 +322,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "CORE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbHospitalPerfCore.Checked = true;
                                 }
@@ -332,7 +332,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MSM":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbHospitalPerfMenuSet.Checked = true;
                                 }
@@ -342,7 +342,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MENUSET":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radHospitalPerfMenuSet.Checked = true;
                                 }
@@ -352,7 +352,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MEASURE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radHospitalPerfMeasures.Checked = true;
                                 }
@@ -366,9 +366,9 @@ namespace GalvoZa.iCare
                             // this period's list.
                             case "MLIST":
                                 this.utrHospitalPerfMeasures.SelectedNodes.Clear();
-                                if (a3[1].Length > 0)
+                                if (keyvalue[1].Length > 0)
                                 {
-                                    String[] a4 = a3[1].Split('\x1D');
+                                    String[] savedcodes = keyvalue[1].Split('\x1D');
                                     DataTable measuresavailable = measures.Copy();
                                     // CODE becomes a case-sensitive primary key, and duplicate
                                     // codes from the server make this assignment fail.
@@ -382,23 +382,23 @@ namespace GalvoZa.iCare
                                     iCareUtilities.BuildTreeview(measuresavailable, utrPerformanceByDivisionAvailable, "DISPLAY_NAME", "CODE", "CATEGORY1", "CATEGORY2", "CATEGORY3");
                                     utrHospitalPerfMeasures.Nodes.Clear();
 
-                                    int t2 = 0;
-                                    foreach (String a5 in a4)
+                                    int iMeasure = 0;
+                                    foreach (String savedcode in savedcodes)
                                     {
                                         // Quotes are doubled so the code can sit inside a quoted
                                         // RowFilter literal.
-                                        t.DefaultView.RowFilter = "CODE = '" + a5.Replace("'", "''") + "'";
-                                        DataTable dt = t.DefaultView.ToTable();
+                                        measurescopy.DefaultView.RowFilter = "CODE = '" + savedcode.Replace("'", "''") + "'";
+                                        DataTable dt = measurescopy.DefaultView.ToTable();
                                         if (dt.Rows.Count == 1)
                                         {
-                                            DataRow a6 = dt.Rows[0];
-                                            string nk = iCareUtilities.NodeKey(a6);
-                                            UltraTreeNode a7 = utrPerformanceByDivisionAvailable.GetNodeByKey(nk);
-                                            if (a7 != null && a7.IsRootLevelNode == false)
+                                            DataRow measurerow = dt.Rows[0];
+                                            string nodekey = iCareUtilities.NodeKey(measurerow);
+                                            UltraTreeNode correspondingNode = utrPerformanceByDivisionAvailable.GetNodeByKey(nodekey);
+                                            if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (a7 != null)
+                                                if (correspondingNode != null)
                                                 {
-                                                    t2 = iCareUtilities.CopyChildNodes(a7, utrHospitalPerfMeasures, t2);
+                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrHospitalPerfMeasures, iMeasure);
                                                 }
                                             }
                                         }
@@ -432,28 +432,28 @@ namespace GalvoZa.iCare
         /// </summary>
         private void InitMUPerformanceByDivision()
         {
-            DataTable t = new DataTable();
+            DataTable measurescopy = new DataTable();
             DataTable measures = new DataTable();
             String parms = "";
-            String p;
+            String rpccall;
 
-            p = "BQI GET MU PREFS^APD";
-            DataTable mua = iCareDocumentManager.Current.RPMSDataTable(p, "tmp_UserMUPerformanceByDivision");
-            if (mua.Rows.Count == 1)
+            rpccall = "BQI GET MU PREFS^APD";
+            DataTable userprefs = iCareDocumentManager.Current.RPMSDataTable(rpccall, "tmp_UserMUPerformanceByDivision");
+            if (userprefs.Rows.Count == 1)
             {
-                parms = iCareUtilities.RowToValStr(mua.Rows[0], "PARMS");
-                String[] a1 = parms.Split('\x1C');
-                foreach (String a2 in a1)
+                parms = iCareUtilities.RowToValStr(userprefs.Rows[0], "PARMS");
+                String[] parmentries = parms.Split('\x1C');
+                foreach (String parmentry in parmentries)
                 {
-                    String[] a3 = a2.Split('=');
-                    if (a3.Length == 2)
+                    String[] keyvalue = parmentry.Split('=');
+                    if (keyvalue.Length == 2)
                     {
-                        switch (a3[0].ToString())
+                        switch (keyvalue[0].ToString())
                         {
                             case "REPORT":
-                                if (a3[1].ToString() != "")
+                                if (keyvalue[1].ToString() != "")
                                 {
-                                    this.cbPerformanceByDivisionStage.SelectedValue = a3[1].ToString();
+                                    this.cbPerformanceByDivisionStage.SelectedValue = keyvalue[1].ToString();
                                 }
                                 break;
                         }
@@ -464,8 +464,8 @@ namespace GalvoZa.iCare
                 // REPORT was saved.
                 if (this.cbPerformanceByDivisionStage.SelectedValue.ToString() == "")
                 {
-                    p = "BQI GET MU CURRENT PERF";
-                    DataTable reportperiods = iCareDocumentManager.Current.RPMSDataTable(p, "tmp_ReportingPeriod");
+                    rpccall = "BQI GET MU CURRENT PERF";
+                    DataTable reportperiods = iCareDocumentManager.Current.RPMSDataTable(rpccall, "tmp_ReportingPeriod");
 
                     string reportname = string.Empty;
                     if (reportperiods.Rows.Count > 0)
@@ -481,8 +481,8 @@ namespace GalvoZa.iCare
 
                 // Measures are requested with type E for the resolved period, so this must run
                 // after the fallback above.
-                p = "BQI GET MU MEASURES^E^" + this.cbPerformanceByDivisionStage.SelectedValue.ToString();
-                measures = iCareDocumentManager.Current.RPMSDataTable(p, "PerformanceByDivisionMeasures");
+                rpccall = "BQI GET MU MEASURES^E^" + this.cbPerformanceByDivisionStage.SelectedValue.ToString();
+                measures = iCareDocumentManager.Current.RPMSDataTable(rpccall, "PerformanceByDivisionMeasures");
 
                 measures.Columns["ID"].ColumnName = "CODE";
                 measures.Columns["TYPE"].ColumnName = "CATEGORY1";
@@ -493,19 +493,19 @@ namespace GalvoZa.iCare
                 measures.AcceptChanges();
                 // The filter copy keeps RowFilter changes off the table used to build the lookup
                 // tree.
-                t = measures.Copy();
+                measurescopy = measures.Copy();
 
-                parms = iCareUtilities.RowToValStr(mua.Rows[0], "PARMS");
-                a1 = parms.Split('\x1C');
-                foreach (String a2 in a1)
+                parms = iCareUtilities.RowToValStr(userprefs.Rows[0], "PARMS");
+                parmentries = parms.Split('\x1C');
+                foreach (String parmentry in parmentries)
                 {
-                    String[] a3 = a2.Split('=');
-                    if (a3.Length == 2)
+                    String[] keyvalue = parmentry.Split('=');
+                    if (keyvalue.Length == 2)
                     {
-                        switch (a3[0].ToString())
+                        switch (keyvalue[0].ToString())
                         {
                             case "PREV":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbPerformanceByDivisionPrevious.Checked = true;
                                 }
@@ -515,7 +515,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "CORE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbPerformanceByDivisionCore.Checked = true;
                                 }
@@ -525,7 +525,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MSM":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbPerformanceByDivisionMenuSet.Checked = true;
                                 }
@@ -535,7 +535,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MENUSET":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radPerformanceByDivisionMenuSet.Checked = true;
                                 }
@@ -545,7 +545,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MEASURE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radPerformanceByDivisionMeasures.Checked = true;
                                 }
@@ -556,9 +556,9 @@ namespace GalvoZa.iCare
                                 break;
                             case "MLIST":
                                 this.utrPerformanceByDivisionMeasures.SelectedNodes.Clear();
-                                if (a3[1].Length > 0)
+                                if (keyvalue[1].Length > 0)
                                 {
-                                    String[] a4 = a3[1].Split('\x1D');
+                                    String[] savedcodes = keyvalue[1].Split('\x1D');
                                     DataTable measuresavailable = measures.Copy();
                                     // A case-sensitive CODE key means codes that differ only in
                                     // case stay distinct. Duplicate codes make setting the key
@@ -573,23 +573,23 @@ namespace GalvoZa.iCare
                                     iCareUtilities.BuildTreeview(measuresavailable, utrPerformanceByDivisionAvailable, "DISPLAY_NAME", "CODE", "CATEGORY1", "CATEGORY2", "CATEGORY3");
                                     utrPerformanceByDivisionMeasures.Nodes.Clear();
 
-                                    int t2 = 0;
-                                    foreach (String a5 in a4)
+                                    int iMeasure = 0;
+                                    foreach (String savedcode in savedcodes)
                                     {
                                         // Doubling quotes keeps a code such as O'X valid inside
                                         // the filter expression.
-                                        t.DefaultView.RowFilter = "CODE = '" + a5.Replace("'", "''") + "'";
-                                        DataTable dt = t.DefaultView.ToTable();
+                                        measurescopy.DefaultView.RowFilter = "CODE = '" + savedcode.Replace("'", "''") + "'";
+                                        DataTable dt = measurescopy.DefaultView.ToTable();
                                         if (dt.Rows.Count == 1)
                                         {
-                                            DataRow a6 = dt.Rows[0];
-                                            string nk = iCareUtilities.NodeKey(a6);
-                                            UltraTreeNode a7 = utrPerformanceByDivisionAvailable.GetNodeByKey(nk);
-                                            if (a7 != null && a7.IsRootLevelNode == false)
+                                            DataRow measurerow = dt.Rows[0];
+                                            string nodekey = iCareUtilities.NodeKey(measurerow);
+                                            UltraTreeNode correspondingNode = utrPerformanceByDivisionAvailable.GetNodeByKey(nodekey);
+                                            if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (a7 != null)
+                                                if (correspondingNode != null)
                                                 {
-                                                    t2 = iCareUtilities.CopyChildNodes(a7, utrPerformanceByDivisionMeasures, t2);
+                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrPerformanceByDivisionMeasures, iMeasure);
                                                 }
                                             }
                                         }
@@ -638,28 +638,28 @@ namespace GalvoZa.iCare
             measures.AcceptChanges();
             // The copy is filtered once per saved code and leaves measures as the full list for
             // the tree.
-            DataTable t = measures.Copy();
+            DataTable measurescopy = measures.Copy();
 
             string parms = "";
 
             s = "";
             s = "BQI GET MU PREFS^ACD";
-            DataTable mua = iCareDocumentManager.Current.RPMSDataTable(s, "tmp_UserMUCQMByDivision");
-            if (mua.Rows.Count == 1)
+            DataTable userprefs = iCareDocumentManager.Current.RPMSDataTable(s, "tmp_UserMUCQMByDivision");
+            if (userprefs.Rows.Count == 1)
             {
-                parms = iCareUtilities.RowToValStr(mua.Rows[0], "PARMS");
-                string[] a1 = parms.Split('\x1C');
-                foreach (string a2 in a1)
+                parms = iCareUtilities.RowToValStr(userprefs.Rows[0], "PARMS");
+                string[] parmentries = parms.Split('\x1C');
+                foreach (string parmentry in parmentries)
                 {
                     // Entries separated by \x1C must each be exactly KEY=VALUE, or they are
                     // ignored.
-                    string[] a3 = a2.Split('=');
-                    if (a3.Length == 2)
+                    string[] keyvalue = parmentry.Split('=');
+                    if (keyvalue.Length == 2)
                     {
-                        switch (a3[0].ToString())
+                        switch (keyvalue[0].ToString())
                         {
                             case "PREV":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbCQMByDivisionPrevious.Checked = true;
                                 }
@@ -669,7 +669,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "CORE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbCQMByDivisionCore.Checked = true;
                                 }
@@ -679,7 +679,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "ALT":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbCQMByDivisionAlternate.Checked = true;
                                 }
@@ -689,7 +689,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MSM":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbCQMByDivisionMenuSet.Checked = true;
                                 }
@@ -699,7 +699,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MENUSET":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radCQMByDivisionMenuSet.Checked = true;
                                 }
@@ -709,7 +709,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MEASURE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radCQMByDivisionMeasures.Checked = true;
                                 }
@@ -720,11 +720,11 @@ namespace GalvoZa.iCare
                                 break;
                             case "MLIST":
                                 this.utrCQMByDivisionMeasures.SelectedNodes.Clear();
-                                if (a3[1].Length > 0)
+                                if (keyvalue[1].Length > 0)
                                 {
                                     // Saved codes are separated by \x1D. Each one must match
                                     // exactly one measure to be restored.
-                                    string[] a4 = a3[1].Split('\x1D');
+                                    string[] savedcodes = keyvalue[1].Split('\x1D');
                                     DataTable measuresavailable = measures.Copy();
                                     // The case-sensitive primary key on CODE fails if the server
                                     // lists a code twice.
@@ -738,25 +738,25 @@ namespace GalvoZa.iCare
                                     iCareUtilities.BuildTreeview(measuresavailable, utrCQMByDivisionAvailable, "DISPLAY_NAME", "CODE", "CATEGORY1", "CATEGORY2", "CATEGORY3");
                                     utrCQMByDivisionMeasures.Nodes.Clear();
 
-                                    int t2 = 0;
-                                    foreach (string a5 in a4)
+                                    int iMeasure = 0;
+                                    foreach (string savedcode in savedcodes)
                                     {
                                         // Quotes are doubled for the RowFilter literal. For
                                         // example, O'X becomes 'O''X'.
-                                        t.DefaultView.RowFilter = "CODE = '" + a5.Replace("'", "''") + "'";
-                                        DataTable dt = t.DefaultView.ToTable();
+                                        measurescopy.DefaultView.RowFilter = "CODE = '" + savedcode.Replace("'", "''") + "'";
+                                        DataTable dt = measurescopy.DefaultView.ToTable();
                                         if (dt.Rows.Count == 1)
                                         {
-                                            DataRow a6 = dt.Rows[0];
-                                            string nk = iCareUtilities.NodeKey(a6);
-                                            UltraTreeNode a7 = utrCQMByDivisionAvailable.GetNodeByKey(nk);
+                                            DataRow measurerow = dt.Rows[0];
+                                            string nodekey = iCareUtilities.NodeKey(measurerow);
+                                            UltraTreeNode correspondingNode = utrCQMByDivisionAvailable.GetNodeByKey(nodekey);
                                             // Only non-root nodes are copied, because root nodes
                                             // are category headers.
-                                            if (a7 != null && a7.IsRootLevelNode == false)
+                                            if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (a7 != null)
+                                                if (correspondingNode != null)
                                                 {
-                                                    t2 = iCareUtilities.CopyChildNodes(a7, utrCQMByDivisionMeasures, t2);
+                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrCQMByDivisionMeasures, iMeasure);
                                                 }
                                             }
                                         }
@@ -805,27 +805,27 @@ namespace GalvoZa.iCare
             measures.AcceptChanges();
             // This copy carries the per-code RowFilter so the full list stays intact for the
             // lookup tree.
-            DataTable t = measures.Copy();
+            DataTable measurescopy = measures.Copy();
 
             string parms = "";
 
             s = "";
             s = "BQI GET MU PREFS^PCQ";
-            DataTable mua = iCareDocumentManager.Current.RPMSDataTable(s, "tmp_UserMUProvidersCQ");
-            if (mua.Rows.Count == 1)
+            DataTable userprefs = iCareDocumentManager.Current.RPMSDataTable(s, "tmp_UserMUProvidersCQ");
+            if (userprefs.Rows.Count == 1)
             {
-                parms = iCareUtilities.RowToValStr(mua.Rows[0], "PARMS");
-                string[] a1 = parms.Split('\x1C');
-                foreach (string a2 in a1)
+                parms = iCareUtilities.RowToValStr(userprefs.Rows[0], "PARMS");
+                string[] parmentries = parms.Split('\x1C');
+                foreach (string parmentry in parmentries)
                 {
                     // Entries with no '=' or with more than one are skipped.
-                    string[] a3 = a2.Split('=');
-                    if (a3.Length == 2)
+                    string[] keyvalue = parmentry.Split('=');
+                    if (keyvalue.Length == 2)
                     {
-                        switch (a3[0].ToString())
+                        switch (keyvalue[0].ToString())
                         {
                             case "PREV":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbProvidersCQPrevious.Checked = true;
                                 }
@@ -835,7 +835,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "CORE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbProvidersCQCore.Checked = true;
                                 }
@@ -845,7 +845,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "ALT":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbProvidersCQAlternate.Checked = true;
                                 }
@@ -855,7 +855,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MSM":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.cbProvidersCQMenuSet.Checked = true;
                                 }
@@ -865,7 +865,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MENUSET":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radProvidersCQMenuSet.Checked = true;
                                 }
@@ -875,7 +875,7 @@ namespace GalvoZa.iCare
                                 }
                                 break;
                             case "MEASURE":
-                                if (a3[1].ToString() == "Y")
+                                if (keyvalue[1].ToString() == "Y")
                                 {
                                     this.radProvidersCQMeasures.Checked = true;
                                 }
@@ -886,12 +886,12 @@ namespace GalvoZa.iCare
                                 break;
                             case "MLIST":
                                 this.utrProvidersCQMeasures.SelectedNodes.Clear();
-                                if (a3[1].Length > 0)
+                                if (keyvalue[1].Length > 0)
                                 {
                                     // The \x1D-separated codes are restored in saved order. Codes
                                     // that are unknown or appear more than once in the list are
                                     // skipped.
-                                    string[] a4 = a3[1].Split('\x1D');
+                                    string[] savedcodes = keyvalue[1].Split('\x1D');
                                     DataTable measuresavailable = measures.Copy();
                                     // CODE becomes a case-sensitive key, and duplicate server
                                     // codes make the assignment fail.
@@ -905,23 +905,23 @@ namespace GalvoZa.iCare
                                     iCareUtilities.BuildTreeview(measuresavailable, utrProvidersCQAvailable, "DISPLAY_NAME", "CODE", "CATEGORY1", "CATEGORY2", "CATEGORY3");
                                     utrProvidersCQMeasures.Nodes.Clear();
 
-                                    int t2 = 0;
-                                    foreach (string a5 in a4)
+                                    int iMeasure = 0;
+                                    foreach (string savedcode in savedcodes)
                                     {
                                         // The doubled quotes keep the filter expression valid for
                                         // codes that contain an apostrophe.
-                                        t.DefaultView.RowFilter = "CODE = '" + a5.Replace("'", "''") + "'";
-                                        DataTable dt = t.DefaultView.ToTable();
+                                        measurescopy.DefaultView.RowFilter = "CODE = '" + savedcode.Replace("'", "''") + "'";
+                                        DataTable dt = measurescopy.DefaultView.ToTable();
                                         if (dt.Rows.Count == 1)
                                         {
-                                            DataRow a6 = dt.Rows[0];
-                                            string nk = iCareUtilities.NodeKey(a6);
-                                            UltraTreeNode a7 = utrProvidersCQAvailable.GetNodeByKey(nk);
-                                            if (a7 != null && a7.IsRootLevelNode == false)
+                                            DataRow measurerow = dt.Rows[0];
+                                            string nodekey = iCareUtilities.NodeKey(measurerow);
+                                            UltraTreeNode correspondingNode = utrProvidersCQAvailable.GetNodeByKey(nodekey);
+                                            if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (a7 != null)
+                                                if (correspondingNode != null)
                                                 {
-                                                    t2 = iCareUtilities.CopyChildNodes(a7, utrProvidersCQMeasures, t2);
+                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrProvidersCQMeasures, iMeasure);
                                                 }
                                             }
                                         }

@@ -160,7 +160,7 @@ namespace GalvoZa.iCare
                             this.utrPerformanceByDivisionMeasures.Nodes.Clear();
                             // Running count returned by each copy call and passed into the next
                             // one, so entries from several saved codes accumulate.
-                            int i0 = 0;
+                            int iMeasure = 0;
                             foreach (string strM in aMList)
                             {
                                 // Doubling single quotes keeps a code such as O'X from ending the
@@ -182,7 +182,7 @@ namespace GalvoZa.iCare
                                     {
                                         if (utn != null)
                                         {
-                                            i0 = iCareUtilities.CopyChildNodes(utn, this.utrPerformanceByDivisionMeasures, i0);
+                                            iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrPerformanceByDivisionMeasures, iMeasure);
                                         }
                                     }
                                 }
@@ -344,7 +344,7 @@ namespace GalvoZa.iCare
                             //build bind and expand tree
                             iCareUtilities.BuildTreeview(dtAvailable, tr0, "DISPLAY_NAME", "CODE", "CATEGORY1", "CATEGORY2", "CATEGORY3");
                             this.utrCQMByDivisionMeasures.Nodes.Clear();
-                            int i0 = 0;
+                            int iMeasure = 0;
                             foreach (string strM in aMList)
                             {
                                 // Single quotes are doubled so a code containing one still forms a
@@ -361,7 +361,7 @@ namespace GalvoZa.iCare
                                     {
                                         if (utn != null)
                                         {
-                                            i0 = iCareUtilities.CopyChildNodes(utn, this.utrCQMByDivisionMeasures, i0);
+                                            iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrCQMByDivisionMeasures, iMeasure);
                                         }
                                     }
                                 }
@@ -520,7 +520,7 @@ namespace GalvoZa.iCare
                             //build bind and expand tree
                             iCareUtilities.BuildTreeview(dtAvailable, tr0, "DISPLAY_NAME", "CODE", "CATEGORY1", "CATEGORY2", "CATEGORY3");
                             this.utrProvidersCQMeasures.Nodes.Clear();
-                            int i0 = 0;
+                            int iMeasure = 0;
                             foreach (string strM in aMList)
                             {
                                 // Single quotes are doubled so the filter string stays valid.
@@ -537,7 +537,7 @@ namespace GalvoZa.iCare
                                     {
                                         if (utn != null)
                                         {
-                                            i0 = iCareUtilities.CopyChildNodes(utn, this.utrProvidersCQMeasures, i0);
+                                            iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrProvidersCQMeasures, iMeasure);
                                         }
                                     }
                                 }
