@@ -74,7 +74,7 @@ namespace GalvoZa.iCare
 				else if (sCodeType == "M")
 				{
 					// Multiple modifiers
-					sValue = Convert.ToString(GetControlValue(GetControl(sCode)));
+					sValue = GetControlValue(GetControl(sCode));
 				}
 				else if (sCodeType == "D")
 				{

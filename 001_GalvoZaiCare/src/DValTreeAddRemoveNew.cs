@@ -1985,7 +1985,7 @@ namespace GalvoZa.iCare
 						// shifted back by one when the first dragged node sits above it, because
 						// removing it first moves every later index up. Example: dragging index 1
 						// onto index 4 gives 5, then 4.
-						int index = utn == null ? utr.Nodes.Count : (int)utn.Index + 1;
+						int index = utn == null ? utr.Nodes.Count : utn.Index + 1;
 						if (ronsArray[0].Index < index) index--;
 
 						foreach (UltraTreeNode ron in ronsArray)

@@ -551,7 +551,7 @@ namespace GalvoZa.iCare
                             var strHideResult = iCareUtilities.UGCToStr(coCell.Row, strKey);
                             if (strHideResult.ToString() != "")
                             {
-                                strToolTipMsg = strHideResult.Split(Convert.ToChar(Convert.ToInt32('\u001C')))[0];
+                                strToolTipMsg = strHideResult.Split('\u001C')[0];
                             }
                         }
                         // A COMMUNITY tooltip is built only when the main window exists and has a
@@ -608,7 +608,7 @@ namespace GalvoZa.iCare
                             var strHideResult = iCareUtilities.UGCToStr(coCell.Row, strKey);
                             if (strHideResult.ToString() != "")
                             {
-                                strToolTipMsg = strHideResult.Split(Convert.ToChar(Convert.ToInt32('\u001C')))[0];
+                                strToolTipMsg = strHideResult.Split('\u001C')[0];
                             }
                         }
                         // Each of these checks sets the message from its matching HIDE_ column,
