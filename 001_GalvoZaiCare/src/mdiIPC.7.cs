@@ -240,7 +240,7 @@ namespace GalvoZa.iCare
                     // The measure value comes as code and display text joined by char 28, and only
                     // the display part is charted. Without the separator, "Measure Name" stays
                     // empty for the row.
-                    if (str_ipcMeasName.Contains(((char)28).ToString()))
+                    if (str_ipcMeasName.Contains(Constants.FS))
                     {
                         string[] pair = str_ipcMeasName.Split((char)28);
                         drnew["Measure Name"] = pair[1];
@@ -274,7 +274,7 @@ namespace GalvoZa.iCare
                 foreach (object p in dtTemp.Rows)
                 {
                     string sIPCMeas = iCareUtilities.RowToValStr((DataRow)p, "IPC_MEAS");
-                    if (sIPCMeas.Contains(((char)28).ToString()))
+                    if (sIPCMeas.Contains(Constants.FS))
                     {
                         System.Data.DataRow drIpcMeasName;
                         string[] pair = sIPCMeas.Split((char)28);
