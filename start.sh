@@ -7,7 +7,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 # The build puts bin/ under $ICARE_OUT when that is set (Directory.Build.props).
 exe=${ICARE_OUT:+$ICARE_OUT/bin/iCare}
-exe=${exe:-001_GalvoZaiCare/bin}/Debug/net48/iCare.exe
+exe=${exe:-GalvoZa.iCare/bin}/Debug/net48/iCare.exe
 server=${ICARE_OUT:+$ICARE_OUT/bin/RpmsServer}
 server=${server:-stubs/RpmsServer/bin}/Debug/net48/RpmsServer.exe
 [ -f "$exe" ] && [ -f "$server" ] || dotnet build iCare.sln -v q -nologo -clp:NoSummary
