@@ -200,6 +200,18 @@ namespace GalvoZa.iCare.Controls
         }
 
         /// <summary>
+        /// A bound ListBox rejects Items.Clear, so a bound list is cleared by dropping its
+        /// DataSource, and only an unbound one by clearing Items.
+        /// </summary>
+        private void ClearSelectedList()
+        {
+            if (lstSelected.DataSource != null)
+                ValueListBinding.Bind(lstSelected, null);
+            else
+                lstSelected.Items.Clear();
+        }
+
+        /// <summary>
         /// Applies the active profile. Hidden returns right after setting Visible, so Enabled,
         /// Title and the list keep their previous state. Disabled may clear the list and swap the
         /// title, but never loads a table.
@@ -218,14 +230,7 @@ namespace GalvoZa.iCare.Controls
             if (profile.DisableOnActivation)
             {
                 if (profile.ClearListIfDisabled)
-                {
-                    // A bound ListBox rejects Items.Clear, so a bound list is cleared by dropping
-                    // its DataSource, and only an unbound one by clearing Items.
-                    if (lstSelected.DataSource != null)
-                        ValueListBinding.Bind(lstSelected, null);
-                    else
-                        lstSelected.Items.Clear();
-                }
+                    ClearSelectedList();
                 if (profile.DisabledTitle != null)
                     lblTitle.Text = profile.DisabledTitle;
                 return;
@@ -237,10 +242,7 @@ namespace GalvoZa.iCare.Controls
             // and Edit are disabled while the panel itself stays enabled.
             if (profile.TableName == null)
             {
-                if (lstSelected.DataSource != null)
-                    ValueListBinding.Bind(lstSelected, null);
-                else
-                    lstSelected.Items.Clear();
+                ClearSelectedList();
                 SetControlsEnabled(false);
                 return;
             }
