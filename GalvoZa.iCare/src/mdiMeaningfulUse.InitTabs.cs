@@ -205,10 +205,7 @@ namespace GalvoZa.iCare
                                             // copied as measures.
                                             if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (correspondingNode != null)
-                                                {
-                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrProvidersPerformanceMeasures, iMeasure);
-                                                }
+                                                iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrProvidersPerformanceMeasures, iMeasure);
                                             }
                                         }
                                     }
@@ -396,10 +393,7 @@ namespace GalvoZa.iCare
                                             UltraTreeNode correspondingNode = utrPerformanceByDivisionAvailable.GetNodeByKey(nodekey);
                                             if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (correspondingNode != null)
-                                                {
-                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrHospitalPerfMeasures, iMeasure);
-                                                }
+                                                iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrHospitalPerfMeasures, iMeasure);
                                             }
                                         }
                                     }
@@ -587,10 +581,7 @@ namespace GalvoZa.iCare
                                             UltraTreeNode correspondingNode = utrPerformanceByDivisionAvailable.GetNodeByKey(nodekey);
                                             if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (correspondingNode != null)
-                                                {
-                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrPerformanceByDivisionMeasures, iMeasure);
-                                                }
+                                                iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrPerformanceByDivisionMeasures, iMeasure);
                                             }
                                         }
                                     }
@@ -754,10 +745,7 @@ namespace GalvoZa.iCare
                                             // are category headers.
                                             if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (correspondingNode != null)
-                                                {
-                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrCQMByDivisionMeasures, iMeasure);
-                                                }
+                                                iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrCQMByDivisionMeasures, iMeasure);
                                             }
                                         }
                                     }
@@ -919,10 +907,7 @@ namespace GalvoZa.iCare
                                             UltraTreeNode correspondingNode = utrProvidersCQAvailable.GetNodeByKey(nodekey);
                                             if (correspondingNode != null && correspondingNode.IsRootLevelNode == false)
                                             {
-                                                if (correspondingNode != null)
-                                                {
-                                                    iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrProvidersCQMeasures, iMeasure);
-                                                }
+                                                iMeasure = iCareUtilities.CopyChildNodes(correspondingNode, utrProvidersCQMeasures, iMeasure);
                                             }
                                         }
                                     }

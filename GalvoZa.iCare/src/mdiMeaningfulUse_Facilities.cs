@@ -180,10 +180,7 @@ namespace GalvoZa.iCare
                                     // only nodes below the root are copied.
                                     if (utn != null && !utn.IsRootLevelNode)
                                     {
-                                        if (utn != null)
-                                        {
-                                            iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrPerformanceByDivisionMeasures, iMeasure);
-                                        }
+                                        iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrPerformanceByDivisionMeasures, iMeasure);
                                     }
                                 }
                             }
@@ -359,10 +356,7 @@ namespace GalvoZa.iCare
                                     // Category headings at root level are not copied.
                                     if (utn != null && !utn.IsRootLevelNode)
                                     {
-                                        if (utn != null)
-                                        {
-                                            iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrCQMByDivisionMeasures, iMeasure);
-                                        }
+                                        iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrCQMByDivisionMeasures, iMeasure);
                                     }
                                 }
                             }
@@ -535,10 +529,7 @@ namespace GalvoZa.iCare
                                     // visible tree.
                                     if (utn != null && !utn.IsRootLevelNode)
                                     {
-                                        if (utn != null)
-                                        {
-                                            iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrProvidersCQMeasures, iMeasure);
-                                        }
+                                        iMeasure = iCareUtilities.CopyChildNodes(utn, this.utrProvidersCQMeasures, iMeasure);
                                     }
                                 }
                             }

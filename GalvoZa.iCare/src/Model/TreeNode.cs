@@ -63,10 +63,7 @@ namespace GalvoZa.iCare.Model
             foreach (TreeNode node in tv.Nodes)
             {
                 // Every tree-view node is taken, whether or not it is scrolled into view.
-                if (node != null)
-                {
-                    root._addChildDirectly(TreeNode<T>._fromTreeViewNode<DataRow>(node, "", pathSeparator));
-                }
+                root._addChildDirectly(TreeNode<T>._fromTreeViewNode<DataRow>(node, "", pathSeparator));
             }
 
             return root;
@@ -352,10 +349,7 @@ namespace GalvoZa.iCare.Model
             var converted = new TreeNode<T0>((T0) tn.Tag, id, tn.Text);
             foreach (TreeNode child in tn.Nodes)
             {
-                if (child != null)
-                {
-                    converted._addChildDirectly(TreeNode<T>._fromTreeViewNode<T0>(child, id, pathSeparator));
-                }
+                converted._addChildDirectly(TreeNode<T>._fromTreeViewNode<T0>(child, id, pathSeparator));
             }
 
             return converted;
