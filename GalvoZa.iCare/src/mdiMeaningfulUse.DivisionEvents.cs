@@ -225,7 +225,7 @@ namespace GalvoZa.iCare
                     this.GetPerformanceByDivisionTooltipsAsync();
                     break;
                 case "Export":
-                    iCareUtilities.DisplayMUGlossary();
+                    ugtbPerformanceByDivision.ExportUG();
                     break;
                 case "Glossary":
                     iCareUtilities.DisplayMUGlossary();
@@ -253,7 +253,7 @@ namespace GalvoZa.iCare
                     this.GetCQMByDivisionTooltipsAsync();
                     break;
                 case "Export":
-                    iCareUtilities.DisplayMUGlossary();
+                    ugtbCQMByDivision.ExportUG();
                     break;
                 case "Glossary":
                     iCareUtilities.DisplayMUGlossary();

@@ -410,7 +410,7 @@ namespace GalvoZa.iCare
                             GetPerformanceByDivisionTooltipsAsync();
                         }
                     }
-                    iCareUtilities.UpdateStatusBarRowCounts(ugdProvidersCQ, ustsProvidersCQ);
+                    iCareUtilities.UpdateStatusBarRowCounts(ugdPerformanceByDivision, ustsPerformanceByDivision);
                     utbmMDIMerge.Tools["Providers"].SharedProps.Visible = false;
                     utbmMDIMerge.Tools["Providers"].SharedProps.Enabled = false;
                     utbmMDIMerge.Tools["Hospital"].SharedProps.Visible = false;

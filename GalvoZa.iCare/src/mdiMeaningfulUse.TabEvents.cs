@@ -43,7 +43,7 @@ namespace GalvoZa.iCare
                             GetCQMByDivisionTooltipsAsync();
                         }
                     }
-                    iCareUtilities.UpdateStatusBarRowCounts(ugdHospital, ustsHospital);
+                    iCareUtilities.UpdateStatusBarRowCounts(ugdCQMByDivision, ustsCQMByDivision);
                     utbmMDIMerge.Tools["Providers"].SharedProps.Visible = false;
                     utbmMDIMerge.Tools["Providers"].SharedProps.Enabled = false;
                     utbmMDIMerge.Tools["Hospital"].SharedProps.Visible = false;
