@@ -986,10 +986,10 @@ namespace GalvoZa.iCare
 
 				cboApptTmframe.Enabled = false;
 
-				// Choosing a fixed date range sets AutoPopulateFlag to "A" and then resets the
-				// auto-repopulate tab's controls, if that tab exists, to match the new panel
-				// settings.
-				Panel.AutoPopulateFlag = "A";
+				// A fixed date range does not move with time, so choosing it turns auto
+				// repopulate off ("@") and then resets the auto-repopulate tab's controls, if that
+				// tab exists, to match the new panel settings.
+				Panel.AutoPopulateFlag = "@";
                 _autoRepopTab?.ResetControlsToPanelSettings();
             }
 

@@ -59,12 +59,12 @@ namespace GalvoZa.iCare
 
 		#region Class Object Properties
 
-		/** This property is a custom type indexer class used to return a specified panel parameter object within this collection. */
-		public PnlParam this[int PnlParamIndex]
+		/** This property is a custom type indexer class used to return a specified panel parameter value within this collection. */
+		public string this[int PnlParamIndex]
 		{
 			get
 			{
-				return (PnlParam)(this.List[PnlParamIndex]);
+				return (string)(this.List[PnlParamIndex]);
 			}
 			set
 			{

@@ -380,6 +380,21 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void HrnActiveAloneWithADivisionCountsTheDivisionInItsSummary()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef())
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                var hrn = PanelDefTests.OpenFilter<FilterHRN>(dlg, "HRN");
+                Field<CheckBox>(hrn, "chkActive").Checked = true;
+                Answering(() => Call(Field<FilterListGroup>(hrn, "flgDivision"), "UbtnEdit_Click", null, EventArgs.Empty),
+                    f => PanelDefTests.Add(f, "1"));
+                Assert.Equal("Active,  1 Division", hrn.GetFilterList());
+            }
+        }
+
+        [Fact]
         public void MeasurementValueRangeIsSavedAndKeepsThePatientsWithAValueInIt()
         {
             TestSite.LogIn();

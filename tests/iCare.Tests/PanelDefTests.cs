@@ -235,6 +235,22 @@ namespace iCare.Tests
             Assert.Empty(met);
         }
 
+        [Fact]
+        public void ChoosingFixedAppointmentDatesTurnsAutoRepopulateOff()
+        {
+            TestSite.LogIn();
+            using (var dlg = new DPanelDef())
+            {
+                Call(dlg, "DPanelDef_Load", dlg, EventArgs.Empty);
+                dlg.Panel.AutoPopulateFlag = "N";
+                Field<RadioButton>(dlg, "radSchedAppts2").Checked = true;
+                Field<RadioButton>(dlg, "radApptRangeByTmframe").Checked = true;
+                Field<RadioButton>(dlg, "radApptRangeByDate").Checked = true;
+                // Fixed dates do not move with time, so repopulating is stored as off.
+                Assert.Equal("@", dlg.Panel.AutoPopulateFlag);
+            }
+        }
+
         private static int Age(DataRow patient)
         {
             DateTime dob = (DateTime)patient["DOB"];

@@ -26,9 +26,9 @@ namespace GalvoZa.iCare.PanelDef
         }
 
         /// <summary>
-        /// Builds the summary text. The date range and division count are appended only while the
-        /// status date group is enabled. Example: Inactive and Deleted with a start date and three
-        /// divisions gives "Inactive, Deleted  From: 01/05/2020,  3 Divisions".
+        /// Builds the summary text. The date range is appended only while the status date group is
+        /// enabled; the division count always. Example: Inactive and Deleted with a start date and
+        /// three divisions gives "Inactive, Deleted  From: 01/05/2020,  3 Divisions".
         /// </summary>
         public string GetFilterList()
         {
@@ -62,16 +62,15 @@ namespace GalvoZa.iCare.PanelDef
                 {
                     strBuilder.Append(string.Format("  To: {0:MM/dd/yyyy}", fdgStatusDate.SelectionHelper.EndDate.Value));
                 }
-                // Division count is shown only when the date group is enabled, so with Active
-                // alone checked it is never shown.
-                if (flgDivision.List.Items.Count == 1)
-                {
-                    strBuilder.Append(",  1 Division");
-                }
-                else if (flgDivision.List.Items.Count > 1)
-                {
-                    strBuilder.Append(",  " + flgDivision.List.Items.Count + " Divisions");
-                }
+            }
+            // Divisions are enabled and exported with any status checked, Active alone included.
+            if (flgDivision.List.Items.Count == 1)
+            {
+                strBuilder.Append(",  1 Division");
+            }
+            else if (flgDivision.List.Items.Count > 1)
+            {
+                strBuilder.Append(",  " + flgDivision.List.Items.Count + " Divisions");
             }
             return strBuilder.ToString();
         }
