@@ -155,7 +155,8 @@ namespace GalvoZa.iCare
 								}
 							}
 							// The copy runs only while the source panel is locked; the lock is
-							// released after the copy RPC whether it succeeded or not.
+							// released after the copy RPC whether it succeeded or not, and when
+							// the user cancels.
 							if (iCareDocumentManager.Current.AttemptPanelLock(strOwner, strPanelIEN,strPanelName,false) == iCareDocumentManager.LockResultEnum.Success)
 							{
 								// The dialog is shown again after a blank or duplicate name, until
@@ -229,6 +230,7 @@ namespace GalvoZa.iCare
 									}
 									if (dr == DialogResult.Cancel)
 									{
+										iCareDocumentManager.Current.UnLockPanel(strOwner,strPanelIEN);
 										break;
 									}
 								} while (!boolIsChanged);
@@ -1161,6 +1163,7 @@ namespace GalvoZa.iCare
 						{
 							RemoveSharedPanel(iCareUtilities.RowToValStr(dr,"OWNER"),iCareUtilities.RowToValStr(dr,"PANEL_IEN"));
 						}
+						iCareDocumentManager.Current.UnLockPanel(iCareUtilities.RowToValStr(dr,"OWNER"), iCareUtilities.RowToValStr(dr,"PANEL_IEN"));
 					}
 				}
 				else if (strStatus == "I")
@@ -1171,6 +1174,7 @@ namespace GalvoZa.iCare
 						if (iCareDocumentManager.Current.LockPanel(iCareUtilities.RowToValStr(dr,"OWNER"), iCareUtilities.RowToValStr(dr,"PANEL_IEN")) == String.Empty)
 						{
 							UpdatePanelStatus(iCareUtilities.RowToValStr(dr,"OWNER"),iCareUtilities.RowToValStr(dr,"PANEL_IEN"),"@");
+							iCareDocumentManager.Current.UnLockPanel(iCareUtilities.RowToValStr(dr,"OWNER"), iCareUtilities.RowToValStr(dr,"PANEL_IEN"));
 						}
 					}
 				}

@@ -435,6 +435,29 @@ namespace iCare.Tests
         }
 
         [Fact]
+        public void CancelledCopyLetsGoOfThePanel()
+        {
+            Start();
+            Select("DIABETES FOLLOW-UP");
+            using (var modals = new Modals())
+            {
+                Click("Copy Panel");
+                Assert.Equal(new[] { "DCopyPanel" }, modals.Texts);
+            }
+            Assert.Empty(Rpc("BQI GET LOCKED PANELS").Rows);
+        }
+
+        [Fact]
+        public void AnInterruptedPanelIsResetAndLeftUnlocked()
+        {
+            Start();
+            Rpc("BQI SET PANEL DEF^101^1^^^^^^^I");
+            list.RefreshView();
+            Assert.NotNull(Row("MY PATIENTS"));
+            Assert.Empty(Rpc("BQI GET LOCKED PANELS").Rows);
+        }
+
+        [Fact]
         public void DeleteRefusesAPanelOthersFilterOnAndAPanelLockedElsewhere()
         {
             Start();
