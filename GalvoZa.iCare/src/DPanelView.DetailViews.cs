@@ -350,12 +350,12 @@ namespace GalvoZa.iCare
         /// <param name="strDisplayVal"></param>
         internal void AddListItem(string strKeyVal, string strDisplayVal)
         {
-            // This assumes the data source is a DataTable whose second column is the display
-            // column, as used by the label binding.
+            // This assumes the data source is a DataTable; the display text goes in its
+            // DisplayMember column, the one the label binds to.
             DataTable dt = (DataTable)DataSource;
             DataRow dr = dt.NewRow();
             dr[ValueMember] = strKeyVal;
-            dr[dt.Columns[1].ColumnName] = strDisplayVal;
+            dr[DisplayMember] = strDisplayVal;
             // No duplicate check is done, so looking up the same IEN again adds another entry.
             dt.Rows.Add(dr);
         }
@@ -392,9 +392,8 @@ namespace GalvoZa.iCare
                 lblLabel.DataBindings.Clear();
             }
 
-            // The label binds to the second column of the source, which must be a DataTable; other
-            // source types throw InvalidCastException, and DisplayMember is not used.
-            lblLabel.DataBindings.Add("Text", m_bs, ((DataTable)DataSource).Columns[1].ColumnName);
+            // The label binds to the DisplayMember column of the source, a DataTable or a DataView.
+            lblLabel.DataBindings.Add("Text", m_bs, DisplayMember);
         }
         #endregion
 	}

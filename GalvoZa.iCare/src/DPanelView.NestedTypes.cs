@@ -365,8 +365,7 @@ internal class ReminderDateDataFilter : IEditorDataFilter
 
                 
                 // The special codes become the same fixed dates ReminderFilterComparer uses, so
-                // the editor can treat them as dates; there is no mapping for "U" in this
-                // direction.
+                // the editor can treat them as dates.
                 if (args.Value.ToString() == "N/A")
                 {
                     return "01/01/0001 12:01:00 AM";
@@ -374,6 +373,10 @@ internal class ReminderDateDataFilter : IEditorDataFilter
                 else if (args.Value.ToString() == "NDA")
                 {
                     return "01/01/0001 12:00:00 AM";
+                }
+                else if (args.Value.ToString() == "U")
+                {
+                    return "01/01/0001 12:02:00 AM";
                 }
                 else if (args.Value.ToString() == "{D}")
                 {
@@ -522,10 +525,9 @@ public class AgeFilterComparer : IComparer
 
     private int CompareDoubles(double dblFirst, double dblSecond)
     {
-        // The sign of the floored difference is the result, so a difference of 0.5 floors to 0
-        // (equal) while -0.5 floors to -1; values less than one unit apart on the left's scale can
-        // compare as equal.
-        return (int)Math.Floor(dblFirst - dblSecond);
+        // Only the order counts, so values less than one unit apart on the left's scale (2 YRS
+        // against 18 MOS) still compare as greater or less, the same both ways round.
+        return dblFirst.CompareTo(dblSecond);
     }
 
     /// <summary>

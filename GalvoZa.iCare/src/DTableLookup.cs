@@ -55,8 +55,8 @@ namespace GalvoZa.iCare
             this.m_strFileNum = strFileNum;
             this.m_bMultiSelect = bMultiSelect;
             this.m_strFormTitle = strFormTitle;
-            this.InitializeForm(strSearchText);
             this.LookupColumnSortArray = strColSortArray;
+            this.InitializeForm(strSearchText);
         }
 
         #endregion

@@ -436,8 +436,8 @@ namespace GalvoZa.iCare
     }
 
     /// <summary>
-    /// The label's Text is always bound to the second column of the DataTable, whatever
-    /// DisplayMember holds. DataSource must therefore be a DataTable with at least two columns.
+    /// The label's Text is bound to the DisplayMember column of DataSource, a DataTable or a
+    /// DataView.
     /// </summary>
     private void tryDataBinding()
     {
@@ -449,7 +449,7 @@ namespace GalvoZa.iCare
         {
           lblLabel.DataBindings.Clear();
         }
-        lblLabel.DataBindings.Add("Text", m_bs, ((DataTable)DataSource).Columns[1].ColumnName);
+        lblLabel.DataBindings.Add("Text", m_bs, this.DisplayMember);
       }
     }
 

@@ -6,7 +6,7 @@ using Xunit;
 namespace iCare.Tests
 {
     /// <summary>
-    /// The rules of the dialogs and small classes that need no server.
+    /// The rules of the dialogs and small classes, most of which need no server.
     /// </summary>
     public class DialogsTests
     {
@@ -16,6 +16,53 @@ namespace iCare.Tests
             var ages = new[] { "10 YRS", "9 MOS", "2 YRS", "3 DYS", "", "6 WKS" };
             var sorted = ages.OrderBy(a => a, Comparer(new AgeSortComparer())).ToArray();
             Assert.Equal(new[] { "", "3 DYS", "6 WKS", "9 MOS", "2 YRS", "10 YRS" }, sorted);
+        }
+
+        [Fact]
+        public void AgeFilterComparer_OrdersAgesLessThanAUnitApartBothWays()
+        {
+            var comparer = new AgeFilterComparer();
+            Assert.Equal(1, comparer.Compare("49 YRS", "48.5 YRS"));
+            Assert.Equal(-1, comparer.Compare("48.5 YRS", "49 YRS"));
+            Assert.Equal(1, comparer.Compare("2 YRS", "18 MOS"));
+        }
+
+        [Fact]
+        public void ReminderDateDataFilter_ShowsTheUnknownCodeAndTakesItBack()
+        {
+            var filter = (Infragistics.Win.IEditorDataFilter)System.Activator.CreateInstance(typeof(AgeFilterComparer).Assembly.GetType("GalvoZa.iCare.ReminderDateDataFilter"));
+            object shown = filter.Convert(new Infragistics.Win.EditorDataFilterConvertArgs(Infragistics.Win.ConversionDirection.EditorToDisplay, "U"));
+            Assert.Equal("U", filter.Convert(new Infragistics.Win.EditorDataFilterConvertArgs(Infragistics.Win.ConversionDirection.DisplayToEditor, shown)));
+        }
+
+        [Fact]
+        public void LabelLookup_ShowsItsDisplayMemberFromATableOrAView()
+        {
+            var table = new DataTable();
+            table.Columns.Add("CHOICE_TEXT");
+            table.Columns.Add("CHOICE_CODE");
+            table.Rows.Add("GENERAL MEDICINE", "1");
+            using (var form = new System.Windows.Forms.Form())
+            using (var lookup = new LabelLookup { ValueMember = "CHOICE_CODE", DisplayMember = "CHOICE_TEXT" })
+            {
+                form.Controls.Add(lookup);
+                lookup.DataSource = table;
+                Assert.Equal("GENERAL MEDICINE", lookup.DisplayText);
+                lookup.DataSource = table.DefaultView;
+                Assert.Equal("GENERAL MEDICINE", lookup.DisplayText);
+            }
+        }
+
+        [Fact]
+        public void TableLookup_SortsTheResultsOfItsOpeningSearch()
+        {
+            TestSite.LogIn();
+            // The server lists HEMOGLOBIN A1C (IEN 1) before HEMOGLOBIN (IEN 5).
+            using (var lookup = new DTableLookup("", "60", "HEMOGLOBIN", false, "Select Lab Test", new[] { "Column1" }))
+            {
+                var rows = TestSite.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(lookup, "ugdTableItemLookup").Rows;
+                Assert.Equal(new[] { "HEMOGLOBIN", "HEMOGLOBIN A1C" }, rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["Column1"].Text));
+            }
         }
 
         [Fact]
