@@ -503,6 +503,13 @@ namespace GalvoZa.iCare {
 					}
 				}
 			}
+			else {
+				// With no table number there is nothing to load: the list holds only the blank
+				// row added below.
+				dtbLookup = new DataTable();
+				dtbLookup.Columns.Add("IEN");
+				dtbLookup.Columns.Add("Column1");
+			}
 			// Give ability to set only
 			DataRow drNull = dtbLookup.NewRow();
 			drNull["Column1"] = string.Empty;

@@ -329,7 +329,7 @@ namespace GalvoZa.iCare
                             else
                             {
 
-                                SetControlValue(GetControl(iCareUtilities.RowToValStr(dr, "SOURCE")), iCareUtilities.RowToValStr(dr, "VALUES"));
+                                ugc.Row.Cells[iCareUtilities.RowToValStr(dr, "SOURCE")].Value = iCareUtilities.RowToValStr(dr, "VALUES");
                             }
                         }
                     }

@@ -609,13 +609,13 @@ namespace GalvoZa.iCare
                                 comboBox.SelectedIndex = comboBox.FindStringExact(currentEvent);
                                 return;
                             }
-                            // Column1 of the selected item holds the IEN that identifies the new
-                            // type. The form is rebuilt only after the grid has been bound.
-                            string eventIEN = ((DataRowView)comboBox.SelectedItem)["Column1"].ToString();
-                            if (ugdPCC.DataSource != null)
-                            {
-                                ResetForm(eventIEN);
-                            }
+                        }
+                        // Column1 of the selected item holds the IEN that identifies the new
+                        // type. The form is rebuilt only after the grid has been bound.
+                        string eventIEN = ((DataRowView)comboBox.SelectedItem)["Column1"].ToString();
+                        if (ugdPCC.DataSource != null)
+                        {
+                            ResetForm(eventIEN);
                         }
                     }
                 }

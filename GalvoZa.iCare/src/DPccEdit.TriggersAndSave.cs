@@ -397,6 +397,14 @@ namespace GalvoZa.iCare
                     }
                 }
             }
+            else
+            {
+                // With no table number there is nothing to load: the list holds only the blank
+                // row added below.
+                dtTemp = new DataTable();
+                dtTemp.Columns.Add("IEN");
+                dtTemp.Columns.Add("Column1");
+            }
             // The blank row, with a null IEN, lets a lookup show "no selection". PROVIDER = "P"
             // keeps that row visible under the provider filter.
             DataRow drBlank = dtTemp.NewRow();
@@ -490,7 +498,7 @@ namespace GalvoZa.iCare
                         }
                         else
                         {
-                            SetControlValue(GetControl(iCareUtilities.RowToValStr(drEachResult, "SOURCE")), iCareUtilities.RowToValStr(drEachResult, "VALUES"));
+                            ugc.Row.Cells[iCareUtilities.RowToValStr(drEachResult, "SOURCE")].Value = iCareUtilities.RowToValStr(drEachResult, "VALUES");
                         }
                     }
                     #endregion

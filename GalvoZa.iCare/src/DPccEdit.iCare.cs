@@ -141,7 +141,8 @@ namespace GalvoZa.iCare
 
 									// Within one modifier column, the row values are joined with
 									// 0x1D. Each column's joined string is then appended to sValue
-									// in column order.
+									// in column order; a column after the first goes out as a pair
+									// of its own, its name and '=' after the pair separator.
 									foreach (System.Data.DataRow drMod in dtModifiers.Rows)
 									{
 										// See what our current column is
@@ -153,6 +154,10 @@ namespace GalvoZa.iCare
 
 										// Increment our recordset row number
 										iRowNo++;
+									}
+									if (iColNo > 0)
+									{
+										sValue += chSep + dc.ColumnName + "=";
 									}
 									sValue += sModValue;
 

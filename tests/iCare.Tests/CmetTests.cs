@@ -583,6 +583,49 @@ namespace iCare.Tests
             Assert.Equal(new object[] { followUp, notify }, new[] { sheet["BTPWFDUE"], sheet["BTPWNDUE"] });
         }
 
+        /// <summary>A trigger result that gives a shown notification column a value puts it in that cell of the notification's row.</summary>
+        [Fact]
+        public void ATriggerValueForAShownNotificationColumnGoesIntoItsCell()
+        {
+            TestSite.LogIn();
+            var shown = new List<Form>();
+            object type = null;
+            Exception failed = null;
+            Answering(() => CMETUtilities.CMETWorksheet("5", 1013, "", "", CMETCalledFrom.iCareMain), f =>
+            {
+                if (!(f is DGenEditForm))
+                {
+                    f.DialogResult = DialogResult.No; // the changed row is not kept
+                    return;
+                }
+                shown.Add(f);
+                DGenEdit edit = ((DGenEditForm)f).GenEditControl;
+                var mie = (MultipleItemEditor)edit.GetControl("BTPWNTY");
+                f.BeginInvoke(new Action(() =>
+                {
+                    UltraGridRow row = mie.UltraGrid.Rows[0];
+                    var result = new DataTable();
+                    result.Columns.Add("SOURCE");
+                    result.Columns.Add("VALUES");
+                    result.Rows.Add("BTPWPNOT", "IN PERSON");
+                    try
+                    {
+                        Call(edit, "ProcessMIETriggers", row.Cells["BTPNDTM"], ((DataRowView)row.ListObject).Row, result, mie.UltraGrid);
+                    }
+                    catch (Exception ex)
+                    {
+                        failed = ex;
+                    }
+                    type = row.Cells["BTPWPNOT"].Value;
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+            });
+
+            shown.ForEach(f => f.Dispose());
+            Assert.Null(failed);
+            Assert.Equal("IN PERSON", type);
+        }
+
         [Fact]
         public void TheWorksheetsResultDateLinkShowsTheLabResultAndItsAuditHistoryLinkTheEventsChanges()
         {

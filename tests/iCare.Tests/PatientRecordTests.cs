@@ -482,6 +482,52 @@ namespace iCare.Tests
             }
         }
 
+        /// <summary>An event's modifier table of two columns is sent with its second column as a NAME=values pair of its own.</summary>
+        [Fact]
+        public void R11_AnEventsSecondModifierColumnIsSentAsAPairOfItsOwn()
+        {
+            TestSite.LogIn();
+            var patient = new PtDocument(1001);
+            patient.Load(1001);
+            using (var edit = new DPccEdit(iCareDocumentManager.Current, patient, "Measurement"))
+            {
+                Run(() => Call(edit, "InitializeForm"));
+                DataSet ds = Field<DataSet>(edit, "m_dsPCCEdit");
+                ds.Tables["PCCData"].Columns.Add("MODS");
+                DataRow param = ds.Tables["Event Params"].Rows.Add();
+                param["CODE"] = param["INTERNAL_COLUMN"] = "MODS";
+                param["CODE_TYPE"] = "M";
+                param["ACTION"] = "A";
+                DataRow record = ds.Tables["PCCData"].Rows[0];
+                record["ITEM"] = "WT";
+                record["VALUE"] = "182";
+                var modifiers = new DataTable();
+                modifiers.Columns.Add("MODIFIER");
+                modifiers.Columns.Add("QUALIFIER");
+                modifiers.Rows.Add("25", "A");
+                modifiers.Rows.Add("59", "B");
+                UltraGridRow row = Field<UltraGrid>(edit, "ugdPCC").Rows[0];
+                row.Cells["MODS"].Tag = modifiers;
+                Assert.True((bool)Call(edit, "SaveRowToRPMS", row, false));
+                Assert.Contains("MODS=25\u001D59\u001CQUALIFIER=A\u001DB", iCareCore.Logging.LogService.GetLogText());
+            }
+        }
+
+        /// <summary>A lookup field defined without a table number offers only the blank choice.</summary>
+        [Fact]
+        public void R11_ALookupFieldWithoutATableOffersOnlyTheBlankChoice()
+        {
+            TestSite.LogIn();
+            var definition = new DataTable();
+            definition.Columns.Add("CODE");
+            definition.Columns.Add("TABLE");
+            using (var edit = new DPccEdit(iCareDocumentManager.Current, new PtDocument(1001), "Measurement"))
+            {
+                var list = (DataTable)Call(edit, "GetVFILETable", definition.Rows.Add("MODIFIER", ""));
+                Assert.Equal(DBNull.Value, list.Rows.Cast<DataRow>().Single()["IEN"]);
+            }
+        }
+
         [Fact]
         public void R11_LabTypeShowsEachResultWithItsRange()
         {
